@@ -1,0 +1,7 @@
+namespace ZnCommon.ZnClass {
+    /// <summary>
+    /// Holds no state, so it has no per-instance data to set up.
+    /// </summary>
+    public class MyDataGridClass {
+    }
+}

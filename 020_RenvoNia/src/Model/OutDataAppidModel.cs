@@ -1,0 +1,10 @@
+namespace RenvoNia.Model
+{
+    /// <summary>
+    /// Reply data that carries an application id.
+    /// </summary>
+    public class OutDataAppidModel
+    {
+        public string APP_ID { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+namespace ZnybIybLiaoNingSheng.MyClass
+{
+    public class MenuClass
+    {
+        /// <summary>
+        /// Creating the static instance makes the HisClass constructor register the handlers when
+        /// MenuClass is first used.
+        /// </summary>
+        private static readonly HisClass _hisClass = new HisClass();
+        public static void Init()
+        {
+           
+        }
+    }
+}
