@@ -1,0 +1,1 @@
+-- Tables the program's jobs read and write (MariaDB, loaded by db/start.sh)

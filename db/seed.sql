@@ -1,0 +1,1 @@
+-- Seed rows for the tries and tests (loaded by db/start.sh after schema.sql)
