@@ -30,11 +30,11 @@ GRANT ALL ON *.* TO 'zhis'@'localhost';
 SQL
 client zhis < "$ROOT/db/schema.sql"
 client zhis < "$ROOT/db/seed.sql"
-# The connection the product reads (ZnDatabaseConnection); provider names the SQL Server stand-in.
+# The connection the product reads (ZnDatabaseConnection): the server as SQL Server writes it
+# (host,port), the database, the login, and the ADO.NET provider that opens it (here the SQL Server
+# stand-in on MariaDB). Plain key=value lines: the program reads and writes them without a section.
 cat > "$ROOT/out/dbconfig.ini" <<INI
-[dbconfig]
-local=127.0.0.1
-port=$PORT
+local=127.0.0.1,$PORT
 database=zhis
 uid=zhis
 pwd=zhis
