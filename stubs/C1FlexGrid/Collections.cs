@@ -1,0 +1,408 @@
+// Stand-in for ComponentOne C1.Win.C1FlexGrid (not served by NuGet): rows, columns, styles and
+// cell ranges of the grid, mapped onto the DataGridView under it. Row 0 is the header row and
+// column 0 the row-header column (the fixed row and column); data start at Rows.Fixed/Cols.Fixed.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace C1.Win.C1FlexGrid
+{
+    /// <summary>A cell style: a view of a DataGridViewCellStyle.</summary>
+    public class CellStyle
+    {
+        internal readonly DataGridViewCellStyle Inner;
+
+        internal CellStyle(string name, DataGridViewCellStyle inner)
+        {
+            Name = name;
+            Inner = inner;
+        }
+
+        public string Name { get; }
+
+        public Color BackColor { get => Inner.BackColor; set => Inner.BackColor = value; }
+
+        public Color ForeColor { get => Inner.ForeColor; set => Inner.ForeColor = value; }
+
+        public Font Font { get => Inner.Font; set => Inner.Font = value; }
+
+        public string Format { get => Inner.Format; set => Inner.Format = value; }
+
+        public bool WordWrap
+        {
+            get => Inner.WrapMode == DataGridViewTriState.True;
+            set => Inner.WrapMode = value ? DataGridViewTriState.True : DataGridViewTriState.False;
+        }
+
+        public TextAlignEnum TextAlign
+        {
+            get => C1FlexGrid.ToTextAlign(Inner.Alignment);
+            set => Inner.Alignment = C1FlexGrid.ToAlignment(value);
+        }
+    }
+
+    /// <summary>Named styles: Normal (the cells), Fixed (the headers), and those added by name.</summary>
+    public class CellStyleCollection
+    {
+        private readonly C1FlexGrid _grid;
+        private readonly Dictionary<string, CellStyle> _added = new Dictionary<string, CellStyle>();
+
+        internal CellStyleCollection(C1FlexGrid grid)
+        {
+            _grid = grid;
+        }
+
+        public CellStyle Normal => new CellStyle("Normal", _grid.DefaultCellStyle);
+
+        public CellStyle Fixed => new CellStyle("Fixed", _grid.ColumnHeadersDefaultCellStyle);
+
+        public CellStyle this[string name]
+        {
+            get
+            {
+                if (name == "Normal") return Normal;
+                if (name == "Fixed") return Fixed;
+                _added.TryGetValue(name, out CellStyle style);
+                return style;
+            }
+        }
+
+        public CellStyle Add(string name)
+        {
+            if (!_added.TryGetValue(name, out CellStyle style))
+            {
+                style = new CellStyle(name, new DataGridViewCellStyle());
+                _added[name] = style;
+            }
+            return style;
+        }
+    }
+
+    /// <summary>One grid column; the fixed column 0 stands for the row headers.</summary>
+    public class Column
+    {
+        private readonly C1FlexGrid _grid;
+        internal readonly DataGridViewColumn Inner;
+        private string _comboList;
+
+        internal Column(C1FlexGrid grid, DataGridViewColumn inner)
+        {
+            _grid = grid;
+            Inner = inner;
+        }
+
+        public int Index => Inner == null ? 0 : Inner.Index + _grid.Cols.Fixed;
+
+        /// <summary>The column's name; in a bound grid it is also the data field the column shows.</summary>
+        public string Name
+        {
+            get => Inner?.Name ?? "";
+            set
+            {
+                if (Inner == null) return;
+                Inner.Name = value;
+                if (_grid.DataSource != null) Inner.DataPropertyName = value;
+            }
+        }
+
+        public string Caption
+        {
+            get => Inner?.HeaderText ?? "";
+            set { if (Inner != null) Inner.HeaderText = value; }
+        }
+
+        public int Width
+        {
+            get => Inner?.Width ?? _grid.RowHeadersWidth;
+            set
+            {
+                if (Inner != null) Inner.Width = Math.Max(value, Inner.MinimumWidth);
+                else if (value >= 4) _grid.RowHeadersWidth = value;
+            }
+        }
+
+        public bool Visible
+        {
+            get => Inner?.Visible ?? _grid.RowHeadersVisible;
+            set
+            {
+                if (Inner != null) Inner.Visible = value;
+                else _grid.RowHeadersVisible = value;
+            }
+        }
+
+        public bool AllowEditing
+        {
+            get => Inner != null && !Inner.ReadOnly;
+            set { if (Inner != null) Inner.ReadOnly = !value; }
+        }
+
+        public bool AllowSorting
+        {
+            get => Inner != null && Inner.SortMode != DataGridViewColumnSortMode.NotSortable;
+            set { if (Inner != null) Inner.SortMode = value ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable; }
+        }
+
+        public CellStyle Style => new CellStyle(Name, Inner?.DefaultCellStyle ?? _grid.RowHeadersDefaultCellStyle);
+
+        public string Format
+        {
+            get => Style.Format;
+            set => Style.Format = value;
+        }
+
+        public TextAlignEnum TextAlign
+        {
+            get => Style.TextAlign;
+            set => Style.TextAlign = value;
+        }
+
+        public Type DataType
+        {
+            get => Inner?.ValueType;
+            set { if (Inner != null) Inner.ValueType = value; }
+        }
+
+        /// <summary>The choices offered while the cell is edited, separated by '|'.</summary>
+        public string ComboList
+        {
+            get => _comboList;
+            set
+            {
+                _comboList = value;
+                if (Inner != null) Inner.Tag = value;
+            }
+        }
+    }
+
+    /// <summary>One grid row; row 0 is the header row.</summary>
+    public class Row
+    {
+        private readonly C1FlexGrid _grid;
+        private readonly int _index;
+
+        internal Row(C1FlexGrid grid, int index)
+        {
+            _grid = grid;
+            _index = index;
+        }
+
+        public int Index => _index;
+
+        internal DataGridViewRow Inner => _index < _grid.Rows.Fixed ? null : ((DataGridView)_grid).Rows[_index - _grid.Rows.Fixed];
+
+        public bool AllowMerging { get; set; }
+
+        public bool Visible
+        {
+            get => Inner?.Visible ?? _grid.ColumnHeadersVisible;
+            set
+            {
+                if (Inner != null) Inner.Visible = value;
+                else _grid.ColumnHeadersVisible = value;
+            }
+        }
+
+        public int Height
+        {
+            get => Inner?.Height ?? _grid.ColumnHeadersHeight;
+            set
+            {
+                if (Inner != null) Inner.Height = value;
+                else _grid.ColumnHeadersHeight = value;
+            }
+        }
+
+        /// <summary>The bound item of the row (a DataRowView for a table), null for the header row.</summary>
+        public object DataSource => Inner?.DataBoundItem;
+
+        public object this[int col]
+        {
+            get => _grid.GetData(_index, col);
+            set => _grid.SetData(_index, col, value);
+        }
+
+        public object this[string col]
+        {
+            get => _grid[_index, col];
+            set => _grid[_index, col] = value;
+        }
+    }
+
+    public class RowCollection : IEnumerable<Row>
+    {
+        private readonly C1FlexGrid _grid;
+        private int _fixed = 1;
+        private int _unboundCount = 1;
+
+        internal RowCollection(C1FlexGrid grid)
+        {
+            _grid = grid;
+        }
+
+        private DataGridViewRowCollection Inner => ((DataGridView)_grid).Rows;
+
+        /// <summary>Header rows: 1 shows the column headers, 0 hides them.</summary>
+        public int Fixed
+        {
+            get => _fixed;
+            set
+            {
+                _fixed = value > 0 ? 1 : 0;
+                _grid.ColumnHeadersVisible = _fixed > 0;
+            }
+        }
+
+        /// <summary>Header row plus data rows. Setting it on an unbound grid adds or drops rows.</summary>
+        public int Count
+        {
+            get
+            {
+                if (_grid.DataSource == null && _grid.ColumnCount == 0) return Math.Max(_unboundCount, _fixed);
+                int n = Inner.Count;
+                if (_grid.AllowUserToAddRows && n > 0) n--;
+                return _fixed + n;
+            }
+            set
+            {
+                _unboundCount = value;
+                if (_grid.DataSource != null || _grid.ColumnCount == 0) return;
+                int want = Math.Max(value - _fixed, 0);
+                while (Inner.Count > want && Inner.Count > 0) Inner.RemoveAt(Inner.Count - 1);
+                if (Inner.Count < want) Inner.Add(want - Inner.Count);
+            }
+        }
+
+        /// <summary>The height of the rows.</summary>
+        public int DefaultSize
+        {
+            get => _grid.RowTemplate.Height;
+            set
+            {
+                _grid.RowTemplate.Height = value;
+                foreach (DataGridViewRow row in Inner) row.Height = value;
+            }
+        }
+
+        public Row this[int index] => new Row(_grid, index);
+
+        public IEnumerator<Row> GetEnumerator()
+        {
+            for (int i = 0; i < Count; i++) yield return this[i];
+        }
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class ColumnCollection : IEnumerable<Column>
+    {
+        private readonly C1FlexGrid _grid;
+        private int _fixed = 1;
+
+        internal ColumnCollection(C1FlexGrid grid)
+        {
+            _grid = grid;
+        }
+
+        private DataGridViewColumnCollection Inner => _grid.Columns;
+
+        /// <summary>Row-header columns: 1 shows the row headers, 0 hides them.</summary>
+        public int Fixed
+        {
+            get => _fixed;
+            set
+            {
+                _fixed = value > 0 ? 1 : 0;
+                _grid.RowHeadersVisible = _fixed > 0;
+            }
+        }
+
+        /// <summary>Fixed column plus data columns. Setting it drops columns from the right or adds empty ones.</summary>
+        public int Count
+        {
+            get => _fixed + Inner.Count;
+            set
+            {
+                int want = Math.Max(value - _fixed, 0);
+                while (Inner.Count > want) Inner.RemoveAt(Inner.Count - 1);
+                while (Inner.Count < want) Add();
+            }
+        }
+
+        /// <summary>Number of data columns that stay in place when the grid scrolls sideways.</summary>
+        public int Frozen
+        {
+            get
+            {
+                int n = 0;
+                foreach (DataGridViewColumn col in Inner) if (col.Frozen) n++;
+                return n;
+            }
+            set
+            {
+                for (int i = 0; i < Inner.Count; i++) Inner[i].Frozen = i < value;
+            }
+        }
+
+        public Column this[int index] => index < _fixed ? new Column(_grid, null) : new Column(_grid, Inner[index - _fixed]);
+
+        /// <summary>The column with that name, or null when there is none.</summary>
+        public Column this[string name] => Inner.Contains(name) ? new Column(_grid, Inner[name]) : null;
+
+        /// <summary>Adds an empty column at the right; naming it binds it to the data field of that name.</summary>
+        public Column Add()
+        {
+            var col = new DataGridViewTextBoxColumn();
+            col.SortMode = _grid.AllowSorting == AllowSortingEnum.None ? DataGridViewColumnSortMode.NotSortable : DataGridViewColumnSortMode.Automatic;
+            Inner.Add(col);
+            return new Column(_grid, col);
+        }
+
+        public IEnumerator<Column> GetEnumerator()
+        {
+            for (int i = 0; i < Count; i++) yield return this[i];
+        }
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    /// <summary>A block of cells from (r1, c1) to (r2, c2).</summary>
+    public class CellRange
+    {
+        private readonly C1FlexGrid _grid;
+
+        internal CellRange(C1FlexGrid grid, int r1, int c1, int r2, int c2)
+        {
+            _grid = grid;
+            this.r1 = Math.Min(r1, r2);
+            this.c1 = Math.Min(c1, c2);
+            this.r2 = Math.Max(r1, r2);
+            this.c2 = Math.Max(c1, c2);
+        }
+
+        public int r1 { get; }
+        public int c1 { get; }
+        public int r2 { get; }
+        public int c2 { get; }
+
+        /// <summary>The value of the top-left cell; setting it sets every cell of the range.</summary>
+        public object Data
+        {
+            get => _grid.GetData(r1, c1);
+            set
+            {
+                for (int r = r1; r <= r2; r++)
+                    for (int c = c1; c <= c2; c++)
+                        _grid.SetData(r, c, value);
+            }
+        }
+    }
+
+    /// <summary>The footer settings of the grid.</summary>
+    public class GridFooters
+    {
+        public bool Fixed { get; set; }
+    }
+}
