@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using QuaromexExtensions;
+using SkqExtensions;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnYsbhq.Class;
@@ -91,7 +91,7 @@ namespace ZnYsbhq.Frm{
         private void ButEditClick(object sender, EventArgs e) {
             DataRowView dr = _bsYS_LBZB.Current as DataRowView;
             if (dr == null) {
-                QuaromexMess.Message("请选择类别记录后继续！");
+                SkqMess.Message("请选择类别记录后继续！");
                 return;
             }
             FrmYslbEdit f = new FrmYslbEdit("E", dr.Row, _dtYS_LBZB, _bsYS_LBZB);
@@ -107,7 +107,7 @@ namespace ZnYsbhq.Frm{
         private void ButDelClick(object sender, EventArgs e) {
             DataRowView dr = _bsYS_LBZB.Current as DataRowView;
             if (dr == null) {
-                QuaromexMess.Message("请选择类别记录后继续！");
+                SkqMess.Message("请选择类别记录后继续！");
                 return;
             }
             //查询类别下是否包含明细
@@ -116,10 +116,10 @@ namespace ZnYsbhq.Frm{
             // every item with this BM whatever filter the item grid shows. Apostrophes are doubled
             // so a code containing one still forms a valid filter expression.
             if (drs.Length > 0) {
-                QuaromexMess.Message("该类别下还有明细内容，请删除明细后继续！");
+                SkqMess.Message("该类别下还有明细内容，请删除明细后继续！");
                 return;
             }
-            if (QuaromexMess.MessageOKCancel(string.Format("确实要删除【{0}】此条记录吗！", dr["MC"]))) {
+            if (SkqMess.MessageOKCancel(string.Format("确实要删除【{0}】此条记录吗！", dr["MC"]))) {
                 // The database delete runs before the row leaves the in-memory table. If it
                 // throws, the row stays in the grid. Rows.Remove detaches the row rather than
                 // marking it deleted.
@@ -146,7 +146,7 @@ namespace ZnYsbhq.Frm{
         private void ButLrAdd_Click(object sender, EventArgs e) {
             DataRowView dr = _bsYS_LBZB.Current as DataRowView;
             if (dr == null) {
-                QuaromexMess.Message("请选择类别记录后继续！");
+                SkqMess.Message("请选择类别记录后继续！");
                 return;
             }
             // The current category row is passed in as the parent of the new item.
@@ -163,14 +163,14 @@ namespace ZnYsbhq.Frm{
         private void ButLrEdit_Click(object sender, EventArgs e) {
             DataRowView drType = _bsYS_LBZB.Current as DataRowView;
             if (drType == null) {
-                QuaromexMess.Message("请选择类别记录后继续！");
+                SkqMess.Message("请选择类别记录后继续！");
                 return;
             }
             // Editing needs both a current category and a current item. The category row goes to
             // the edit form along with the item.
             DataRowView dr = _bsYS_LBMX.Current as DataRowView;
             if (dr == null) {
-                QuaromexMess.Message("请选择内容记录后继续！");
+                SkqMess.Message("请选择内容记录后继续！");
                 return;
             }
             FrmYslrEdit f = new FrmYslrEdit("E", dr.Row, _dtYS_LBMX, _bsYS_LBMX, drType.Row);
@@ -186,11 +186,11 @@ namespace ZnYsbhq.Frm{
         private void ButLrDel_Click(object sender, EventArgs e) {
             DataRowView dr = _bsYS_LBMX.Current as DataRowView;
             if (dr == null) {
-                QuaromexMess.Message("请选择内容记录后继续！");
+                SkqMess.Message("请选择内容记录后继续！");
                 return;
             }
 
-            if (QuaromexMess.MessageOKCancel(string.Format("确实要删除【{0}】此条记录吗！", dr["MC"]))) {
+            if (SkqMess.MessageOKCancel(string.Format("确实要删除【{0}】此条记录吗！", dr["MC"]))) {
                 _runsqlcommon.RunDataDel(dr.Row);
                 _dtYS_LBMX.Rows.Remove(dr.Row);
                 _bsYS_LBMX.EndEdit();
@@ -227,7 +227,7 @@ namespace ZnYsbhq.Frm{
             // Items are tied to a category only through BM, in the filter and the delete check
             // above.
             string ztmg = "编码是系统唯一关联字段，一般不要修改编码！";
-            QuaromexMess.Message(ztmg);
+            SkqMess.Message(ztmg);
         }
     
         #endregion

@@ -2,14 +2,14 @@ using Almenix.Model;
 using Almenix.My医保电子处方流转.Model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using QuaromexExtensions;
+using SkqExtensions;
 using System;
 using System.Data;
 using System.Dynamic;
 using System.Windows.Forms;
 using ZnHisInterface;
 using ZnHisInterface.Models;
-using static QuaromexExtensions.QuaromexConvert;
+using static SkqExtensions.SkqConvert;
 
 namespace Almenix.MyClass
 {
@@ -44,12 +44,12 @@ namespace Almenix.MyClass
             // either is blank, the user is shown a message and nothing is sent.
             if (string.IsNullOrWhiteSpace(ysModel.ybdm))
             {
-                QuaromexMess.Message("撤销医师(操作员)医保医师代码不能为空!");
+                SkqMess.Message("撤销医师(操作员)医保医师代码不能为空!");
                 return false;
             }
             if (string.IsNullOrWhiteSpace(ysModel.sfzh))
             {
-                QuaromexMess.Message("撤销医师(操作员)身份证号不能为空!");
+                SkqMess.Message("撤销医师(操作员)身份证号不能为空!");
                 return false;
             }
             var InData = new

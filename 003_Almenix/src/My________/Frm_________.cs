@@ -7,13 +7,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using Almenix.Model;
 using Almenix.MyClass;
-using QuaromexExtensions;
+using SkqExtensions;
 using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon.Model;
 using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
-using ZnDatabaseConnection.Model.QuaromexEnum;
+using ZnDatabaseConnection.Model.SkqEnum;
 using TextAlignEnum = C1.Win.C1FlexGrid.TextAlignEnum;
 
 #endregion
@@ -130,14 +130,14 @@ namespace Almenix.My医保电子处方流转
             // "hiRxno" matches HIRXNO.
             if (string.IsNullOrWhiteSpace(dr["hiRxno"].ToStrTrim()))
             {
-                QuaromexMess.Message($"【{dr["patnName"]}】电子处方还没有上传!");
+                SkqMess.Message($"【{dr["patnName"]}】电子处方还没有上传!");
                 return;
             }
 
             // A row already flagged as withdrawn is refused before the withdraw dialog opens.
             if (dr["ISDELETE"].ToBool())
             {
-                QuaromexMess.Message($"【{dr["patnName"]}】电子处方已经撤销!");
+                SkqMess.Message($"【{dr["patnName"]}】电子处方已经撤销!");
                 return;
             }
 
@@ -158,7 +158,7 @@ namespace Almenix.My医保电子处方流转
             var drv = _bs.Current as DataRowView;
             if (drv == null)
             {
-                QuaromexMess.Message("请选择记录后继续!");
+                SkqMess.Message("请选择记录后继续!");
                 return false;
             }
 

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using ZnCommon.MyControl;
-using QuaromexExtensions;
+using SkqExtensions;
 using ZnCpzzjGlxt.MyControl;
 using znproc.ReadCard;
 using znproc.MyClass;
@@ -127,7 +127,7 @@ namespace ZnCpzzjGlxt.MyFrm
         private void timer2_Tick(object sender, EventArgs e)
         {
             _iTime--;
-            Ltime.Text = QuaromexConvert.ToStr(_iTime);
+            Ltime.Text = SkqConvert.ToStr(_iTime);
             if (_iTime <= 0)
             {
                 Close();
@@ -176,7 +176,7 @@ namespace ZnCpzzjGlxt.MyFrm
             if (e.KeyChar == '1' || e.KeyChar == '2' || e.KeyChar == '3' || e.KeyChar == '4' || e.KeyChar == '5' || e.KeyChar == '6' || e.KeyChar == '7' || e.KeyChar == '8'
                 || e.KeyChar == '9' || e.KeyChar == '0' || e.KeyChar == 'X' || e.KeyChar == 'x')
             {
-                label1.Text += QuaromexConvert.ToStr(e.KeyChar).ToUpper();
+                label1.Text += SkqConvert.ToStr(e.KeyChar).ToUpper();
             }
             else if(e.KeyChar == 13)
             {

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using ZnDatabaseConnection;
-using QuaromexExtensions;
+using SkqExtensions;
 using ZnCommon;
 using ZnCommon.ZnClass;
 

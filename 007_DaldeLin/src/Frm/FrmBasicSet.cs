@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZnDatabaseConnection;
-using QuaromexExtensions;
+using SkqExtensions;
 using znproc.MyClass;
 
 
@@ -27,14 +27,14 @@ namespace DaldeLin.Frm
             _dtSySet = _runsqlcommon.GetDataTableSql("select * from sy_set", "sy_set");
             foreach (DataRow row in _dtSySet.Rows)
             {
-                switch (QuaromexConvert.ToStr(row["itemname"]))
+                switch (SkqConvert.ToStr(row["itemname"]))
                 {
                     case "系统主界面设置":
-                        comSysZjmSet.Text = QuaromexConvert.ToStr(row["strvalue1"]);
+                        comSysZjmSet.Text = SkqConvert.ToStr(row["strvalue1"]);
                         break;
                     case "中西医处方窗口大小":
-                        numWwith.Value = QuaromexConvert.ToDecimal(row["numvalue1"]);
-                        numWhight.Value = QuaromexConvert.ToDecimal(row["numvalue2"]);
+                        numWwith.Value = SkqConvert.ToDecimal(row["numvalue1"]);
+                        numWhight.Value = SkqConvert.ToDecimal(row["numvalue2"]);
                         break;
                 }
             }
@@ -52,7 +52,7 @@ namespace DaldeLin.Frm
 
             foreach (DataRow row in _dtSySet.Rows)
             {
-                switch (QuaromexConvert.ToStr((row["itemname"])))
+                switch (SkqConvert.ToStr((row["itemname"])))
                 {
                     case "系统主界面设置":
                         row["strvalue1"] = comSysZjmSet.Text;
@@ -65,7 +65,7 @@ namespace DaldeLin.Frm
             }
             MyCommon mc = new MyCommon();
 
-            QuaromexMess.Message("数据更新成功！");
+            SkqMess.Message("数据更新成功！");
         }
 
         private void butExit_Click(object sender, EventArgs e)

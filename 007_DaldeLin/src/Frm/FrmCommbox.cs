@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZnDatabaseConnection;
-using QuaromexExtensions;
+using SkqExtensions;
 
 
 namespace DaldeLin.Frm
@@ -51,10 +51,10 @@ namespace DaldeLin.Frm
                 combox.TextChanged += comb_SelectedIndexChanged;
                 myPanel1.Controls.Add(combox);
 
-                DataRow[] drlist = dt.Select(string.Format("dicttype='{0}'", QuaromexConvert.ToStr(dt1.Rows[i]["dicttype"]).Replace("'", "''")));
+                DataRow[] drlist = dt.Select(string.Format("dicttype='{0}'", SkqConvert.ToStr(dt1.Rows[i]["dicttype"]).Replace("'", "''")));
                 for (int k = 0; k < drlist.Length; k++)
                 {
-                    combox.Items.Add(QuaromexConvert.ToStr(drlist[k]["dictread"]));
+                    combox.Items.Add(SkqConvert.ToStr(drlist[k]["dictread"]));
                 }
             }
         }

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZnDatabaseConnection;
-using QuaromexExtensions;
+using SkqExtensions;
 using System.IO;
 
 
@@ -40,7 +40,7 @@ namespace DaldeLin.Frm
             DataTable dtTemp = _runsqlcommon.GetDataTableSql("select dicttype from tb_prtmain group by dicttype order by dicttype", "tb_prtmain");
             foreach (DataRow row in dtTemp.Rows)
             {
-                comType.Items.Add(QuaromexConvert.ToStr(row["dicttype"]));
+                comType.Items.Add(SkqConvert.ToStr(row["dicttype"]));
             }
             comType.Text = _sarray[2];
             txtName.Focus();
@@ -51,7 +51,7 @@ namespace DaldeLin.Frm
             // The check uses untrimmed text, while the values saved are trimmed.
             if (comType.Text == string.Empty || txtName.Text == string.Empty)
             {
-                QuaromexMess.Message("文书类型或文书名称不能为空！");
+                SkqMess.Message("文书类型或文书名称不能为空！");
             }
             else
             {
@@ -73,7 +73,7 @@ namespace DaldeLin.Frm
                         }
                         else
                         {
-                            QuaromexMess.Message("系统文书文件不存在！");
+                            SkqMess.Message("系统文书文件不存在！");
                         }
                     }
                 }
@@ -101,7 +101,7 @@ namespace DaldeLin.Frm
                     }
                     else
                     {
-                        QuaromexMess.Message("系统文书文件不存在！");
+                        SkqMess.Message("系统文书文件不存在！");
                     }
                 }
                 // The window closes even after a missing-file message.

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using QuaromexExtensions;
+using SkqExtensions;
 using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
@@ -32,13 +32,13 @@ namespace DaldeLin.FrmBagl
 
         private void B开始查询_Click(object sender, EventArgs e)
         {
-            var str = ZnGeneral.GetQzrq(myDateTime101, "jy_jysj", QuaromexEnum.DateTimeType.精确);
+            var str = ZnGeneral.GetQzrq(myDateTime101, "jy_jysj", SkqEnum.DateTimeType.精确);
             // Each query replaces _dt复印 with a new table, so the add, delete and print handlers
             // always work on the latest result.
             _dt复印 = MySql.GetDataTable("*", _strTable, str, "jy_jysj DESC");
             _bs复印.DataSource = _dt复印;
             GridRef();
-            QuaromexMess.Message("数据获取完成！");
+            SkqMess.Message("数据获取完成！");
         }
 
         private void GridRef()
@@ -67,7 +67,7 @@ namespace DaldeLin.FrmBagl
             // Current is null when the list is empty, so this also covers an empty grid.
             if (!(_bs复印.Current is DataRowView dr))
             {
-                QuaromexMess.Message("请选择记录后继续!");
+                SkqMess.Message("请选择记录后继续!");
                 return;
             }
             var f = new Frm档案借阅Edit(dr.Row, "E");
@@ -80,10 +80,10 @@ namespace DaldeLin.FrmBagl
         {
             if (!(_bs复印.Current is DataRowView dr))
             {
-                QuaromexMess.Message("请选择记录后继续!");
+                SkqMess.Message("请选择记录后继续!");
                 return;
             }
-            if (QuaromexMess.MessageOKCancel($"确实要删除【{dr["jy_jyr"]}】吗！"))
+            if (SkqMess.MessageOKCancel($"确实要删除【{dr["jy_jyr"]}】吗！"))
             {
                 // The database row is deleted before the local one, so if RunDataDel throws, the
                 // loan stays in the grid.
@@ -105,7 +105,7 @@ namespace DaldeLin.FrmBagl
         {
             if (!(_bs复印.Current is DataRowView dr))
             {
-                QuaromexMess.Message("请选择记录后继续！");
+                SkqMess.Message("请选择记录后继续！");
                 return;
             }
             // Clone copies only the columns, so the slip table holds just a copy of the current
@@ -122,7 +122,7 @@ namespace DaldeLin.FrmBagl
             var dt = ZnGeneral.FilterToDt(myC1FlexGrid1);
             if (dt.Rows.Count == 0)
             {
-                QuaromexMess.Message("当前无记录打印！");
+                SkqMess.Message("当前无记录打印！");
                 return;
             }
             ZnGeneral.PrintQx("prt_bl_bajyjlb2",null, dt, _strTable, "FrmTool1");

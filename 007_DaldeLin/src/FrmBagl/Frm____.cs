@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using QuaromexExtensions;
+using SkqExtensions;
 using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
@@ -68,7 +68,7 @@ namespace DaldeLin.FrmBagl
             this._dtBlfzxx1 = MySql.GetDataTable("*", _strTable, $"{strQzrq} and ybbs>0");
             this._bsBlfzxx1.DataSource = this._dtBlfzxx1;
             GridRef();
-            QuaromexMess.Message("数据获取完成！");
+            SkqMess.Message("数据获取完成！");
         }
 
         private void GridRef()
@@ -95,7 +95,7 @@ namespace DaldeLin.FrmBagl
                 {
 
 
-                    if (QuaromexMess.MessageOKCancel($"真的要解封病历【{drv["xx_xm"]}】吗？"))
+                    if (SkqMess.MessageOKCancel($"真的要解封病历【{drv["xx_xm"]}】吗？"))
                     {
                         _runsqlcommon.ExecuteNonQuery($"UPDATE tb_blfzxx1 set ybbs=0 where id={drv["ID"]}");
                         // Drops the released row locally so the grid matches the ybbs>0 filter
@@ -117,7 +117,7 @@ namespace DaldeLin.FrmBagl
             }
             else
             {
-                QuaromexMess.Message("请选择记录后继续!");
+                SkqMess.Message("请选择记录后继续!");
             }
         }
 
@@ -154,7 +154,7 @@ namespace DaldeLin.FrmBagl
             }
             else
             {
-                QuaromexMess.Message("请选择记录后继续!");
+                SkqMess.Message("请选择记录后继续!");
             }
         }
 
@@ -177,7 +177,7 @@ namespace DaldeLin.FrmBagl
             DataRowView drv = this._bsBlfzxx1.Current as DataRowView;
             if (drv == null)
             {
-                QuaromexMess.Message("请选择记录后继续！");
+                SkqMess.Message("请选择记录后继续！");
             }
             else
             {
@@ -189,7 +189,7 @@ namespace DaldeLin.FrmBagl
                     $"update tb_blfzxx1 set fc={MySql.SqlBit(bl)} where id={drv["ID"].ToInt()}");
 
                 this._bsBlfzxx1.EndEdit();
-                QuaromexMess.Message($"病案{(bl ? "封存" : "解封")}成功！");
+                SkqMess.Message($"病案{(bl ? "封存" : "解封")}成功！");
             }
         }
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnHisInterface;
-using QuaromexExtensions;
+using SkqExtensions;
 using ZnCommon.MyControl;
 
 namespace DaldeLin.FrmYn
@@ -56,7 +56,7 @@ namespace DaldeLin.FrmYn
 
         public Frm输血记录Edit(DataRow drBl1, DataRow drMx, DataRow drYnDict)
         {
-            _zyh = drBl1["upid"].QuaromexToStrTrim();
+            _zyh = drBl1["upid"].SkqToStrTrim();
             _drMx = drMx;
             _drYnDict = drYnDict;
             InitializeComponent();
@@ -106,7 +106,7 @@ namespace DaldeLin.FrmYn
         {
             if (String.IsNullOrEmpty(this.T输血单位.Text.Trim()))
             {
-                QuaromexMess.Message("输血单位不能为空！");
+                SkqMess.Message("输血单位不能为空！");
                 this.T输血单位.Focus();
                 return false;
             }
@@ -114,7 +114,7 @@ namespace DaldeLin.FrmYn
             // fields; everything else may be saved blank.
             if (T输血数量.Value <= 0)
             {
-                QuaromexMess.Message("输血数量不能小于0！");
+                SkqMess.Message("输血数量不能小于0！");
                 this.T输血数量.Focus();
                 return false;
             }
@@ -135,15 +135,15 @@ namespace DaldeLin.FrmYn
             dr["RQ"] = this.T输血日期.Text.Trim();
             dr["DM"] = this.T输血代码.Text.Trim();
             dr["FH"] = this.T输血方法.Text.Trim();
-            // Volume and count go through QuaromexToInt, so the database gets integers rather than
+            // Volume and count go through SkqToInt, so the database gets integers rather than
             // the box text.
-            dr["SJ"] = this.T输血数量.Text.Trim().QuaromexToInt();
+            dr["SJ"] = this.T输血数量.Text.Trim().SkqToInt();
             dr["DW"] = this.T输血单位.Text.Trim();
             dr["FY"] = this.T输血反应.Text.Trim();
             dr["ABO"] = this.TABO血型.Text.Trim();
             dr["RHD"] = this.TRH血型.Text.Trim();
             dr["SXGC"] = this.T输血过程.Text.Trim();
-            dr["SXCS"] = this.T输血次数.Text.Trim().QuaromexToInt();
+            dr["SXCS"] = this.T输血次数.Text.Trim().SkqToInt();
             dr["XDBM"] = this.T血袋编码.Text.Trim();
             dr["SXYY"] = this.T输血原因.Text.Trim();
         }
@@ -154,18 +154,18 @@ namespace DaldeLin.FrmYn
         /// <param name="dr"></param>
         private void TextValue(DataRow dr)
         {
-            this.T输血日期.Text = dr["RQ"].QuaromexToStrTrim();
-            this.T输血代码.Text = dr["DM"].QuaromexToStrTrim();
-            this.T输血方法.Text = dr["FH"].QuaromexToStrTrim();
-            this.T输血数量.Text = dr["SJ"].QuaromexToStr();
-            this.T输血单位.Text = dr["DW"].QuaromexToStrTrim();
-            this.T输血反应.Text = dr["FY"].QuaromexToStrTrim();
-            this.TABO血型.Text = dr["ABO"].QuaromexToStrTrim();
-            this.TRH血型.Text = dr["RHD"].QuaromexToStrTrim();
-            this.T输血过程.Text = dr["SXGC"].QuaromexToStrTrim();
-            this.T输血次数.Text = dr["SXCS"].QuaromexToStrTrim();
-            this.T血袋编码.Text = dr["XDBM"].QuaromexToStrTrim();
-            this.T输血原因.Text = dr["SXYY"].QuaromexToStrTrim();
+            this.T输血日期.Text = dr["RQ"].SkqToStrTrim();
+            this.T输血代码.Text = dr["DM"].SkqToStrTrim();
+            this.T输血方法.Text = dr["FH"].SkqToStrTrim();
+            this.T输血数量.Text = dr["SJ"].SkqToStr();
+            this.T输血单位.Text = dr["DW"].SkqToStrTrim();
+            this.T输血反应.Text = dr["FY"].SkqToStrTrim();
+            this.TABO血型.Text = dr["ABO"].SkqToStrTrim();
+            this.TRH血型.Text = dr["RHD"].SkqToStrTrim();
+            this.T输血过程.Text = dr["SXGC"].SkqToStrTrim();
+            this.T输血次数.Text = dr["SXCS"].SkqToStrTrim();
+            this.T血袋编码.Text = dr["XDBM"].SkqToStrTrim();
+            this.T输血原因.Text = dr["SXYY"].SkqToStrTrim();
         }
 
         private void B保存_Click(object sender, EventArgs e)
@@ -188,7 +188,7 @@ namespace DaldeLin.FrmYn
                 _runSql.RunDataEdit(_drMx);
             }
 
-            QuaromexMess.Message("数据更新成功!", QuaromexMess.MyMessageBoxIcon.Message);
+            SkqMess.Message("数据更新成功!", SkqMess.MyMessageBoxIcon.Message);
             Close();
         }
 

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using ZnCommon.enums;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection.Model;
-using QuaromexExtensions;
+using SkqExtensions;
 using DaldeLin.Class;
 using ZnClass = ZnCommon.ZnClass;
 
@@ -356,7 +356,7 @@ namespace DaldeLin.Frm查询
                 tmpRow["PJMRZYRS"] = (tmpRow["SJZYZCRS"].ToDecimal() / zts).ToDecimal2(); //平均每日住院人数    
             }
             GridRef();
-            QuaromexMess.Message("数据获取成功！", 1);
+            SkqMess.Message("数据获取成功！", 1);
         }
 
         private void B打印_Click(object sender, EventArgs e)
@@ -365,7 +365,7 @@ namespace DaldeLin.Frm查询
             // Printing needs rows from a completed statistics run.
             if (dt.Rows.Count == 0)
             {
-                QuaromexMess.Message("当前无记录打印,请查询后继续!");
+                SkqMess.Message("当前无记录打印,请查询后继续!");
                 return;
             }
             ZnClass.MyC1GridClass.MyC1FlexGridSave(myC1FlexGrid1, _bsMain, this);

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using QuaromexExtensions;
+using SkqExtensions;
 using znproc.ClassZy;
 using ZnCommon;
 using ZnCommon.enums;
@@ -13,7 +13,7 @@ using ZnCommon.Model;
 using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection.ZnPub;
-using C1gridFromat = ZnDatabaseConnection.Model.QuaromexEnum.C1gridFromat;
+using C1gridFromat = ZnDatabaseConnection.Model.SkqEnum.C1gridFromat;
 
 namespace DaldeLin.Frm病历管理
 {
@@ -100,8 +100,8 @@ namespace DaldeLin.Frm病历管理
             {
                 Text += "--新增";
                 //为新增病人时自动设置默认值
-                T入院时间.Text = QuaromexConvert.ToDateTimeString(DateTime.Now);
-                T质控日期.Text = QuaromexConvert.ToDateString(DateTime.Now);
+                T入院时间.Text = SkqConvert.ToDateTimeString(DateTime.Now);
+                T质控日期.Text = SkqConvert.ToDateString(DateTime.Now);
                 var dic = DataPublic._znrw.IniReadN("tempconfig.ini", new[]
                 {
                     new[] {"T医疗机构"},

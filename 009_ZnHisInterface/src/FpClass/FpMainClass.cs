@@ -1,5 +1,5 @@
 using System;
-using QuaromexExtensions;
+using SkqExtensions;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection.ZnPub;
 
@@ -45,7 +45,7 @@ namespace ZnHisInterface.FpClass
             var dt = MySql.GetDataTable("*", "CF_CFMXBX", String.Format("CF_CFH='{0}'", (cfh ?? String.Empty).Replace("'", "''")));
             if (dt.Rows.Count == 0)
             {
-                QuaromexMess.Message("没有找到单据号:" + cfh);
+                SkqMess.Message("没有找到单据号:" + cfh);
                 return;
             }
 
@@ -58,7 +58,7 @@ namespace ZnHisInterface.FpClass
             // With no interface configured the operator is never prompted; the confirmation is
             // asked only when an upload could happen.
             if (String.IsNullOrEmpty(_fpInterfaceType) ||
-                QuaromexMess.MessageOKCancel("要上传当前发票吗?") == false)
+                SkqMess.MessageOKCancel("要上传当前发票吗?") == false)
             {
                 return;
             }
@@ -83,14 +83,14 @@ namespace ZnHisInterface.FpClass
             var dtblxx = MySql.GetDataTable("*", "tb_blfzxx1", String.Format("XX_ZYH='{0}'", (zyh ?? String.Empty).Replace("'", "''")));
             if (dtblxx.Rows.Count == 0)
             {
-                QuaromexMess.Message("信息表没有找到住院号:" + zyh);
+                SkqMess.Message("信息表没有找到住院号:" + zyh);
                 return;
             }
 
             var dt = MySql.GetDataTable("*", "zy_fzxxb", String.Format("zy_ZYH='{0}'", (zyh ?? String.Empty).Replace("'", "''")));
             if (dt.Rows.Count == 0)
             {
-                QuaromexMess.Message("费用表没有找到住院号:" + zyh);
+                SkqMess.Message("费用表没有找到住院号:" + zyh);
                 return;
             }
 
@@ -100,7 +100,7 @@ namespace ZnHisInterface.FpClass
         public static void FpZy(System.Data.DataRow drBlxx, System.Data.DataRow drFzxx)
         {
             if (String.IsNullOrEmpty(_fpInterfaceType) ||
-                QuaromexMess.MessageOKCancel("要上传当前发票吗?") == false)
+                SkqMess.MessageOKCancel("要上传当前发票吗?") == false)
             {
                 return;
             }

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using QuaromexExtensions;
+using SkqExtensions;
 using System.IO;
 using System.Windows.Forms;
 using ZnCommon.ClassSySet;
@@ -41,7 +41,7 @@ namespace ZnHisInterface.YbSeting
             var data = YbSetData.Find(f => f.ShengShi == ss);
             if (data == null)
             {
-                QuaromexMess.Message("没有找到医保所有省市");
+                SkqMess.Message("没有找到医保所有省市");
             }
             else
             {

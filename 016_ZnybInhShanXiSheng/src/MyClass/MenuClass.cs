@@ -7,7 +7,7 @@ using ZnybInterface;
 using znproc.ClassYf;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
-using QuaromexExtensions;
+using SkqExtensions;
 
 namespace ZnybInhShanXiSheng.MyClass
 {
@@ -78,14 +78,14 @@ namespace ZnybInhShanXiSheng.MyClass
                 dr["FPFL_ID"] = drTemp["FYM"].ToStrTrim();
                 dr["FPFL_MC"] = drTemp["FYM"].ToStrTrim();
                 dr["FPFL_BZ"] = "";
-                dr["CREATETIME"] = QuaromexConvert.ToDateTimeString(DateTime.Now);
+                dr["CREATETIME"] = SkqConvert.ToDateTimeString(DateTime.Now);
                 dt.Rows.Add(dr);
             }
             // The table name is set here so RunDataAddAll knows where to insert; the department,
             // doctor and item updates leave the name as returned by GetDataTable.
             dt.TableName = tablename;
             _runsqlcommon.RunDataAddAll(dt);
-            QuaromexMess.Message("更新成功!");
+            SkqMess.Message("更新成功!");
         }
         static void B更新科室信息_Click(object sender, EventArgs e)
         {
@@ -104,11 +104,11 @@ namespace ZnybInhShanXiSheng.MyClass
                 dr["KS_LXR"] = "";
                 dr["KS_LXDH"] = "";
                 dr["KS_BZ"] = "";
-                dr["CREATETIME"] = QuaromexConvert.ToDateTimeString(DateTime.Now);
+                dr["CREATETIME"] = SkqConvert.ToDateTimeString(DateTime.Now);
                 dt.Rows.Add(dr);
             }
             _runsqlcommon.RunDataAddAll(dt);
-            QuaromexMess.Message("更新成功!");
+            SkqMess.Message("更新成功!");
         }
         static void B更新医生信息_Click(object sender, EventArgs e)
         {
@@ -130,11 +130,11 @@ namespace ZnybInhShanXiSheng.MyClass
                 dr["YS_XB"] = drTemp["YY_XB"].ToStrTrim();
                 dr["YS_LXDH"] = drTemp["YY_DH"].ToStrTrim();
                 dr["YS_BZ"] = "";
-                dr["CREATETIME"] = QuaromexConvert.ToDateTimeString(DateTime.Now);
+                dr["CREATETIME"] = SkqConvert.ToDateTimeString(DateTime.Now);
                 dt.Rows.Add(dr);
             }
             _runsqlcommon.RunDataAddAll(dt);
-            QuaromexMess.Message("更新成功!");
+            SkqMess.Message("更新成功!");
         }
         static void B更新药品项目信息_Click(object sender, EventArgs e)
         {
@@ -183,7 +183,7 @@ namespace ZnybInhShanXiSheng.MyClass
                     dr["YP_DJ"] = drTemp["YP_SJX"].ToStrTrim();
                     dr["YP_SFGC"] = "1";
                     dr["YP_BZ"] = "";
-                    dr["CREATETIME"] = QuaromexConvert.ToDateTimeString(DateTime.Now);
+                    dr["CREATETIME"] = SkqConvert.ToDateTimeString(DateTime.Now);
                 }
                 else
                 {
@@ -195,12 +195,12 @@ namespace ZnybInhShanXiSheng.MyClass
                     dr["ZLXM_DJ"] = drTemp["YP_SJX"].ToStrTrim();
                     dr["ZLXM_SFGC"] = "1";
                     dr["ZLXM_BZ"] = "";
-                    dr["CREATETIME"] = QuaromexConvert.ToDateTimeString(DateTime.Now);
+                    dr["CREATETIME"] = SkqConvert.ToDateTimeString(DateTime.Now);
                 }
                 dt.Rows.Add(dr);
             }
             _runsqlcommon.RunDataAddAll(dt);
-            QuaromexMess.Message("更新成功!");
+            SkqMess.Message("更新成功!");
         }
         #endregion
 

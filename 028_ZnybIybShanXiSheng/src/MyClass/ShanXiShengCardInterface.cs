@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using QuaromexExtensions;
+using SkqExtensions;
 using ZnHisInterface;
 
 namespace ZnybIybShanXiSheng.MyClass
@@ -67,20 +67,20 @@ namespace ZnybIybShanXiSheng.MyClass
         private static bool ResultInfo(int iResult, StringBuilder Retstr, StringBuilder errinfo,out string kc)
         {
             kc = "";
-            string errStr = QuaromexConvert.ToStrTrim(errinfo);
+            string errStr = SkqConvert.ToStrTrim(errinfo);
             if (!string.IsNullOrEmpty(errStr))
             {
-                QuaromexMess.Message(errStr);
+                SkqMess.Message(errStr);
                 return false;
             }
             if (iResult != 0)
             {
-                QuaromexMess.Message("卡动态库调用失败！");
+                SkqMess.Message("卡动态库调用失败！");
                 return false;
             }
             // Only reached when errinfo is empty and iResult is 0. The result is trimmed before it
             // is handed back.
-            kc = QuaromexConvert.ToStrTrim(Retstr);
+            kc = SkqConvert.ToStrTrim(Retstr);
             return true;
         }
         /// <summary>
@@ -112,13 +112,13 @@ namespace ZnybIybShanXiSheng.MyClass
                 // An exception, for example readcard.dll missing or its entry point not found, is
                 // shown to the operator and not rethrown. The method then falls through and
                 // returns false.
-                QuaromexMess.Message(QuaromexConvert.ToStr(ex));
+                SkqMess.Message(SkqConvert.ToStr(ex));
             }
             finally
             {
                 // This runs on success, on failure and on exception, so every attempt leaves a log
                 // entry, even one with only the request line.
-                MyYbPublic.LogWrite(QuaromexConvert.ToStr(sbLog), "\\yb_log");
+                MyYbPublic.LogWrite(SkqConvert.ToStr(sbLog), "\\yb_log");
             }
             return false;
         }
@@ -146,11 +146,11 @@ namespace ZnybIybShanXiSheng.MyClass
             }
             catch (Exception ex)
             {
-                QuaromexMess.Message(QuaromexConvert.ToStr(ex));
+                SkqMess.Message(SkqConvert.ToStr(ex));
             }
             finally
             {
-                MyYbPublic.LogWrite(QuaromexConvert.ToStr(sbLog), "\\yb_log");
+                MyYbPublic.LogWrite(SkqConvert.ToStr(sbLog), "\\yb_log");
             }
             return false;
         }
@@ -179,11 +179,11 @@ namespace ZnybIybShanXiSheng.MyClass
             }
             catch (Exception ex)
             {
-                QuaromexMess.Message(QuaromexConvert.ToStr(ex));
+                SkqMess.Message(SkqConvert.ToStr(ex));
             }
             finally
             {
-                MyYbPublic.LogWrite(QuaromexConvert.ToStr(sbLog), "\\yb_log");
+                MyYbPublic.LogWrite(SkqConvert.ToStr(sbLog), "\\yb_log");
             }
             return false;
         }
@@ -213,11 +213,11 @@ namespace ZnybIybShanXiSheng.MyClass
             }
             catch (Exception ex)
             {
-                QuaromexMess.Message(QuaromexConvert.ToStr(ex));
+                SkqMess.Message(SkqConvert.ToStr(ex));
             }
             finally
             {
-                MyYbPublic.LogWrite(QuaromexConvert.ToStr(sbLog), "\\yb_log");
+                MyYbPublic.LogWrite(SkqConvert.ToStr(sbLog), "\\yb_log");
             }
             return false;
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
-using QuaromexExtensions;
+using SkqExtensions;
 using ZnDatabaseConnection;
 using ZnCommon.ZnClass;
 
@@ -106,7 +106,7 @@ namespace ZnHisInterface.FpClass.BoSi
                 StringBuilder vRes = new StringBuilder("", 1024);
                 FpInterface.PZrPj(txt2, 2, "2000416", "", vRes);
                 FpClose();
-                QuaromexMess.Message(vRes.ToStrTrim());
+                SkqMess.Message(vRes.ToStrTrim());
             }
         }
 
@@ -202,7 +202,7 @@ namespace ZnHisInterface.FpClass.BoSi
 
                 if (dtFym.Length == 0)
                 {
-                    QuaromexMess.Message(String.Format("HIS费用名称:{0}\r\n没有找到对应的发票编码请添加！\r\n请在HIS费用名中设置编码！", fym));
+                    SkqMess.Message(String.Format("HIS费用名称:{0}\r\n没有找到对应的发票编码请添加！\r\n请在HIS费用名中设置编码！", fym));
                     _dtCF_DICTFYM = null;
                     continue;
                 }
