@@ -1,0 +1,26 @@
+using Newtonsoft.Json;
+
+namespace SkqExtensions
+{
+    /// <summary>JSON in and out of the models (Newtonsoft.Json).</summary>
+    public static class SkqJson
+    {
+        public static string ToJson(this object obj)
+        {
+            return JsonConvert.SerializeObject(obj);
+        }
+
+        public static T ToModel<T>(string json)
+        {
+            return JsonConvert.DeserializeObject<T>(json);
+        }
+
+        /// <summary>Text is read as JSON; any other object is carried over through its JSON.</summary>
+        public static T ObjectToModel<T>(object obj)
+        {
+            if (obj == null) return default(T);
+            if (obj is T t) return t;
+            return ToModel<T>(obj is string s ? s : ToJson(obj));
+        }
+    }
+}
