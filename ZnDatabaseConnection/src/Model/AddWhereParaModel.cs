@@ -1,4 +1,4 @@
-using ZnDatabaseConnection.Model.SkqEnum;
+using static ZnDatabaseConnection.Model.SkqEnum;
 
 namespace ZnDatabaseConnection.Model
 {

@@ -7,7 +7,7 @@ namespace ZnDatabaseConnection.ZnPub
     public static class DataPublic
     {
         /// <summary>Reads and writes the ini files of the start-up folder.</summary>
-        public static readonly ZnIniReadWrite _znrw = new ZnIniReadWrite();
+        public static readonly ZnReadWriteIniFile _znrw = new ZnReadWriteIniFile();
 
         /// <summary>Hands back the text as given: hidden strings are not decoded here.</summary>
         public static string GetMess(string mess) => mess;
@@ -17,7 +17,7 @@ namespace ZnDatabaseConnection.ZnPub
         {
             try
             {
-                string folder = string.IsNullOrEmpty(path) ? Path.Combine(ZnIniReadWrite.StartupPath, "log") : path.Replace('\\', Path.DirectorySeparatorChar);
+                string folder = string.IsNullOrEmpty(path) ? Path.Combine(ZnReadWriteIniFile.StartupPath, "log") : path.Replace('\\', Path.DirectorySeparatorChar);
                 Directory.CreateDirectory(folder);
                 File.AppendAllText(Path.Combine(folder, DateTime.Now.ToString("yyyyMMdd") + ".txt"),
                     DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "  " + mess + Environment.NewLine, Encoding.UTF8);

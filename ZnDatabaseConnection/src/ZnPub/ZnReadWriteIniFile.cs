@@ -9,7 +9,7 @@ namespace ZnDatabaseConnection.ZnPub
     /// Plain key=value ini files in the start-up folder. Keys are read wherever they stand
     /// (a [section] line is passed over); a key that is written again keeps its line.
     /// </summary>
-    public class ZnIniReadWrite
+    public class ZnReadWriteIniFile
     {
         internal static string StartupPath => AppDomain.CurrentDomain.BaseDirectory;
 
@@ -19,7 +19,28 @@ namespace ZnDatabaseConnection.ZnPub
         private static List<string> ReadLines(string fileName)
         {
             string path = GetPath(fileName);
-            return File.Exists(path) ? new List<string>(File.ReadAllLines(path, Encoding.UTF8)) : new List<string>();
+            return File.Exists(path) ? new List<string>(FileReadAllLines(path)) : new List<string>();
+        }
+
+        /// <summary>The lines of a text file: UTF-8, or the Chinese Windows code page (GB18030) when it is not UTF-8.</summary>
+        public static string[] FileReadAllLines(string path)
+        {
+            byte[] data = File.ReadAllBytes(path);
+            string text;
+            try
+            {
+                text = new UTF8Encoding(false, true).GetString(data);
+            }
+            catch (DecoderFallbackException)
+            {
+                text = Encoding.GetEncoding("GB18030").GetString(data);
+            }
+            var lines = new List<string>();
+            using (var reader = new StringReader(text.TrimStart('\uFEFF')))
+            {
+                for (string line = reader.ReadLine(); line != null; line = reader.ReadLine()) lines.Add(line);
+            }
+            return lines.ToArray();
         }
 
         private static int FindKey(List<string> lines, string key)
