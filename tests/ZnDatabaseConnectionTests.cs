@@ -58,6 +58,18 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void TSqlBracketsConcatIsnullAndGetdateRunOnTheServer()
+        {
+            var runSql = new RunSqlCommon();
+            runSql.ExecuteNonQuery("update sy_set set [strvalue2]=N'值:' + [itemname] + '-' + 'x' where [itemname]='主界面显示导航'");
+            DataTable table = runSql.GetDataTableSql(
+                "select top 1 isnull(strvalue2,'') + '!' as v, isnull(numvalue1, 0) as n, getdate() as t from sy_set where itemname='主界面显示导航'", "sy_set");
+            Assert.Equal("值:主界面显示导航-x!", table.Rows[0]["v"]);
+            Assert.Equal(0m, Convert.ToDecimal(table.Rows[0]["n"]));
+            Assert.True(Math.Abs((DateTime.Now - Convert.ToDateTime(table.Rows[0]["t"])).TotalMinutes) < 5);
+        }
+
+        [Fact]
         public void FreeSqlAdoTakesNamedParameters()
         {
             var runSql = new RunSqlCommon();
