@@ -13,10 +13,15 @@ if ! client -e 'select 1' >/dev/null 2>&1; then
     mkdir -p "$DATA"
     mariadb-install-db --no-defaults --user="$(id -un)" --datadir="$DATA" --auth-root-authentication-method=normal >/dev/null
   fi
-  mariadbd --no-defaults --user="$(id -un)" --datadir="$DATA" --socket="$SOCK" --port="$PORT" \
-    --bind-address=127.0.0.1 --pid-file="$RUN/mysqld.pid" --log-error="$RUN/mysqld.err" \
-    --lower-case-table-names=1 --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
-    --skip-log-bin --innodb-flush-log-at-trx-commit=2 >/dev/null 2>&1 &
+  # The server outlives this script: it gets none of the script's open files (3 and up), so a lock
+  # such as `flock /work/merge.lock bash db/start.sh` is not held on by the server.
+  (
+    for fd in /proc/$BASHPID/fd/*; do fd="${fd##*/}"; [ "$fd" -gt 2 ] && eval "exec $fd>&-"; done
+    exec mariadbd --no-defaults --user="$(id -un)" --datadir="$DATA" --socket="$SOCK" --port="$PORT" \
+      --bind-address=127.0.0.1 --pid-file="$RUN/mysqld.pid" --log-error="$RUN/mysqld.err" \
+      --lower-case-table-names=1 --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
+      --skip-log-bin --innodb-flush-log-at-trx-commit=2 >/dev/null 2>&1
+  ) &
   for _ in $(seq 1 60); do client -e 'select 1' >/dev/null 2>&1 && break; sleep 0.5; done
   client -e 'select 1' >/dev/null
 fi

@@ -49,6 +49,26 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void AddAllWritesEveryRowOfAJoinedTableIntoItsOwnTable()
+        {
+            var runSql = new RunSqlCommon();
+            DataTable table = runSql.GetDataTableSql("select a.*, b.STRVALUE1 from sy_dict a left join sy_set b on 1=2 where 1=2", "sy_dict");
+            foreach (string bm in new[] { "A1", "A2" })
+            {
+                DataRow dr = table.NewRow();
+                dr["LB"] = "addall";
+                dr["BM"] = bm;
+                dr["MC"] = bm;
+                dr["STRVALUE1"] = "not a sy_dict column";
+                table.Rows.Add(dr);
+            }
+            Assert.Equal(2, runSql.RunDataAddAll(table));
+            Assert.Equal(2, Convert.ToInt32(runSql.ExecuteScalar("select count(1) from sy_dict where lb='addall'")));
+            runSql.RunDataDel("sy_dict", "lb='addall'");
+            Assert.False(runSql.DataExists("sy_dict", "lb='addall'"));
+        }
+
+        [Fact]
         public void SelectTopWithWhereAndOrderAsTheCodeWritesIt()
         {
             DataTable table = new RunSqlCommon().GetDataTableSql("Select top 1 * from sy_dict where lb='xzqh' order by id desc", "sy_dict");

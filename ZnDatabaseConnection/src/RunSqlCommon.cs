@@ -162,14 +162,14 @@ namespace ZnDatabaseConnection
         private static readonly Dictionary<string, HashSet<string>> _tableColumns = new Dictionary<string, HashSet<string>>();
 
         /// <summary>The columns the table has in the database; a row may carry more (joined fields).</summary>
-        private HashSet<string> GetTableColumns(DbConnection connection, string tableName)
+        private HashSet<string> GetTableColumns(DbConnection connection, DbTransaction transaction, string tableName)
         {
             string key = _connectionString + "|" + tableName.ToLowerInvariant();
             lock (_tableColumns)
             {
                 if (_tableColumns.TryGetValue(key, out HashSet<string> known)) return known;
             }
-            using (DbCommand command = CreateCommand(connection, string.Format("select * from {0} where 1=2", tableName), null))
+            using (DbCommand command = CreateCommand(connection, string.Format("select * from {0} where 1=2", tableName), null, transaction))
             using (DbDataReader reader = command.ExecuteReader())
             {
                 var columns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
@@ -182,7 +182,7 @@ namespace ZnDatabaseConnection
         private long Insert(DbConnection connection, DbTransaction transaction, DataRow dr, bool withId)
         {
             string tableName = dr.Table.TableName;
-            HashSet<string> columns = GetTableColumns(connection, tableName);
+            HashSet<string> columns = GetTableColumns(connection, transaction, tableName);
             var names = new List<string>();
             var values = new List<KeyValuePair<string, object>>();
             foreach (DataColumn column in dr.Table.Columns)
@@ -198,6 +198,7 @@ namespace ZnDatabaseConnection
             {
                 command.ExecuteNonQuery();
             }
+            if (withId && dr.Table.Columns.Contains("ID") && !(dr["ID"] is DBNull)) return Convert.ToInt64(dr["ID"]);
             using (DbCommand command = CreateCommand(connection, "select scope_identity()", null, transaction))
             {
                 object id = command.ExecuteScalar();
@@ -237,7 +238,7 @@ namespace ZnDatabaseConnection
             string tableName = dr.Table.TableName;
             using (DbConnection connection = OpenConnection())
             {
-                HashSet<string> columns = GetTableColumns(connection, tableName);
+                HashSet<string> columns = GetTableColumns(connection, null, tableName);
                 var sets = new List<string>();
                 var values = new List<KeyValuePair<string, object>>();
                 foreach (DataColumn column in dr.Table.Columns)
