@@ -13,8 +13,12 @@ namespace ZnDatabaseConnection.ZnPub
     {
         internal static string StartupPath => AppDomain.CurrentDomain.BaseDirectory;
 
-        private static string GetPath(string fileName) =>
-            Path.IsPathRooted(fileName) ? fileName : Path.Combine(StartupPath, fileName);
+        /// <summary>A name alone is in the start-up folder; Windows separators in a path are taken as such.</summary>
+        private static string GetPath(string fileName)
+        {
+            string path = fileName.Replace('\\', Path.DirectorySeparatorChar);
+            return Path.IsPathRooted(path) ? path : Path.Combine(StartupPath, path);
+        }
 
         private static List<string> ReadLines(string fileName)
         {
@@ -25,7 +29,7 @@ namespace ZnDatabaseConnection.ZnPub
         /// <summary>The lines of a text file: UTF-8, or the Chinese Windows code page (GB18030) when it is not UTF-8.</summary>
         public static string[] FileReadAllLines(string path)
         {
-            byte[] data = File.ReadAllBytes(path);
+            byte[] data = File.ReadAllBytes(GetPath(path));
             string text;
             try
             {
