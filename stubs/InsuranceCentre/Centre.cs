@@ -1,0 +1,574 @@
+// Stand-in for the national medical-insurance gateway: the transactions. Replies follow the
+// national interface's envelope (infcode, err_msg, inf_refmsgid, output) and are computed from the
+// request: persons from their certificate number, visits, fee lines and settlements kept in
+// memory, catalogue files built from the requested version.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace InsuranceCentre
+{
+    public class Centre
+    {
+        private readonly object _lock = new object();
+        private int _seq;
+        private readonly Dictionary<string, JObject> _visits = new Dictionary<string, JObject>();
+        private readonly Dictionary<string, List<JObject>> _fees = new Dictionary<string, List<JObject>>();
+        private readonly Dictionary<string, JObject> _settlements = new Dictionary<string, JObject>();
+        private readonly Dictionary<string, byte[]> _uploads = new Dictionary<string, byte[]>();
+
+        /// <summary>Fund share of the in-scope amount.</summary>
+        private const decimal FundRate = 0.7m;
+
+        public string Handle(string body, string pathCode, out byte[] file)
+        {
+            file = null;
+            JObject req;
+            try { req = JObject.Parse(body); }
+            catch (Exception) { return Error("", -1, "报文不是有效的JSON"); }
+            string infno = (string)req["infno"];
+            if (string.IsNullOrEmpty(infno)) infno = pathCode;
+            JToken input = req["input"] ?? new JObject();
+            if (input.Type == JTokenType.String)
+            {
+                try { input = JToken.Parse((string)input); } catch (Exception) { }
+            }
+            string msgid = (string)req["msgid"];
+            if (string.IsNullOrEmpty((string)req["fixmedins_code"]) && infno != "9001")
+                return Error(msgid, -1, "定点医药机构编号[fixmedins_code]不能为空");
+            lock (_lock)
+            {
+                try
+                {
+                    JToken output;
+                    string err = Dispatch(infno, req, input as JObject ?? new JObject(), out output, out file);
+                    if (err != null) return Error(msgid, -1, err);
+                    return Ok(msgid, output);
+                }
+                catch (Exception ex)
+                {
+                    return Error(msgid, -1, "交易[" + infno + "]处理失败：" + ex.Message);
+                }
+            }
+        }
+
+        private string Dispatch(string infno, JObject req, JObject input, out JToken output, out byte[] file)
+        {
+            file = null;
+            output = new JObject();
+            JObject data = input["data"] as JObject ?? input;
+            string code = infno.Length >= 4 ? infno.Substring(0, 4) : infno;
+            switch (code)
+            {
+                case "9001":
+                    output = new JObject { ["signinoutb"] = new JObject { ["sign_time"] = Now(), ["sign_no"] = NextId("SN") } };
+                    return null;
+                case "9002":
+                    output = new JObject { ["signoutoutb"] = new JObject { ["sign_time"] = Now() } };
+                    return null;
+                case "1101":
+                    return Person(data, out output);
+                case "1161":
+                case "1162":
+                    return Person(new JObject { ["mdtrt_cert_type"] = "02", ["mdtrt_cert_no"] = (string)data["certno"] ?? "110101199001011234" }, out output);
+                case "1201":
+                    {
+                        JObject m = input["medinsinfo"] as JObject ?? data;
+                        string fixCode = Str(m, "fixmedins_code");
+                        if (fixCode == "") fixCode = (string)req["fixmedins_code"];
+                        string name = Str(m, "fixmedins_name");
+                        if (name == "") name = (string)req["fixmedins_name"] ?? "";
+                        output = new JObject
+                        {
+                            ["medinsinfo"] = new JArray(new JObject
+                            {
+                                ["fixmedins_code"] = fixCode, ["fixmedins_name"] = name,
+                                ["uscc"] = "12" + Digits(fixCode, 16), ["fixmedins_type"] = Str(m, "fixmedins_type") == "" ? "1" : Str(m, "fixmedins_type"),
+                                ["hosp_lv"] = "02"
+                            })
+                        };
+                        return null;
+                    }
+                case "1901":
+                    return Dictionary(data, out output);
+                case "1301": case "1302": case "1303": case "1304": case "1305": case "1306":
+                case "1307": case "1308": case "1309": case "1310": case "1311": case "1313":
+                case "1314": case "1315": case "1320": case "7043":
+                    return CatalogueFile(code, data, out output);
+                case "9102":
+                    return Download(input, out output, out file);
+                case "9101":
+                    {
+                        JObject f = input["fsUploadIn"] as JObject ?? data;
+                        string no = NextId("UP");
+                        var bytes = f["in"] is JArray arr ? arr.Select(b => (byte)(int)b).ToArray() : Encoding.UTF8.GetBytes(Str(f, "in"));
+                        _uploads[no] = bytes;
+                        output = new JObject { ["file_qury_no"] = no, ["filename"] = Str(f, "filename"), ["dld_endtime"] = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss") };
+                        return null;
+                    }
+                case "2201":
+                case "2401":
+                    return Register(code, input, data, out output);
+                case "2202":
+                case "2404":
+                    {
+                        string mdtrt = Str(data, "mdtrt_id");
+                        if (!_visits.ContainsKey(mdtrt)) return "就诊信息[" + mdtrt + "]不存在";
+                        if (_settlements.Values.Any(s => Str(s, "mdtrt_id") == mdtrt && Str(s, "refd_setl_flag") != "1"))
+                            return "就诊[" + mdtrt + "]已结算，不能撤销";
+                        _visits.Remove(mdtrt);
+                        _fees.Remove(mdtrt);
+                        return null;
+                    }
+                case "2203":
+                case "2402":
+                case "2403":
+                case "2405":
+                    {
+                        JObject info = input["mdtrtinfo"] as JObject ?? input["dscginfo"] as JObject ?? input["adminfo"] as JObject ?? data;
+                        string mdtrt = Str(info, "mdtrt_id");
+                        if (!_visits.ContainsKey(mdtrt)) return "就诊信息[" + mdtrt + "]不存在";
+                        foreach (var p in info.Properties()) _visits[mdtrt][p.Name] = p.Value;
+                        return null;
+                    }
+                case "2204":
+                case "2301":
+                    return UploadFees(code, input, out output);
+                case "2205":
+                case "2302":
+                    {
+                        string mdtrt = Str(data, "mdtrt_id");
+                        if (!_fees.ContainsKey(mdtrt)) return "就诊[" + mdtrt + "]没有已上传的费用明细";
+                        string bchno = Str(data, "chrg_bchno");
+                        string sn = Str(data, "feedetl_sn");
+                        _fees[mdtrt].RemoveAll(f => (bchno == "" || Str(f, "chrg_bchno") == bchno) && (sn == "" || sn == "0000" || Str(f, "feedetl_sn") == sn));
+                        return null;
+                    }
+                case "2206":
+                case "2303":
+                    return Settle(code, data, false, out output);
+                case "2207":
+                case "2304":
+                    return Settle(code, data, true, out output);
+                case "2208":
+                case "2305":
+                    return CancelSettlement(data, out output);
+                case "5201":
+                    output = new JObject { ["mdtrtinfo"] = new JArray(_visits.Values.Where(v => Str(v, "psn_no") == Str(data, "psn_no")).Select(v => (JObject)v.DeepClone())) };
+                    return null;
+                case "5203":
+                    {
+                        JObject s;
+                        if (!_settlements.TryGetValue(Str(data, "setl_id"), out s)) return "结算信息[" + Str(data, "setl_id") + "]不存在";
+                        output = new JObject { ["setlinfo"] = s.DeepClone(), ["setldetail"] = SetlDetail(s) };
+                        return null;
+                    }
+                case "5204":
+                    {
+                        List<JObject> fees;
+                        _fees.TryGetValue(Str(data, "mdtrt_id"), out fees);
+                        output = new JArray((fees ?? new List<JObject>()).Select(f => (JObject)f.DeepClone()));
+                        return null;
+                    }
+                case "5301":
+                    output = new JObject { ["feedetail"] = new JArray() };
+                    return null;
+                case "3201":
+                    return Reconcile(data, out output);
+                default:
+                    // Uploads and queries this stand-in keeps no data for: accepted and echoed.
+                    output = new JObject { ["retRslt"] = "1", ["msgRslt"] = "成功", ["infno"] = infno, ["data"] = new JArray() };
+                    return null;
+            }
+        }
+
+        #region persons
+        private string Person(JObject data, out JToken output)
+        {
+            output = null;
+            string certType = Str(data, "mdtrt_cert_type");
+            string certno = Str(data, "mdtrt_cert_no");
+            if (certno == "") certno = Str(data, "certno");
+            if (certno == "") return "就诊凭证编号[mdtrt_cert_no]不能为空";
+            // A resident identity number is 18 characters: area(6) birth(8) order(3) check(1).
+            string idno = certno;
+            if (certType == "03" || certType == "01") idno = Str(data, "certno") != "" ? Str(data, "certno") : certno;
+            if (idno.Length != 18 || !idno.Substring(0, 17).All(char.IsDigit))
+                return "未查询到人员参保信息，证件号码[" + certno + "]无效";
+            DateTime brdy;
+            if (!DateTime.TryParseExact(idno.Substring(6, 8), "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out brdy))
+                return "未查询到人员参保信息，证件号码[" + certno + "]出生日期无效";
+            int age = DateTime.Today.Year - brdy.Year - (DateTime.Today.DayOfYear < brdy.DayOfYear ? 1 : 0);
+            string gend = (idno[16] - '0') % 2 == 1 ? "1" : "2";
+            string psnNo = "P" + idno.Substring(0, 6) + idno.Substring(10, 8);
+            string name = Str(data, "psn_name");
+            if (name == "") name = "参保人" + idno.Substring(14, 4);
+            string admdvs = idno.Substring(0, 6);
+            output = new JObject
+            {
+                ["baseinfo"] = new JObject
+                {
+                    ["psn_no"] = psnNo, ["psn_cert_type"] = "01", ["certno"] = idno, ["psn_name"] = name,
+                    ["gend"] = gend, ["naty"] = "01", ["brdy"] = brdy.ToString("yyyy-MM-dd"), ["age"] = age, ["exp_content"] = ""
+                },
+                ["insuinfo"] = new JArray(new JObject
+                {
+                    // Employees (310) under 60, residents (390) otherwise; the balance follows the number.
+                    ["balc"] = age < 60 ? decimal.Parse(idno.Substring(12, 3)) + 0.5m : 0m,
+                    ["insutype"] = age < 60 ? "310" : "390", ["psn_type"] = age < 60 ? "11" : "1501",
+                    ["psn_insu_stas"] = "1", ["psn_insu_date"] = brdy.AddYears(18).ToString("yyyy-MM-dd"),
+                    ["paus_insu_date"] = null, ["cvlserv_flag"] = "0", ["insuplc_admdvs"] = admdvs, ["emp_name"] = age < 60 ? "参保单位" + admdvs : ""
+                }),
+                ["idetinfo"] = new JArray()
+            };
+            return null;
+        }
+        #endregion
+
+        #region visits, fees, settlements
+        private string Register(string code, JObject input, JObject data, out JToken output)
+        {
+            output = null;
+            JObject info = input["mdtrtinfo"] as JObject ?? data;
+            string psnNo = Str(info, "psn_no");
+            if (psnNo == "") return "人员编号[psn_no]不能为空";
+            string mdtrt = NextId(code == "2201" ? "MZ" : "ZY");
+            var visit = (JObject)info.DeepClone();
+            visit["mdtrt_id"] = mdtrt;
+            visit["med_mdtrt_type"] = code == "2201" ? "1" : "2";
+            _visits[mdtrt] = visit;
+            _fees[mdtrt] = new List<JObject>();
+            var res = new JObject { ["mdtrt_id"] = mdtrt, ["psn_no"] = psnNo, ["ipt_otp_no"] = Str(info, "ipt_otp_no") };
+            output = code == "2201" ? new JObject { ["data"] = res } : new JObject { ["result"] = res };
+            return null;
+        }
+
+        private string UploadFees(string code, JObject input, out JToken output)
+        {
+            output = null;
+            JArray lines = input["feedetail"] as JArray;
+            if (lines == null || lines.Count == 0) return "费用明细[feedetail]不能为空";
+            var result = new JArray();
+            foreach (JObject line in lines)
+            {
+                string mdtrt = Str(line, "mdtrt_id");
+                if (!_visits.ContainsKey(mdtrt)) return "就诊信息[" + mdtrt + "]不存在";
+                decimal sum = Dec(line, "det_item_fee_sumamt");
+                decimal cnt = Dec(line, "cnt");
+                decimal pric = Dec(line, "pric");
+                if (Math.Round(cnt * pric, 2) != Math.Round(sum, 2))
+                    return string.Format("明细[{0}]金额{1}不等于数量{2}×单价{3}", Str(line, "feedetl_sn"), sum, cnt, pric);
+                // Items whose code starts with "Z" (own-expense) are paid in full by the person.
+                bool ownpay = Str(line, "med_list_codg").StartsWith("Z");
+                var stored = (JObject)line.DeepClone();
+                stored["fulamt_ownpay_amt"] = ownpay ? sum : 0m;
+                stored["inscp_scp_amt"] = ownpay ? 0m : sum;
+                _fees[mdtrt].RemoveAll(f => Str(f, "feedetl_sn") == Str(line, "feedetl_sn"));
+                _fees[mdtrt].Add(stored);
+                result.Add(new JObject
+                {
+                    ["feedetl_sn"] = Str(line, "feedetl_sn"), ["det_item_fee_sumamt"] = sum, ["cnt"] = cnt, ["pric"] = pric,
+                    ["pric_uplmt_amt"] = pric, ["selfpay_prop"] = ownpay ? 1m : 0m, ["fulamt_ownpay_amt"] = ownpay ? sum : 0m,
+                    ["overlmt_amt"] = 0m, ["preselfpay_amt"] = 0m, ["inscp_scp_amt"] = ownpay ? 0m : sum,
+                    ["chrgitm_lv"] = ownpay ? "03" : "01", ["med_chrgitm_type"] = Str(line, "med_type") == "" ? "09" : Str(line, "med_type"),
+                    ["bas_medn_flag"] = "0", ["hi_nego_drug_flag"] = "0", ["chld_medc_flag"] = "0", ["list_sp_item_flag"] = "0",
+                    ["lmt_used_flag"] = "0", ["drt_reim_flag"] = "0", ["memo"] = ""
+                });
+            }
+            output = new JObject { ["result"] = result };
+            return null;
+        }
+
+        private string Settle(string code, JObject data, bool final, out JToken output)
+        {
+            output = null;
+            string mdtrt = Str(data, "mdtrt_id");
+            JObject visit;
+            if (!_visits.TryGetValue(mdtrt, out visit)) return "就诊信息[" + mdtrt + "]不存在";
+            List<JObject> fees = _fees[mdtrt];
+            string bchno = Str(data, "chrg_bchno");
+            var lines = fees.Where(f => code.StartsWith("23") || bchno == "" || Str(f, "chrg_bchno") == bchno).ToList();
+            decimal sum = lines.Sum(f => Dec(f, "det_item_fee_sumamt"));
+            decimal given = Dec(data, "medfee_sumamt");
+            if (given != 0 && Math.Round(given, 2) != Math.Round(sum, 2))
+                return string.Format("医疗费总额{0}与上传明细合计{1}不符", given, sum);
+            decimal ownpay = lines.Sum(f => Dec(f, "fulamt_ownpay_amt"));
+            decimal inscp = sum - ownpay;
+            decimal fund = Math.Round(inscp * FundRate, 2);
+            decimal psnPart = sum - fund;
+            decimal balc = Dec(visit, "balc");
+            decimal acct = Str(data, "acct_used_flag") == "1" ? Math.Min(balc, psnPart) : 0m;
+            var s = new JObject
+            {
+                ["mdtrt_id"] = mdtrt, ["setl_id"] = final ? NextId("JS") : "", ["psn_no"] = Str(visit, "psn_no"),
+                ["psn_name"] = Str(visit, "psn_name"), ["psn_cert_type"] = "01", ["certno"] = Str(visit, "mdtrt_cert_no"),
+                ["gend"] = "", ["naty"] = "01", ["brdy"] = "", ["age"] = 0,
+                ["insutype"] = Str(data, "insutype") == "" ? Str(visit, "insutype") : Str(data, "insutype"),
+                ["psn_type"] = "11", ["cvlserv_flag"] = "0", ["setl_time"] = Now(),
+                ["mdtrt_cert_type"] = Str(data, "mdtrt_cert_type"), ["med_type"] = Str(data, "med_type") == "" ? Str(visit, "med_type") : Str(data, "med_type"),
+                ["medfee_sumamt"] = sum, ["fulamt_ownpay_amt"] = ownpay, ["overlmt_selfpay"] = 0m, ["preselfpay_amt"] = 0m,
+                ["inscp_scp_amt"] = inscp, ["act_pay_dedc"] = 0m, ["hifp_pay"] = fund, ["pool_prop_selfpay"] = 1 - FundRate,
+                ["cvlserv_pay"] = 0m, ["hifes_pay"] = 0m, ["hifmi_pay"] = 0m, ["hifob_pay"] = 0m, ["maf_pay"] = 0m, ["oth_pay"] = 0m,
+                ["fund_pay_sumamt"] = fund, ["psn_part_amt"] = psnPart, ["acct_pay"] = acct, ["psn_cash_pay"] = psnPart - acct,
+                ["hosp_part_amt"] = 0m, ["balc"] = balc - acct, ["acct_mulaid_pay"] = 0m, ["medins_setl_id"] = Str(data, "medins_setl_id"),
+                ["clr_optins"] = Str(visit, "insuplc_admdvs"), ["clr_way"] = "1", ["clr_type"] = code.StartsWith("23") ? "21" : "11",
+                ["refd_setl_flag"] = "0"
+            };
+            if (final) _settlements[Str(s, "setl_id")] = s;
+            output = new JObject { ["setlinfo"] = s, ["setldetail"] = SetlDetail(s) };
+            return null;
+        }
+
+        private static JArray SetlDetail(JObject s)
+        {
+            return new JArray(new JObject
+            {
+                ["fund_pay_type"] = "310100", ["inscp_scp_amt"] = s["inscp_scp_amt"], ["crt_payb_lmt_amt"] = 0m,
+                ["fund_payamt"] = s["hifp_pay"], ["fund_pay_type_name"] = "职工基本医疗保险统筹基金", ["setl_proc_info"] = ""
+            });
+        }
+
+        private string CancelSettlement(JObject data, out JToken output)
+        {
+            output = null;
+            JObject s;
+            string setlId = Str(data, "setl_id");
+            if (!_settlements.TryGetValue(setlId, out s)) return "结算信息[" + setlId + "]不存在";
+            if (Str(s, "refd_setl_flag") == "1") return "结算[" + setlId + "]已撤销";
+            s["refd_setl_flag"] = "1";
+            var back = (JObject)s.DeepClone();
+            back["setl_id"] = NextId("JS");
+            back["refd_setl_flag"] = "2";
+            foreach (var p in back.Properties().Where(p => p.Value.Type == JTokenType.Float || p.Value.Type == JTokenType.Integer).ToList())
+                if (p.Name != "age" && p.Name != "pool_prop_selfpay") p.Value = -(decimal)p.Value;
+            _settlements[(string)back["setl_id"]] = back;
+            output = new JObject { ["setlinfo"] = back, ["setldetail"] = SetlDetail(back) };
+            return null;
+        }
+
+        private string Reconcile(JObject data, out JToken output)
+        {
+            DateTime from, to;
+            DateTime.TryParse(Str(data, "stmt_begndate"), out from);
+            if (!DateTime.TryParse(Str(data, "stmt_enddate"), out to)) to = DateTime.MaxValue;
+            var list = _settlements.Values.Where(s =>
+            {
+                DateTime t;
+                return DateTime.TryParse(Str(s, "setl_time"), out t) && t.Date >= from.Date && t.Date <= to.Date
+                       && (Str(data, "insutype") == "" || Str(s, "insutype") == Str(data, "insutype"));
+            }).ToList();
+            decimal sum = list.Sum(s => Dec(s, "medfee_sumamt"));
+            decimal fund = list.Sum(s => Dec(s, "fund_pay_sumamt"));
+            decimal acct = list.Sum(s => Dec(s, "acct_pay"));
+            bool same = sum == Dec(data, "medfee_sumamt") && fund == Dec(data, "fund_pay_sumamt") && acct == Dec(data, "acct_pay")
+                        && list.Count == (int)Dec(data, "fixmedins_setl_cnt");
+            output = new JObject
+            {
+                ["stmtinfo"] = new JObject
+                {
+                    ["setl_optins"] = Str(data, "setl_optins"), ["stmt_rslt"] = same ? "0" : "1",
+                    ["stmt_rslt_dscr"] = same ? "对账一致" : string.Format("中心：总额{0} 基金{1} 账户{2} 笔数{3}", sum, fund, acct, list.Count)
+                }
+            };
+            return null;
+        }
+        #endregion
+
+        #region catalogues and files
+        /// <summary>Columns of each catalogue file, in the order the program maps them.</summary>
+        private static readonly Dictionary<string, string[]> Layouts = new Dictionary<string, string[]>
+        {
+            { "1301", new[] { "med_list_codg", "drug_genname", "drugstdcode", "drug_dosform", "drug_spec", "min_prcunt", "each_dos", "used_frqu", "tcmpat_flag", "pacmatl", "pacspec", "pac_cnt", "used_mtd", "min_pac_cnt", "min_pacunt", "prodentp_name", "aprvno", "mkt_stas", "bas_medn_flag", "chld_medc_flag", "chrgitm_lv", "drug_type_name", "nat_drug_no", "vali_flag", "rid", "otc_flag", "ver_name", "manl", "memo", "begndate", "enddate", "crte_time", "updt_time" } },
+            { "1302", new[] { "med_list_codg", "tcmherb_name", "mlms_name", "medc_part", "used_mtd", "nat_flav", "min_pac_cnt", "min_pacunt", "min_prcunt", "efcc_atd", "prcs_mtd", "efcc_clss", "mlms_src", "mlms_fam", "hi_pay_pol", "chrgitm_lv", "sin_cpd_flag", "vali_flag", "rid", "ver_name", "begndate", "enddate", "crte_time", "updt_time" } },
+            { "1303", new[] { "med_list_codg", "drug_name", "dosform", "spec", "prep_type", "pacmatl", "pacspec", "manl", "pac_cnt", "min_pac_cnt", "min_pacunt", "min_prepunt", "prodentp_name", "aprvno", "lic_no", "ver_name", "chld_medc_flag", "elder_medc_flag", "chrgitm_lv", "begndate", "enddate", "vali_flag", "rid", "crte_time", "updt_time", "memo" } },
+            { "1305", new[] { "med_list_codg", "medtrt_item_name", "prcunt", "trt_item_type", "nat_list_codg", "loc_item_name", "exct_cont", "item_cont", "item_dscr", "chrgitm_lv", "vali_flag", "ver_name", "begndate", "enddate", "memo" } },
+            { "1306", new[] { "med_list_codg", "mcs_name", "mcs_type", "spec", "mcs_matl", "mcs_feat", "pacspec", "pac_cnt", "pacunt", "prcunt", "prodentp_name", "reg_fil_no", "chrgitm_lv", "vali_flag", "ver_name", "sterilize_flag", "begndate", "enddate", "memo" } },
+            { "1307", new[] { "id", "code", "name", "vali_flag", "cat_code", "cat_name", "sub_code", "sub_name", "rid", "crte_time", "updt_time", "ver", "ver_name" } },
+            { "1309", new[] { "code", "majcls_name", "subd_clss_name", "admdvs", "vali_flag", "rid", "crte_time", "updt_time", "ver", "dise_cont", "ver_name", "trt_guide_pagen", "trt_guide_elecacs", "name" } },
+            { "1310", new[] { "id", "code", "name", "oprn_code", "oprn_name", "vali_flag", "rid", "crte_time", "updt_time", "ver", "dise_cont", "memo", "ver_name", "trt_guide_pagen", "trt_guide_elecacs" } },
+            { "1311", new[] { "id", "code", "name", "vali_flag", "rid", "crte_time", "updt_time", "ver", "dise_cont", "memo", "ver_name", "trt_guide_pagen", "trt_guide_elecacs", "oprn_name", "oprn_code" } },
+            { "1313", new[] { "id", "code", "name", "cat_code", "cat_name", "vali_flag", "rid", "crte_time", "updt_time", "ver", "ver_name" } },
+        };
+
+        private static string[] Layout(string code)
+        {
+            switch (code)
+            {
+                case "1304": case "7043": return Layouts["1301"];
+                case "1308": case "1314": case "1315": return Layouts["1307"];
+                case "1320": return Enumerable.Range(0, 44).Select(i => i == 0 ? "id" : i == 1 ? "code" : i == 2 ? "name" : i == 28 ? "vali_flag" : i == 29 ? "rid" : i == 41 ? "ver" : i == 42 ? "ver_name" : "f" + i).ToArray();
+                default: return Layouts[code];
+            }
+        }
+
+        /// <summary>Versions of every catalogue: three, of two rows each.</summary>
+        private static string Version(string code, int n)
+        {
+            return code == "1305" ? string.Format("F001_2024{0:D4}_A", n) : string.Format("{0}2024{1:D6}", code, n);
+        }
+
+        private string CatalogueFile(string code, JObject data, out JToken output)
+        {
+            output = null;
+            string ver = Str(data, "ver");
+            int from = 0;
+            for (int n = 1; n <= 3; n++) if (Version(code, n) == ver) from = n;
+            if (from == 3) return "当前版本号[" + ver + "]已经是最新数据";
+            string qury = code + "|" + from;
+            output = new JObject
+            {
+                ["file_qury_no"] = Convert.ToBase64String(Encoding.UTF8.GetBytes(qury)),
+                ["filename"] = code + "_" + Version(code, 3) + ".zip",
+                ["dld_endtime"] = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss")
+            };
+            return null;
+        }
+
+        private string Download(JObject input, out JToken output, out byte[] file)
+        {
+            output = null;
+            file = null;
+            JObject f = input["fsDownloadIn"] as JObject ?? input["data"] as JObject ?? input;
+            string no = Str(f, "file_qury_no");
+            if (_uploads.ContainsKey(no)) { file = _uploads[no]; return null; }
+            string qury;
+            try { qury = Encoding.UTF8.GetString(Convert.FromBase64String(no)); }
+            catch (Exception) { return "文件查询号[" + no + "]不存在"; }
+            string[] parts = qury.Split('|');
+            if (parts.Length != 2) return "文件查询号[" + no + "]不存在";
+            string code = parts[0];
+            int from = int.Parse(parts[1]);
+            string[] cols = Layout(code);
+            var sb = new StringBuilder();
+            for (int n = from + 1; n <= 3; n++)
+                for (int r = 1; r <= 2; r++)
+                    sb.Append(string.Join("\t", cols.Select(c => Value(code, c, n, r)))).Append("\n");
+            using (var ms = new MemoryStream())
+            {
+                using (var zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+                {
+                    var entry = zip.CreateEntry(code + "_" + Version(code, 3) + ".txt");
+                    using (var w = new StreamWriter(entry.Open(), new UTF8Encoding(false)))
+                        w.Write(sb.ToString());
+                }
+                file = ms.ToArray();
+            }
+            return null;
+        }
+
+        private static readonly Dictionary<string, string[]> Names = new Dictionary<string, string[]>
+        {
+            { "1301", new[] { "阿莫西林胶囊", "布洛芬缓释胶囊", "头孢克肟片", "复方甘草片", "板蓝根颗粒", "连花清瘟胶囊" } },
+            { "1302", new[] { "黄芪", "当归", "甘草", "党参", "白术", "茯苓" } },
+            { "1303", new[] { "复方薄荷脑软膏", "止咳合剂", "清热颗粒", "消炎洗液", "润肤乳膏", "感冒合剂" } },
+            { "1305", new[] { "普通门诊诊查费", "住院诊查费", "静脉输液", "血常规", "胸部X线摄影", "床位费" } },
+            { "1306", new[] { "一次性输液器", "医用纱布", "一次性注射器", "导尿管", "医用胶带", "留置针" } },
+            { "1307", new[] { "急性上呼吸道感染", "肺炎", "高血压", "2型糖尿病", "胃炎", "腰椎间盘突出" } },
+            { "1308", new[] { "阑尾切除术", "胆囊切除术", "剖宫产术", "疝修补术", "白内障摘除术", "扁桃体切除术" } },
+            { "1309", new[] { "高血压", "糖尿病", "冠心病", "慢性阻塞性肺疾病", "脑卒中后遗症", "类风湿关节炎" } },
+        };
+
+        private static string Value(string code, string col, int n, int r)
+        {
+            int i = (n - 1) * 2 + r;
+            string[] names;
+            if (!Names.TryGetValue(code, out names)) names = Names[code == "1314" || code == "1315" ? "1307" : code == "1310" || code == "1311" ? "1309" : code == "7043" || code == "1304" ? "1301" : "1305"];
+            string name = names[(i - 1) % names.Length];
+            switch (col)
+            {
+                case "med_list_codg": case "code":
+                    return (code == "1305" ? "00" : code == "1306" ? "C" : code == "1302" ? "T" : "X") + code + i.ToString("D4");
+                case "id": return code + "-" + i;
+                case "ver": return Version(code, n);
+                case "ver_name": return code.StartsWith("130") && code != "1307" && code != "1308" && code != "1309" ? Version(code, n) : "第" + n + "版";
+                case "vali_flag": return "1";
+                case "rid": return code + Version(code, n) + r;
+                case "crte_time": case "updt_time": case "begndate": return new DateTime(2024, n, 1).ToString("yyyy-MM-dd HH:mm:ss");
+                case "enddate": return "2099-12-31 00:00:00";
+                case "chrgitm_lv": return i % 2 == 1 ? "01" : "02";
+                case "admdvs": return "110100";
+                case "min_prcunt": case "prcunt": return code == "1305" ? "次" : "盒";
+                case "drug_spec": case "spec": return "0." + i + "g*24粒";
+                default:
+                    if (col.Contains("name")) return name;
+                    if (col.EndsWith("_flag")) return "0";
+                    return "";
+            }
+        }
+
+        private string Dictionary(JObject data, out JToken output)
+        {
+            string type = Str(data, "type");
+            var all = new[]
+            {
+                new[] { "psn_type", "11", "在职" }, new[] { "psn_type", "21", "退休" }, new[] { "psn_type", "1501", "城乡居民" },
+                new[] { "insutype", "310", "职工基本医疗保险" }, new[] { "insutype", "390", "城乡居民基本医疗保险" },
+                new[] { "med_type", "11", "普通门诊" }, new[] { "med_type", "14", "门诊慢特病" }, new[] { "med_type", "21", "普通住院" },
+                new[] { "mdtrt_cert_type", "01", "电子凭证令牌" }, new[] { "mdtrt_cert_type", "02", "居民身份证" }, new[] { "mdtrt_cert_type", "03", "社会保障卡" },
+                new[] { "gend", "1", "男" }, new[] { "gend", "2", "女" },
+            };
+            var list = new JArray();
+            int sort = 1;
+            foreach (var d in all.Where(d => type == "" || d[0] == type))
+                list.Add(new JObject { ["type"] = d[0], ["parent_value"] = "", ["value"] = d[1], ["label"] = d[2], ["sort"] = sort++, ["vali_flag"] = "1", ["crte_time"] = "2024-01-01 00:00:00" });
+            output = new JObject { ["list"] = list };
+            return list.Count == 0 ? "字典类型[" + type + "]不存在" : null;
+        }
+        #endregion
+
+        #region helpers
+        private string NextId(string prefix)
+        {
+            return prefix + DateTime.Now.ToString("yyyyMMddHHmmss") + (++_seq).ToString("D4");
+        }
+
+        private static string Now()
+        {
+            return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        private static string Str(JObject o, string name)
+        {
+            var t = o?[name];
+            return t == null || t.Type == JTokenType.Null ? "" : t.ToString().Trim();
+        }
+
+        private static decimal Dec(JObject o, string name)
+        {
+            decimal d;
+            decimal.TryParse(Str(o, name), NumberStyles.Any, CultureInfo.InvariantCulture, out d);
+            return d;
+        }
+
+        private static string Digits(string s, int len)
+        {
+            var d = new string((s ?? "").Where(char.IsDigit).ToArray()).PadLeft(len, '0');
+            return d.Substring(d.Length - len);
+        }
+
+        private static string Ok(string msgid, JToken output)
+        {
+            return JsonConvert.SerializeObject(new JObject
+            {
+                ["infcode"] = 0, ["inf_refmsgid"] = msgid, ["refmsg_time"] = Now(), ["respond_time"] = Now(),
+                ["err_msg"] = "", ["warn_msg"] = "", ["output"] = output
+            });
+        }
+
+        private static string Error(string msgid, int infcode, string msg)
+        {
+            return JsonConvert.SerializeObject(new JObject
+            {
+                ["infcode"] = infcode, ["inf_refmsgid"] = msgid, ["refmsg_time"] = Now(), ["respond_time"] = Now(),
+                ["err_msg"] = msg, ["output"] = null
+            });
+        }
+        #endregion
+    }
+}
