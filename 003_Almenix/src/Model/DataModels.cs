@@ -1,0 +1,474 @@
+using System.Collections.Generic;
+
+namespace Almenix.Model
+{
+    // Reply and request items of the national interface, named after its fields.
+    /// <summary>1101 基本信息</summary>
+    public class I1101BaseinfoModel
+    {
+        public string psn_no { get; set; }
+        public string psn_cert_type { get; set; }
+        public string certno { get; set; }
+        public string psn_name { get; set; }
+        public string gend { get; set; }
+        public string naty { get; set; }
+        public string brdy { get; set; }
+        public decimal age { get; set; }
+        public object exp_content { get; set; }
+    }
+
+    /// <summary>1101 参保信息</summary>
+    public class I1101InsuinfoModel
+    {
+        public decimal balc { get; set; }
+        public string insutype { get; set; }
+        public string psn_type { get; set; }
+        public string psn_insu_stas { get; set; }
+        public string psn_insu_date { get; set; }
+        public string paus_insu_date { get; set; }
+        public string cvlserv_flag { get; set; }
+        public string insuplc_admdvs { get; set; }
+        public string emp_name { get; set; }
+    }
+
+    /// <summary>1101 身份信息</summary>
+    public class I1101IdetinfoModel
+    {
+        public string psn_idet_type { get; set; }
+        public string psn_type_lv { get; set; }
+        public string memo { get; set; }
+        public string begntime { get; set; }
+        public string endtime { get; set; }
+    }
+
+    /// <summary>1201 医药机构信息</summary>
+    public class I1201MedinsinfoModel
+    {
+        public string fixmedins_code { get; set; }
+        public string fixmedins_name { get; set; }
+        public string uscc { get; set; }
+        public string fixmedins_type { get; set; }
+        public string hosp_lv { get; set; }
+        public object exp_content { get; set; }
+    }
+
+    /// <summary>1901 字典</summary>
+    public class I1901ListModel
+    {
+        public string type { get; set; }
+        public string parent_value { get; set; }
+        public string value { get; set; }
+        public string label { get; set; }
+        public string sort { get; set; }
+        public string vali_flag { get; set; }
+        public string crte_time { get; set; }
+        public string updt_time { get; set; }
+    }
+
+    /// <summary>2001 待遇检查结果</summary>
+    public class I2001TrtinfoModel
+    {
+        public string psn_no { get; set; }
+        public string trt_chk_type { get; set; }
+        public string fund_pay_type { get; set; }
+        public string trt_enjymnt_flag { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+        public string trt_chk_rslt { get; set; }
+    }
+
+    /// <summary>2301 明细上传结果</summary>
+    public class I2301ResultModel
+    {
+        public string feedetl_sn { get; set; }
+        public decimal det_item_fee_sumamt { get; set; }
+        public decimal cnt { get; set; }
+        public decimal pric { get; set; }
+        public decimal pric_uplmt_amt { get; set; }
+        public decimal selfpay_prop { get; set; }
+        public decimal fulamt_ownpay_amt { get; set; }
+        public decimal overlmt_amt { get; set; }
+        public decimal preselfpay_amt { get; set; }
+        public decimal inscp_scp_amt { get; set; }
+        public string chrgitm_lv { get; set; }
+        public string med_chrgitm_type { get; set; }
+        public string bas_medn_flag { get; set; }
+        public string hi_nego_drug_flag { get; set; }
+        public string chld_medc_flag { get; set; }
+        public string list_sp_item_flag { get; set; }
+        public string lmt_used_flag { get; set; }
+        public string drt_reim_flag { get; set; }
+        public string memo { get; set; }
+    }
+
+    /// <summary>2304/2207 结算信息</summary>
+    public class I2304SetlinfoModel
+    {
+        public string mdtrt_id { get; set; }
+        public string setl_id { get; set; }
+        public string psn_no { get; set; }
+        public string psn_name { get; set; }
+        public string psn_cert_type { get; set; }
+        public string certno { get; set; }
+        public string gend { get; set; }
+        public string naty { get; set; }
+        public string brdy { get; set; }
+        public decimal age { get; set; }
+        public string insutype { get; set; }
+        public string psn_type { get; set; }
+        public string cvlserv_flag { get; set; }
+        public string setl_time { get; set; }
+        public string mdtrt_cert_type { get; set; }
+        public string med_type { get; set; }
+        public decimal medfee_sumamt { get; set; }
+        public decimal fulamt_ownpay_amt { get; set; }
+        public decimal overlmt_selfpay { get; set; }
+        public decimal preselfpay_amt { get; set; }
+        public decimal inscp_scp_amt { get; set; }
+        public decimal act_pay_dedc { get; set; }
+        public decimal hifp_pay { get; set; }
+        public decimal pool_prop_selfpay { get; set; }
+        public decimal cvlserv_pay { get; set; }
+        public decimal hifes_pay { get; set; }
+        public decimal hifmi_pay { get; set; }
+        public decimal hifob_pay { get; set; }
+        public decimal maf_pay { get; set; }
+        public decimal oth_pay { get; set; }
+        public decimal fund_pay_sumamt { get; set; }
+        public decimal psn_part_amt { get; set; }
+        public decimal acct_pay { get; set; }
+        public decimal psn_cash_pay { get; set; }
+        public decimal hosp_part_amt { get; set; }
+        public decimal balc { get; set; }
+        public decimal acct_mulaid_pay { get; set; }
+        public string medins_setl_id { get; set; }
+        public string clr_optins { get; set; }
+        public string clr_way { get; set; }
+        public string clr_type { get; set; }
+        public decimal hifdm_pay { get; set; }
+        public object exp_content { get; set; }
+        public string medIns_wallet_balance { get; set; }
+        public string medIns_wallet_pay { get; set; }
+    }
+
+    /// <summary>结算基金分项</summary>
+    public class I2304SetldetailModel
+    {
+        public string fund_pay_type { get; set; }
+        public decimal inscp_scp_amt { get; set; }
+        public decimal crt_payb_lmt_amt { get; set; }
+        public decimal fund_payamt { get; set; }
+        public string fund_pay_type_name { get; set; }
+        public string setl_proc_info { get; set; }
+    }
+
+    /// <summary>2304 明细分割信息</summary>
+    public class I2304detlcutinfoModel : I2301ResultModel
+    {
+    }
+
+    /// <summary>5201 就诊信息</summary>
+    public class I5201MdtrtinfoModel
+    {
+        public string mdtrt_id { get; set; }
+        public string psn_no { get; set; }
+        public string begntime { get; set; }
+        public string endtime { get; set; }
+        public string med_type { get; set; }
+        public string main_cond_dscr { get; set; }
+        public string dise_codg { get; set; }
+        public string dise_name { get; set; }
+        public string oprn_oprt_code { get; set; }
+        public string oprn_oprt_name { get; set; }
+        public string insutype { get; set; }
+        public string psn_type { get; set; }
+        public string ipt_otp_no { get; set; }
+        public string medrcdno { get; set; }
+        public string fixmedins_code { get; set; }
+        public string fixmedins_name { get; set; }
+    }
+
+    /// <summary>5202 诊断信息</summary>
+    public class I5202DiseinfoModel
+    {
+        public string diag_type { get; set; }
+        public string diag_srt_no { get; set; }
+        public string diag_code { get; set; }
+        public string diag_name { get; set; }
+        public string diag_dept { get; set; }
+        public string dise_dor_no { get; set; }
+        public string dise_dor_name { get; set; }
+        public string diag_time { get; set; }
+    }
+
+    /// <summary>5203 结算信息</summary>
+    public class I5203SetlinfoModel
+    {
+        public string setl_id { get; set; }
+        public string mdtrt_id { get; set; }
+        public string psn_no { get; set; }
+        public string psn_name { get; set; }
+        public string psn_cert_type { get; set; }
+        public string certno { get; set; }
+        public string gend { get; set; }
+        public string naty { get; set; }
+        public string brdy { get; set; }
+        public decimal age { get; set; }
+        public string insutype { get; set; }
+        public string psn_type { get; set; }
+        public string cvlserv_flag { get; set; }
+        public string flxempe_flag { get; set; }
+        public string nwb_flag { get; set; }
+        public string insu_optins { get; set; }
+        public string emp_name { get; set; }
+        public string pay_loc { get; set; }
+        public string fixmedins_code { get; set; }
+        public string fixmedins_name { get; set; }
+        public string hosp_lv { get; set; }
+        public string fixmedins_poolarea { get; set; }
+        public string lmtpric_hosp_lv { get; set; }
+        public string dedc_hosp_lv { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+        public string setl_time { get; set; }
+        public string mdtrt_cert_type { get; set; }
+        public string med_type { get; set; }
+        public string clr_type { get; set; }
+        public string clr_way { get; set; }
+        public string clr_optins { get; set; }
+        public decimal medfee_sumamt { get; set; }
+        public decimal fulamt_ownpay_amt { get; set; }
+        public decimal overlmt_selfpay { get; set; }
+        public decimal preselfpay_amt { get; set; }
+        public decimal inscp_scp_amt { get; set; }
+        public decimal act_pay_dedc { get; set; }
+        public decimal hifp_pay { get; set; }
+        public decimal pool_prop_selfpay { get; set; }
+        public decimal cvlserv_pay { get; set; }
+        public decimal hifes_pay { get; set; }
+        public decimal hifmi_pay { get; set; }
+        public decimal hifob_pay { get; set; }
+        public decimal maf_pay { get; set; }
+        public decimal oth_pay { get; set; }
+        public decimal fund_pay_sumamt { get; set; }
+        public decimal psn_pay { get; set; }
+        public decimal psn_part_amt { get; set; }
+        public decimal acct_pay { get; set; }
+        public decimal cash_payamt { get; set; }
+        public decimal psn_cash_pay { get; set; }
+        public decimal balc { get; set; }
+        public decimal acct_mulaid_pay { get; set; }
+        public string medins_setl_id { get; set; }
+        public string refd_setl_flag { get; set; }
+        public string year { get; set; }
+        public string dise_codg { get; set; }
+        public string dise_name { get; set; }
+        public string invono { get; set; }
+        public string opter_id { get; set; }
+        public string opter_name { get; set; }
+        public string opt_time { get; set; }
+        public decimal hifdm_pay { get; set; }
+        public object exp_content { get; set; }
+        public string medIns_wallet_balance { get; set; }
+        public string medIns_wallet_pay { get; set; }
+    }
+
+    /// <summary>5204 费用明细</summary>
+    public class I5204Model
+    {
+        public string feedetl_sn { get; set; }
+        public string mdtrt_id { get; set; }
+        public string setl_id { get; set; }
+        public string psn_no { get; set; }
+        public string med_type { get; set; }
+        public string fee_ocur_time { get; set; }
+        public decimal cnt { get; set; }
+        public decimal pric { get; set; }
+        public decimal det_item_fee_sumamt { get; set; }
+        public decimal pric_uplmt_amt { get; set; }
+        public decimal selfpay_prop { get; set; }
+        public decimal fulamt_ownpay_amt { get; set; }
+        public decimal overlmt_amt { get; set; }
+        public decimal preselfpay_amt { get; set; }
+        public decimal inscp_scp_amt { get; set; }
+        public string chrgitm_lv { get; set; }
+        public string med_chrgitm_type { get; set; }
+        public string bas_medn_flag { get; set; }
+        public string hi_nego_drug_flag { get; set; }
+        public string chld_medc_flag { get; set; }
+        public string list_sp_item_flag { get; set; }
+        public string drt_reim_flag { get; set; }
+        public string memo { get; set; }
+        public string hilist_code { get; set; }
+        public string hilist_name { get; set; }
+        public string list_type { get; set; }
+        public string med_list_codg { get; set; }
+        public string medins_list_codg { get; set; }
+        public string medins_list_name { get; set; }
+        public string spec { get; set; }
+        public string dosform_name { get; set; }
+        public string bilg_dept_codg { get; set; }
+        public string bilg_dept_name { get; set; }
+        public string bilg_dr_codg { get; set; }
+        public string bilg_dr_name { get; set; }
+        public string opter_id { get; set; }
+        public string opter_name { get; set; }
+        public string opt_time { get; set; }
+    }
+
+    /// <summary>5205 慢特病用药记录</summary>
+    public class I5205FeedetailModel
+    {
+        public string mdtrt_id { get; set; }
+        public string psn_no { get; set; }
+        public string med_list_codg { get; set; }
+        public string medins_list_codg { get; set; }
+        public string medins_list_name { get; set; }
+        public string fee_ocur_time { get; set; }
+        public decimal cnt { get; set; }
+        public decimal pric { get; set; }
+        public decimal sumamt { get; set; }
+        public string used_frqu_dscr { get; set; }
+        public decimal prd_days { get; set; }
+        public string med_type { get; set; }
+        public string fixmedins_code { get; set; }
+        public string fixmedins_name { get; set; }
+    }
+
+    /// <summary>5206 累计信息</summary>
+    public class I5206CuminfoModel
+    {
+        public string insutype { get; set; }
+        public string year { get; set; }
+        public string cum_ym { get; set; }
+        public string cum_type_code { get; set; }
+        public decimal cum { get; set; }
+    }
+
+    /// <summary>5301 慢特病备案</summary>
+    public class I5301FeedetailModel
+    {
+        public string opsp_dise_code { get; set; }
+        public string opsp_dise_name { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+        public string hosp_appy_code { get; set; }
+        public string hosp_appy_name { get; set; }
+    }
+
+    /// <summary>5302 人员定点信息</summary>
+    public class I5302PsnfixmedinModel
+    {
+        public string psn_no { get; set; }
+        public string insutype { get; set; }
+        public string fix_srt_no { get; set; }
+        public string fixmedins_code { get; set; }
+        public string fixmedins_name { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+        public string memo { get; set; }
+    }
+
+    /// <summary>5303 在院信息</summary>
+    public class I5303DataModel
+    {
+        public string mdtrt_id { get; set; }
+        public string psn_no { get; set; }
+        public string psn_name { get; set; }
+        public string fixmedins_code { get; set; }
+        public string fixmedins_name { get; set; }
+        public string hosp_lv { get; set; }
+        public string fixmedins_type { get; set; }
+        public string begntime { get; set; }
+        public string endtime { get; set; }
+        public string med_type { get; set; }
+        public string dise_codg { get; set; }
+        public string dise_name { get; set; }
+        public string ipt_otp_no { get; set; }
+        public string dept_code { get; set; }
+        public string dept_name { get; set; }
+        public string bedno { get; set; }
+        public string insutype { get; set; }
+    }
+
+    /// <summary>5304 转院信息</summary>
+    public class I5304RefmedinModel
+    {
+        public string mdtrt_id { get; set; }
+        public string psn_no { get; set; }
+        public string insutype { get; set; }
+        public string certno { get; set; }
+        public string psn_name { get; set; }
+        public string gend { get; set; }
+        public string brdy { get; set; }
+        public string dise_diag_code { get; set; }
+        public string dise_diag_name { get; set; }
+        public string dise_cond_dscr { get; set; }
+        public string reflin_medins_no { get; set; }
+        public string reflin_medins_name { get; set; }
+        public string mdtrtarea_admdvs { get; set; }
+        public string hosp_agre_refl_flag { get; set; }
+        public string refl_type { get; set; }
+        public string refl_date { get; set; }
+        public string refl_rea { get; set; }
+        public string refl_opnn { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+    }
+
+    /// <summary>9101 文件上传结果</summary>
+    public class I9101Model : I9102Model
+    {
+    }
+
+    /// <summary>文件信息（目录下载、9102）</summary>
+    public class I9102Model
+    {
+        public string file_qury_no { get; set; }
+        public string filename { get; set; }
+        public string dld_endtime { get; set; }
+    }
+
+    /// <summary>3201 对总账输入</summary>
+    public class I3201InputModel
+    {
+        public string insutype { get; set; }
+        public string clr_type { get; set; }
+        public string setl_optins { get; set; }
+        public string stmt_begndate { get; set; }
+        public string stmt_enddate { get; set; }
+        public decimal medfee_sumamt { get; set; }
+        public decimal fund_pay_sumamt { get; set; }
+        public decimal acct_pay { get; set; }
+        public decimal fixmedins_setl_cnt { get; set; }
+        public string refd_setl_flag { get; set; }
+    }
+
+    /// <summary>结算单打印参数</summary>
+    public class PrintModel
+    {
+        public string mdtrt_cert_type { get; set; }
+        public string mdtrt_cert_no { get; set; }
+        public string card_sn { get; set; }
+        public string psn_cert_type { get; set; }
+        public string certno { get; set; }
+        public string psn_name { get; set; }
+        public string setl_id { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+        public string psn_no { get; set; }
+        public string mdtrt_id { get; set; }
+        public string zyh { get; set; }
+        public string insuplc_admdvs { get; set; }
+    }
+
+    /// <summary>2305/2208 撤销结算信息</summary>
+    public class I2305SetlinfoModel : I2304SetlinfoModel
+    {
+    }
+
+    /// <summary>5203 结算基金分项</summary>
+    public class I5203SetldetailModel : I2304SetldetailModel
+    {
+    }
+}
