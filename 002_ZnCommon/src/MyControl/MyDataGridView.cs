@@ -12,12 +12,10 @@ namespace ZnCommon.MyControl
 
          private IContainer components;
 
-         /// <summary>
-         /// This property is read-only. _isDataRow is private, so only this class can change it.
-         /// </summary>
          public bool IsDataRow
          {
              get { return _isDataRow; }
+             set { _isDataRow = value; }
          }
      }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
@@ -66,6 +67,19 @@ namespace ZnCommon.MyControl
         private readonly char _mNegativeSign;
 
         private IContainer components;
+        #endregion
+
+        #region 构造
+        public MyTextNumBox()
+        {
+            _mDecimalSeparator = '.';
+            _mNegativeSign = '-';
+            _mAllowNegative = true;
+            _mValueFormatStr = "0";
+            base.TextAlign = HorizontalAlignment.Right;
+            base.Text = "0";
+            KeyPress += MyTextNumBoxKeyPress;
+        }
         #endregion
 
         #region 不支持的基控件属性
@@ -233,6 +247,59 @@ namespace ZnCommon.MyControl
             // Getter only. MaxLength is hidden from the designer and cannot be set through this
             // type.
             get { return base.MaxLength; }
+        }
+        #endregion
+
+        /// <summary>
+        /// 粘贴的内容按数值规则检查，不合规的不粘贴；输入字符由 KeyPress 检查
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == WmPaste)
+            {
+                string clip = Clipboard.GetText().Trim();
+                string newText = base.Text.Substring(0, SelectionStart) + clip + base.Text.Substring(SelectionStart + SelectionLength);
+                string result;
+                if (!DecodeValue(newText, out result)) return;
+            }
+            base.WndProc(ref m);
+        }
+
+        #region 私有方法
+        /// <summary>
+        /// 把文本换成按小数位数格式化的数值；不是数值、不允许负数时为负、超长时返回 false
+        /// </summary>
+        private bool DecodeValue(string value, out string result)
+        {
+            result = value;
+            decimal d;
+            if (!decimal.TryParse(value.Trim(), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out d))
+                return false;
+            if (d < 0 && !_mAllowNegative)
+                return false;
+            result = d.ToString(_mValueFormatStr, System.Globalization.CultureInfo.InvariantCulture);
+            return result.Length <= MMaxValueLength;
+        }
+
+        /// <summary>
+        /// 输入这个字符后文本是否仍是（未写完的）数值：数字、一个小数点（有小数位时，且不超过小数位数）、开头的负号（允许负数时）
+        /// </summary>
+        private bool IsValidChar(char c)
+        {
+            if (char.IsControl(c))
+                return true;
+            string text = base.Text;
+            string newText = text.Substring(0, SelectionStart) + c + text.Substring(SelectionStart + SelectionLength);
+            if (c == _mNegativeSign)
+                return _mAllowNegative && newText.IndexOf(_mNegativeSign) == 0 && newText.LastIndexOf(_mNegativeSign) == 0;
+            if (c == _mDecimalSeparator)
+                return _mDecimalLength > 0 && newText.IndexOf(_mDecimalSeparator) == newText.LastIndexOf(_mDecimalSeparator);
+            if (!char.IsDigit(c))
+                return false;
+            int dot = newText.IndexOf(_mDecimalSeparator);
+            if (dot >= 0 && newText.Length - dot - 1 > _mDecimalLength)
+                return false;
+            return newText.Length <= MMaxValueLength;
         }
         #endregion
 

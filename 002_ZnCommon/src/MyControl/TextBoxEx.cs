@@ -35,9 +35,8 @@ namespace ZnCommon.MyControl
         [Category("Custom")]
         public string Version
         {
-            // _version is private and never set outside TextBoxEx. It stays null until this class
-            // assigns it.
             get { return _version; }
+            set { _version = value; }
         }
     }
 }
