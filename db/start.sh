@@ -13,10 +13,12 @@ if ! client -e 'select 1' >/dev/null 2>&1; then
     mkdir -p "$DATA"
     mariadb-install-db --no-defaults --user="$(id -un)" --datadir="$DATA" --auth-root-authentication-method=normal >/dev/null
   fi
-  mariadbd --no-defaults --user="$(id -un)" --datadir="$DATA" --socket="$SOCK" --port="$PORT" \
+  # The server keeps none of this shell's open files (a lock held by a caller stays the caller's).
+  ( for fd in $(ls /proc/$BASHPID/fd); do [ "$fd" -gt 2 ] && eval "exec $fd>&-"; done
+  exec mariadbd --no-defaults --user="$(id -un)" --datadir="$DATA" --socket="$SOCK" --port="$PORT" \
     --bind-address=127.0.0.1 --pid-file="$RUN/mysqld.pid" --log-error="$RUN/mysqld.err" \
     --lower-case-table-names=1 --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
-    --skip-log-bin --innodb-flush-log-at-trx-commit=2 >/dev/null 2>&1 &
+    --skip-log-bin --innodb-flush-log-at-trx-commit=2 >/dev/null 2>&1 ) &
   for _ in $(seq 1 60); do client -e 'select 1' >/dev/null 2>&1 && break; sleep 0.5; done
   client -e 'select 1' >/dev/null
 fi
