@@ -5,7 +5,8 @@ using System.Text;
 namespace SkqExtensions
 {
     /// <summary>
-    /// Conversions used all over the program. Each one takes whatever a DataRow, a control or a
+    /// Conversions used all over the program (called as SkqConvert.X(value) or, through
+    /// SkqExtension, as value.X()). Each one takes whatever a DataRow, a control or a
     /// model hands it (null and DBNull included) and never throws: blank or unreadable values
     /// give the type's empty value (0, "", false, DateTime.MinValue).
     /// </summary>
@@ -14,15 +15,15 @@ namespace SkqExtensions
         private static readonly string[] DateFormats =
             { "yyyyMMdd", "yyyyMMddHHmmss", "yyyyMMddHHmm", "yyyy-MM-dd", "yyyy-MM-dd HH:mm:ss", "yyyy/MM/dd", "yyyy/MM/dd HH:mm:ss" };
 
-        public static string ToStr(this object obj)
+        public static string ToStr(object obj)
         {
             if (obj == null || obj is DBNull) return "";
             return obj.ToString();
         }
 
-        public static string ToStrTrim(this object obj) => obj.ToStr().Trim();
+        public static string ToStrTrim(object obj) => ToStr(obj).Trim();
 
-        public static decimal ToDecimal(this object obj)
+        public static decimal ToDecimal(object obj)
         {
             if (obj == null || obj is DBNull) return 0M;
             if (obj is decimal d) return d;
@@ -32,61 +33,61 @@ namespace SkqExtensions
                 try { return Convert.ToDecimal(obj, CultureInfo.InvariantCulture); }
                 catch (OverflowException) { return 0M; }
             }
-            return decimal.TryParse(obj.ToStrTrim(), NumberStyles.Any, CultureInfo.InvariantCulture, out var v) ? v : 0M;
+            return decimal.TryParse(ToStrTrim(obj), NumberStyles.Any, CultureInfo.InvariantCulture, out var v) ? v : 0M;
         }
 
-        public static decimal ToDecimal1(this object obj) => Math.Round(obj.ToDecimal(), 1, MidpointRounding.AwayFromZero);
+        public static decimal ToDecimal1(object obj) => Math.Round(ToDecimal(obj), 1, MidpointRounding.AwayFromZero);
 
-        public static decimal ToDecimal2(this object obj) => Math.Round(obj.ToDecimal(), 2, MidpointRounding.AwayFromZero);
+        public static decimal ToDecimal2(object obj) => Math.Round(ToDecimal(obj), 2, MidpointRounding.AwayFromZero);
 
-        public static decimal ToDecimal4(this object obj) => Math.Round(obj.ToDecimal(), 4, MidpointRounding.AwayFromZero);
+        public static decimal ToDecimal4(object obj) => Math.Round(ToDecimal(obj), 4, MidpointRounding.AwayFromZero);
 
         /// <summary>Whole part of the value (the fraction is cut off); blank or bad text is 0.</summary>
-        public static int ToInt(this object obj)
+        public static int ToInt(object obj)
         {
             if (obj is int i) return i;
-            var d = obj.ToDecimal();
+            var d = ToDecimal(obj);
             if (d > int.MaxValue || d < int.MinValue) return 0;
             return (int)decimal.Truncate(d);
         }
 
-        public static bool ToBool(this object obj)
+        public static bool ToBool(object obj)
         {
             if (obj == null || obj is DBNull) return false;
             if (obj is bool b) return b;
-            var s = obj.ToStrTrim();
+            var s = ToStrTrim(obj);
             if (bool.TryParse(s, out var v)) return v;
-            return obj.ToDecimal() != 0M;
+            return ToDecimal(obj) != 0M;
         }
 
-        public static DateTime ToDateTime(this object obj)
+        public static DateTime ToDateTime(object obj)
         {
             if (obj == null || obj is DBNull) return DateTime.MinValue;
             if (obj is DateTime dt) return dt;
-            var s = obj.ToStrTrim();
+            var s = ToStrTrim(obj);
             if (s.Length == 0) return DateTime.MinValue;
             if (DateTime.TryParseExact(s, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out var v)) return v;
             return DateTime.TryParse(s, out v) ? v : DateTime.MinValue;
         }
 
         /// <summary>The value as a date in the given format; "" when it is no date.</summary>
-        public static string ToDateTimeStringValue(this object obj, string format)
+        public static string ToDateTimeStringValue(object obj, string format)
         {
-            var dt = obj.ToDateTime();
+            var dt = ToDateTime(obj);
             return dt == DateTime.MinValue ? "" : dt.ToString(format, CultureInfo.InvariantCulture);
         }
 
-        public static string ToDateTimeString(this object obj) => obj.ToDateTimeStringValue("yyyy-MM-dd HH:mm:ss");
+        public static string ToDateTimeString(object obj) => ToDateTimeStringValue(obj, "yyyy-MM-dd HH:mm:ss");
 
-        public static string ToDateString(this object obj) => obj.ToDateTimeStringValue("yyyy-MM-dd");
+        public static string ToDateString(object obj) => ToDateTimeStringValue(obj, "yyyy-MM-dd");
 
-        public static T ToEnum<T>(this object obj) where T : struct
+        public static T ToEnum<T>(object obj) where T : struct
         {
-            return (T)Enum.Parse(typeof(T), obj.ToStrTrim(), true);
+            return (T)Enum.Parse(typeof(T), ToStrTrim(obj), true);
         }
 
         /// <summary>Base64 of the text's bytes in the given encoding (UTF-8 when null).</summary>
-        public static string ToBase64Encode(this string str, Encoding encoding = null)
+        public static string ToBase64Encode(string str, Encoding encoding = null)
         {
             return Convert.ToBase64String((encoding ?? Encoding.UTF8).GetBytes(str ?? ""));
         }

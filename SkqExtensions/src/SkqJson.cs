@@ -10,9 +10,15 @@ namespace SkqExtensions
             return JsonConvert.SerializeObject(obj);
         }
 
-        public static T ToModel<T>(string json)
+        public static T ToModel<T>(this string json)
         {
             return JsonConvert.DeserializeObject<T>(json);
+        }
+
+        /// <summary>Reads the text as TIn and carries it over into TOut through its JSON.</summary>
+        public static TOut ToModel<TIn, TOut>(this string json)
+        {
+            return ToModel<TOut>(ToJson(ToModel<TIn>(json)));
         }
 
         /// <summary>Text is read as JSON; any other object is carried over through its JSON.</summary>

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using SkqExtensions;
+using SkqExcel = SkqExtensions.SkqExcel;
 using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
