@@ -147,7 +147,7 @@ namespace ZnHisInterface
 		/// <summary>
 		/// 通过反射调用方法 strDll:文件 strClass:类名称 strMethod:方法
 		/// </summary>
-		public static void RunMethod(string strDll, string strClass, string strMethod, object[] parametors)
+		public static void RunMethod(string strDll, string strClass, string strMethod, object[] parametors = null)
 		{
 			string fileName = Application.StartupPath + "\\" + strDll + ".dll";
 			ZnReflectionClass.RunMethodName(fileName, strClass, strMethod, parametors);

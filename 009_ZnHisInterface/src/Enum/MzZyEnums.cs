@@ -12,5 +12,14 @@ namespace ZnHisInterface.Enum
         zy,
 
         yd,
+
+        // Used by the national-insurance client (003).
+        Mz,
+
+        Zy,
+
+        门诊,
+
+        住院,
     }
 }

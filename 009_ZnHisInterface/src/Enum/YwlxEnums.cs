@@ -33,6 +33,23 @@ namespace ZnHisInterface.Enum
         /// <summary>
         /// 医保住院登记
         /// </summary>
-        SbZy
+        SbZy,
+
+        // Settlement-sheet and transaction kinds used by the national-insurance client (003)
+        // and the Shaanxi plug-in (028).
+        FY_GH,
+        FY_MZ,
+        FY_YD,
+        门诊医保结算单,
+        药店医保结算单,
+        门诊商保结算,
+        药店商保结算,
+        住院结算,
+        门诊结算,
+        门诊退款,
+        入院登记,
+        门诊慢特病适用人员信息查询,
+        普通门诊挂号,
+        移动支付商保上传数据
     }
 }

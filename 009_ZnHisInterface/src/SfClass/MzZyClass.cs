@@ -22,7 +22,7 @@ namespace ZnHisInterface.SfClass
         /// <param name="methodName"></param>
         /// <param name="parameters"></param>
         /// <returns></returns>
-        public static object ReflectionYbMethod(string methodName, object[] parameters)
+        public static object ReflectionYbMethod(string methodName, params object[] parameters)
         {
             // The type name is built from the configured interface type, e.g. "ZnybI" + type +
             // ".MyClass.HisClass".

@@ -103,7 +103,7 @@ namespace ZnHisInterface.YbSeting
         /// <summary>
         /// 存放医保'省市'的链接
         /// </summary>
-        private static readonly List<YbSetModel> YbSetData = new List<YbSetModel>
+        internal static readonly List<YbSetModel> YbSetData = new List<YbSetModel>
             {
                 new YbSetModel
                 {

@@ -1,5 +1,5 @@
 namespace ZnHisInterface.My事前事中审核 {
-    partial class ReviewItemControl {
+    partial class MyGjybMxshfxfw {
         /// <summary>
         /// 必需的设计器变量。
         /// </summary>
@@ -74,7 +74,7 @@ namespace ZnHisInterface.My事前事中审核 {
             this.B一键审核.UseVisualStyleBackColor = true;
             this.B一键审核.Click += new System.EventHandler(this.B一键审核_Click);
             // 
-            // ReviewItemControl
+            // MyGjybMxshfxfw
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Transparent;
@@ -83,7 +83,7 @@ namespace ZnHisInterface.My事前事中审核 {
             this.Controls.Add(this.B单项审核);
             this.Controls.Add(this.comboBox2);
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.Name = "ReviewItemControl";
+            this.Name = "MyGjybMxshfxfw";
             this.Size = new System.Drawing.Size(310, 29);
             this.ResumeLayout(false);
             this.PerformLayout();

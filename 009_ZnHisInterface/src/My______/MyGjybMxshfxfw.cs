@@ -6,17 +6,17 @@ using ZnCommon.Model;
 using SkqExtensions;
 
 namespace ZnHisInterface.My事前事中审核 {
-    public partial class ReviewItemControl : UserControl {
+    public partial class MyGjybMxshfxfw : UserControl {
 
         /// <summary>
         /// Called once per check with the two parts of an item value. isOkTs is true for a single
         /// check and false inside a batch. Returning false stops the batch.
         /// </summary>
         public delegate bool GjybmxshDelegate(string infno, string trig_scen, bool isOkTs);
-        public GjybmxshDelegate ReviewCallback { get; set; }
+        public GjybmxshDelegate _gjybmxshMethod { get; set; }
 
         private DwlxEnum lx = DwlxEnum.西药;
-        public DwlxEnum Category {
+        public DwlxEnum _lx {
             get { return lx; }
             set {
                 lx = value;
@@ -44,7 +44,7 @@ namespace ZnHisInterface.My事前事中审核 {
             }
         }
 
-        public ReviewItemControl() {
+        public MyGjybMxshfxfw() {
             InitializeComponent();
         }
 
@@ -80,7 +80,7 @@ namespace ZnHisInterface.My事前事中审核 {
             }
             string[] arr = GetShmx(comboBox2.SelectedValue.ToStrTrim());
             if(arr != null) {
-                bool isOk = ReviewCallback(arr[0], arr[1], true);
+                bool isOk = _gjybmxshMethod(arr[0], arr[1], true);
             }
         }
 
@@ -93,7 +93,7 @@ namespace ZnHisInterface.My事前事中审核 {
             foreach(DictModel d in comboBox2.Items) {
                 string[] arr = GetShmx(d.value);
                 if(arr != null) {
-                    isOk = ReviewCallback(arr[0], arr[1], false);
+                    isOk = _gjybmxshMethod(arr[0], arr[1], false);
                     if(!isOk) {
                         break;
                     }
