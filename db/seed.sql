@@ -8,3 +8,23 @@ INSERT INTO sy_set (ITEMNAME, STRVALUE1) VALUES
 INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES
   ('xzqh', '110000', '北京市', 'BJS'), ('xzqh', '140000', '山西省', 'SXS'), ('xzqh', '370000', '山东省', 'SDS');
 -- end ZnDatabaseConnection / start-up
+
+-- 009_ZnHisInterface: insurance region, dictionaries, ICD-10, fee names, divisions
+INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES
+ ('GEND', '性别', '1', '男'), ('GEND', '性别', '2', '女'), ('GEND', '性别', '9', '未说明性别'),
+ ('MED_CHRGITM_TYPE', '医疗收费项目类别', '01', '床位费'), ('MED_CHRGITM_TYPE', '医疗收费项目类别', '02', '诊察费'),
+ ('MED_CHRGITM_TYPE', '医疗收费项目类别', '03', '检查费'), ('MED_CHRGITM_TYPE', '医疗收费项目类别', '04', '化验费'),
+ ('MED_CHRGITM_TYPE', '医疗收费项目类别', '05', '治疗费'), ('MED_CHRGITM_TYPE', '医疗收费项目类别', '09', '西药费'),
+ ('MED_CHRGITM_TYPE', '医疗收费项目类别', '10', '中药饮片费'), ('MED_CHRGITM_TYPE', '医疗收费项目类别', '11', '中成药费'),
+ ('MED_CHRGITM_TYPE', '医疗收费项目类别', '14', '其他费');
+INSERT INTO GZ_YBICD10 (YKE120, YKE121, YKA260, AAE013) VALUES
+ ('J06.900', '急性上呼吸道感染', 'JXSHXDGR', '西医'), ('I10.x00', '原发性高血压', 'YFXGXY', '西医'),
+ ('E11.900', '2型糖尿病', 'EXTNB', '西医'), ('A04.900', '细菌性肠道感染', 'XJXCDGR', '');
+INSERT INTO TB_ICD10MC (BM, MC, ZJM, FL) VALUES
+ ('J06.9', '急性上呼吸道感染', 'JXSHXDGR', '西医'), ('I10', '原发性高血压', 'YFXGXY', '西医');
+INSERT INTO CF_DICTFYM (BM, FYM) VALUES ('fym01', '西药费'), ('fym02', '中成药费'), ('fym03', '检查费'), ('fym04', '治疗费');
+INSERT INTO cf_dictmain (ID, dicttype, dictname) VALUES (152, '科室', '科室字典');
+INSERT INTO cf_dictmx (dicttype, dictname, dictbm, DICTREAD, dictXh) VALUES ('科室', '科室字典', 'A03', '内科', 1), ('科室', '科室字典', 'A04', '外科', 2);
+INSERT INTO YY_DWRYB (US_BH, YY_XM, YY_DH, SFZH, ZSBM, yy_zc, yy_ks, YSZYZH) VALUES
+ ('0101', '李明', '13800000001', '610102198001010011', 'D610100000101', '主治医师', '内科', '110610100000101');
+-- end 009_ZnHisInterface

@@ -21,7 +21,7 @@ namespace ZnHisInterface.YbSeting
             InitializeComponent();
             C省市.Items.AddRange(YbSetClass.YbSetData.Select(s => (object)s.ShengShi).ToArray());
             // The saved region is preselected when it is one of the list.
-            C省市.SelectedItem = SySetClass.GetSySetModel("医保设置")?.strvalue1.ToStrTrim();
+            C省市.SelectedItem = SySetClass.GetSySetModel("医保设置").strvalue1;
         }
 
         //确定
@@ -40,6 +40,8 @@ namespace ZnHisInterface.YbSeting
             {
                 _runSql._iFreeSql.Ado.ExecuteNonQuery("insert into sy_set (itemname,strvalue1) values (@name,@value)", parms);
             }
+            // The settings are cached; the next lookup of YbSetClass reads the saved region.
+            SySetClass._dtSySet = null;
             DialogResult = DialogResult.OK;
         }
 
