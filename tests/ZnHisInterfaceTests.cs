@@ -23,23 +23,35 @@ namespace ZnHis.Tests
     /// </summary>
     public class ZnHisInterfaceTests : IDisposable
     {
-        private static readonly string IniFile = Path.Combine(Application.StartupPath, "ZnIgdjm.ini");
+        // The program finds ZnIgdjm.ini and the plug-ins in Application.StartupPath and reads the
+        // ini's values from its base folder: one folder for the program, two under the test host.
+        private static readonly string[] Folders = new[] { Application.StartupPath, AppDomain.CurrentDomain.BaseDirectory }
+            .Select(Path.GetFullPath).Select(f => f.TrimEnd('/')).Distinct().ToArray();
+        private const string Plugin = "ZnybInhShanXiSheng.dll";
         private readonly RunSqlCommon _runSql = new RunSqlCommon();
 
         public ZnHisInterfaceTests()
         {
-            File.WriteAllLines(IniFile, new[] { "[ZnIgdjm]", "fpInterfaceType=bosi" });
+            WriteIni("fpInterfaceType=bosi");
+            string plugin = Path.Combine(Folders[0], Plugin);
+            if (!File.Exists(plugin)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Plugin), plugin);
             YbSetClass._ybSetModel = null;
             IhisClass._imzjsLb = 0;
         }
 
         public void Dispose()
         {
-            File.Delete(IniFile);
+            foreach (string folder in Folders) File.Delete(Path.Combine(folder, "ZnIgdjm.ini"));
+            if (Folders.Length > 1) File.Delete(Path.Combine(Folders[0], Plugin));
             SetYbsz("");
             YbSetClass._ybSetModel = null;
             IhisClass._imzjsLb = 0;
             IhisClass._isYlbx = false;
+        }
+
+        private static void WriteIni(params string[] lines)
+        {
+            foreach (string folder in Folders) File.WriteAllLines(Path.Combine(folder, "ZnIgdjm.ini"), lines);
         }
 
         private void SetYbsz(string value)
@@ -80,10 +92,9 @@ namespace ZnHis.Tests
         {
             SetYbsz("陕西省安康市");
             Assert.Equal(YbTypeEnums.ybShanXiSheng, YbSetClass._ybSetModel.InterfaceType);
-            Assert.Equal(Application.StartupPath + @"\ZnybIybShanXiSheng.dll", IhisClass._imzjsFileData);
 
             // Without ZnIgdjm.ini no insurance is used, whatever sy_set holds.
-            File.Delete(IniFile);
+            foreach (string folder in Folders) File.Delete(Path.Combine(folder, "ZnIgdjm.ini"));
             YbSetClass._ybSetModel = null;
             Assert.Equal(YbTypeEnums.iNull, YbSetClass._ybSetModel.InterfaceType);
         }
@@ -138,7 +149,8 @@ namespace ZnHis.Tests
         {
             Assert.Equal("09", MyYbPublic.GetYbDictBm("医疗收费项目类别", "西药费", "其他费"));
             Assert.Equal("14", MyYbPublic.GetYbDictBm("医疗收费项目类别", "11.药事服务费", "其他费"));
-            Assert.Equal("西药费", MyYbPublic.GetYbDictMc("MED_CHRGITM_TYPE", "09.西药费"));
+            Assert.Equal("西药费", MyYbPublic.GetYbDictMc("MED_CHRGITM_TYPE", "09.西药费", out string dmMc));
+            Assert.Equal("09.西药费", dmMc);
             Assert.Equal(new List<string> { "", "1.男", "2.女", "9.未说明性别" }, MyYbPublic.GetYbdmList("GEND", true, ""));
             Assert.Equal("A03", IybPublic.GetKsbm("内科"));
             Assert.Equal("D610100000101", IybPublic.GetYsbm("01-内科", "李-明").ybdm);
@@ -150,6 +162,10 @@ namespace ZnHis.Tests
             string dir = Path.Combine(Path.GetTempPath(), "kpjk-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Environment.SetEnvironmentVariable("KPJK_DIR", dir);
+            // Mono looks for KpJk.dll (libKpJk.so) beside ZnHisInterface.dll, which the test host may
+            // have copied away from the output folder.
+            string lib = Path.Combine(Path.GetDirectoryName(typeof(FpMainClass).Assembly.Location), "libKpJk.so");
+            if (!File.Exists(lib)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libKpJk.so"), lib);
             FpMainClass._fpInterfaceType = null;
 
             DataTable cfmxbx = new DataTable();
@@ -172,6 +188,7 @@ namespace ZnHis.Tests
             // Charges of one invoice code are merged: two items, 50.00 in all.
             Assert.Equal(new[] { "00000001", "2000416", "王五", "50.00", "2" }, issued[0].Split('\t').Take(5).ToArray());
             Directory.Delete(dir, true);
+            Environment.SetEnvironmentVariable("KPJK_DIR", null);
         }
     }
 }

@@ -5,6 +5,7 @@ using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnPub;
 using SkqExtensions;
 using ZnCommon;
+using ZnCommon.ZnClass;
 
 namespace ZnHisInterface
 {

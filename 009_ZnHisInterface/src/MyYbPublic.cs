@@ -37,7 +37,7 @@ namespace ZnHisInterface
 					// The setting is stored encrypted; after decryption it is split on '|', and
 					// blank or whitespace-only entries are dropped so that "a||b|" yields two
 					// names.
-					string[] strs = DataPublic._znrw.IniReadN("ZnIgdjm.ini", "InterfaceType", "").DecryptDes(DataPublic.GetMess("ShhYhfAlK3VqmHPv5YHX9g==")).Split('|');
+					string[] strs = ZnDecryptDesEncryptDes.DecryptDes(DataPublic._znrw.IniReadN("ZnIgdjm.ini", "InterfaceType", ""), DataPublic.GetMess("ShhYhfAlK3VqmHPv5YHX9g==")).Split('|');
 					List<string> list = new List<string>();
 					foreach (var item in strs)
 					{

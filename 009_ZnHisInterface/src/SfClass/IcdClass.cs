@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ZnCommon.ZnClass;
+using SkqExtensions;
 using ZnHisInterface.YbSeting;
 
 namespace ZnHisInterface.SfClass
