@@ -326,6 +326,8 @@ namespace C1.Win.C1FlexGrid
             set
             {
                 int want = Math.Max(value - _fixed, 0);
+                // Columns the code sets itself stay: the data source no longer adds its own.
+                _grid.AutoGenerateColumns = false;
                 while (Inner.Count > want) Inner.RemoveAt(Inner.Count - 1);
                 while (Inner.Count < want) Add();
             }
