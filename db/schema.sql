@@ -1,7 +1,8 @@
 -- Tables the program's jobs read and write (MariaDB, loaded by db/start.sh)
 
 -- ZnDatabaseConnection / start-up (issue 4): the tables the start-ups, the login and the first jobs read.
--- Every table has an auto-numbered ID: RunSqlCommon writes and finds rows by it.
+-- Every table has an auto-numbered ID: RunSqlCommon writes and finds rows by it. A SQL Server bit
+-- column is TINYINT(1) here (read as bool).
 CREATE TABLE sy_user (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   BM VARCHAR(50) NOT NULL DEFAULT '',

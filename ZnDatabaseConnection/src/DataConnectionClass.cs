@@ -86,7 +86,7 @@ namespace ZnDatabaseConnection
             {
                 DataPublic.WriteLog(er.ToString());
                 MessageBox.Show("数据库连接失败，请检查 dbconfig.ini 的数据连接设置！\r\n\r\n" + er.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Environment.Exit(0);
+                Environment.Exit(1);
                 return false;
             }
         }

@@ -155,7 +155,7 @@ namespace ZnDatabaseConnection
 
         public bool DataExists(string tableName, string where)
         {
-            DataTable table = GetDataTableSql(string.Format("select top 1 ID from {0} where {1}", tableName, where), tableName);
+            DataTable table = GetDataTableSql(string.Format("select top 1 1 from {0} where {1}", tableName, where), tableName);
             return table != null && table.Rows.Count > 0;
         }
 
