@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -6,6 +7,16 @@ namespace ZnCommon.MyControl
 {
     public class MyC1FlexGrid : C1.Win.C1FlexGrid.C1FlexGrid
     {
+        public MyC1FlexGrid()
+        {
+            KeyPress += MyC1FlexGridKeyPress;
+        }
+
+        /// <summary>
+        /// 分类小计的列：列名 → 小计方式
+        /// </summary>
+        public Dictionary<string, string> _dictSubTotal;
+
         /// <summary>
         /// 左固定列宽
         /// </summary>
