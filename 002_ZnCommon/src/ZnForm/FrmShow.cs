@@ -1,5 +1,8 @@
+using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon.MyControl;
@@ -54,5 +57,112 @@ namespace ZnCommon.ZnForm
         private ToolStripButton toolStripButton8;
 
         #endregion
+
+        /// <summary>
+        /// 浏览一张表（或查询语句的结果）：按 strQuery 各列检索，strSum 各列合计
+        /// </summary>
+        public FrmShow(string strTable, string[] strQuery, string[] strSum, string strCaption = "")
+        {
+            InitializeComponent();
+            _strTable = strTable;
+            _strQuery = strQuery ?? new string[0];
+            _strSum = strSum ?? new string[0];
+            Text = string.IsNullOrEmpty(strCaption) ? strTable : strCaption;
+            bool isSql = strTable.TrimStart().StartsWith("select", StringComparison.OrdinalIgnoreCase);
+            _dt = new RunSqlCommon().GetDataTableSql(isSql ? strTable : "select * from " + strTable, isSql ? "" : strTable);
+            _bs = new BindingSource { DataSource = _dt };
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            panel1 = new Panel();
+            label1 = new Label();
+            TxtQuery = new TextBox();
+            ButShowAll = new Button();
+            toolStrip1 = new ToolStrip();
+            ButPrint = new ToolStripButton();
+            toolStripButton8 = new ToolStripButton();
+            toolStripButton11 = new ToolStripButton();
+            myC1FlexGrid1 = new MyC1FlexGrid();
+            panel1.SuspendLayout();
+            toolStrip1.SuspendLayout();
+            SuspendLayout();
+            ButPrint.Name = "ButPrint";
+            ButPrint.Text = "打印";
+            ButPrint.Click += ButPrint_Click;
+            toolStripButton8.Name = "toolStripButton8";
+            toolStripButton8.Text = "导出Excel";
+            toolStripButton8.Click += toolStripButton8_Click;
+            toolStripButton11.Name = "toolStripButton11";
+            toolStripButton11.Text = "返回";
+            toolStripButton11.Click += toolStripButton11_Click;
+            toolStrip1.Items.AddRange(new ToolStripItem[] { ButPrint, toolStripButton8, toolStripButton11 });
+            toolStrip1.Name = "toolStrip1";
+            label1.AutoSize = true;
+            label1.Location = new Point(8, 10);
+            label1.Text = "检索：";
+            TxtQuery.Location = new Point(56, 6);
+            TxtQuery.Name = "TxtQuery";
+            TxtQuery.Size = new Size(200, 23);
+            TxtQuery.TextChanged += TxtQuery_TextChanged;
+            ButShowAll.Location = new Point(264, 5);
+            ButShowAll.Name = "ButShowAll";
+            ButShowAll.Size = new Size(75, 25);
+            ButShowAll.Text = "显示全部";
+            ButShowAll.Click += ButShowAll_Click;
+            panel1.Controls.Add(label1);
+            panel1.Controls.Add(TxtQuery);
+            panel1.Controls.Add(ButShowAll);
+            panel1.Dock = DockStyle.Top;
+            panel1.Name = "panel1";
+            panel1.Size = new Size(800, 36);
+            myC1FlexGrid1.Dock = DockStyle.Fill;
+            myC1FlexGrid1.Name = "myC1FlexGrid1";
+            ClientSize = new Size(800, 500);
+            Controls.Add(myC1FlexGrid1);
+            Controls.Add(panel1);
+            Controls.Add(toolStrip1);
+            Font = new Font("微软雅黑", 9F);
+            Name = "FrmShow";
+            Load += FrmShow_Load;
+            panel1.ResumeLayout(false);
+            panel1.PerformLayout();
+            toolStrip1.ResumeLayout(false);
+            toolStrip1.PerformLayout();
+            ResumeLayout(false);
+            PerformLayout();
+        }
+
+        private void FrmShow_Load(object sender, EventArgs e)
+        {
+            myC1FlexGrid1.GetC1FlexGrid(_bs, _dt?.TableName ?? "");
+            if (_strSum.Length > 0) myC1FlexGrid1.AddRowHj(_strSum);
+        }
+
+        private void TxtQuery_TextChanged(object sender, EventArgs e)
+        {
+            ZnGeneral.BsQueryAll(TxtQuery.Text, _strQuery, _bs);
+        }
+
+        private void ButShowAll_Click(object sender, EventArgs e)
+        {
+            TxtQuery.Text = "";
+        }
+
+        private void ButPrint_Click(object sender, EventArgs e)
+        {
+            ZnGeneral.PrintQx($"prt_{_dt.TableName}1", new Hashtable(), _dt, _dt.TableName, "FrmTool1");
+        }
+
+        private void toolStripButton8_Click(object sender, EventArgs e)
+        {
+            myC1FlexGrid1.C1GridToExcel();
+        }
+
+        private void toolStripButton11_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
     }
 }
