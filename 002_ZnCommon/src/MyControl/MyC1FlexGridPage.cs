@@ -111,7 +111,7 @@ namespace ZnCommon.MyControl
             parameters["kwLike"] = "%" + keyword + "%";
             parameters["kw"] = keyword;
             return where + " and (" + string.Join(" or ", input.AddWheres.Select(a =>
-                a.FieldName + (a.QueryMode == SkqEnum.QueryModeEnum.Like ? " like @kwLike" : " = @kw"))) + ")";
+                a.FieldName + (a.QueryMode == ZnDatabaseConnection.Model.SkqEnum.QueryModeEnum.Like ? " like @kwLike" : " = @kw"))) + ")";
         }
     }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
@@ -32,5 +33,34 @@ namespace ZnCommon.ZnPrt.Frm {
         MyButtonRzz butSelect;
         MyButtonRzz butExit;
         MyButtonRzz B默认打印机;
+
+        /// <summary>
+        /// 不显示对话框，载入后直接在默认打印机上打印并关闭
+        /// </summary>
+        public FrmHide(string strFileName, Hashtable hsParameter, DataTable dt, string strTableName)
+        {
+            _strFileName = strFileName;
+            _hsParameter = hsParameter;
+            _dtFileName = dt;
+            _strPrintFileName = _pc.GetPrintFileName(strFileName);
+            _report = _pc.GetReport(strFileName, hsParameter, dt);
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            panelEx1 = new Panel { Dock = DockStyle.Fill };
+            Controls.Add(panelEx1);
+            PrintClass.SetToolForm(this, _strFileName, 120, 60);
+            Opacity = 0;
+            Load += FrmHide_Load;
+        }
+
+        private void FrmHide_Load(object sender, EventArgs e)
+        {
+            _report.Print(false);
+            DialogResult = DialogResult.OK;
+        }
     }
 }

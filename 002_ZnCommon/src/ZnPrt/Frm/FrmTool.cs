@@ -1,6 +1,9 @@
+using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using gregn6Lib;
 using ZnControl;
@@ -44,6 +47,32 @@ namespace ZnCommon.ZnPrt.Frm {
         MyButtonRzz butRestore;
         Panel myPanel1;
         MyButtonRzz B默认打印机;
+
+        public FrmTool1(string strFileName, Hashtable hsParameter, DataTable dt, string strTableName)
+        {
+            _strFileName = strFileName;
+            _hsParameter = hsParameter;
+            _dtFileName = dt;
+            _strTu = strTableName;
+            _strPrintFileName = _printClass.GetPrintFileName(strFileName);
+            InitializeComponent();
+            _printClass.SetToolButtons(this, myPanel1, () => _strFileName, _hsParameter, _dtFileName,
+                butPrint, butSelect, butDesign, butRestore, butImput, B默认打印机);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            myPanel1 = new Panel { Dock = DockStyle.Fill };
+            butPrint = new MyButtonRzz { Name = "butPrint" };
+            butSelect = new MyButtonRzz { Name = "butSelect" };
+            butDesign = new MyButtonRzz { Name = "butDesign" };
+            butRestore = new MyButtonRzz { Name = "butRestore" };
+            butImput = new MyButtonRzz { Name = "butImput" };
+            B默认打印机 = new MyButtonRzz { Name = "B默认打印机" };
+            Controls.Add(myPanel1);
+            PrintClass.SetToolForm(this, _strFileName, 120, 240);
+        }
     }
 
     /// <summary>
@@ -84,6 +113,42 @@ namespace ZnCommon.ZnPrt.Frm {
         MyButtonRzz butExit;
         Panel panel1;
         MyButtonRzz B默认打印机;
+
+        public FrmTool4(string strFileName, Hashtable hsParameter, DataTable dt, string strTableName)
+        {
+            _strFileName = strFileName;
+            _hsParameter = hsParameter;
+            _dtFileName = dt;
+            _strTus = strTableName;
+            _strPrintFileName = _pc.GetPrintFileName(strFileName);
+            InitializeComponent();
+            RadioButton[] radios = { radioButton1, radioButton2, radioButton3, radioButton4 };
+            PrintClass.SetRadios(panel1, radios);
+            // 第几种格式就用“报表名+序号”的模板
+            _pc.SetToolButtons(this, panelEx1, () => _strFileName + (Array.FindIndex(radios, r => r.Checked) + 1), _hsParameter, _dtFileName,
+                butPrint, butSelect, butDesign, butRestore, butImput, B默认打印机, butExit);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            panelEx1 = new Panel { Dock = DockStyle.Fill };
+            panel1 = new Panel { Dock = DockStyle.Left, Width = 130 };
+            radioButton1 = new RadioButton { Name = "radioButton1" };
+            radioButton2 = new RadioButton { Name = "radioButton2" };
+            radioButton3 = new RadioButton { Name = "radioButton3" };
+            radioButton4 = new RadioButton { Name = "radioButton4" };
+            butPrint = new MyButtonRzz { Name = "butPrint" };
+            butSelect = new MyButtonRzz { Name = "butSelect" };
+            butDesign = new MyButtonRzz { Name = "butDesign" };
+            butRestore = new MyButtonRzz { Name = "butRestore" };
+            butImput = new MyButtonRzz { Name = "butImput" };
+            B默认打印机 = new MyButtonRzz { Name = "B默认打印机" };
+            butExit = new MyButtonRzz { Name = "butExit" };
+            Controls.Add(panelEx1);
+            Controls.Add(panel1);
+            PrintClass.SetToolForm(this, _strFileName, 250, 276);
+        }
     }
 
     /// <summary>
@@ -125,6 +190,46 @@ namespace ZnCommon.ZnPrt.Frm {
         public RadioButton radioButton8;
         public RadioButton radioButton5;
         MyButtonRzz B默认打印机;
+
+        public FrmTool8(string strFileName, Hashtable hsParameter, DataTable dt, string strTableName)
+        {
+            _strFileName = strFileName;
+            _hsParameter = hsParameter;
+            _dtFileName = dt;
+            
+            _strPrintFileName = _pc.GetPrintFileName(strFileName);
+            InitializeComponent();
+            RadioButton[] radios = { radioButton1, radioButton2, radioButton3, radioButton4, radioButton5, radioButton6, radioButton7, radioButton8 };
+            PrintClass.SetRadios(panel1, radios);
+            // 第几种格式就用“报表名+序号”的模板
+            _pc.SetToolButtons(this, panelEx1, () => _strFileName + (Array.FindIndex(radios, r => r.Checked) + 1), _hsParameter, _dtFileName,
+                butPrint, butSelect, butDesign, butRestore, butImput, B默认打印机, butExit);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            panelEx1 = new Panel { Dock = DockStyle.Fill };
+            panel1 = new Panel { Dock = DockStyle.Left, Width = 130 };
+            radioButton1 = new RadioButton { Name = "radioButton1" };
+            radioButton2 = new RadioButton { Name = "radioButton2" };
+            radioButton3 = new RadioButton { Name = "radioButton3" };
+            radioButton4 = new RadioButton { Name = "radioButton4" };
+            radioButton5 = new RadioButton { Name = "radioButton5" };
+            radioButton6 = new RadioButton { Name = "radioButton6" };
+            radioButton7 = new RadioButton { Name = "radioButton7" };
+            radioButton8 = new RadioButton { Name = "radioButton8" };
+            butPrint = new MyButtonRzz { Name = "butPrint" };
+            butSelect = new MyButtonRzz { Name = "butSelect" };
+            butDesign = new MyButtonRzz { Name = "butDesign" };
+            butRestore = new MyButtonRzz { Name = "butRestore" };
+            butImput = new MyButtonRzz { Name = "butImput" };
+            B默认打印机 = new MyButtonRzz { Name = "B默认打印机" };
+            butExit = new MyButtonRzz { Name = "butExit" };
+            Controls.Add(panelEx1);
+            Controls.Add(panel1);
+            PrintClass.SetToolForm(this, _strFileName, 250, 276);
+        }
     }
 
     /// <summary>
@@ -150,6 +255,32 @@ namespace ZnCommon.ZnPrt.Frm {
         MyButtonRzz butSelect;
         MyButtonRzz butExit;
         MyButtonRzz B默认打印机;
+
+        public FrmToolNoJh(string strFileName, Hashtable hsParameter, DataTable dt, string strTableName)
+        {
+            _strFileName = strFileName;
+            _hsParameter = hsParameter;
+            _dtFileName = dt;
+            _strPrintFileName = _pc.GetPrintFileName(strFileName);
+            InitializeComponent();
+            _pc.SetToolButtons(this, panelEx1, () => _strFileName, _hsParameter, _dtFileName,
+                butPrint, butSelect, butDesign, butRestore, butImput, B默认打印机, butExit);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            panelEx1 = new Panel { Dock = DockStyle.Fill };
+            butPrint = new MyButtonRzz { Name = "butPrint" };
+            butSelect = new MyButtonRzz { Name = "butSelect" };
+            butDesign = new MyButtonRzz { Name = "butDesign" };
+            butRestore = new MyButtonRzz { Name = "butRestore" };
+            butImput = new MyButtonRzz { Name = "butImput" };
+            B默认打印机 = new MyButtonRzz { Name = "B默认打印机" };
+            butExit = new MyButtonRzz { Name = "butExit" };
+            Controls.Add(panelEx1);
+            PrintClass.SetToolForm(this, _strFileName, 120, 276);
+        }
     }
 
     /// <summary>
@@ -175,5 +306,31 @@ namespace ZnCommon.ZnPrt.Frm {
         MyButtonRzz butSelect;
         MyButtonRzz butExit;
         MyButtonRzz B默认打印机;
+
+        public FrmYxTool1(string strFileName, Hashtable hsParameter, DataTable dt, string strTableName)
+        {
+            _strFileName = strFileName;
+            _hsParameter = hsParameter;
+            _dtFileName = dt;
+            _strPrintFileName = _pc.GetPrintFileName(strFileName);
+            InitializeComponent();
+            _pc.SetToolButtons(this, panelEx1, () => _strFileName, _hsParameter, _dtFileName,
+                butPrint, butSelect, butDesign, butRestore, butImput, B默认打印机, butExit);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            panelEx1 = new Panel { Dock = DockStyle.Fill };
+            butPrint = new MyButtonRzz { Name = "butPrint" };
+            butSelect = new MyButtonRzz { Name = "butSelect" };
+            butDesign = new MyButtonRzz { Name = "butDesign" };
+            butRestore = new MyButtonRzz { Name = "butRestore" };
+            butImput = new MyButtonRzz { Name = "butImput" };
+            B默认打印机 = new MyButtonRzz { Name = "B默认打印机" };
+            butExit = new MyButtonRzz { Name = "butExit" };
+            Controls.Add(panelEx1);
+            PrintClass.SetToolForm(this, _strFileName, 120, 276);
+        }
     }
 }
