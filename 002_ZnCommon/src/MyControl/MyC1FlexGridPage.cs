@@ -32,12 +32,12 @@ namespace ZnCommon.MyControl
             _panelQuery = new Panel { Dock = DockStyle.Top, Height = 30 };
             _panelQuery.Controls.Add(_txtQuery);
             _panelQuery.Controls.Add(_labHint);
-            var panelPage = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 32, WrapContents = false };
-            _labPage = new Label { AutoSize = true, Margin = new Padding(8, 8, 3, 3) };
-            panelPage.Controls.Add(PageButton("首页", () => 1));
-            panelPage.Controls.Add(PageButton("上页", () => _pageIndex - 1));
-            panelPage.Controls.Add(PageButton("下页", () => _pageIndex + 1));
-            panelPage.Controls.Add(PageButton("尾页", () => _pageCount));
+            var panelPage = new Panel { Dock = DockStyle.Bottom, Height = 32 };
+            _labPage = new Label { AutoSize = true, Location = new Point(256, 9) };
+            panelPage.Controls.Add(PageButton("首页", 0, () => 1));
+            panelPage.Controls.Add(PageButton("上页", 1, () => _pageIndex - 1));
+            panelPage.Controls.Add(PageButton("下页", 2, () => _pageIndex + 1));
+            panelPage.Controls.Add(PageButton("尾页", 3, () => _pageCount));
             panelPage.Controls.Add(_labPage);
             Controls.Add(myC1FlexGrid1);
             Controls.Add(_panelQuery);
@@ -60,9 +60,9 @@ namespace ZnCommon.MyControl
         /// </summary>
         private const int PageSize = 100;
 
-        private Button PageButton(string text, Func<int> page)
+        private Button PageButton(string text, int index, Func<int> page)
         {
-            var button = new Button { Text = text, Width = 56 };
+            var button = new Button { Text = text, Location = new Point(4 + index * 62, 4), Size = new Size(58, 25) };
             button.Click += (s, e) =>
             {
                 _pageIndex = Math.Max(1, Math.Min(page(), _pageCount));

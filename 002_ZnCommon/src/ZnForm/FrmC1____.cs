@@ -57,6 +57,7 @@ namespace ZnCommon.ZnForm
             // 查询语句的结果不是一张表，不能删除
             B删除.Enabled = !isSql;
             B全部删除.Enabled = !isSql;
+            SetGrid();
         }
 
         private void InitializeComponent()
@@ -106,7 +107,6 @@ namespace ZnCommon.ZnForm
             Name = "FrmC1表格选择";
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
-            Load += FrmC1表格选择_Load;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
             statusStrip1.ResumeLayout(false);
@@ -115,7 +115,7 @@ namespace ZnCommon.ZnForm
             PerformLayout();
         }
 
-        private void FrmC1表格选择_Load(object sender, EventArgs e)
+        private void SetGrid()
         {
             myC1FlexGrid1.GetC1FlexGrid(_bs, _dt?.TableName ?? "");
             toolStripStatusLabel1.Text = $"共{_bs.Count}条";
@@ -130,7 +130,7 @@ namespace ZnCommon.ZnForm
         private void B表列_Click(object sender, EventArgs e)
         {
             if (MyC1GridClass.ButGridColSet(_dt.TableName, myC1FlexGrid1) == DialogResult.OK)
-                FrmC1表格选择_Load(sender, e);
+                SetGrid();
         }
 
         private void B删除_Click(object sender, EventArgs e)

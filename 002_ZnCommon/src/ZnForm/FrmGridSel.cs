@@ -34,6 +34,7 @@ namespace ZnCommon.ZnForm
             Text = strCaption;
             _strFiels = strFiels;
             _bs = new BindingSource { DataSource = dt };
+            SetColumns();
         }
 
         private void InitializeComponent()
@@ -63,14 +64,16 @@ namespace ZnCommon.ZnForm
             Name = "FrmGridSel";
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
-            Load += FrmGridSel_Load;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
             ResumeLayout(false);
             PerformLayout();
         }
 
-        private void FrmGridSel_Load(object sender, EventArgs e)
+        /// <summary>
+        /// 表格的列（在窗体显示前排好，Mono 的表格在显示后绑定时不取数）
+        /// </summary>
+        private void SetColumns()
         {
             if (string.IsNullOrWhiteSpace(_strFiels))
             {

@@ -71,6 +71,8 @@ namespace ZnCommon.ZnForm
             bool isSql = strTable.TrimStart().StartsWith("select", StringComparison.OrdinalIgnoreCase);
             _dt = new RunSqlCommon().GetDataTableSql(isSql ? strTable : "select * from " + strTable, isSql ? "" : strTable);
             _bs = new BindingSource { DataSource = _dt };
+            myC1FlexGrid1.GetC1FlexGrid(_bs, _dt?.TableName ?? "");
+            if (_strSum.Length > 0) myC1FlexGrid1.AddRowHj(_strSum);
         }
 
         private void InitializeComponent()
@@ -125,19 +127,12 @@ namespace ZnCommon.ZnForm
             Controls.Add(toolStrip1);
             Font = new Font("微软雅黑", 9F);
             Name = "FrmShow";
-            Load += FrmShow_Load;
             panel1.ResumeLayout(false);
             panel1.PerformLayout();
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
             ResumeLayout(false);
             PerformLayout();
-        }
-
-        private void FrmShow_Load(object sender, EventArgs e)
-        {
-            myC1FlexGrid1.GetC1FlexGrid(_bs, _dt?.TableName ?? "");
-            if (_strSum.Length > 0) myC1FlexGrid1.AddRowHj(_strSum);
         }
 
         private void TxtQuery_TextChanged(object sender, EventArgs e)

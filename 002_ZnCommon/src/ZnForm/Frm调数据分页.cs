@@ -33,6 +33,8 @@ namespace ZnCommon.ZnForm
             _skqPageInputModel = skqPageInputModel;
             Text = strCaption;
             Size = new Size(iWidth, iHeight);
+            myC1FlexGridPage1._skqPageInputModel = _skqPageInputModel;
+            myC1FlexGridPage1.PageC1GridLoadData();
         }
 
         private void InitializeComponent()
@@ -62,17 +64,10 @@ namespace ZnCommon.ZnForm
             Name = "Frm调数据分页";
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
-            Load += Frm调数据分页_Load;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
             ResumeLayout(false);
             PerformLayout();
-        }
-
-        private void Frm调数据分页_Load(object sender, EventArgs e)
-        {
-            myC1FlexGridPage1._skqPageInputModel = _skqPageInputModel;
-            myC1FlexGridPage1.PageC1GridLoadData();
         }
 
         private void B确定_Click(object sender, EventArgs e)
