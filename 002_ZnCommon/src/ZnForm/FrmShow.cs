@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon.MyControl;
@@ -62,17 +63,31 @@ namespace ZnCommon.ZnForm
         /// 浏览一张表（或查询语句的结果）：按 strQuery 各列检索，strSum 各列合计
         /// </summary>
         public FrmShow(string strTable, string[] strQuery, string[] strSum, string strCaption = "")
+            : this(new BindingSource { DataSource = GetTable(strTable) }, string.IsNullOrEmpty(strCaption) ? strTable : strCaption, strQuery, strSum)
+        {
+            _strTable = strTable;
+        }
+
+        /// <summary>
+        /// 浏览 bs 的数据；没给检索列时按全部列检索
+        /// </summary>
+        public FrmShow(BindingSource bs, string strCaption, string[] strQuery = null, string[] strSum = null)
         {
             InitializeComponent();
-            _strTable = strTable;
-            _strQuery = strQuery ?? new string[0];
+            _bs = bs;
+            _dt = bs.DataSource as DataTable;
+            _strTable = _dt?.TableName ?? "";
+            _strQuery = strQuery ?? _dt?.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray() ?? new string[0];
             _strSum = strSum ?? new string[0];
-            Text = string.IsNullOrEmpty(strCaption) ? strTable : strCaption;
-            bool isSql = strTable.TrimStart().StartsWith("select", StringComparison.OrdinalIgnoreCase);
-            _dt = new RunSqlCommon().GetDataTableSql(isSql ? strTable : "select * from " + strTable, isSql ? "" : strTable);
-            _bs = new BindingSource { DataSource = _dt };
-            myC1FlexGrid1.GetC1FlexGrid(_bs, _dt?.TableName ?? "");
+            Text = strCaption;
+            myC1FlexGrid1.GetC1FlexGrid(_bs, _strTable);
             if (_strSum.Length > 0) myC1FlexGrid1.AddRowHj(_strSum);
+        }
+
+        private static DataTable GetTable(string strTable)
+        {
+            bool isSql = strTable.TrimStart().StartsWith("select", StringComparison.OrdinalIgnoreCase);
+            return new RunSqlCommon().GetDataTableSql(isSql ? strTable : "select * from " + strTable, isSql ? "" : strTable);
         }
 
         private void InitializeComponent()
@@ -147,7 +162,7 @@ namespace ZnCommon.ZnForm
 
         private void ButPrint_Click(object sender, EventArgs e)
         {
-            ZnGeneral.PrintQx($"prt_{_dt.TableName}1", new Hashtable(), _dt, _dt.TableName, "FrmTool1");
+            ZnGeneral.PrintQx($"prt_{_strTable}1", new Hashtable(), _dt, _strTable, "FrmTool1");
         }
 
         private void toolStripButton8_Click(object sender, EventArgs e)
@@ -158,6 +173,16 @@ namespace ZnCommon.ZnForm
         private void toolStripButton11_Click(object sender, EventArgs e)
         {
             Close();
+        }
+    }
+
+    /// <summary>
+    /// 在停靠窗中浏览 bs 的数据（同 FrmShow）
+    /// </summary>
+    public class FrmGridShow : FrmShow
+    {
+        public FrmGridShow(BindingSource bs, string strCaption) : base(bs, strCaption)
+        {
         }
     }
 }
