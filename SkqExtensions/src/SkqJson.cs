@@ -22,7 +22,7 @@ namespace SkqExtensions
         }
 
         /// <summary>Text is read as JSON; any other object is carried over through its JSON.</summary>
-        public static T ObjectToModel<T>(object obj)
+        public static T ObjectToModel<T>(this object obj)
         {
             if (obj == null) return default(T);
             if (obj is T t) return t;

@@ -13,7 +13,7 @@ namespace SkqExtensions
         }
 
         /// <summary>Starts the given program or document.</summary>
-        public static void RunFile(string fileName)
+        public static void RunFile(this string fileName)
         {
             Process.Start(new ProcessStartInfo(fileName) { UseShellExecute = true });
         }
