@@ -25,6 +25,8 @@ namespace ZnHis.Tests
             Assert.Equal(12, " 12.9 ".ToInt());
             Assert.True("1".ToBool());
             Assert.Equal("2024-03-01 08:05:00", "20240301080500".ToDateTimeString());
+            Assert.Equal(DayOfWeek.Monday, SkqConvert.ToEnum<DayOfWeek>(" monday "));
+            Assert.Equal(default(DayOfWeek), SkqConvert.ToEnum<DayOfWeek>(""));
         }
 
         [Fact]

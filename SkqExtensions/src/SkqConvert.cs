@@ -81,9 +81,10 @@ namespace SkqExtensions
 
         public static string ToDateString(object obj) => ToDateTimeStringValue(obj, "yyyy-MM-dd");
 
+        /// <summary>The member of that name (any case); the enum's default when there is none.</summary>
         public static T ToEnum<T>(object obj) where T : struct
         {
-            return (T)Enum.Parse(typeof(T), ToStrTrim(obj), true);
+            return Enum.TryParse(ToStrTrim(obj), true, out T value) ? value : default(T);
         }
 
         /// <summary>Base64 of the text's bytes in the given encoding (UTF-8 when null).</summary>
