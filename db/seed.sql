@@ -8,3 +8,8 @@ INSERT INTO sy_set (ITEMNAME, STRVALUE1) VALUES
 INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES
   ('xzqh', '110000', '北京市', 'BJS'), ('xzqh', '140000', '山西省', 'SXS'), ('xzqh', '370000', '山东省', 'SDS');
 -- end ZnDatabaseConnection / start-up
+
+-- 003_Almenix part 1 (issue 10): the region whose settings and plug-in Almenix uses, and its area name.
+UPDATE sy_set SET STRVALUE1 = '山西省忻州市' WHERE ITEMNAME = '医保设置';
+INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES ('xzqh', '140902', '忻州市忻府区', 'XZS');
+-- end 003_Almenix part 1

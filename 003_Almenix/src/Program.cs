@@ -17,6 +17,7 @@ namespace Almenix
             Application.SetCompatibleTextRenderingDefault(false);
             // Registers the encoded configuration string at startup.
             ZnCurrentClass.SetStringMess("/0uZ85asPDMjUwtAmkO5W7OrCI9JEijn6dVlaP0UCvuXzTxddjWvew==");
+            Application.Run(new FrmIGjMain());
         }
     }
 }

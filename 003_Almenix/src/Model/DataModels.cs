@@ -113,51 +113,53 @@ namespace Almenix.Model
         public string gend { get; set; }
         public string naty { get; set; }
         public string brdy { get; set; }
-        public decimal age { get; set; }
+        public string age { get; set; }
         public string insutype { get; set; }
         public string psn_type { get; set; }
         public string cvlserv_flag { get; set; }
         public string setl_time { get; set; }
         public string mdtrt_cert_type { get; set; }
         public string med_type { get; set; }
-        public decimal medfee_sumamt { get; set; }
-        public decimal fulamt_ownpay_amt { get; set; }
-        public decimal overlmt_selfpay { get; set; }
-        public decimal preselfpay_amt { get; set; }
-        public decimal inscp_scp_amt { get; set; }
-        public decimal act_pay_dedc { get; set; }
-        public decimal hifp_pay { get; set; }
-        public decimal pool_prop_selfpay { get; set; }
-        public decimal cvlserv_pay { get; set; }
-        public decimal hifes_pay { get; set; }
-        public decimal hifmi_pay { get; set; }
-        public decimal hifob_pay { get; set; }
-        public decimal maf_pay { get; set; }
-        public decimal oth_pay { get; set; }
-        public decimal fund_pay_sumamt { get; set; }
-        public decimal psn_part_amt { get; set; }
-        public decimal acct_pay { get; set; }
-        public decimal psn_cash_pay { get; set; }
-        public decimal hosp_part_amt { get; set; }
-        public decimal balc { get; set; }
-        public decimal acct_mulaid_pay { get; set; }
+        public string medfee_sumamt { get; set; }
+        public string fulamt_ownpay_amt { get; set; }
+        public string overlmt_selfpay { get; set; }
+        public string preselfpay_amt { get; set; }
+        public string inscp_scp_amt { get; set; }
+        public string act_pay_dedc { get; set; }
+        public string hifp_pay { get; set; }
+        public string pool_prop_selfpay { get; set; }
+        public string cvlserv_pay { get; set; }
+        public string hifes_pay { get; set; }
+        public string hifmi_pay { get; set; }
+        public string hifob_pay { get; set; }
+        public string maf_pay { get; set; }
+        public string oth_pay { get; set; }
+        public string fund_pay_sumamt { get; set; }
+        public string psn_part_amt { get; set; }
+        public string acct_pay { get; set; }
+        public string psn_cash_pay { get; set; }
+        public string hosp_part_amt { get; set; }
+        public string balc { get; set; }
+        public string acct_mulaid_pay { get; set; }
         public string medins_setl_id { get; set; }
         public string clr_optins { get; set; }
         public string clr_way { get; set; }
         public string clr_type { get; set; }
-        public decimal hifdm_pay { get; set; }
+        public string hifdm_pay { get; set; }
         public object exp_content { get; set; }
         public string medIns_wallet_balance { get; set; }
         public string medIns_wallet_pay { get; set; }
+        public string commercial_reimamt { get; set; }
+        public string commercial_renflag { get; set; }
     }
 
     /// <summary>结算基金分项</summary>
     public class I2304SetldetailModel
     {
         public string fund_pay_type { get; set; }
-        public decimal inscp_scp_amt { get; set; }
-        public decimal crt_payb_lmt_amt { get; set; }
-        public decimal fund_payamt { get; set; }
+        public string inscp_scp_amt { get; set; }
+        public string crt_payb_lmt_amt { get; set; }
+        public string fund_payamt { get; set; }
         public string fund_pay_type_name { get; set; }
         public string setl_proc_info { get; set; }
     }
@@ -213,7 +215,7 @@ namespace Almenix.Model
         public string gend { get; set; }
         public string naty { get; set; }
         public string brdy { get; set; }
-        public decimal age { get; set; }
+        public string age { get; set; }
         public string insutype { get; set; }
         public string psn_type { get; set; }
         public string cvlserv_flag { get; set; }
@@ -236,28 +238,28 @@ namespace Almenix.Model
         public string clr_type { get; set; }
         public string clr_way { get; set; }
         public string clr_optins { get; set; }
-        public decimal medfee_sumamt { get; set; }
-        public decimal fulamt_ownpay_amt { get; set; }
-        public decimal overlmt_selfpay { get; set; }
-        public decimal preselfpay_amt { get; set; }
-        public decimal inscp_scp_amt { get; set; }
-        public decimal act_pay_dedc { get; set; }
-        public decimal hifp_pay { get; set; }
-        public decimal pool_prop_selfpay { get; set; }
-        public decimal cvlserv_pay { get; set; }
-        public decimal hifes_pay { get; set; }
-        public decimal hifmi_pay { get; set; }
-        public decimal hifob_pay { get; set; }
-        public decimal maf_pay { get; set; }
-        public decimal oth_pay { get; set; }
-        public decimal fund_pay_sumamt { get; set; }
-        public decimal psn_pay { get; set; }
-        public decimal psn_part_amt { get; set; }
-        public decimal acct_pay { get; set; }
-        public decimal cash_payamt { get; set; }
-        public decimal psn_cash_pay { get; set; }
-        public decimal balc { get; set; }
-        public decimal acct_mulaid_pay { get; set; }
+        public string medfee_sumamt { get; set; }
+        public string fulamt_ownpay_amt { get; set; }
+        public string overlmt_selfpay { get; set; }
+        public string preselfpay_amt { get; set; }
+        public string inscp_scp_amt { get; set; }
+        public string act_pay_dedc { get; set; }
+        public string hifp_pay { get; set; }
+        public string pool_prop_selfpay { get; set; }
+        public string cvlserv_pay { get; set; }
+        public string hifes_pay { get; set; }
+        public string hifmi_pay { get; set; }
+        public string hifob_pay { get; set; }
+        public string maf_pay { get; set; }
+        public string oth_pay { get; set; }
+        public string fund_pay_sumamt { get; set; }
+        public string psn_pay { get; set; }
+        public string psn_part_amt { get; set; }
+        public string acct_pay { get; set; }
+        public string cash_payamt { get; set; }
+        public string psn_cash_pay { get; set; }
+        public string balc { get; set; }
+        public string acct_mulaid_pay { get; set; }
         public string medins_setl_id { get; set; }
         public string refd_setl_flag { get; set; }
         public string year { get; set; }
@@ -267,7 +269,7 @@ namespace Almenix.Model
         public string opter_id { get; set; }
         public string opter_name { get; set; }
         public string opt_time { get; set; }
-        public decimal hifdm_pay { get; set; }
+        public string hifdm_pay { get; set; }
         public object exp_content { get; set; }
         public string medIns_wallet_balance { get; set; }
         public string medIns_wallet_pay { get; set; }

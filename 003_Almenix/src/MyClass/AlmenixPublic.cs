@@ -238,6 +238,25 @@ namespace Almenix.MyClass
             }
         }
         /// <summary>
+        /// 医保网关地址：ZnIgdjm.ini→JsUrl，未配置时为所在省市的地址
+        /// </summary>
+        public static string _jsUrl
+        {
+            get
+            {
+                if (String.IsNullOrEmpty(jsUrl))
+                {
+                    jsUrl = DataPublic._znrw.IniReadN("ZnIgdjm.ini", "JsUrl", "").Trim();
+                }
+                return String.IsNullOrEmpty(jsUrl) ? YbSetClass._ybSetModel.JsUrl : jsUrl;
+            }
+            set
+            {
+                jsUrl = value;
+            }
+        }
+        static string jsUrl;
+        /// <summary>
         /// 接口url
         /// </summary>
         public static Dictionary<string, string> _urlInterface
@@ -350,7 +369,7 @@ namespace Almenix.MyClass
         /// <returns></returns>
         public static string GetUrl(string infno)
         {
-            var ypurl = YbSetClass._ybSetModel.JsUrl;
+            var ypurl = _jsUrl;
             // When there is a per-region url table, the transaction path is appended to JsUrl.
             // Otherwise JsUrl is used as a template and its {交易编号} placeholder is replaced.
             if (_urlInterface != null && _urlInterface.Count > 0)

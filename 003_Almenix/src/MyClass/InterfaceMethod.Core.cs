@@ -436,7 +436,7 @@ namespace Almenix.MyClass
             {
                 return false;
             }
-            new RunSqlCommon().ExecuteNonQuery("update yp_ypxxb set YPBM2='1' where id=@id", new Dictionary<string, object> { { "id", drYpxxb["id"] } });
+            new RunSqlCommon()._iFreeSql.Ado.ExecuteNonQuery("update yp_ypxxb set YPBM2='1' where id=@id", new Dictionary<string, object> { { "id", drYpxxb["id"] } });
             return true;
         }
 
@@ -461,7 +461,7 @@ namespace Almenix.MyClass
             {
                 return false;
             }
-            new RunSqlCommon().ExecuteNonQuery("update yp_ypxxb set YPBM2='0' where id=@id", new Dictionary<string, object> { { "id", drYpxxb["id"] } });
+            new RunSqlCommon()._iFreeSql.Ado.ExecuteNonQuery("update yp_ypxxb set YPBM2='0' where id=@id", new Dictionary<string, object> { { "id", drYpxxb["id"] } });
             return true;
         }
         #endregion

@@ -137,7 +137,7 @@ namespace Almenix.MyFrm下载_对码
                     string where = Where(para);
                     string field = _isDict ? "AAA100" : codeField;
                     para["code"] = dr[field].ToStr();
-                    _runSql.ExecuteNonQuery(string.Format("delete from {0} where {1} and {2}=@code{3}", _table, where, field,
+                    _runSql._iFreeSql.Ado.ExecuteNonQuery(string.Format("delete from {0} where {1} and {2}=@code{3}", _table, where, field,
                         _isDict ? " and AAA102=@value" : ""), _isDict ? new Dictionary<string, object>(para) { { "value", dr["AAA102"].ToStr() } } : para);
                 }
                 _runSql.RunDataAddAll(dt);
