@@ -103,6 +103,8 @@ namespace InsuranceCentre
                     return CatalogueFile(code, data, out output);
                 case "9102":
                     return Download(input, out output, out file);
+                case "1312": case "1316": case "1317": case "1318": case "1319":
+                    return CatalogueQuery(code, data, out output);
                 case "9101":
                     {
                         JObject f = input["fsUploadIn"] as JObject ?? data;
@@ -500,6 +502,43 @@ namespace InsuranceCentre
                     if (col.EndsWith("_flag")) return "0";
                     return "";
             }
+        }
+
+        /// <summary>
+        /// 1312, 1316–1319: the catalogue items of the latest versions whose code starts with the
+        /// requested one, one page of them.
+        /// </summary>
+        private string CatalogueQuery(string code, JObject data, out JToken output)
+        {
+            string codeField = code == "1316" ? "med_list_codg" : code == "1317" ? "medins_list_codg" : "hilist_code";
+            string wanted = Str(data, codeField);
+            int pageNum = Math.Max(1, (int)Dec(data, "page_num"));
+            int pageSize = Math.Max(1, (int)Dec(data, "page_size"));
+            var items = new List<JObject>();
+            foreach (string cat in new[] { "1301", "1305" })
+                for (int n = 1; n <= 3; n++)
+                    for (int r = 1; r <= 2; r++)
+                    {
+                        string itemCode = Value(cat, "med_list_codg", n, r);
+                        if (!itemCode.StartsWith(wanted)) continue;
+                        items.Add(new JObject
+                        {
+                            [codeField] = itemCode, ["hilist_code"] = itemCode, ["med_list_codg"] = itemCode, ["hilist_name"] = Value(cat, "drug_genname", n, r),
+                            ["medins_list_name"] = Value(cat, "drug_genname", n, r), ["fixmedins_code"] = Str(data, "fixmedins_code"),
+                            ["insu_admdvs"] = Str(data, "insu_admdvs"), ["list_type"] = cat == "1301" ? "101" : "201", ["chrgitm_lv"] = Value(cat, "chrgitm_lv", n, r),
+                            ["begndate"] = Value(cat, "begndate", n, r), ["enddate"] = Value(cat, "enddate", n, r), ["vali_flag"] = "1",
+                            ["hilist_lmtpric_type"] = "1", ["overlmt_dspo_way"] = "1", ["hilist_pric_uplmt_amt"] = 10m * ((n - 1) * 2 + r),
+                            ["selfpay_prop_psn_type"] = "11", ["selfpay_prop_type"] = "1", ["selfpay_prop"] = Value(cat, "chrgitm_lv", n, r) == "01" ? 0m : 0.1m
+                        });
+                    }
+            int pages = (items.Count + pageSize - 1) / pageSize;
+            output = new JObject
+            {
+                ["data"] = new JArray(items.Skip((pageNum - 1) * pageSize).Take(pageSize)),
+                ["recordCounts"] = items.Count, ["pages"] = pages, ["pageNum"] = pageNum, ["pageSize"] = pageSize,
+                ["firstPage"] = pageNum == 1, ["lastPage"] = pageNum >= pages
+            };
+            return null;
         }
 
         private string Dictionary(JObject data, out JToken output)

@@ -473,4 +473,142 @@ namespace Almenix.Model
     public class I5203SetldetailModel : I2304SetldetailModel
     {
     }
+    /// <summary>1312 医保目录信息</summary>
+    public class I1312DataModel
+    {
+        public string hilist_code { get; set; }
+        public string hilist_name { get; set; }
+        public string insu_admdvs { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+        public string med_chrgitm_type { get; set; }
+        public string chrgitm_lv { get; set; }
+        public string lmt_used_flag { get; set; }
+        public string list_type { get; set; }
+        public string med_use_flag { get; set; }
+        public string matn_used_flag { get; set; }
+        public string hilist_use_type { get; set; }
+        public string lmt_cpnd_type { get; set; }
+        public string wubi { get; set; }
+        public string pinyin { get; set; }
+        public string memo { get; set; }
+        public string vali_flag { get; set; }
+        public string rid { get; set; }
+        public string updt_time { get; set; }
+        public string crter_id { get; set; }
+        public string crter_name { get; set; }
+        public string crte_time { get; set; }
+        public string crte_optins_no { get; set; }
+        public string opter_id { get; set; }
+        public string opter_name { get; set; }
+        public string opt_time { get; set; }
+        public string optins_no { get; set; }
+        public string poolarea_no { get; set; }
+    }
+
+    /// <summary>1316 医疗目录与医保目录匹配信息</summary>
+    public class I1316DataModel
+    {
+        public string med_list_codg { get; set; }
+        public string hilist_code { get; set; }
+        public string list_type { get; set; }
+        public string insu_admdvs { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+        public string memo { get; set; }
+        public string vali_flag { get; set; }
+        public string rid { get; set; }
+        public string updt_time { get; set; }
+        public string crter_id { get; set; }
+        public string crter_name { get; set; }
+        public string crte_time { get; set; }
+        public string crte_optins_no { get; set; }
+        public string opter_id { get; set; }
+        public string opter_name { get; set; }
+        public string opt_time { get; set; }
+        public string optins_no { get; set; }
+        public string poolarea_no { get; set; }
+    }
+
+    /// <summary>1317 医药机构目录匹配信息</summary>
+    public class I1317DataModel
+    {
+        public string fixmedins_code { get; set; }
+        public string medins_list_codg { get; set; }
+        public string medins_list_name { get; set; }
+        public string insu_admdvs { get; set; }
+        public string list_type { get; set; }
+        public string med_list_codg { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+        public string aprvno { get; set; }
+        public string dosform { get; set; }
+        public string exct_cont { get; set; }
+        public string item_cont { get; set; }
+        public string prcunt { get; set; }
+        public string spec { get; set; }
+        public string pacspec { get; set; }
+        public string memo { get; set; }
+        public string vali_flag { get; set; }
+        public string rid { get; set; }
+        public string updt_time { get; set; }
+        public string crter_id { get; set; }
+        public string crter_name { get; set; }
+        public string crte_time { get; set; }
+        public string crte_optins_no { get; set; }
+        public string opter_id { get; set; }
+        public string opter_name { get; set; }
+        public string opt_time { get; set; }
+        public string optins_no { get; set; }
+    }
+
+    /// <summary>1318 医保目录限价信息</summary>
+    public class I1318DataModel
+    {
+        public string hilist_code { get; set; }
+        public string hilist_lmtpric_type { get; set; }
+        public string overlmt_dspo_way { get; set; }
+        public string insu_admdvs { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+        public string hilist_pric_uplmt_amt { get; set; }
+        public string vali_flag { get; set; }
+        public string rid { get; set; }
+        public string updt_time { get; set; }
+        public string crter_id { get; set; }
+        public string crter_name { get; set; }
+        public string crte_time { get; set; }
+        public string crte_optins_no { get; set; }
+        public string opter_id { get; set; }
+        public string opter_name { get; set; }
+        public string opt_time { get; set; }
+        public string optins_no { get; set; }
+        public string tabname { get; set; }
+        public string poolarea_no { get; set; }
+    }
+
+    /// <summary>1319 医保目录先自付比例信息</summary>
+    public class I1319DataModel
+    {
+        public string hilist_code { get; set; }
+        public string selfpay_prop_psn_type { get; set; }
+        public string selfpay_prop_type { get; set; }
+        public string insu_admdvs { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+        public string selfpay_prop { get; set; }
+        public string vali_flag { get; set; }
+        public string rid { get; set; }
+        public string updt_time { get; set; }
+        public string crter_id { get; set; }
+        public string crter_name { get; set; }
+        public string crte_time { get; set; }
+        public string crte_optins_no { get; set; }
+        public string opter_id { get; set; }
+        public string opter_name { get; set; }
+        public string opt_time { get; set; }
+        public string optins_no { get; set; }
+        public string tabname { get; set; }
+        public string poolarea_no { get; set; }
+    }
 }
