@@ -183,6 +183,35 @@ namespace InsuranceCentre
                     return null;
                 case "3201":
                     return Reconcile(data, out output);
+                case "3202":
+                    return ReconcileDetail(data, out output);
+                case "3211":
+                    return ReconcileTask(data, out output);
+                case "3212":
+                    {
+                        JObject task;
+                        if (!_tasks.TryGetValue(Str(data, "task_key"), out task)) return "任务[" + Str(data, "task_key") + "]不存在";
+                        output = task;
+                        return null;
+                    }
+                case "4101":
+                    output = new JObject { ["data"] = new JObject { ["setl_list_id"] = "QD" + Str(input["setlinfo"] as JObject, "setl_id") } };
+                    return null;
+                case "5205":
+                    output = new JObject { ["feedetail"] = new JArray() };
+                    return null;
+                case "5206":
+                    output = new JObject { ["cuminfo"] = new JArray() };
+                    return null;
+                case "5302":
+                    output = new JObject { ["psnfixmedin"] = new JArray() };
+                    return null;
+                case "5303":
+                    output = new JObject { ["data"] = new JArray(_visits.Values.Where(v => Str(v, "psn_no") == Str(data, "psn_no") && Str(v, "med_mdtrt_type") == "2").Select(v => (JObject)v.DeepClone())) };
+                    return null;
+                case "5304":
+                    output = new JObject { ["refmedin"] = new JArray() };
+                    return null;
                 default:
                     // Uploads and queries this stand-in keeps no data for: accepted and echoed.
                     output = new JObject { ["retRslt"] = "1", ["msgRslt"] = "成功", ["infno"] = infno, ["data"] = new JArray() };
@@ -378,6 +407,81 @@ namespace InsuranceCentre
                     ["stmt_rslt_dscr"] = same ? "对账一致" : string.Format("中心：总额{0} 基金{1} 账户{2} 笔数{3}", sum, fund, acct, list.Count)
                 }
             };
+            return null;
+        }
+        /// <summary>
+        /// The settlements of the period set against the lines of an uploaded file
+        /// (psn_no, medins_setl_id, medfee_sumamt, ...): amounts that differ, settlements only the
+        /// centre has, and lines only the file has.
+        /// </summary>
+        private void Compare(string fileNo, JObject data, out List<string> differ, out List<string> centreOnly, out List<string> hisOnly)
+        {
+            differ = new List<string>(); centreOnly = new List<string>(); hisOnly = new List<string>();
+            byte[] bytes;
+            _uploads.TryGetValue(fileNo, out bytes);
+            string text = bytes == null ? "" : Encoding.UTF8.GetString(bytes);
+            var lines = text.Split('\n').Select(l => l.Trim().Split(',')).Where(l => l.Length >= 3).ToList();
+            DateTime from, to;
+            DateTime.TryParse(Str(data, "stmt_begndate"), out from);
+            if (!DateTime.TryParse(Str(data, "stmt_enddate"), out to)) to = DateTime.MaxValue;
+            var settled = _settlements.Values.Where(st => { DateTime t; return DateTime.TryParse(Str(st, "setl_time"), out t) && t.Date >= from.Date && t.Date <= to.Date; }).ToList();
+            foreach (var st in settled)
+            {
+                var line = lines.FirstOrDefault(l => l[1] == Str(st, "medins_setl_id"));
+                string row = string.Join(",", Str(st, "psn_no"), Str(st, "medins_setl_id"), Str(st, "medfee_sumamt"));
+                if (line == null) centreOnly.Add(row);
+                else if (decimal.Parse(line[2], CultureInfo.InvariantCulture) != Dec(st, "medfee_sumamt")) differ.Add(row);
+            }
+            foreach (var l in lines.Where(l => !settled.Any(st => Str(st, "medins_setl_id") == l[1])))
+                hisOnly.Add(string.Join(",", l[0], l[1], l[2]));
+        }
+
+        private string SaveFile(List<string> lines)
+        {
+            if (lines.Count == 0) return "";
+            string no = NextId("DZ");
+            _uploads[no] = Encoding.UTF8.GetBytes(string.Join("\n", lines) + "\n");
+            return no;
+        }
+
+        private readonly Dictionary<string, JObject> _tasks = new Dictionary<string, JObject>();
+
+        private string ReconcileTask(JObject data, out JToken output)
+        {
+            List<string> differ, centreOnly, hisOnly;
+            Compare(Str(data, "file_qury_no"), data, out differ, out centreOnly, out hisOnly);
+            string key = NextId("TK");
+            bool same = differ.Count + centreOnly.Count + hisOnly.Count == 0;
+            _tasks[key] = new JObject
+            {
+                ["task_status"] = "3", ["check_state"] = same ? "1" : "2",
+                ["file_qury_no1"] = SaveFile(differ), ["file_qury_no2"] = SaveFile(centreOnly), ["file_qury_no3"] = SaveFile(hisOnly)
+            };
+            output = new JObject { ["task_key"] = key };
+            return null;
+        }
+
+        private string ReconcileDetail(JObject data, out JToken output)
+        {
+            List<string> differ, centreOnly, hisOnly;
+            Compare(Str(data, "file_qury_no"), data, out differ, out centreOnly, out hisOnly);
+            var rows = new List<string>();
+            foreach (var st in _settlements.Values)
+            {
+                string mid = Str(st, "medins_setl_id");
+                bool bad = differ.Concat(centreOnly).Any(r => r.Split(',')[1] == mid);
+                rows.Add(string.Join("\t", Str(st, "psn_no"), Str(st, "mdtrt_id"), Str(st, "setl_id"), mid, bad ? "1" : "0",
+                    Str(st, "refd_setl_flag"), bad ? "1" : "", Str(st, "medfee_sumamt"), Str(st, "fund_pay_sumamt"), Str(st, "acct_pay")));
+            }
+            string no = NextId("DZ");
+            using (var ms = new MemoryStream())
+            {
+                using (var zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+                using (var w = new StreamWriter(zip.CreateEntry("result.txt").Open(), new UTF8Encoding(false)))
+                    w.Write(string.Join("\n", rows) + "\n");
+                _uploads[no] = ms.ToArray();
+            }
+            output = new JObject { ["fileinfo"] = new JObject { ["file_qury_no"] = no, ["filename"] = "result.zip", ["dld_endtime"] = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss") } };
             return null;
         }
         #endregion
