@@ -84,7 +84,7 @@ namespace C1.Win.C1FlexGrid
     public class Column
     {
         private readonly C1FlexGrid _grid;
-        internal readonly DataGridViewColumn Inner;
+        internal DataGridViewColumn Inner;
         private string _comboList;
 
         internal Column(C1FlexGrid grid, DataGridViewColumn inner)
@@ -159,10 +159,32 @@ namespace C1.Win.C1FlexGrid
             set => Style.TextAlign = value;
         }
 
+        /// <summary>The type of the values; a bool column shows check boxes.</summary>
         public Type DataType
         {
             get => Inner?.ValueType;
-            set { if (Inner != null) Inner.ValueType = value; }
+            set
+            {
+                if (Inner == null) return;
+                if (value == typeof(bool) && !(Inner is DataGridViewCheckBoxColumn))
+                {
+                    var check = new DataGridViewCheckBoxColumn
+                    {
+                        Name = Inner.Name,
+                        DataPropertyName = Inner.DataPropertyName,
+                        HeaderText = Inner.HeaderText,
+                        Width = Inner.Width,
+                        Visible = Inner.Visible,
+                        ReadOnly = Inner.ReadOnly,
+                        SortMode = Inner.SortMode
+                    };
+                    int index = Inner.Index;
+                    _grid.Columns.RemoveAt(index);
+                    _grid.Columns.Insert(index, check);
+                    Inner = check;
+                }
+                Inner.ValueType = value;
+            }
         }
 
         /// <summary>The choices offered while the cell is edited, separated by '|'.</summary>
