@@ -71,10 +71,13 @@ namespace ZnHis.Tests
         [Fact]
         public void SelectTopWithWhereAndOrderAsTheCodeWritesIt()
         {
-            DataTable table = new RunSqlCommon().GetDataTableSql("Select top 1 * from sy_dict where lb='xzqh' order by id desc", "sy_dict");
+            var runSql = new RunSqlCommon();
+            runSql.ExecuteNonQuery("insert into sy_dict (lb, bm, mc) values ('toptest', 'T1', 'first'), ('toptest', 'T2', 'last')");
+            DataTable table = runSql.GetDataTableSql("Select top 1 * from sy_dict where lb='toptest' order by id desc", "sy_dict");
+            runSql.RunDataDel("sy_dict", "lb='toptest'");
             Assert.Single(table.Rows);
-            Assert.Equal("370000", table.Rows[0]["BM"]);
-            Assert.True(new RunSqlCommon().DataExists("sy_set", "ITEMNAME='软件重复运行'"));
+            Assert.Equal("T2", table.Rows[0]["BM"]);
+            Assert.True(runSql.DataExists("sy_set", "ITEMNAME='软件重复运行'"));
         }
 
         [Fact]
