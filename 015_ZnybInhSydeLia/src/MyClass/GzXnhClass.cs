@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using ZnCommon.MyDataConnection;
 using ZnCommon.ZnClass;
 using Ipublic.Iclass;
+using SkqExtensions;
 using ZnybInhSydeLia.Model;
 using ZnybInhSydeLia.MyFrm;
 
