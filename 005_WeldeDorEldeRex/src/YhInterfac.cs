@@ -7,6 +7,7 @@ using SkqExtensions.SkqControl.ZnLoading;
 using ZnHisInterface;
 using WeldeDor.YhModel;
 using ZnDatabaseConnection;
+using ZnPub = ZnDatabaseConnection.ZnPub;
 
 namespace WeldeDor.EldeRex
 {

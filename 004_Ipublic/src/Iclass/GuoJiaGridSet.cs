@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using ZnDatabaseConnection.Model.SkqEnum;
+using static ZnDatabaseConnection.Model.SkqEnum;
 using C1.Win.C1FlexGrid;
 using ZnCommon.Model;
 using ZnCommon.MyControl;

@@ -238,12 +238,13 @@ namespace Ipublic.Iclass
         /// <param name="tb"></param>
         /// <param name="ypZsmSl"></param>
         /// <param name="hcZsmSl"></param>
-        public static void SumMzhj(ref DataTable dtCfq, ToolStripLabel tb, out int ypZsmSl, out int hcZsmSl)
+        public static void SumMzhj(ref DataTable dtCfq, ToolStripLabel tb, ref int ypZsmSl, ref int hcZsmSl)
         {
             // The int column is added on first use, so the caller's table is changed in place.
             if (!dtCfq.Columns.Contains("ZSMSL")) { dtCfq.Columns.Add("ZSMSL", typeof(int)); }
 
             List<SySetYplxModel> _sySetYplxList = SySetYplxClass._sySetYplxList;// 项目类型列表));
+            DataRow drKc = null;
             foreach (DataRow drCfq in dtCfq.Rows)
             {
                 // Rows whose lx has no matching type entry are skipped and keep whatever ZSMSL
@@ -257,7 +258,7 @@ namespace Ipublic.Iclass
                     // Ceiling rounds any fractional result up to a whole code count, so 2.25
                     // becomes 3.
                     drCfq["ZSMSL"] =SkqConvert.ToInt(Math.Ceiling(znproc.MyClass.YpKcClass.GetZdwSl(SkqConvert.ToStrTrim(drCfq["xmbm"]),
-                                                                    SkqConvert.ToDecimal(drCfq["xy_xdwl"]), out DataRow drKc))); 
+                                                                    SkqConvert.ToDecimal(drCfq["xy_xdwl"]), ref drKc))); 
                 }
             } 
             // The totals are read back from ZSMSL, so the counting pass above must run first.

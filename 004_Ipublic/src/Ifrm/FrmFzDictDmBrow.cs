@@ -109,7 +109,7 @@ namespace Ipublic.Ifrm
             gridZb.DataSource = _bsZb;
             // Keeps only the fixed column, so repeated refreshes do not add the columns twice.
             gridZb.Cols.Count = 1;
-            MyC1GridClass.ColumnAddC1FlexGrid(gridZb, _bsZb, isEdit: false, "LBMC", "类别名称", 30, "左", "");
+            MyC1GridClass.ColumnAddC1FlexGrid(gridZb, _bsZb, false, "LBMC", "类别名称", 30, "左", "");
             gridZb.Cols["LBMC"].AllowEditing = false;
             gridZb.ExtendLastCol = true;
             QueryZb._bs = _bsZb;
@@ -124,10 +124,10 @@ namespace Ipublic.Ifrm
             _bsMx.DataSource = _dtMx;
             gridMx.DataSource = _bsMx;
             gridMx.Cols.Count = 1;
-            MyC1GridClass.ColumnAddC1FlexGrid(gridMx, _bsMx, isEdit: false, "ZDZ", "字典值", 45, "中", "");
-            MyC1GridClass.ColumnAddC1FlexGrid(gridMx, _bsMx, isEdit: false, "ZDHY", "字典含义", 150, "左", "");
-            MyC1GridClass.ColumnAddC1FlexGrid(gridMx, _bsMx, isEdit: true, "MRZ", "默认值", 45, "中", "");
-            MyC1GridClass.ColumnAddC1FlexGrid(gridMx, _bsMx, isEdit: false, "HISBM", "HIS对应名称", 30, "左", "");
+            MyC1GridClass.ColumnAddC1FlexGrid(gridMx, _bsMx, false, "ZDZ", "字典值", 45, "中", "");
+            MyC1GridClass.ColumnAddC1FlexGrid(gridMx, _bsMx, false, "ZDHY", "字典含义", 150, "左", "");
+            MyC1GridClass.ColumnAddC1FlexGrid(gridMx, _bsMx, true, "MRZ", "默认值", 45, "中", "");
+            MyC1GridClass.ColumnAddC1FlexGrid(gridMx, _bsMx, false, "HISBM", "HIS对应名称", 30, "左", "");
             gridMx.SelectionMode = SelectionModeEnum.Cell;
             gridMx.AllowEditing = true;
             gridMx.ClipboardCopyMode = ClipboardCopyModeEnum.None;

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZnDatabaseConnection;
 using ZnCommon.ZnClass;
+using ZnClass = ZnCommon.ZnClass;
 using Ipublic.Iclass;
 using SkqExtensions;
 using ZnCommon.ZnPrt.Frm;
@@ -168,7 +169,7 @@ namespace Ipublic.Izy
             // Returns the current row only when IpublicClass.IsRydj accepts it, otherwise null.
             DataRow ryrow = null;
 
-            if (!IpublicClass.IsRydj(_bsZyxx, out ryrow))
+            if (!IpublicClass.IsRydj(_bsZyxx, ref ryrow))
             {
                 ryrow = null;
             }
@@ -202,7 +203,7 @@ namespace Ipublic.Izy
 
             // Admission needs a selected row. If prm_akc190 is already filled, the user must
             // confirm re-admission, and the ZY_ZYH and medical card number checks are skipped.
-            if (!IpublicClass.IsSeleRow(_bsZyxx, out ryrow))
+            if (!IpublicClass.IsSeleRow(_bsZyxx, ref ryrow))
             {
                 ryrow = null;
             }
@@ -370,7 +371,7 @@ namespace Ipublic.Izy
         private void upjzhjsh(string bs, string fiel)
         {
             DataRow ryrow = null;
-            if (!IpublicClass.IsSeleRow(_bsZyxx, out ryrow)) { return; }
+            if (!IpublicClass.IsSeleRow(_bsZyxx, ref ryrow)) { return; }
 
             FrmValue1 frm = new FrmValue1(string.Format("请录入新{0}：", bs), "str", ryrow[fiel].ToStr(), 0);
             if (frm.ShowDialog() == DialogResult.OK)
@@ -412,7 +413,7 @@ namespace Ipublic.Izy
             // The diagnosis editor gets the grid row itself, so its changes show here without a
             // reload.
             DataRow ryrow = null;
-            if (IpublicClass.IsSeleRow(_bsZyxx, out ryrow))
+            if (IpublicClass.IsSeleRow(_bsZyxx, ref ryrow))
             {
                 Frm入出院诊所编辑 frm = new Frm入出院诊所编辑(ryrow);
                 frm.ShowDialog();
