@@ -9,6 +9,7 @@ using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon.MyControl;
 using ZnDatabaseConnection;
 using ZnCommon.ZnClass;
+using ZnCommon.ZnPrt.Frm;
 
 
 namespace ZnCommon.ZnForm
@@ -162,7 +163,7 @@ namespace ZnCommon.ZnForm
 
         private void ButPrint_Click(object sender, EventArgs e)
         {
-            ZnGeneral.PrintQx($"prt_{_strTable}1", new Hashtable(), _dt, _strTable, "FrmTool1");
+            using (var frm = new FrmTool1($"prt_{_strTable}1", new Hashtable(), _dt, _strTable)) frm.ShowDialog();
         }
 
         private void toolStripButton8_Click(object sender, EventArgs e)
