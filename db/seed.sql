@@ -8,3 +8,10 @@ INSERT INTO sy_set (ITEMNAME, STRVALUE1) VALUES
 INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES
   ('xzqh', '110000', '北京市', 'BJS'), ('xzqh', '140000', '山西省', 'SXS'), ('xzqh', '370000', '山东省', 'SDS');
 -- end ZnDatabaseConnection / start-up
+
+-- ZnCommon part 1 (issue 5): a department dictionary (cf_dictmain 152) and a few character codes.
+INSERT INTO cf_dictmain (ID, DICTTYPE, DICTNAME) VALUES (152, '系统', '科室');
+INSERT INTO cf_dictmx (DICTTYPE, DICTNAME, DICTBM, DICTREAD, DICTXH) VALUES
+  ('系统', '科室', '01', '内科', 1), ('系统', '科室', '02', '外科', 2);
+INSERT INTO SY_PYWB (HZ, PY, WB) VALUES ('张', 'zhang', 'xta'), ('三', 'san', 'dggg');
+-- end ZnCommon part 1

@@ -6,7 +6,8 @@ using ZnDatabaseConnection;
 
 namespace ZnCommon.MyDataConnection
 {
-    public class MySql
+    /// <summary>The older name of ZnClass.MySql: its members are those of the fuller class.</summary>
+    public class MySql : ZnClass.MySql
     {
         private static readonly RunSqlCommon _runsqlcommon;
 

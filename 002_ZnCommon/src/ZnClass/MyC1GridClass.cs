@@ -1,5 +1,7 @@
 using ZnCommon.MyControl;
 using System.Windows.Forms;
+using System.Data;
+using System.Drawing;
 using C1.Win.C1FlexGrid;
 
 namespace ZnCommon.ZnClass
@@ -8,7 +10,7 @@ namespace ZnCommon.ZnClass
     /// Static helpers that apply shared formatting. SetGridFont has one overload for MyC1FlexGrid
     /// and one for DataGridView.
     /// </summary>
-    public class MyC1GridClass
+    public static partial class MyC1GridClass
     {
         /// <summary>
         /// 设置Grid格式【字体】
@@ -36,6 +38,19 @@ namespace ZnCommon.ZnClass
         public static void MySetRowColor(C1FlexGrid c1FlexGrid, string strWhere)
         {
            
+        }
+
+        /// <summary>
+        /// Owner-draw: colours the rows whose field meets the condition "FIELD,op,value,type,V"
+        /// (op = != &gt; &lt; &gt;= &lt;=; type B bool, C text, N number).
+        /// </summary>
+        public static void MyC1FlexGridRowColor(ref MyC1FlexGrid grid, string condition, BindingSource bs, OwnerDrawCellEventArgs e, Color color)
+        {
+            string[] parts = condition.Split(',');
+            DataRowView drv = GetRowView(grid, e.Row);
+            if (drv == null || !drv.Row.Table.Columns.Contains(parts[0])) return;
+            if (CompareValue(drv[parts[0]], parts.Length > 2 ? parts[2] : "", parts.Length > 3 ? parts[3] : "C", parts[1]))
+                SetRowColor(grid, e, color);
         }
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Security.Cryptography;
+using System.Text;
 
 namespace ZnCommon.ZnClass
 {
@@ -13,5 +15,26 @@ namespace ZnCommon.ZnClass
         /// </summary>
         private const string _privateKey = "<RSA_PRIVATE_KEY_XML_PLACEHOLDER>";
         #endregion
+
+        /// <summary>
+        /// Decrypts the Base64 text with the RSA private key given as XML. Text that the key
+        /// cannot decrypt (or a key that is no key) gives an empty string.
+        /// </summary>
+        public static string RsaDecrypt(string cipherText, string privateKeyXml)
+        {
+            if (string.IsNullOrWhiteSpace(cipherText)) return "";
+            try
+            {
+                using (var rsa = new RSACryptoServiceProvider())
+                {
+                    rsa.FromXmlString(privateKeyXml);
+                    return Encoding.UTF8.GetString(rsa.Decrypt(Convert.FromBase64String(cipherText), false));
+                }
+            }
+            catch (Exception)
+            {
+                return "";
+            }
+        }
     }
 }

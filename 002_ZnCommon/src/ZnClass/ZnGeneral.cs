@@ -10,7 +10,7 @@ namespace ZnCommon.ZnClass
     /// <summary>
     /// 辅助类
     /// </summary>
-    public class ZnGeneral
+    public static partial class ZnGeneral
     {
         /// <summary>
         /// WM_CLOSE. PostMessage only queues it, so the call returns before the window closes. The

@@ -1,5 +1,8 @@
+using System;
+using System.IO;
 using System.Windows.Forms;
 using ZnCommon.SoftInfo;
+using ZnDatabaseConnection.ZnPub;
 
 namespace ZnCommon.ZnClass
 {
@@ -18,5 +21,22 @@ namespace ZnCommon.ZnClass
     // ReSharper disable once InconsistentNaming
     public class ZnCfVer
     {
+        /// <summary>
+        /// The licensed software version: the DES-encrypted text of StartupPath\fileName decrypted
+        /// with the key. No file, or text the key does not open, gives an empty version.
+        /// </summary>
+        public static string GetVerSoft(string key, string fileName)
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);
+            if (!File.Exists(path)) return "";
+            try
+            {
+                return ZnDecryptDesEncryptDes.DecryptDes(File.ReadAllText(path).Trim(), key);
+            }
+            catch (Exception)
+            {
+                return "";
+            }
+        }
     }
 }
