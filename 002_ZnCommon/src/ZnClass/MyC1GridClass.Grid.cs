@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -203,6 +204,65 @@ namespace ZnCommon.ZnClass
                 col.Width = Convert.ToInt32(set["WIDTH"]);
                 col.Visible = Convert.ToBoolean(set["ISSHOW"]);
             }
+        }
+
+        /// <summary>
+        /// Lets the user set the grid's columns for the table (caption, width, shown, order) and
+        /// keeps them in SY_GRIDSET; OK when they were saved.
+        /// </summary>
+        public static DialogResult ButGridColSet(string tableName, C1FlexGrid grid)
+        {
+            var dt = new DataTable(GridSetTable);
+            dt.Columns.Add("FIELDNAME", typeof(string));
+            dt.Columns.Add("CAPTION", typeof(string));
+            dt.Columns.Add("WIDTH", typeof(int));
+            dt.Columns.Add("ISSHOW", typeof(bool));
+            foreach (DataRow set in GetGridSet(tableName))
+                dt.Rows.Add(Convert.ToString(set["FIELDNAME"]).Trim(), set["CAPTION"], Convert.ToInt32(set["WIDTH"]), Convert.ToBoolean(set["ISSHOW"]));
+            for (int c = grid.Cols.Fixed; c < grid.Cols.Count; c++)
+            {
+                Column col = grid.Cols[c];
+                if (dt.Select($"FIELDNAME='{col.Name.Replace("'", "''")}'").Length == 0) dt.Rows.Add(col.Name, col.Caption, col.Width, col.Visible);
+            }
+            using (var form = new Form { Text = "表列设置：" + tableName, Size = new Size(520, 480), StartPosition = FormStartPosition.CenterParent, ShowInTaskbar = false })
+            {
+                var view = new DataGridView { Dock = DockStyle.Fill, DataSource = dt, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
+                var ok = new Button { Text = "确定", DialogResult = DialogResult.OK, Dock = DockStyle.Right };
+                var cancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
+                var panel = new Panel { Dock = DockStyle.Bottom, Height = 32 };
+                panel.Controls.Add(ok);
+                panel.Controls.Add(cancel);
+                form.Controls.Add(view);
+                form.Controls.Add(panel);
+                form.AcceptButton = ok;
+                form.CancelButton = cancel;
+                view.DataBindingComplete += (s, e) => { if (view.Columns.Contains("FIELDNAME")) view.Columns["FIELDNAME"].ReadOnly = true; };
+                if (form.ShowDialog(grid.FindForm()) != DialogResult.OK) return DialogResult.Cancel;
+                view.EndEdit();
+            }
+            var runSql = new RunSqlCommon();
+            runSql.ExecuteNonQuery($"DELETE FROM {GridSetTable} WHERE TABLENAME=@tableName", new IDbDataParameter[] { new SqlParameter("@tableName", tableName) });
+            DataTable save = runSql.GetDataTableSql($"SELECT * FROM {GridSetTable} WHERE 1=2", GridSetTable);
+            int xh = 0;
+            foreach (DataRow dr in dt.Rows)
+            {
+                DataRow row = save.NewRow();
+                row["TABLENAME"] = tableName;
+                row["FIELDNAME"] = dr["FIELDNAME"];
+                row["CAPTION"] = dr["CAPTION"];
+                row["WIDTH"] = dr["WIDTH"] == DBNull.Value ? 80 : dr["WIDTH"];
+                row["ISSHOW"] = dr["ISSHOW"] != DBNull.Value && (bool)dr["ISSHOW"];
+                row["XH"] = ++xh;
+                save.Rows.Add(row);
+            }
+            runSql.RunDataAddAll(save);
+            return DialogResult.OK;
+        }
+
+        /// <summary>ButGridColSet for the table the grid shows.</summary>
+        public static DialogResult ButGridColSet(C1FlexGrid grid)
+        {
+            return ButGridColSet(GetGridTable(grid.DataSource)?.TableName ?? grid.Name, grid);
         }
 
         /// <summary>The columns of a table worth a total: its numeric fields other than ID.</summary>

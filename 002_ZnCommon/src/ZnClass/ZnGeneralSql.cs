@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -74,7 +75,8 @@ namespace ZnCommon.ZnClass
         public static string GetXlh(string prefix, string fieldName, string tableName)
         {
             string head = prefix + ZnGeneral.GetServerTime().ToString("yyyyMMdd");
-            object max = _runsqlcommon.ExecuteScalar($"SELECT MAX({fieldName}) FROM {tableName} WHERE {fieldName} LIKE '{head.Replace("'", "''")}%'");
+            object max = _runsqlcommon.ExecuteScalar($"SELECT MAX({fieldName}) FROM {tableName} WHERE {fieldName} LIKE @head",
+                new IDbDataParameter[] { new SqlParameter("@head", head + "%") });
             string last = Convert.ToString(max);
             int.TryParse(last.Length > head.Length ? last.Substring(head.Length) : "0", out int n);
             return head + (n + 1).ToString("0000");
