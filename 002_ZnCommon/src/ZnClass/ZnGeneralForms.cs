@@ -1,33 +1,14 @@
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
-using ZnCommon.MyControl;
 using ZnCommon.ZnForm;
 using ZnCommon.ZnPrt.Frm;
-using ZnDatabaseConnection.Model.SkqEnum;
 
 namespace ZnCommon.ZnClass
 {
     /// <summary>The parts of ZnGeneral that open ZnCommon's own controls and dialogs.</summary>
     public static partial class ZnGeneral
     {
-        /// <summary>The where-condition "field within the two dates of the control" (see GetQzrq).</summary>
-        public static string GetQzrq(MyDateTime10 dateTime, string field, DateTimeType type = DateTimeType.Date)
-        {
-            return GetQzrq(dateTime.dateTimePicker1.Value, dateTime.dateTimePicker2.Value, field, 19, type);
-        }
-
-        /// <summary>The same over whole days.</summary>
-        public static string GetQzrq(MyDateTime10 dateTime, string field, bool isDay)
-        {
-            return GetQzrq(dateTime, field);
-        }
-
-        public static string GetQzrq(MyDateTime19 dateTime, string field, DateTimeType type = DateTimeType.DateTime)
-        {
-            return GetQzrq(dateTime.dateTimePicker1.Value, dateTime.dateTimePicker2.Value, field, 19, type);
-        }
-
         /// <summary>
         /// Asks for a value (type "str" text, "num" number), showing value first; true and the
         /// typed value when confirmed with something in it.

@@ -6,6 +6,8 @@ using System.IO;
 using System.Windows.Forms;
 using SkqExtensions;
 using ZnCommon.enums;
+using ZnCommon.MyControl;
+using ZnDatabaseConnection.Model.SkqEnum;
 
 namespace ZnCommon.ZnClass
 {
@@ -19,6 +21,23 @@ namespace ZnCommon.ZnClass
         public static Func<string, MessageBoxButtons, DialogResult> MessageBoxShow =
             (text, buttons) => MessageBox.Show(text, "提示", buttons,
                 buttons == MessageBoxButtons.YesNo ? MessageBoxIcon.Question : MessageBoxIcon.Information);
+
+        /// <summary>The where-condition "field within the two dates of the control" (see GetQzrq).</summary>
+        public static string GetQzrq(this MyDateTime10 dateTime, string field, DateTimeType type = DateTimeType.Date)
+        {
+            return GetQzrq(dateTime.dateTimePicker1.Value, dateTime.dateTimePicker2.Value, field, 19, type);
+        }
+
+        /// <summary>The same over whole days.</summary>
+        public static string GetQzrq(this MyDateTime10 dateTime, string field, bool isDay)
+        {
+            return GetQzrq(dateTime, field);
+        }
+
+        public static string GetQzrq(this MyDateTime19 dateTime, string field, DateTimeType type = DateTimeType.DateTime)
+        {
+            return GetQzrq(dateTime.dateTimePicker1.Value, dateTime.dateTimePicker2.Value, field, 19, type);
+        }
 
         /// <summary>Shows the message; with "yesno" asks and returns whether the answer was yes.</summary>
         public static bool JbMess(string message, string type = "")
