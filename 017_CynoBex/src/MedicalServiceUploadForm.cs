@@ -9,6 +9,7 @@ using ZnCommon;
 using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnCommon.MyDataConnection;
+using MySql = ZnCommon.ZnClass.MySql;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnProgressBar;
 using ZnCommon.PublicClass;

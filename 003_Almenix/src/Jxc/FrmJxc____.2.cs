@@ -5,6 +5,7 @@ using Almenix.MyClass;
 using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon.ZnClass;
 using ZnCommon.MyDataConnection;
+using MySql = ZnCommon.ZnClass.MySql;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnProgressBar;
 

@@ -6,6 +6,7 @@ using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnCommon.MyDataConnection;
+using MySql = ZnCommon.ZnClass.MySql;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnProgressBar;
 

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Almenix.MyClass;
 using ZnCommon.MyDataConnection;
+using MySql = ZnCommon.ZnClass.MySql;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnProgressBar;
 using ZnCommon.ZnClass;

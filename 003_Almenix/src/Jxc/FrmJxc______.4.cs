@@ -9,6 +9,7 @@ using ZnCommon.MyControl;
 using C1.Win.C1FlexGrid;
 using ZnCommon.MyClass;
 using ZnCommon.MyDataConnection;
+using MySql = ZnCommon.ZnClass.MySql;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnProgressBar;

@@ -7,6 +7,7 @@ using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using Ipublic.Iclass;
 using ZnCommon.MyDataConnection;
+using MySql = ZnCommon.ZnClass.MySql;
 
 namespace Almenix.MyForm
 {

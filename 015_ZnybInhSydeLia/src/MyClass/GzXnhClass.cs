@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using ZnCommon.MyDataConnection;
+using MySql = ZnCommon.ZnClass.MySql;
 using ZnCommon.ZnClass;
 using Ipublic.Iclass;
 using ZnybInhSydeLia.Model;

@@ -5,6 +5,7 @@ using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnybInhSydeLia.Model;
 using ZnCommon.MyDataConnection;
+using MySql = ZnCommon.ZnClass.MySql;
 using System.Reflection;
 using C1.Win.C1FlexGrid;
 using System.Collections;

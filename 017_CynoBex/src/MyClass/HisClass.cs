@@ -9,6 +9,7 @@ using System.Xml;
 using Ipublic.Iclass;
 using ZnCommon.ZnClass;
 using ZnCommon.MyDataConnection;
+using MySql = ZnCommon.ZnClass.MySql;
 using ZnDatabaseConnection;
 
 namespace CynoBex.MyClass

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Xml;
 using Ipublic.Iclass;
 using ZnCommon.MyDataConnection;
+using MySql = ZnCommon.ZnClass.MySql;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection.ZnPub;
 using ZnDatabaseConnection.ZnProgressBar;

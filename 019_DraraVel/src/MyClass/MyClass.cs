@@ -4,6 +4,7 @@ using System.Collections;
 using System.Windows.Forms;
 using ZnCommon;
 using ZnCommon.MyDataConnection;
+using MySql = ZnCommon.ZnClass.MySql;
 using ZnCommon.ZnClass;
 using Ipublic.Iclass;
 using Ipublic.Files;
