@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using SkqExtensions;
 using ZnCommon;
+using ZnClass = ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 
 namespace ZnFzpdjhXt

@@ -5,6 +5,7 @@ using SkqExtensions;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnPub;
 using ZnCommon;
+using enums = ZnCommon.enums;
 using ZnCommon.ZnClass;
 using MelmeTia.Frm;
 using ZnJfgl;

@@ -13,6 +13,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TextBox = System.Windows.Forms.TextBox;
 using ZnCommon;
+using ZnClass = ZnCommon.ZnClass;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnHisInterface;

@@ -7,6 +7,7 @@ using Almenix.MyClass;
 using Almenix.My医保一码付.MyClass;
 using SkqExtensions;
 using ZnCommon;
+using ZnClass = ZnCommon.ZnClass;
 using ZnCommon.MyControl;
 using ZnDatabaseConnection;
 using ZnHisInterface;

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZnDatabaseConnection;
 using ZnCommon.ZnClass;
+using ZnClass = ZnCommon.ZnClass;
 using Ipublic.Iclass;
 using SkqExtensions;
 using ZnCommon.ZnPrt.Frm;

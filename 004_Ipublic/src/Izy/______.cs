@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using SkqExtensions;
 using ZnCommon;
+using ZnClass = ZnCommon.ZnClass;
 using ZnCommon.ZnClass;
 using ZnCommon.MyControl;
 using ZnDatabaseConnection.ZnPub;

@@ -7,6 +7,8 @@ using Almenix;
 using SkqExtensions;
 using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon;
+using ZnClass = ZnCommon.ZnClass;
+using enums = ZnCommon.enums;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 
