@@ -29,9 +29,6 @@ INSERT INTO YY_DWRYB (US_BH, YY_XM, YY_DH, SFZH, ZSBM, yy_zc, yy_ks, YSZYZH) VAL
  ('0101', '李明', '13800000001', '610102198001010011', 'D610100000101', '主治医师', '内科', '110610100000101');
 -- end 009_ZnHisInterface
 
--- ZnCommon part 1 (issue 5): a department dictionary (cf_dictmain 152) and a few character codes.
-INSERT INTO cf_dictmain (ID, DICTTYPE, DICTNAME) VALUES (152, '系统', '科室');
-INSERT INTO cf_dictmx (DICTTYPE, DICTNAME, DICTBM, DICTREAD, DICTXH) VALUES
-  ('系统', '科室', '01', '内科', 1), ('系统', '科室', '02', '外科', 2);
+-- ZnCommon part 1 (issue 5): a few character codes (the department dictionary 152 is seeded above).
 INSERT INTO SY_PYWB (HZ, PY, WB) VALUES ('张', 'zhang', 'xta'), ('三', 'san', 'dggg');
 -- end ZnCommon part 1
