@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZnCommon.ClassSySet;
 using ZnCommon.ZnClass;
-using ZnDatabaseConnection.Model.SkqEnum;
+using static ZnDatabaseConnection.Model.SkqEnum;
 
 namespace ZnHis.Tests
 {

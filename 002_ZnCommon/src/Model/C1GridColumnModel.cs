@@ -1,6 +1,6 @@
 using System.Drawing;
 using C1.Win.C1FlexGrid;
-using ZnDatabaseConnection.Model.SkqEnum;
+using static ZnDatabaseConnection.Model.SkqEnum;
 
 namespace ZnCommon.Model
 {

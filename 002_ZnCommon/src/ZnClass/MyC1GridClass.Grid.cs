@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using ZnCommon.Model;
 using ZnDatabaseConnection;
-using ZnDatabaseConnection.Model.SkqEnum;
+using static ZnDatabaseConnection.Model.SkqEnum;
 
 namespace ZnCommon.ZnClass
 {

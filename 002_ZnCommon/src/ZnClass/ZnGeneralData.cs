@@ -11,7 +11,7 @@ using C1.Win.C1FlexGrid;
 using SkqExtensions;
 using ZnCommon.ClassSySet;
 using ZnDatabaseConnection;
-using ZnDatabaseConnection.Model.SkqEnum;
+using static ZnDatabaseConnection.Model.SkqEnum;
 
 namespace ZnCommon.ZnClass
 {

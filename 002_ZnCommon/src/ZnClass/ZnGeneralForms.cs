@@ -10,27 +10,6 @@ namespace ZnCommon.ZnClass
     public static partial class ZnGeneral
     {
         /// <summary>
-        /// Asks for a value (type "str" text, "num" number), showing value first; true and the
-        /// typed value when confirmed with something in it.
-        /// </summary>
-        public static bool FrmValue_1(string prompt, string type, ref string value, int length = 0)
-        {
-            using (var frm = new FrmValue1(prompt, type, value, length))
-            {
-                if (frm.ShowDialog() != DialogResult.OK || frm.RunStr == "NoData") return false;
-                value = frm.RunStr;
-                return true;
-            }
-        }
-
-        /// <summary>Asks for the code of a scanned QR code (medical-insurance e-certificate …).</summary>
-        public static bool ScanQrCode(string caption, Form owner, out string code)
-        {
-            code = "";
-            return FrmValue_1("请扫描" + caption + "：", "str", ref code);
-        }
-
-        /// <summary>
         /// Prints the report template with the values and rows through the print dialog named
         /// frmName (FrmTool1, FrmTool4, FrmHide).
         /// </summary>

@@ -7,7 +7,8 @@ using System.Windows.Forms;
 using SkqExtensions;
 using ZnCommon.enums;
 using ZnCommon.MyControl;
-using ZnDatabaseConnection.Model.SkqEnum;
+using ZnCommon.ZnPrt.Frm;
+using static ZnDatabaseConnection.Model.SkqEnum;
 
 namespace ZnCommon.ZnClass
 {
@@ -37,6 +38,27 @@ namespace ZnCommon.ZnClass
         public static string GetQzrq(this MyDateTime19 dateTime, string field, DateTimeType type = DateTimeType.DateTime)
         {
             return GetQzrq(dateTime.dateTimePicker1.Value, dateTime.dateTimePicker2.Value, field, 19, type);
+        }
+
+        /// <summary>
+        /// Asks for a value (type "str" text, "num" number), showing value first; true and the
+        /// typed value when confirmed with something in it.
+        /// </summary>
+        public static bool FrmValue_1(string prompt, string type, ref string value, int length = 0)
+        {
+            using (var frm = new FrmValue1(prompt, type, value, length))
+            {
+                if (frm.ShowDialog() != DialogResult.OK || frm.RunStr == "NoData") return false;
+                value = frm.RunStr;
+                return true;
+            }
+        }
+
+        /// <summary>Asks for the code of a scanned QR code (medical-insurance e-certificate …).</summary>
+        public static bool ScanQrCode(string caption, Form owner, out string code)
+        {
+            code = "";
+            return FrmValue_1("请扫描" + caption + "：", "str", ref code);
         }
 
         /// <summary>Shows the message; with "yesno" asks and returns whether the answer was yes.</summary>
