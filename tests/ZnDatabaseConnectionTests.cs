@@ -49,12 +49,44 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void AddAllWritesEveryRowOfAJoinedTableIntoItsOwnTable()
+        {
+            var runSql = new RunSqlCommon();
+            DataTable table = runSql.GetDataTableSql("select a.*, b.STRVALUE1 from sy_dict a left join sy_set b on 1=2 where 1=2", "sy_dict");
+            foreach (string bm in new[] { "A1", "A2" })
+            {
+                DataRow dr = table.NewRow();
+                dr["LB"] = "addall";
+                dr["BM"] = bm;
+                dr["MC"] = bm;
+                dr["STRVALUE1"] = "not a sy_dict column";
+                table.Rows.Add(dr);
+            }
+            Assert.Equal(2, runSql.RunDataAddAll(table));
+            Assert.Equal(2, Convert.ToInt32(runSql.ExecuteScalar("select count(1) from sy_dict where lb='addall'")));
+            runSql.RunDataDel("sy_dict", "lb='addall'");
+            Assert.False(runSql.DataExists("sy_dict", "lb='addall'"));
+        }
+
+        [Fact]
         public void SelectTopWithWhereAndOrderAsTheCodeWritesIt()
         {
             DataTable table = new RunSqlCommon().GetDataTableSql("Select top 1 * from sy_dict where lb='xzqh' order by id desc", "sy_dict");
             Assert.Single(table.Rows);
             Assert.Equal("370000", table.Rows[0]["BM"]);
             Assert.True(new RunSqlCommon().DataExists("sy_set", "ITEMNAME='软件重复运行'"));
+        }
+
+        [Fact]
+        public void TSqlBracketsConcatIsnullAndGetdateRunOnTheServer()
+        {
+            var runSql = new RunSqlCommon();
+            runSql.ExecuteNonQuery("update sy_set set [strvalue2]=N'值:' + [itemname] + '-' + 'x' where [itemname]='主界面显示导航'");
+            DataTable table = runSql.GetDataTableSql(
+                "select top 1 isnull(strvalue2,'') + '!' as v, isnull(numvalue1, 0) as n, getdate() as t from sy_set where itemname='主界面显示导航'", "sy_set");
+            Assert.Equal("值:主界面显示导航-x!", table.Rows[0]["v"]);
+            Assert.Equal(0m, Convert.ToDecimal(table.Rows[0]["n"]));
+            Assert.True(Math.Abs((DateTime.Now - Convert.ToDateTime(table.Rows[0]["t"])).TotalMinutes) < 5);
         }
 
         [Fact]
