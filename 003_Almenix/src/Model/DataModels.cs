@@ -113,51 +113,53 @@ namespace Almenix.Model
         public string gend { get; set; }
         public string naty { get; set; }
         public string brdy { get; set; }
-        public decimal age { get; set; }
+        public string age { get; set; }
         public string insutype { get; set; }
         public string psn_type { get; set; }
         public string cvlserv_flag { get; set; }
         public string setl_time { get; set; }
         public string mdtrt_cert_type { get; set; }
         public string med_type { get; set; }
-        public decimal medfee_sumamt { get; set; }
-        public decimal fulamt_ownpay_amt { get; set; }
-        public decimal overlmt_selfpay { get; set; }
-        public decimal preselfpay_amt { get; set; }
-        public decimal inscp_scp_amt { get; set; }
-        public decimal act_pay_dedc { get; set; }
-        public decimal hifp_pay { get; set; }
-        public decimal pool_prop_selfpay { get; set; }
-        public decimal cvlserv_pay { get; set; }
-        public decimal hifes_pay { get; set; }
-        public decimal hifmi_pay { get; set; }
-        public decimal hifob_pay { get; set; }
-        public decimal maf_pay { get; set; }
-        public decimal oth_pay { get; set; }
-        public decimal fund_pay_sumamt { get; set; }
-        public decimal psn_part_amt { get; set; }
-        public decimal acct_pay { get; set; }
-        public decimal psn_cash_pay { get; set; }
-        public decimal hosp_part_amt { get; set; }
-        public decimal balc { get; set; }
-        public decimal acct_mulaid_pay { get; set; }
+        public string medfee_sumamt { get; set; }
+        public string fulamt_ownpay_amt { get; set; }
+        public string overlmt_selfpay { get; set; }
+        public string preselfpay_amt { get; set; }
+        public string inscp_scp_amt { get; set; }
+        public string act_pay_dedc { get; set; }
+        public string hifp_pay { get; set; }
+        public string pool_prop_selfpay { get; set; }
+        public string cvlserv_pay { get; set; }
+        public string hifes_pay { get; set; }
+        public string hifmi_pay { get; set; }
+        public string hifob_pay { get; set; }
+        public string maf_pay { get; set; }
+        public string oth_pay { get; set; }
+        public string fund_pay_sumamt { get; set; }
+        public string psn_part_amt { get; set; }
+        public string acct_pay { get; set; }
+        public string psn_cash_pay { get; set; }
+        public string hosp_part_amt { get; set; }
+        public string balc { get; set; }
+        public string acct_mulaid_pay { get; set; }
         public string medins_setl_id { get; set; }
         public string clr_optins { get; set; }
         public string clr_way { get; set; }
         public string clr_type { get; set; }
-        public decimal hifdm_pay { get; set; }
+        public string hifdm_pay { get; set; }
         public object exp_content { get; set; }
         public string medIns_wallet_balance { get; set; }
         public string medIns_wallet_pay { get; set; }
+        public string commercial_reimamt { get; set; }
+        public string commercial_renflag { get; set; }
     }
 
     /// <summary>结算基金分项</summary>
     public class I2304SetldetailModel
     {
         public string fund_pay_type { get; set; }
-        public decimal inscp_scp_amt { get; set; }
-        public decimal crt_payb_lmt_amt { get; set; }
-        public decimal fund_payamt { get; set; }
+        public string inscp_scp_amt { get; set; }
+        public string crt_payb_lmt_amt { get; set; }
+        public string fund_payamt { get; set; }
         public string fund_pay_type_name { get; set; }
         public string setl_proc_info { get; set; }
     }
@@ -213,7 +215,7 @@ namespace Almenix.Model
         public string gend { get; set; }
         public string naty { get; set; }
         public string brdy { get; set; }
-        public decimal age { get; set; }
+        public string age { get; set; }
         public string insutype { get; set; }
         public string psn_type { get; set; }
         public string cvlserv_flag { get; set; }
@@ -236,28 +238,28 @@ namespace Almenix.Model
         public string clr_type { get; set; }
         public string clr_way { get; set; }
         public string clr_optins { get; set; }
-        public decimal medfee_sumamt { get; set; }
-        public decimal fulamt_ownpay_amt { get; set; }
-        public decimal overlmt_selfpay { get; set; }
-        public decimal preselfpay_amt { get; set; }
-        public decimal inscp_scp_amt { get; set; }
-        public decimal act_pay_dedc { get; set; }
-        public decimal hifp_pay { get; set; }
-        public decimal pool_prop_selfpay { get; set; }
-        public decimal cvlserv_pay { get; set; }
-        public decimal hifes_pay { get; set; }
-        public decimal hifmi_pay { get; set; }
-        public decimal hifob_pay { get; set; }
-        public decimal maf_pay { get; set; }
-        public decimal oth_pay { get; set; }
-        public decimal fund_pay_sumamt { get; set; }
-        public decimal psn_pay { get; set; }
-        public decimal psn_part_amt { get; set; }
-        public decimal acct_pay { get; set; }
-        public decimal cash_payamt { get; set; }
-        public decimal psn_cash_pay { get; set; }
-        public decimal balc { get; set; }
-        public decimal acct_mulaid_pay { get; set; }
+        public string medfee_sumamt { get; set; }
+        public string fulamt_ownpay_amt { get; set; }
+        public string overlmt_selfpay { get; set; }
+        public string preselfpay_amt { get; set; }
+        public string inscp_scp_amt { get; set; }
+        public string act_pay_dedc { get; set; }
+        public string hifp_pay { get; set; }
+        public string pool_prop_selfpay { get; set; }
+        public string cvlserv_pay { get; set; }
+        public string hifes_pay { get; set; }
+        public string hifmi_pay { get; set; }
+        public string hifob_pay { get; set; }
+        public string maf_pay { get; set; }
+        public string oth_pay { get; set; }
+        public string fund_pay_sumamt { get; set; }
+        public string psn_pay { get; set; }
+        public string psn_part_amt { get; set; }
+        public string acct_pay { get; set; }
+        public string cash_payamt { get; set; }
+        public string psn_cash_pay { get; set; }
+        public string balc { get; set; }
+        public string acct_mulaid_pay { get; set; }
         public string medins_setl_id { get; set; }
         public string refd_setl_flag { get; set; }
         public string year { get; set; }
@@ -267,7 +269,7 @@ namespace Almenix.Model
         public string opter_id { get; set; }
         public string opter_name { get; set; }
         public string opt_time { get; set; }
-        public decimal hifdm_pay { get; set; }
+        public string hifdm_pay { get; set; }
         public object exp_content { get; set; }
         public string medIns_wallet_balance { get; set; }
         public string medIns_wallet_pay { get; set; }
@@ -470,5 +472,143 @@ namespace Almenix.Model
     /// <summary>5203 结算基金分项</summary>
     public class I5203SetldetailModel : I2304SetldetailModel
     {
+    }
+    /// <summary>1312 医保目录信息</summary>
+    public class I1312DataModel
+    {
+        public string hilist_code { get; set; }
+        public string hilist_name { get; set; }
+        public string insu_admdvs { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+        public string med_chrgitm_type { get; set; }
+        public string chrgitm_lv { get; set; }
+        public string lmt_used_flag { get; set; }
+        public string list_type { get; set; }
+        public string med_use_flag { get; set; }
+        public string matn_used_flag { get; set; }
+        public string hilist_use_type { get; set; }
+        public string lmt_cpnd_type { get; set; }
+        public string wubi { get; set; }
+        public string pinyin { get; set; }
+        public string memo { get; set; }
+        public string vali_flag { get; set; }
+        public string rid { get; set; }
+        public string updt_time { get; set; }
+        public string crter_id { get; set; }
+        public string crter_name { get; set; }
+        public string crte_time { get; set; }
+        public string crte_optins_no { get; set; }
+        public string opter_id { get; set; }
+        public string opter_name { get; set; }
+        public string opt_time { get; set; }
+        public string optins_no { get; set; }
+        public string poolarea_no { get; set; }
+    }
+
+    /// <summary>1316 医疗目录与医保目录匹配信息</summary>
+    public class I1316DataModel
+    {
+        public string med_list_codg { get; set; }
+        public string hilist_code { get; set; }
+        public string list_type { get; set; }
+        public string insu_admdvs { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+        public string memo { get; set; }
+        public string vali_flag { get; set; }
+        public string rid { get; set; }
+        public string updt_time { get; set; }
+        public string crter_id { get; set; }
+        public string crter_name { get; set; }
+        public string crte_time { get; set; }
+        public string crte_optins_no { get; set; }
+        public string opter_id { get; set; }
+        public string opter_name { get; set; }
+        public string opt_time { get; set; }
+        public string optins_no { get; set; }
+        public string poolarea_no { get; set; }
+    }
+
+    /// <summary>1317 医药机构目录匹配信息</summary>
+    public class I1317DataModel
+    {
+        public string fixmedins_code { get; set; }
+        public string medins_list_codg { get; set; }
+        public string medins_list_name { get; set; }
+        public string insu_admdvs { get; set; }
+        public string list_type { get; set; }
+        public string med_list_codg { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+        public string aprvno { get; set; }
+        public string dosform { get; set; }
+        public string exct_cont { get; set; }
+        public string item_cont { get; set; }
+        public string prcunt { get; set; }
+        public string spec { get; set; }
+        public string pacspec { get; set; }
+        public string memo { get; set; }
+        public string vali_flag { get; set; }
+        public string rid { get; set; }
+        public string updt_time { get; set; }
+        public string crter_id { get; set; }
+        public string crter_name { get; set; }
+        public string crte_time { get; set; }
+        public string crte_optins_no { get; set; }
+        public string opter_id { get; set; }
+        public string opter_name { get; set; }
+        public string opt_time { get; set; }
+        public string optins_no { get; set; }
+    }
+
+    /// <summary>1318 医保目录限价信息</summary>
+    public class I1318DataModel
+    {
+        public string hilist_code { get; set; }
+        public string hilist_lmtpric_type { get; set; }
+        public string overlmt_dspo_way { get; set; }
+        public string insu_admdvs { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+        public string hilist_pric_uplmt_amt { get; set; }
+        public string vali_flag { get; set; }
+        public string rid { get; set; }
+        public string updt_time { get; set; }
+        public string crter_id { get; set; }
+        public string crter_name { get; set; }
+        public string crte_time { get; set; }
+        public string crte_optins_no { get; set; }
+        public string opter_id { get; set; }
+        public string opter_name { get; set; }
+        public string opt_time { get; set; }
+        public string optins_no { get; set; }
+        public string tabname { get; set; }
+        public string poolarea_no { get; set; }
+    }
+
+    /// <summary>1319 医保目录先自付比例信息</summary>
+    public class I1319DataModel
+    {
+        public string hilist_code { get; set; }
+        public string selfpay_prop_psn_type { get; set; }
+        public string selfpay_prop_type { get; set; }
+        public string insu_admdvs { get; set; }
+        public string begndate { get; set; }
+        public string enddate { get; set; }
+        public string selfpay_prop { get; set; }
+        public string vali_flag { get; set; }
+        public string rid { get; set; }
+        public string updt_time { get; set; }
+        public string crter_id { get; set; }
+        public string crter_name { get; set; }
+        public string crte_time { get; set; }
+        public string crte_optins_no { get; set; }
+        public string opter_id { get; set; }
+        public string opter_name { get; set; }
+        public string opt_time { get; set; }
+        public string optins_no { get; set; }
+        public string tabname { get; set; }
+        public string poolarea_no { get; set; }
     }
 }
