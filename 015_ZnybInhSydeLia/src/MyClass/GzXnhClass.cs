@@ -11,6 +11,7 @@ using ZnCommon.MyDataConnection;
 using MySql = ZnCommon.ZnClass.MySql;
 using ZnCommon.ZnClass;
 using Ipublic.Iclass;
+using SkqExtensions;
 using ZnybInhSydeLia.Model;
 using ZnybInhSydeLia.MyFrm;
 
