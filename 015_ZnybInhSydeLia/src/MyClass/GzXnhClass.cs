@@ -8,8 +8,10 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using ZnCommon.MyDataConnection;
+using MySql = ZnCommon.ZnClass.MySql;
 using ZnCommon.ZnClass;
 using Ipublic.Iclass;
+using SkqExtensions;
 using ZnybInhSydeLia.Model;
 using ZnybInhSydeLia.MyFrm;
 
