@@ -7,7 +7,8 @@ namespace ZnDatabaseConnection.ZnPub
 {
     /// <summary>
     /// Plain key=value ini files in the start-up folder. Keys are read wherever they stand
-    /// (a [section] line is passed over); a key that is written again keeps its line.
+    /// (a [section] line is passed over), values without the blanks around them; a key that is
+    /// written again keeps its line.
     /// </summary>
     public class ZnReadWriteIniFile
     {
@@ -60,7 +61,7 @@ namespace ZnDatabaseConnection.ZnPub
         private static string GetValue(List<string> lines, string key, string defaultValue)
         {
             int index = FindKey(lines, key);
-            return index < 0 ? defaultValue : lines[index].Substring(lines[index].IndexOf('=') + 1);
+            return index < 0 ? defaultValue : lines[index].Substring(lines[index].IndexOf('=') + 1).Trim();
         }
 
         public string IniReadN(string fileName, string key) => IniReadN(fileName, key, "");
