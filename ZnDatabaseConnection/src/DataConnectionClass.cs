@@ -35,7 +35,7 @@ namespace ZnDatabaseConnection
 
         private static DbProviderFactory _providerFactory;
 
-        public static DbProviderFactory ProviderFactory
+        internal static DbProviderFactory ProviderFactory
         {
             get
             {
