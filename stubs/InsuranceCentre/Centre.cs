@@ -197,6 +197,25 @@ namespace InsuranceCentre
                 case "4101":
                     output = new JObject { ["data"] = new JObject { ["setl_list_id"] = "QD" + Str(input["setlinfo"] as JObject, "setl_id") } };
                     return null;
+                case "1350":
+                    return DualChannelDrugs(input["METHOD"] as JObject ?? data, out output);
+                case "9225":
+                    {
+                        // 医师支付资格：每个医师编码一条，年度考核分按编码计算
+                        var list = new JArray();
+                        foreach (var drCode in (data["list"] as JArray ?? new JArray()).Select(t => t.ToString()))
+                            list.Add(new JObject
+                            {
+                                ["fixmedins_code"] = (string)req["fixmedins_code"], ["dr_code"] = drCode, ["begntime"] = DateTime.Today.Year + "-01-01",
+                                ["endtime"] = DateTime.Today.Year + "-12-31", ["score_year"] = DateTime.Today.Year.ToString(),
+                                ["score_sum"] = 12 - drCode.Sum(c => c) % 5, ["status"] = drCode.Sum(c => c) % 5 == 4 ? "1" : "0"
+                            });
+                        output = list;
+                        return null;
+                    }
+                case "9268":
+                    output = new JObject { ["errflag"] = "0", ["errtext"] = "", ["list"] = new JArray() };
+                    return null;
                 case "5205":
                     output = new JObject { ["feedetail"] = new JArray() };
                     return null;
@@ -642,6 +661,24 @@ namespace InsuranceCentre
                 ["recordCounts"] = items.Count, ["pages"] = pages, ["pageNum"] = pageNum, ["pageSize"] = pageSize,
                 ["firstPage"] = pageNum == 1, ["lastPage"] = pageNum >= pages
             };
+            return null;
+        }
+
+        /// <summary>
+        /// 1350 双通道药品目录库查询：一页（CURRING、pageSize），共 5 种药品，第 5 种无效
+        /// </summary>
+        private string DualChannelDrugs(JObject method, out JToken output)
+        {
+            int page = Math.Max(1, (int)Dec(method, "CURRING"));
+            int size = Math.Max(1, (int)Dec(method, "pageSize"));
+            var all = Enumerable.Range(1, 5).Select(i => new JObject
+            {
+                ["med_list_codg"] = "XSTD" + i.ToString("D4"), ["drug_prodname"] = Names["1301"][i - 1], ["drug_genname"] = Names["1301"][i - 1],
+                ["genname_codg"] = "G" + i, ["reg_name"] = Names["1301"][i - 1], ["drug_spec"] = "0." + i + "g*24粒", ["list_type"] = i % 2 == 1 ? "101" : "102",
+                ["prodentp_name"] = "制药厂" + i, ["aprvno"] = "国药准字H" + (20240000 + i), ["vali_flag"] = i == 5 ? "0" : "1",
+                ["fixmedins_code"] = Str(method, "ZXBS"), ["instructions"] = i == 1 ? null : new JObject { ["indications"] = "适应症" + i, ["dosage"] = "一次1粒" }
+            }).ToList();
+            output = new JObject { ["recordCounts"] = all.Count, ["data"] = new JArray(all.Skip((page - 1) * size).Take(size)) };
             return null;
         }
 
