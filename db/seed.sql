@@ -31,3 +31,8 @@ INSERT INTO YY_DWRYB (US_BH, YY_XM, YY_DH, SFZH, ZSBM, yy_zc, yy_ks, YSZYZH) VAL
 -- 003_Almenix part 1 (issue 10): the region whose settings and plug-in Almenix uses.
 UPDATE sy_set SET STRVALUE1 = '山西省忻州市' WHERE ITEMNAME = '医保设置';
 -- end 003_Almenix part 1
+
+
+-- ZnCommon part 1 (issue 5): a few character codes (the department dictionary 152 is seeded above).
+INSERT INTO SY_PYWB (HZ, PY, WB) VALUES ('张', 'zhang', 'xta'), ('三', 'san', 'dggg');
+-- end ZnCommon part 1
