@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using SkqExtensions;
 using ZnDatabaseConnection;
@@ -24,21 +25,13 @@ namespace Ipublic.Izy
 
         private void B保存_Click(object sender, EventArgs e)
         {
-            new RunSqlCommon().ExecuteNonQuery("UPDATE tb_blfzxx1 SET XX_MJZZD=@ry,QZZD_MC=@cy WHERE xx_zyh=@zyh", new[]
+            new RunSqlCommon().ExecuteNonQuery("UPDATE tb_blfzxx1 SET XX_MJZZD=@ry,QZZD_MC=@cy WHERE xx_zyh=@zyh", new IDbDataParameter[]
             {
-                Par("@ry", T入院诊断.Text.Trim()), Par("@cy", T出院诊断.Text.Trim()), Par("@zyh", SkqConvert.ToStrTrim(_dr["ZY_ZYH"]))
+                new SqlParameter("@ry", T入院诊断.Text.Trim()), new SqlParameter("@cy", T出院诊断.Text.Trim()), new SqlParameter("@zyh", SkqConvert.ToStrTrim(_dr["ZY_ZYH"]))
             });
             _dr["XX_MJZZD"] = T入院诊断.Text.Trim();
             _dr["QZZD_MC"] = T出院诊断.Text.Trim();
             DialogResult = DialogResult.OK;
-        }
-
-        private static IDbDataParameter Par(string name, object value)
-        {
-            IDbDataParameter p = DataConnectionClass.ProviderFactory.CreateParameter();
-            p.ParameterName = name;
-            p.Value = value;
-            return p;
         }
 
         private void B返回_Click(object sender, EventArgs e)
