@@ -56,7 +56,8 @@ namespace ZnHisInterface.MyPage {
 
         //刷新数据
         private void B刷新数据_Click(object sender, EventArgs e) {
-            int pageNnum = TpageNnum.Text.ToInt();
+            // Value, not Text: inside ValueChanged the box still shows the previous page.
+            int pageNnum = (int)TpageNnum.Value;
             int pageSize = TpageSize.Text.ToInt();
             // A result of 0 is treated as missing input.
             if(pageNnum == 0) {
