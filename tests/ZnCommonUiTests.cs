@@ -1,0 +1,236 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using Xunit;
+using ZnCommon.Model;
+using ZnCommon.MyControl;
+using ZnCommon.ZnClass;
+using ZnCommon.ZnForm;
+using ZnCommon.ZnPrt.Frm;
+using ZnCommon.ZnPrt.PrtClass;
+using ZnDatabaseConnection;
+using ZnDatabaseConnection.Model;
+
+namespace ZnHis.Tests
+{
+    /// <summary>ZnCommon part 2: the dialogs other parts open, the print dialogs and the control rules (Xvfb, local MariaDB).</summary>
+    public class ZnCommonUiTests
+    {
+        private static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
+
+        private static ToolStripButton FindTool(Control parent, string name) =>
+            parent.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).First(b => b.Name == name);
+
+        [Fact]
+        public void FrmValue1ReturnsTheTypedValue()
+        {
+            using (var frm = new FrmValue1("请录入追溯码数量：", "num", "", 2))
+            {
+                frm.Show();
+                var txtNum = Find<MyTextNumBox>(frm, "txtNum");
+                Assert.False(Find<MyTextBox>(frm, "txtString").Visible);
+                txtNum.Text = "12.5";
+                Find<MyButtonRzz>(frm, "butOk").PerformClick();
+                Assert.Equal("12.50", frm.RunStr);
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+
+                txtNum.Text = "";
+                Find<MyButtonRzz>(frm, "butOk").PerformClick();
+                Assert.Equal("NoData", frm.RunStr);
+            }
+            using (var frm = new FrmValue1("请录入新结算ID：", "str", "旧值"))
+            {
+                frm.Show();
+                Assert.Equal("旧值", Find<MyTextBox>(frm, "txtString").Text);
+                Find<MyTextBox>(frm, "txtString").Text = "S0001";
+                Find<MyButtonRzz>(frm, "butOk").PerformClick();
+                Assert.Equal("S0001", frm.RunStr);
+            }
+        }
+
+        [Fact]
+        public void MyTextNumBoxFormatsTheValueAndRefusesCharsThatBreakIt()
+        {
+            var box = new MyTextNumBox { DecimalLength = 2 };
+            Assert.Equal("0.00", box.Text);
+            box.Text = "3.14159";
+            Assert.Equal("3.14", box.Text);
+            Assert.Equal(3.14m, box.Value);
+            box.Text = "abc";
+            Assert.Throws<FormatException>(() => box.Value);
+
+            MethodInfo isValidChar = typeof(MyTextNumBox).GetMethod("IsValidChar", BindingFlags.NonPublic | BindingFlags.Instance);
+            Func<char, bool> valid = c => (bool)isValidChar.Invoke(box, new object[] { c });
+            box.Text = "1.25";
+            box.Select(box.Text.Length, 0);
+            Assert.False(valid('3'));
+            Assert.False(valid('.'));
+            Assert.True(valid('\b'));
+            box.Select(0, 0);
+            Assert.True(valid('-'));
+            box.AllowNegative = false;
+            Assert.False(valid('-'));
+            box.DecimalLength = 0;
+            box.Select(box.Text.Length, 0);
+            Assert.False(valid('.'));
+        }
+
+        [Fact]
+        public void MyDateTimeStrRqSetsTheRangeAndWinsOverTheDesignerValue()
+        {
+            DateTime today = DateTime.Today;
+            DateTime monthBegin = new DateTime(today.Year, today.Month, 1);
+            using (var form = new Form())
+            {
+                // The designer writes StrRq and then the design-time Value; loading applies StrRq again.
+                var d10 = new MyDateTime10 { StrRq = "今天", Value = "2018-01-28～2018-01-28" };
+                form.Controls.Add(d10);
+                form.Show();
+                Assert.Equal($"{today:yyyy-MM-dd}～{today:yyyy-MM-dd}", d10.Value);
+
+                d10.StrRq = "上月";
+                Assert.Equal(monthBegin.AddMonths(-1), d10.dateTimePicker1.Value);
+                Assert.Equal(monthBegin.AddDays(-1), d10.dateTimePicker2.Value);
+
+                var d19 = new MyDateTime19 { StrRq = "今天" };
+                Assert.Equal($"{today:yyyy-MM-dd} 00:00:00～{today:yyyy-MM-dd} 23:59:59", d19.Value);
+            }
+        }
+
+        [Fact]
+        public void BsQueryFiltersByEachFieldWithinTheFixedCondition()
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("xx_xm");
+            dt.Columns.Add("xx_zyh");
+            dt.Columns.Add("ks");
+            dt.Rows.Add("张三", "Z001", "内科");
+            dt.Rows.Add("李四", "Z002", "内科");
+            dt.Rows.Add("张五", "Z003", "外科");
+            var bs = new BindingSource { DataSource = dt };
+            var query = new MyTextBoxButtonBsQuery { _bs = bs, _fiels = new[] { "xx_xm", "xx_zyh" }, _where = "ks='内科'" };
+            int changed = 0;
+            query.TextBoxChanged += (s, e) => changed++;
+
+            query.TextBoxText = "张";
+            Assert.Equal(1, bs.Count);
+            query.TextBoxText = "Z00";
+            Assert.Equal(2, bs.Count);
+            query.TextBoxText = "O'B";
+            Assert.Equal(0, bs.Count);
+            Assert.Equal(3, changed);
+        }
+
+        [Fact]
+        public void Frm调数据分页ReturnsTheChosenRowAndSearchesByKeyword()
+        {
+            var runSql = new RunSqlCommon();
+            runSql.ExecuteNonQuery("delete from sy_dict where LB='zc2test'");
+            for (int i = 1; i <= 3; i++)
+                runSql.ExecuteNonQuery($"insert into sy_dict (LB, BM, MC) values ('zc2test', 'Z0{i}', '诊断{i}')");
+            try
+            {
+                var input = new SkqPageInputModel("sy_dict", "LB='zc2test'", "*",
+                    new List<AddWhereParaModel> { new AddWhereParaModel("MC", "", null, ZnDatabaseConnection.Model.SkqEnum.QueryModeEnum.Like) },
+                    new List<C1GridColumnModel> { new C1GridColumnModel(false, "BM", "编码", 100), new C1GridColumnModel(false, "MC", "名称", 200) });
+                using (var frm = new Frm调数据分页(input, "诊断调入", 700, 450))
+                {
+                    frm.Show();
+                    var page = Find<MyC1FlexGridPage>(frm, "myC1FlexGridPage1");
+                    Assert.Equal(3, page._skqPageOut.count);
+                    Assert.Equal("编码", page.myC1FlexGrid1.Cols["BM"].Caption);
+                    page._skqPageOut.bs.Position = 1;
+                    FindTool(frm, "B确定").PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    Assert.Equal("Z02", frm._drRun["BM"]);
+
+                    page.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<TextBox>()).First().Text = "断3";
+                    Assert.Equal(1, page._skqPageOut.count);
+                    Assert.Equal("Z03", page._skqPageOut.dt.Rows[0]["BM"]);
+                }
+            }
+            finally
+            {
+                runSql.ExecuteNonQuery("delete from sy_dict where LB='zc2test'");
+            }
+        }
+
+        [Fact]
+        public void FrmGridSelShowsTheGivenColumnsAndReturnsTheChosenRow()
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("YAB139");
+            dt.Columns.Add("YKC010");
+            dt.Rows.Add("M01", "高血压");
+            dt.Rows.Add("M02", "糖尿病");
+            using (var frm = new FrmGridSel(600, 400, "选择【门诊慢特病种】", "YAB139|代码|70|中,YKC010|名称|200|左", dt))
+            {
+                frm.Show();
+                var grid = Find<MyC1FlexGrid>(frm, "myC1FlexGrid1");
+                Assert.Equal("代码", grid.Cols["YAB139"].Caption);
+                Assert.Equal(TextAlignEnum.CenterCenter, grid.Cols["YAB139"].TextAlign);
+                ((BindingSource)grid.DataSource).Position = 1;
+                FindTool(frm, "B确定").PerformClick();
+                Assert.Equal("糖尿病", frm.RunDr["YKC010"]);
+            }
+        }
+
+        [Fact]
+        public void FrmHidePrintsTheValuesAndRowsAtOnce()
+        {
+            string output = Path.Combine(Application.StartupPath, "prt_out", "prt_zc2test.txt");
+            File.Delete(output);
+            var dt = new DataTable();
+            dt.Columns.Add("YP_MC");
+            dt.Columns.Add("SL", typeof(decimal));
+            dt.Rows.Add("阿莫西林", 2m);
+            using (var frm = new FrmHide("prt_zc2test", new Hashtable { { "姓名", "张三" } }, dt, "cf_cfqx"))
+                Assert.Equal(DialogResult.OK, frm.ShowDialog());
+
+            string text = File.ReadAllText(output);
+            Assert.Contains("姓名: 张三", text);
+            Assert.Contains("阿莫西林\t2", text);
+        }
+
+        [Fact]
+        public void TheUserTemplateWinsUntilRestored()
+        {
+            Directory.CreateDirectory(PrintClass.PrtSysPath);
+            Directory.CreateDirectory(PrintClass.PrtUsePath);
+            string sys = Path.Combine(PrintClass.PrtSysPath, "prt_zc2tpl.grf");
+            string use = Path.Combine(PrintClass.PrtUsePath, "prt_zc2tpl.grf");
+            File.WriteAllText(sys, "Object Report\n\tTitle='系统格式'\nEnd\n");
+            File.WriteAllText(use, "Object Report\n\tTitle='用户格式'\n\tItems Field\n\t\tItem\n\t\t\tName='MC'\n\t\tEnd\n\tEnd\nEnd\n");
+            Func<string, MessageBoxButtons, DialogResult> old = ZnGeneral.MessageBoxShow;
+            try
+            {
+                var pc = new PrintClass();
+                var dt = new DataTable();
+                dt.Columns.Add("BM");
+                dt.Columns.Add("MC");
+                dt.Rows.Add("01", "甲");
+                Assert.Equal("用户格式", pc.GetReport("prt_zc2tpl", null, dt).Title);
+
+                ZnGeneral.MessageBoxShow = (text, buttons) => DialogResult.No;
+                pc.Restore("prt_zc2tpl");
+                Assert.True(File.Exists(use));
+                ZnGeneral.MessageBoxShow = (text, buttons) => DialogResult.Yes;
+                pc.Restore("prt_zc2tpl");
+                Assert.False(File.Exists(use));
+                Assert.Equal("系统格式", pc.GetReport("prt_zc2tpl", null, dt).Title);
+            }
+            finally
+            {
+                ZnGeneral.MessageBoxShow = old;
+                File.Delete(sys);
+                File.Delete(use);
+            }
+        }
+    }
+}
