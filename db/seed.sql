@@ -36,3 +36,6 @@ UPDATE sy_set SET STRVALUE1 = '山西省忻州市' WHERE ITEMNAME = '医保设�
 -- ZnCommon part 1 (issue 5): a few character codes (the department dictionary 152 is seeded above).
 INSERT INTO SY_PYWB (HZ, PY, WB) VALUES ('张', 'zhang', 'xta'), ('三', 'san', 'dggg');
 -- end ZnCommon part 1
+-- 004_Ipublic (issue 14): one FZ_DICTDM category (HIS names → insurance code; several HIS names split by |).
+INSERT INTO FZ_DICTDM (LBBM, LBMC, ZDZ, ZDHY, MRZ, HISBM) VALUES ('AAC004', '性别', '1', '男', 0, '男|男性'), ('AAC004', '性别', '2', '女', 0, '女|女性'), ('AAC004', '性别', '9', '未说明', 1, '未知');
+-- end 004_Ipublic

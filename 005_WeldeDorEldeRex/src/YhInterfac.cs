@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using SkqExtensions;
 using SkqExtensions.SkqControl.ZnLoading;
@@ -32,13 +33,39 @@ namespace WeldeDor.EldeRex
                 if (yhType == null)
                 {
                     string yh = ZnPub.DataPublic._znrw.IniReadN("ZnIgdjm.ini", "ybType", "");
-                    yhType = Type.GetTypeFromProgID(yh);
+                    yhType = GetTypeFromProgID(yh);
                 }
 
                 return yhType;
             }
 
             set { yhType = value; }
+        }
+
+        /// <summary>
+        /// The registered COM type of that ProgID. Where the runtime has no COM (Mono), the class with
+        /// that [ProgId] is taken from the loaded assemblies or from StartupPath\&lt;first part&gt;.dll.
+        /// </summary>
+        private static Type GetTypeFromProgID(string progId)
+        {
+            try
+            {
+                return Type.GetTypeFromProgID(progId);
+            }
+            catch (NotImplementedException)
+            {
+                string dll = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, progId.Split('.')[0] + ".dll");
+                if (System.IO.File.Exists(dll)) Assembly.LoadFrom(dll);
+                foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                {
+                    foreach (Type type in assembly.GetExportedTypes())
+                    {
+                        ProgIdAttribute attr = (ProgIdAttribute)Attribute.GetCustomAttribute(type, typeof(ProgIdAttribute));
+                        if (attr != null && attr.Value == progId) return type;
+                    }
+                }
+                return null;
+            }
         }
 
         /// <summary>

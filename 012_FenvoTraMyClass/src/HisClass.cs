@@ -475,12 +475,12 @@ namespace FenvoTra.MyClass
                                                ref ybzyhm, sb) != 0)
                     {
 
-                        MyPublic.LogWrite("失败:" + message);
+                        ZnHisInterface.MyYbPublic.LogWrite("失败:" + message);
                         ZnGeneral.JbMess("就诊登记失败!\r\n" + sb.ToString().Trim());
                     }
                     else
                     {
-                        MyPublic.LogWrite("成功:" + message);
+                        ZnHisInterface.MyYbPublic.LogWrite("成功:" + message);
                         // Type 1 returns the registration code without touching local data or
                         // showing a message. Type 9 removes the local insurance record and clears
                         // the code. Any other type stores the registration details on the row and
@@ -734,7 +734,7 @@ namespace FenvoTra.MyClass
                 // Amount the scheme covers, taken as total minus the cash part. For example, a
                 // total of 1000.00 with cash of 350.00 gives 650.00 in dbxje.
                 dbxje = synd - ZnGeneral.GetValueDecimal(dt["现金支付"]);
-                MyPublic.LogWrite(string.Format("住院号:{2} 就诊单号:{0}  报补单号:{1}", recCode, dt["报补单号"],
+                ZnHisInterface.MyYbPublic.LogWrite(string.Format("住院号:{2} 就诊单号:{0}  报补单号:{1}", recCode, dt["报补单号"],
                                 GetDrValue(drGrid, "ZY_ZYH")));
                 // Raw result string followed by the settlement type name and the settlement time,
                 // joined by "|". expenseType must have the form "code.name", otherwise indexing

@@ -263,7 +263,7 @@ namespace ZnybInhBeiLiu.MyClass
                 // finally, which replaces any earlier exception and bypasses the catch.
                 sb.AppendFormat("入参：{0}\r\n", (dict["hbh"] + "|" + dict["brxm"] + "|" + dict["jgdm"] + "|" + dict["qzsj"] + "|" + dict["ksmc"] + "|" + dict["ysmc"] + "|" + dict["mzzd"] + "|" + dict["usid"] + "|" + dict["lx"] + "|" + dict["zt"]));
                 sb.AppendFormat("出参：{0}\r\n", (mxh.Trim() + "|" + errinfo.Trim()));
-                Ipublic.Iclass.MyPublic.LogWrite(sb.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(sb.ToString());
             }
             // An empty string means no serial number was obtained. Callers have to treat it as
             // failure, because this method does not report errors by any other means.
@@ -352,7 +352,7 @@ namespace ZnybInhBeiLiu.MyClass
                 sb.AppendFormat("调用：门诊结算：{0}\r\n", "mz_commit");
                 sb.AppendFormat("入参：门诊报销ID：{0}\r\n", bcid);
                 sb.AppendFormat("出参：帐户余额:{0}|本次交易金额:{1}|本次现金自负额:{2}|返回信息:{3}\r\n", as_zhye, as_bcje, as_zfje, as_content);
-                Ipublic.Iclass.MyPublic.LogWrite(sb.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(sb.ToString());
             }
             return null;
         }
@@ -386,7 +386,7 @@ namespace ZnybInhBeiLiu.MyClass
                 sb.AppendFormat("调用：门诊结算取消：{0}\r\n", "mz_qxjs");
                 sb.AppendFormat("入参：bcid:{0}\r\n", bcid);
                 sb.AppendFormat("出参：{0}\r\n", as_content);
-                Ipublic.Iclass.MyPublic.LogWrite(sb.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(sb.ToString());
             }
             return false;
         }
@@ -562,7 +562,7 @@ namespace ZnybInhBeiLiu.MyClass
                 sb.AppendFormat("调用：入院登记：{0}\r\n", "azy_yry_new");
                 sb.AppendFormat("入参：{0}\r\n", (lsh + "|" + hbh + "|" + brxm + "|" + ryzd + "|" + lxdh + "|" + bclb + "|" + jgdm + "|" + czname + "|" + as_zt + "|" + as_shuj + "|" + bzxx + "|" + rysj));
                 sb.AppendFormat("出参：{0}\r\n", (mxh + "|" + errinfo));
-                Ipublic.Iclass.MyPublic.LogWrite(sb.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(sb.ToString());
             }
             return mxh;
         }
@@ -592,7 +592,7 @@ namespace ZnybInhBeiLiu.MyClass
                 sb.AppendFormat("调用：入院登记取消：{0}\r\n", "zy_qxrydj");
                 sb.AppendFormat("入参：bcid:{0}\r\n", bcid);
                 sb.AppendFormat("出参：{0}\r\n", errinfo);
-                Ipublic.Iclass.MyPublic.LogWrite(sb.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(sb.ToString());
             }
             return false;
         }
@@ -662,7 +662,7 @@ namespace ZnybInhBeiLiu.MyClass
                 }
                 // The results are only displayed here. Nothing is returned, so callers cannot
                 // detect per-item failures.
-                Ipublic.Iclass.MyPublic.GridShowSel(dtret, 850, 500);
+                Ipublic.Iclass.IpublicClass.GridShowSel(dtret, 850, 500);
             }
             catch (Exception ex)
             {
@@ -696,7 +696,7 @@ namespace ZnybInhBeiLiu.MyClass
                 sb.AppendFormat("调用：取消上传明细：{0}\r\n", "azy_qxfymx");
                 sb.AppendFormat("入参：bcid:{0}\r\n", bcid);
                 sb.AppendFormat("出参：{0}\r\n", errinfo);
-                Ipublic.Iclass.MyPublic.LogWrite(sb.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(sb.ToString());
             }
             return false;
         }
@@ -781,7 +781,7 @@ namespace ZnybInhBeiLiu.MyClass
                 sb.AppendFormat("调用：住院结算：{0}\r\n", "azy_zyjs_new");
                 sb.AppendFormat("入参：住院报销ID{0}\r\n", bcid);
                 sb.AppendFormat("出参：病人应付现金:{0}|统筹记帐金额:{1}|大病记帐金额:{2}|备用:{3}|返回信息:{4}\r\n", as_xjzf, as_tcjzje, as_dbjzje, as_bz, error);
-                Ipublic.Iclass.MyPublic.LogWrite(sb.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(sb.ToString());
             }
             return null;
         }
@@ -815,7 +815,7 @@ namespace ZnybInhBeiLiu.MyClass
                 sb.AppendFormat("调用：住院结算取消：{0}\r\n", "azy_qxzyjs");
                 sb.AppendFormat("入参：bcid:{0}\r\n", bcid);
                 sb.AppendFormat("出参：{0}\r\n", error);
-                Ipublic.Iclass.MyPublic.LogWrite(sb.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(sb.ToString());
             }
             return false;
         }
@@ -851,7 +851,7 @@ namespace ZnybInhBeiLiu.MyClass
                 sb.AppendFormat("调用：住院结算取消：{0}\r\n", "azy_qxzyjs");
                 sb.AppendFormat("入参：bcid:{0}\r\n", bcid);
                 sb.AppendFormat("出参：{0}\r\n", error);
-                Ipublic.Iclass.MyPublic.LogWrite(sb.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(sb.ToString());
             }
             return false;
         }

@@ -93,7 +93,7 @@ namespace ZnybInhBeiLiu.MyClass
         private static void B农合接口下载_Click(object sender, EventArgs e)
         {
             // "nhBeiLiu" is the key passed to the shared download routine.
-            Ipublic.Iclass.MyPublic.DownWebService("nhBeiLiu");
+            Ipublic.Iclass.IpublicClass.DownWebService("nhBeiLiu");
         }
         /// <summary>
         /// 新农合结算查询

@@ -709,14 +709,14 @@ namespace DrareTo.MyClass
                 strYbDyShow.AppendLine("【居民医疗证号】：" + strCard);
                 // The request is logged before the call, so a call that hangs or crashes still
                 // leaves its type and parameters in the log.
-                MyPublic.LogWrite(strYbDyShow.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(strYbDyShow.ToString());
                 // The native call writes its reply into sb, which holds 20480 characters; the
                 // fourth argument is "0" whenever IsCred in ZnIgdjm.ini is "0", otherwise the card
                 // number passed in.
                 int result = comminterface(strType, strParamete, sb, strIsCred);
                 outStr = sb.ToString();
                 var strYbReturnMessage = string.Format("【医保返回{0}】：{1}", result, outStr);
-                MyPublic.LogWrite(strYbReturnMessage);
+                ZnHisInterface.MyYbPublic.LogWrite(strYbReturnMessage);
                 if (result == 0)
                 {
                     if (!string.IsNullOrEmpty(strOkMess)) ZnGeneral.JbMess(strOkMess);

@@ -87,7 +87,7 @@ namespace Almenix.MyForm
             //ZY_FZXXB
             var i_rykb = ZnGeneral.GetValueString(drGrid["xx_rykb"]);
             //ZY_FZXXB
-            var ksbm = Ipublic.Iclass.MyPublic.GetKsbm(i_rykb);
+            var ksbm = ZnHisInterface.IybPublic.GetKsbm(i_rykb);
             //ZY_FZXXB
             var i_mzys = ZnGeneral.GetValueString(drGrid["XX_MZYS"]);
             //ZY_FZXXB

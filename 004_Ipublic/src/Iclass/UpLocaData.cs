@@ -84,6 +84,32 @@ namespace Ipublic.Iclass
             return GetGzYbmainDr(drGrid["xx_zyh"].ToStr(), out drGzYbmain);
         }
 
+        /// <summary>
+        /// 门诊号/住院号的有效 GZ_YBMAIN 记录（没有时为空表）
+        /// </summary>
+        public static DataTable GetGzYbmainDr(string mzhzyh)
+        {
+            return MySql.GetDataTable("*", "GZ_YBMAIN", GetGzYbMainWhere(mzhzyh));
+        }
+
+        public static DataTable GetGzYbmainDr(DataRow drGrid)
+        {
+            return GetGzYbmainDr(drGrid["xx_zyh"].ToStr());
+        }
+
+        /// <summary>
+        /// 把网格行中与 GZ_YBMAIN 同名的列写回该号的有效记录（没有记录时不写）
+        /// </summary>
+        public static void UpGzYbmain(string mzhzyh, ref DataRow drGrid)
+        {
+            DataRow dr;
+            if (GetGzYbmainDr(mzhzyh, out dr))
+            {
+                MySql.DrToDr(drGrid, ref dr);
+                _runsqlcommon.RunDataEdit(dr);
+            }
+        }
+
 
         /// <summary>
         /// Changes the grid row and the database row together. The filter is built from the grid

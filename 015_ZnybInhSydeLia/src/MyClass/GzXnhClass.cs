@@ -451,7 +451,7 @@ namespace ZnybInhSydeLia.MyClass
                 DtBase64ToString(ref dtNew);
                 // The renamed table is merged into the caller's table, so the names assigned above
                 // must match the caller's columns.
-                MyPublic.DtToDt(dtNew, ref dt);
+                ZnCommon.ZnClass.MySql.DtToDt(dtNew, ref dt);
             }
         }
 
@@ -478,7 +478,7 @@ namespace ZnybInhSydeLia.MyClass
                 dtNew.Columns["ratio"].ColumnName = "BBBL";
                 dtNew.Columns["price"].ColumnName = "DJXJ";
                 DtBase64ToString(ref dtNew);
-                MyPublic.DtToDt(dtNew, ref dt);
+                ZnCommon.ZnClass.MySql.DtToDt(dtNew, ref dt);
             }
         }
 
@@ -533,7 +533,7 @@ namespace ZnybInhSydeLia.MyClass
                 {
                     dr["LB"] = "药品诊疗分类";
                 }
-                MyPublic.DtToDt(dtNew, ref dt);
+                ZnCommon.ZnClass.MySql.DtToDt(dtNew, ref dt);
             }
         }
 
@@ -560,7 +560,7 @@ namespace ZnybInhSydeLia.MyClass
                 {
                     dr["LB"] = "补偿类别";
                 }
-                MyPublic.DtToDt(dtNew, ref dt);
+                ZnCommon.ZnClass.MySql.DtToDt(dtNew, ref dt);
             }
         }
 
@@ -586,7 +586,7 @@ namespace ZnybInhSydeLia.MyClass
                 {
                     dr["LB"] = "科室";
                 }
-                MyPublic.DtToDt(dtNew, ref dt);
+                ZnCommon.ZnClass.MySql.DtToDt(dtNew, ref dt);
             }
         }
 

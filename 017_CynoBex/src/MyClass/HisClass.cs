@@ -261,7 +261,7 @@ namespace CynoBex.MyClass
                 {
                     // The log holds the function number, every parameter and any uploaded tables
                     // as XML. It is written even when an exception occurs.
-                    MyPublic.LogWrite(sb.ToString());
+                    ZnHisInterface.MyYbPublic.LogWrite(sb.ToString());
                 }
             }
             return false;
@@ -499,7 +499,7 @@ namespace CynoBex.MyClass
                 {"aaz500",shbzh},
                 {"aka130",yllb.Split('.')[0]},
                 {"bke050",czlsh},
-                {"akf001",MyPublic.GetKsbm(drGrid["CF_KS"].ToString().Trim())},
+                {"akf001",ZnHisInterface.IybPublic.GetKsbm(drGrid["CF_KS"].ToString().Trim())},
                 {"akf002",drGrid["CF_KS"].ToString().Trim()},
                 {"akc069",akc069.Split('.')[0]},
                 {"akc066",akc066.Split('.')[0]},
@@ -650,7 +650,7 @@ namespace CynoBex.MyClass
                 dr["aka073"] = dr1["ZY_LX"];
                 dr["akc221"] = ZnGeneral.GetDateTimeToString(ZnPub.DataConversion.GetValueDateTime(drGrid["CF_CFRQ"]), 8);
                 dr["akc229"] = ZnGeneral.GetValueInt(dr1["XY_TS"]) == 0 ? 1 : ZnGeneral.GetValueInt(dr1["XY_TS"]);
-                dr["bkc116"] = MyPublic.GetKsbm(drGrid["CF_KS"].ToString().Trim());
+                dr["bkc116"] = ZnHisInterface.IybPublic.GetKsbm(drGrid["CF_KS"].ToString().Trim());
                 dr["bkc115"] = drGrid["CF_KS"].ToString().Trim();
                 dr["bkc006"] = drGrid["CF_YS"].ToString().Trim();
                 // Element 3 of the array returned by GetYsbm is used as the doctor code.

@@ -270,7 +270,7 @@ namespace CynoBex.MyClass
                 {
                     // The log entry is written on every path, including exceptions and early
                     // returns, because it sits in the finally block.
-                    MyPublic.LogWrite(rzscpub.ToString());
+                    ZnHisInterface.MyYbPublic.LogWrite(rzscpub.ToString());
                 }
             }
             return false;

@@ -374,7 +374,7 @@ namespace CynoBex.Ylfwsjsc
                 gh_ghrq= GetDateTimeToString(dr["GH_GHRQ"], 19),
                 gh_tcks="100",
                 gh_sfjr= DataConversion.GetValueBool(dr["GH_TH"]) ? "2":"1",
-                gh_khks= MyPublic.GetKsbm(DataConversion.GetValueString(dr["GH_GHKB"])),
+                gh_khks= ZnHisInterface.IybPublic.GetKsbm(DataConversion.GetValueString(dr["GH_GHKB"])),
                 gh_khksmc=dr["GH_GHKB"],
                 gh_fzzt="0",
                 gh_ds="1",
@@ -419,7 +419,7 @@ namespace CynoBex.Ylfwsjsc
                 yy_xm = dr["YY_XM"],
                 sfz_h = dr["SFZH"],
                 zczw_dm = "2",
-                ks_dm = MyPublic.GetKsbm(DataConversion.GetValueString(dr["YY_KS"])),
+                ks_dm = ZnHisInterface.IybPublic.GetKsbm(DataConversion.GetValueString(dr["YY_KS"])),
                 ks_mc = dr["YY_KS"],
                 ks_hzbm = "",
                 pbrq = GetDateTimeToString(dt, 10) + " 00:00:00",
@@ -462,7 +462,7 @@ namespace CynoBex.Ylfwsjsc
                 cf_xbs = DataConversion.GetValueString(drcfmx["XL_XBS"]) + DataConversion.GetValueString(drcfmx["ZL_XBS"]),
                 cf_jws = DataConversion.GetValueString(drcfmx["XL_JWS"]),
                 cf_cfz = DataConversion.GetValueString(drcfmx["CF_CFZ"]) == "初" ? "1" : "2",
-                cf_ks = MyPublic.GetKsbm( DataConversion.GetValueString(drcfmx["CF_KS"])),
+                cf_ks = ZnHisInterface.IybPublic.GetKsbm( DataConversion.GetValueString(drcfmx["CF_KS"])),
                 cf_ksmc = drcfmx["CF_KS"],
                 cf_cfsj = GetDateTimeToString(drcfmx["CF_CFRQ"], 19),
                 cf_ysdm = MyPublic.GetYsbm("",DataConversion.GetValueString(drcfmx["CF_YS"]))[3],
@@ -573,7 +573,7 @@ namespace CynoBex.Ylfwsjsc
                 cf_nl = drcfmx["CF_NL"],
                 cfqf = DataConversion.GetValueString(drcfmx["UPID"]) == "中" ? "1" : "3",
                 cf_ts = drcfmx["CF_TS"],
-                cf_ksdm = MyPublic.GetKsbm(DataConversion.GetValueString(drcfmx["CF_KS"])),
+                cf_ksdm = ZnHisInterface.IybPublic.GetKsbm(DataConversion.GetValueString(drcfmx["CF_KS"])),
                 cf_ksmc = drcfmx["CF_KS"],
                 cf_szyldm = jsdm,
                 cf_szylmc = drcfmx["CF_YS"],
@@ -660,7 +660,7 @@ namespace CynoBex.Ylfwsjsc
                 {
                     cfmxhm = dr["ID"],
                     cfhm = drcfmx["CF_CFH"],
-                    fymdm = MyPublic.GetFymBm(dr["XY_FYM"]),
+                    fymdm = ZnHisInterface.MyYbPublic.GetFymBm(dr["XY_FYM"]),
                     lx = yplx,
                     cfxmdm = dr["XMBM"],
                     ypmc = dr["XY_YM"],
@@ -721,7 +721,7 @@ namespace CynoBex.Ylfwsjsc
                 cf_nl = drcfmx["CF_NL"],
                 jslx = "1",
                 cfqf = drcfmx["UPLOAD"],
-                cf_ks = MyPublic.GetKsbm(DataConversion.GetValueString(drcfmx["CF_KS"])),
+                cf_ks = ZnHisInterface.IybPublic.GetKsbm(DataConversion.GetValueString(drcfmx["CF_KS"])),
                 cf_ksmc = drcfmx["CF_KS"],
                 zffs = "01",
                 hyys = _hisClass._usr,
@@ -799,7 +799,7 @@ namespace CynoBex.Ylfwsjsc
                     kyxx = "Z",
                     scsj = cf_cfsj,
                     hisid = drcfmx["CFID"],
-                    fymdm = MyPublic.GetFymBm(dr["XY_FYM"])
+                    fymdm = ZnHisInterface.MyYbPublic.GetFymBm(dr["XY_FYM"])
                 };
                 Run(IlbEnum.JkMzFyjsmx, model, null, drcfmx["CF_CFH"], "", out string outstr);
             }
@@ -1020,7 +1020,7 @@ namespace CynoBex.Ylfwsjsc
                 rkrbm = MyPublic.GetYsbm("", DataConversion.GetValueString(dr["CZ_ZDR"]))[0],
                 rkrxm = dr["CZ_ZDR"],
                 rkrq = GetDateTimeToString(dr["CZ_CKRQ"], 19),
-                lykssj = MyPublic.GetKsbm(DataConversion.GetValueString(dr["CZ_LYKS"])),
+                lykssj = ZnHisInterface.IybPublic.GetKsbm(DataConversion.GetValueString(dr["CZ_LYKS"])),
                 lyksmc = dr["CZ_LYKS"], 
                 bz = dr["CZ_BZ"],
                 scsj = GetDateTimeToString(DateTime.Now, 19),
@@ -1135,7 +1135,7 @@ namespace CynoBex.Ylfwsjsc
                     yplx = (yplx == "西药") ? "0" : ((yplx == "中成药") ? "1" : "2");
                     string syys=DataConversion.GetValueString(drcfmx["CF_YS"]);
                     string syysm = MyPublic.GetYsbm("", syys)[3];
-                    string cfksdm = MyPublic.GetKsbm(DataConversion.GetValueString(drcfmx["CF_KS"]));
+                    string cfksdm = ZnHisInterface.IybPublic.GetKsbm(DataConversion.GetValueString(drcfmx["CF_KS"]));
                     var model = new
                     {
                         cfmxhm = dr["ID"],
@@ -1147,7 +1147,7 @@ namespace CynoBex.Ylfwsjsc
                         cf_xm = drcfmx["CF_XM"],
                         cfxmdm = dr["XMBM"],
                         cfxmmc = dr["XY_YM"],
-                        fydm = MyPublic.GetFymBm(dr["XY_FYM"]),
+                        fydm = ZnHisInterface.MyYbPublic.GetFymBm(dr["XY_FYM"]),
                         ybxmdm = ybybm,
                         ybxmmc = ybmc,
                         jldw = dr["XY_DW"],
@@ -1201,7 +1201,7 @@ namespace CynoBex.Ylfwsjsc
             string zddm, zdmc;
             zddm = GetZdbm(drcfmx, out zdmc);
             string djsj = GetDateTimeToString(drcfmx["CF_CFRQ"], 19);
-            string ksbm = MyPublic.GetKsbm(DataConversion.GetValueString(drcfmx["CF_KS"]));
+            string ksbm = ZnHisInterface.IybPublic.GetKsbm(DataConversion.GetValueString(drcfmx["CF_KS"]));
             // One exam record is sent per prescription line, each saved under CFID, so a
             // prescription can get several FJ_YLFWSJSC rows.
             foreach (DataRow dr in dttmp.Rows)

@@ -398,7 +398,7 @@ namespace WelsaRo.MyClass {
                     // admission number. The category field is fixed at "3".
                     ListCheck[i] = new CheckItemRow<string, string, string, string, string, string, string, string, string, string, string, string>(
                     DataConversion.GetValueString(r1["ID"]).Trim(), //Semp.检验项目编号（受检人唯一标识）1
-                    MyPublic.GetKsbm(DataConversion.GetValueString(r1["CF_KS"])),
+                    ZnHisInterface.IybPublic.GetKsbm(DataConversion.GetValueString(r1["CF_KS"])),
                     DataConversion.GetValueString(r1["CF_KS"]),
                     DataConversion.GetValueString(r1["JCXMBM"]).Trim(),
                     DataConversion.GetValueString(r1["JCXM"]).Trim(),

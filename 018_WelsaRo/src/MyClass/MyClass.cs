@@ -902,7 +902,7 @@ namespace WelsaRo.MyClass
             XmlNode djxxrows = _xmlClass.NewXmlNode(ref xmlDoc, "djxxrows", null);
             XmlNode djxxrow = _xmlClass.NewXmlNode(ref djxxrows, "djxxrow", null);
             string ksmc = DataConversion.GetValueString(drCfmx["CF_KS"]).Trim();
-            string klskdm = MyPublic.GetKsbm(ksmc); //科室
+            string klskdm = ZnHisInterface.IybPublic.GetKsbm(ksmc); //科室
 
             var arry = MyPublic.GetYsbm(ksmc, DataConversion.GetValueString(drCfmx["CF_YS"]));
             string aae142 = arry[0];
@@ -1272,7 +1272,7 @@ namespace WelsaRo.MyClass
                 ["ykb065"] = DataConversion.GetValueString(drGrid["prm_ykb065"])
             };
             string ksmc = DataConversion.GetValueString(drGrid["XX_CYKB"]).Trim();
-            string klskdm = MyPublic.GetKsbm(ksmc); //科室
+            string klskdm = ZnHisInterface.IybPublic.GetKsbm(ksmc); //科室
             var arry = MyPublic.GetYsbm(ksmc, DataConversion.GetValueString(drGrid["XX_MZYS"]));
             // One XML request is sent per distinct CF_CFH. The detail rows of that prescription
             // are then gathered into qwe, so each request carries only its own rows and its own

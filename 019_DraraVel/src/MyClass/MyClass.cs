@@ -248,7 +248,7 @@ namespace DraraVel.MyClass
         /// <returns></returns>
         public static Hashtable UpScCfq(string mz, string ks, string ys, string aka130 = "")
         {
-            var yb_ks = MyPublic.GetKsbm(ks);
+            var yb_ks = ZnHisInterface.IybPublic.GetKsbm(ks);
             // Only the first element returned for the doctor is used. It fills both the centre
             // doctor code and the centre doctor name.
             var yb_ys = MyPublic.GetYsbm(ks, ys)[0];

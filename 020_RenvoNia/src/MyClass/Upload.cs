@@ -120,20 +120,20 @@ namespace RenvoNia.MyClass
             // are appended.
             _xmlclass.NewXmlNode(ref nodeN, ht);
             XmlNode node2 = _xmlclass.NewXmlNode(ref nodeN, "payinfo", null);
-            _xmlclass.NewXmlNode(ref node2, MyPublic.ListToDataTable(model.payinfo), "row");
+            _xmlclass.NewXmlNode(ref node2, ZnHisInterface.MyYbPublic.ListToDataTable(model.payinfo), "row");
             node2 = _xmlclass.NewXmlNode(ref nodeN, "opspdiseinfo", null);
-            _xmlclass.NewXmlNode(ref node2, MyPublic.ListToDataTable(model.opspdiseinfo), "row");
+            _xmlclass.NewXmlNode(ref node2, ZnHisInterface.MyYbPublic.ListToDataTable(model.opspdiseinfo), "row");
             node2 = _xmlclass.NewXmlNode(ref nodeN, "diseinfo", null);
-            _xmlclass.NewXmlNode(ref node2, MyPublic.ListToDataTable(model.diseinfo), "row");
+            _xmlclass.NewXmlNode(ref node2, ZnHisInterface.MyYbPublic.ListToDataTable(model.diseinfo), "row");
             node2 = _xmlclass.NewXmlNode(ref nodeN, "iteminfo", null);
             // Fee-category totals and the model's own item rows share the one iteminfo section, so
             // both sets appear as sibling "row" elements.
             _xmlclass.NewXmlNode(ref node2, GetFyxm(drGzBmainl), "row");
-            _xmlclass.NewXmlNode(ref node2, MyPublic.ListToDataTable(model.iteminfo), "row");
+            _xmlclass.NewXmlNode(ref node2, ZnHisInterface.MyYbPublic.ListToDataTable(model.iteminfo), "row");
             node2 = _xmlclass.NewXmlNode(ref nodeN, "oprninfo", null);     //手术信息
-            _xmlclass.NewXmlNode(ref node2, MyPublic.ListToDataTable(model.oprninfo), "row");
+            _xmlclass.NewXmlNode(ref node2, ZnHisInterface.MyYbPublic.ListToDataTable(model.oprninfo), "row");
             node2 = _xmlclass.NewXmlNode(ref nodeN, "icuinfo", null);      //重症监护信息
-            _xmlclass.NewXmlNode(ref node2, MyPublic.ListToDataTable(model.icuinfo), "row");
+            _xmlclass.NewXmlNode(ref node2, ZnHisInterface.MyYbPublic.ListToDataTable(model.icuinfo), "row");
             #endregion
             // OwnerDocument is null only for a node not attached to a document; in that case
             // nothing is sent and the method returns false.

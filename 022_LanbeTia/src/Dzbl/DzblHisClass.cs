@@ -705,7 +705,7 @@ namespace LanbeTia.Dzbl
             tbCfxx.Columns.Add("BKF700", typeof(string));
 
             // Department and doctor codes are looked up once and reused for every order row.
-            string ksbm = MyPublic.GetKsbm(drGrid["XX_CYKB"].ToString());
+            string ksbm = ZnHisInterface.IybPublic.GetKsbm(drGrid["XX_CYKB"].ToString());
             var ysbm = MyPublic.GetYsbm(drGrid["XX_CYKB"].ToString(), drGrid["XX_MZYS"].ToString());
 
             // The whole fee-name dictionary is loaded once and then searched per row.

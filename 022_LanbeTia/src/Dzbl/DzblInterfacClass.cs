@@ -70,7 +70,7 @@ namespace LanbeTia.Dzbl
         /// </summary>
         private static bool Runhisinterface(string xmlInput, out string jylsh, out string xmlOput)
         {
-            Ipublic.Iclass.MyPublic.LogWrite("入参：" + xmlInput);
+            ZnHisInterface.MyYbPublic.LogWrite("入参：" + xmlInput);
 
             bool brun = false;
 
@@ -117,7 +117,7 @@ namespace LanbeTia.Dzbl
             {
                 // Runs on every path, including exceptions, so each request logged above gets a
                 // matching reply entry, possibly empty.
-                Ipublic.Iclass.MyPublic.LogWrite("出参：" + xmlOut);
+                ZnHisInterface.MyYbPublic.LogWrite("出参：" + xmlOut);
             }
             return brun;
         }

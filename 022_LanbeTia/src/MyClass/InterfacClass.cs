@@ -147,7 +147,7 @@ namespace LanbeTia.MyClass
             try
             {
                 str.AppendLine("入参：" + xmlInput);
-                MyPublic.LogWrite(str.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(str.ToString());
 
                 int iResult = hisinterface(xmlInput, output);
 
@@ -176,7 +176,7 @@ namespace LanbeTia.MyClass
                 // exceptions alike.
                 str = new StringBuilder();
                 str.AppendLine("出参：" + output?.ToString());
-                MyPublic.LogWrite(str.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(str.ToString());
             }
             return flag;
         }
@@ -303,7 +303,7 @@ namespace LanbeTia.MyClass
             dictKc21.Add("AMC008", "");    //专用手工票号
             dictKc21.Add("AKC120", "");    //会诊医师
 
-            dictKc21.Add("BKF040", MyPublic.GetKsbm(drGrid["xx_rykb"].ToString().Trim()));  //科室编码
+            dictKc21.Add("BKF040", ZnHisInterface.IybPublic.GetKsbm(drGrid["xx_rykb"].ToString().Trim()));  //科室编码
             // Takes the first element of the array from GetYsbm, which must have at least one
             // item.
             dictKc21.Add("BKF050", MyPublic.GetYsbm(drGrid["xx_rykb"].ToString().Trim(), drGrid["ZZYS"].ToString().Trim())[0]);  //医师编码

@@ -90,7 +90,7 @@ namespace CybeZo.MyClass
             {
                 // Input and output are logged in every case, including failures and exceptions. If
                 // the call threw, the output may be empty.
-                Ipublic.Iclass.MyPublic.LogWrite(string.Format("【输入】{0}\r\n【输出】{1}", inputData, outputData));
+                ZnHisInterface.MyYbPublic.LogWrite(string.Format("【输入】{0}\r\n【输出】{1}", inputData, outputData));
             }
             return false;
         }

@@ -184,7 +184,7 @@ namespace DraraVel.Yzsjs.Class
             {
                 // The log is written in finally, so a failed call still records the input and
                 // whatever output was logged before the failure.
-                Ipublic.Iclass.MyPublic.LogWrite(logmess.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(logmess.ToString());
             }
         }
         /// <summary>
@@ -233,7 +233,7 @@ namespace DraraVel.Yzsjs.Class
             }
             finally
             {
-                Ipublic.Iclass.MyPublic.LogWrite(logmess.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(logmess.ToString());
             }
             // Reached only after the not-found message or an exception.
             return null;
@@ -287,7 +287,7 @@ namespace DraraVel.Yzsjs.Class
             finally
             {
                 // As in the other calls, the log is written even when the call throws.
-                Ipublic.Iclass.MyPublic.LogWrite(logmesss.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(logmesss.ToString());
             }
         }
     }

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Xml;
+using Ipublic.Iclass;
+using Xunit;
+
+namespace ZnHis.Tests
+{
+    /// <summary>004 Ipublic: the local insurance register GZ_YBMAIN and the XML the insurers exchange (local MariaDB from db/start.sh).</summary>
+    public class IpublicTests
+    {
+        [Fact]
+        public void UpLocaDataWritesReadsAndHidesADeletedGzYbmainRow()
+        {
+            string zyh = "T" + DateTime.Now.Ticks;
+            UpLocaData.UpGzYbmain("z", zyh, new Dictionary<string, string> { { "PRM_AKC190", "JZ001" }, { "PRM_YKA103", "JS" + zyh } });
+
+            DataTable dt = UpLocaData.GetGzYbmainDr(zyh);
+            Assert.Single(dt.Rows);
+            Assert.Equal("JZ001", dt.Rows[0]["PRM_AKC190"].ToString());
+            Assert.Equal("z", dt.Rows[0]["MZ"].ToString());
+
+            // The screens write their grid row back under the same number; the grid's own ID stays out.
+            DataTable grid = new DataTable();
+            grid.Columns.Add("ID", typeof(int));
+            grid.Columns.Add("PRM_AKC190", typeof(string));
+            grid.Columns.Add("PRM_YKA055", typeof(decimal));
+            DataRow drGrid = grid.Rows.Add(-5, "JZ002", 123.45m);
+            UpLocaData.UpGzYbmain(zyh, ref drGrid);
+            Assert.True(UpLocaData.GetGzYbmainDr(zyh, out DataRow dr));
+            Assert.Equal("JZ002", dr["PRM_AKC190"].ToString());
+            Assert.Equal(123.45m, Convert.ToDecimal(dr["PRM_YKA055"]));
+            Assert.Equal(dt.Rows[0]["ID"], dr["ID"]);
+
+            // An outpatient settlement undone by its settlement number is only marked deleted.
+            UpLocaData.DeleteGzYbmain("m", "JS" + zyh);
+            Assert.Empty(UpLocaData.GetGzYbmainDr(zyh).Rows);
+            Assert.False(UpLocaData.GetGzYbmainDr(zyh, out DataRow none));
+            Assert.Equal(DataRowState.Detached, none.RowState);
+        }
+
+        [Fact]
+        public void XmlClassRoundTripsParametersAndRows()
+        {
+            XmlClass xml = new XmlClass();
+            XmlNode root = xml.CreateXmlDocument("input", "GBK");
+            xml.NewXmlNode(ref root, new Dictionary<string, string> { { "aac001", "1001" }, { "aac003", "张三" } });
+            DataTable rows = new DataTable();
+            rows.Columns.Add("yka002");
+            rows.Columns.Add("yka077");
+            rows.Rows.Add("X01", "2");
+            rows.Rows.Add("X02", "3");
+            XmlNode sqldata = xml.NewXmlNode(ref root, "sqldata");
+            xml.NewXmlNode(ref sqldata, rows, "row");
+            string text = root.OwnerDocument.OuterXml;
+
+            DataRow dr = xml.GetXmlToDr(text, "input");
+            Assert.Equal("1001", dr["aac001"].ToString());
+            Assert.Equal("张三", dr["aac003"].ToString());
+            DataTable back = xml.GetXmlToDt(text, "input//sqldata//row");
+            Assert.Equal(2, back.Rows.Count);
+            Assert.Equal("X02", back.Rows[1]["yka002"].ToString());
+            Assert.Equal("3", back.Rows[1]["yka077"].ToString());
+        }
+    }
+}
