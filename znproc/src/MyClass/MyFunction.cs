@@ -1,0 +1,22 @@
+using System.Diagnostics;
+using System.IO;
+using SkqExtensions;
+
+namespace znproc.MyClass
+{
+    public static class MyFunction
+    {
+        /// <summary>
+        /// 用系统关联的程序打开文件（程序文件则直接运行）；文件不存在时提示
+        /// </summary>
+        public static void RunFile(string file)
+        {
+            if (!File.Exists(file))
+            {
+                ("文件不存在：" + file).Message();
+                return;
+            }
+            Process.Start(new ProcessStartInfo(file) { UseShellExecute = true, WorkingDirectory = Path.GetDirectoryName(file) });
+        }
+    }
+}
