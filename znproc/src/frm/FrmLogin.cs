@@ -9,7 +9,7 @@ using ZnDatabaseConnection;
 namespace znproc.frm
 {
     /// <summary>
-    /// 系统登录：按 sy_user 核对工号和密码，通过后设置当前用户
+    /// 系统登录：按 sy_user 核对工号（BM）和密码（PASS），通过后设置当前用户
     /// </summary>
     public partial class FrmLogin : Form
     {
@@ -23,25 +23,23 @@ namespace znproc.frm
         /// </summary>
         public bool CheckLogin(string userBm, string password, out string mess)
         {
-            DataTable dt = new RunSqlCommon()._iFreeSql.Ado.ExecuteDataTable("select * from sy_user where userbm=@userbm",
-                new Dictionary<string, object> { { "userbm", userBm.Trim() } });
+            DataTable dt = new RunSqlCommon()._iFreeSql.Ado.ExecuteDataTable("select * from sy_user where BM=@bm",
+                new Dictionary<string, object> { { "bm", userBm.Trim() } });
             if (dt == null || dt.Rows.Count == 0)
             {
                 mess = "用户【" + userBm.Trim() + "】不存在！";
                 return false;
             }
             DataRow dr = dt.Rows[0];
-            if (dr["mm"].ToStr() != password)
+            if (dr["PASS"].ToStr() != password)
             {
                 mess = "密码错误，请重新输入！";
                 return false;
             }
             ZnCurrentClass.User = new UserModel
             {
-                userBm = dr["userbm"].ToStrTrim(),
-                userXm = dr["userxm"].ToStrTrim(),
-                kcMc = dr["kcmc"].ToStrTrim(),
-                dwMc = dr["dwmc"].ToStrTrim()
+                userBm = dr["BM"].ToStrTrim(),
+                userXm = dr["MC"].ToStrTrim()
             };
             mess = "";
             return true;

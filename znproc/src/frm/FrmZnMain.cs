@@ -20,12 +20,12 @@ namespace znproc.frm
     public partial class FrmZnMain : Form
     {
         /// <summary>
-        /// sy_menu.frm 未写程序集时，在这个程序集里找界面
+        /// sy_menu.FRM 未写程序集时，在这个程序集里找界面
         /// </summary>
         protected string _asmName = "znproc";
 
         /// <summary>
-        /// 当前用户可用的菜单编号（sy_user.qx，逗号分隔）
+        /// 当前用户可用的菜单编号（sy_user.QX，逗号分隔）
         /// </summary>
         private HashSet<string> _qx;
 
@@ -62,9 +62,9 @@ namespace znproc.frm
         {
             if (_qx == null)
             {
-                DataTable dt = new RunSqlCommon()._iFreeSql.Ado.ExecuteDataTable("select qx from sy_user where userbm=@userbm",
-                    new Dictionary<string, object> { { "userbm", ZnCurrentClass.User.userBm } });
-                string qx = dt != null && dt.Rows.Count > 0 ? dt.Rows[0]["qx"].ToStr() : "";
+                DataTable dt = new RunSqlCommon()._iFreeSql.Ado.ExecuteDataTable("select QX from sy_user where BM=@bm",
+                    new Dictionary<string, object> { { "bm", ZnCurrentClass.User.userBm } });
+                string qx = dt != null && dt.Rows.Count > 0 ? dt.Rows[0]["QX"].ToStr() : "";
                 _qx = new HashSet<string>(qx.Split(new[] { ',', '，' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()));
             }
             foreach (MyBottonTool button in panel.Controls.OfType<MyBottonTool>())
@@ -74,23 +74,23 @@ namespace znproc.frm
         }
 
         /// <summary>
-        /// 打开导航按钮对应的界面：sy_menu 中按菜单编号查到界面类（frm，可带“, 程序集”）和参数（cs），停靠到主界面；
+        /// 打开导航按钮对应的界面：sy_menu 中按菜单编号查到界面类（FRM，可带“, 程序集”）和参数（CS），停靠到主界面；
         /// 没有登记或程序中没有该界面时提示
         /// </summary>
         public void MenuDhClick(object sender)
         {
             Control button = (Control)sender;
             string id = MenuId(button);
-            DataTable dt = new RunSqlCommon()._iFreeSql.Ado.ExecuteDataTable("select frm,cs from sy_menu where id=@id",
+            DataTable dt = new RunSqlCommon()._iFreeSql.Ado.ExecuteDataTable("select FRM,CS from sy_menu where ID=@id",
                 new Dictionary<string, object> { { "id", id } });
-            string frm = dt != null && dt.Rows.Count > 0 ? dt.Rows[0]["frm"].ToStrTrim() : "";
+            string frm = dt != null && dt.Rows.Count > 0 ? dt.Rows[0]["FRM"].ToStrTrim() : "";
             Type type = frm == "" ? null : Type.GetType(frm.Contains(",") ? frm : frm + ", " + _asmName);
             if (type == null)
             {
                 string.Format("【{0}】模块没有安装！", button.Text).Message();
                 return;
             }
-            string cs = dt.Rows[0]["cs"].ToStrTrim();
+            string cs = dt.Rows[0]["CS"].ToStrTrim();
             Form form = (Form)(cs == "" ? Activator.CreateInstance(type) : Activator.CreateInstance(type, cs));
             LoadMenu.LoadDockForm(form, "m" + id);
         }
