@@ -1,18 +1,5 @@
 -- Tables the program's jobs read and write (MariaDB, loaded by db/start.sh)
 
-<<<<<<< HEAD
--- MelmeTia (011): navigation menu and user rights
--- Menu ids each user may open (comma-separated); a navigation button m9/n9 stands for menu id 9.
-ALTER TABLE sy_user ADD COLUMN QX TEXT NULL;
--- The screen a menu id opens: FRM is "Namespace.Class[, Assembly]", CS a string handed to its constructor.
-CREATE TABLE sy_menu (
-  ID INT PRIMARY KEY,
-  MC VARCHAR(50) NOT NULL DEFAULT '',
-  FRM VARCHAR(200) NOT NULL DEFAULT '',
-  CS VARCHAR(100) NOT NULL DEFAULT ''
-);
--- end MelmeTia
-=======
 -- ZnDatabaseConnection / start-up (issue 4): the tables the start-ups, the login and the first jobs read.
 -- Every table has an auto-numbered ID: RunSqlCommon writes and finds rows by it.
 CREATE TABLE sy_user (
@@ -39,4 +26,15 @@ CREATE TABLE sy_dict (
   ZJM VARCHAR(50) NULL
 );
 -- end ZnDatabaseConnection / start-up
->>>>>>> main
+
+-- MelmeTia (011): navigation menu and user rights
+-- Menu ids each user may open (comma-separated); a navigation button m9/n9 stands for menu id 9.
+ALTER TABLE sy_user ADD COLUMN QX TEXT NULL;
+-- The screen a menu id opens: FRM is "Namespace.Class[, Assembly]", CS a string handed to its constructor.
+CREATE TABLE sy_menu (
+  ID INT PRIMARY KEY,
+  MC VARCHAR(50) NOT NULL DEFAULT '',
+  FRM VARCHAR(200) NOT NULL DEFAULT '',
+  CS VARCHAR(100) NOT NULL DEFAULT ''
+);
+-- end MelmeTia

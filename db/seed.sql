@@ -8,6 +8,7 @@ INSERT INTO sy_set (ITEMNAME, STRVALUE1) VALUES
 INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES
   ('xzqh', '110000', '北京市', 'BJS'), ('xzqh', '140000', '山西省', 'SXS'), ('xzqh', '370000', '山东省', 'SDS');
 -- end ZnDatabaseConnection / start-up
+
 -- MelmeTia (011): a doctor who logs in, the navigation menus and their rights
 INSERT INTO sy_user (BM, MC, PASS, QX) VALUES
   ('1001', '张医生', '1001', '68,486,95,70,71,485,184,143,22,166,172,174,170,456,688,151,153,459,462,127,154');
