@@ -54,9 +54,9 @@ namespace ZnybInterface.MainClass
         }
 
         /// <summary>
-        /// 加载当前医保插件（启动目录下的 ZnybI{InterfaceType}.dll）的菜单到 tsddb：
-        /// InZy 为“住院结算管理”，OutYb 为“医保读卡”，其后是插件 Add 添加的菜单项。
-        /// 未设医保或插件没有 Add（新式插件由 MenuClass.Init 自行加菜单）时 tsddb 不显示。
+        /// 加载当前医保插件（启动目录下的 ZnybI{InterfaceType}.dll）的菜单：InZy 为“住院结算管理”，OutYb 为“医保读卡”，
+        /// 其后是插件 Add 添加的菜单项，都在 tsddb 里；插件的 AddMainTools 把按钮加到 tsddb 所在的工具栏上。
+        /// 未设医保或插件没有菜单（新式插件由 MenuClass.Init 自行加菜单）时 tsddb 不显示。
         /// </summary>
         public static void LoadYbMenu(ToolStripDropDownButton tsddb, Form[] mdiChildren, DockPanel dockPanel)
         {
@@ -74,13 +74,14 @@ namespace ZnybInterface.MainClass
                 return;
             }
             Type menuClass = Assembly.LoadFrom(file).GetType(name + ".MyClass.MenuClass");
-            MethodInfo add = menuClass?.GetMethod("Add", new[] { typeof(ToolStripDropDownButton), typeof(Form[]), typeof(DockPanel) });
-            if (add == null)
+            if (menuClass == null)
             {
                 return;
             }
             MethodInfo inZy = menuClass.GetMethod("InZy", Type.EmptyTypes);
             MethodInfo outYb = menuClass.GetMethod("OutYb", new[] { typeof(Form[]), typeof(DockPanel) });
+            MethodInfo add = menuClass.GetMethod("Add", new[] { typeof(ToolStripDropDownButton), typeof(Form[]), typeof(DockPanel) });
+            MethodInfo addMainTools = menuClass.GetMethod("AddMainTools", new[] { typeof(ToolStrip), typeof(Form[]), typeof(DockPanel) });
             if (inZy != null)
             {
                 tsddb.DropDownItems.Add("住院结算管理", null, (sender, e) => inZy.Invoke(null, null));
@@ -89,12 +90,19 @@ namespace ZnybInterface.MainClass
             {
                 tsddb.DropDownItems.Add("医保读卡", null, (sender, e) => outYb.Invoke(null, new object[] { mdiChildren, dockPanel }));
             }
-            if (tsddb.DropDownItems.Count > 0)
+            if (add != null)
             {
-                tsddb.DropDownItems.Add(new ToolStripSeparator());
+                if (tsddb.DropDownItems.Count > 0)
+                {
+                    tsddb.DropDownItems.Add(new ToolStripSeparator());
+                }
+                add.Invoke(null, new object[] { tsddb, mdiChildren, dockPanel });
             }
-            add.Invoke(null, new object[] { tsddb, mdiChildren, dockPanel });
-            tsddb.Visible = true;
+            if (addMainTools != null)
+            {
+                addMainTools.Invoke(addMainTools.IsStatic ? null : Activator.CreateInstance(menuClass), new object[] { tsddb.Owner, mdiChildren, dockPanel });
+            }
+            tsddb.Visible = tsddb.DropDownItems.Count > 0;
         }
     }
 }

@@ -36,7 +36,7 @@ namespace znproc.frm
                 mess = "密码错误，请重新输入！";
                 return false;
             }
-            ZnCurrentClass.User = new UserModel
+            ZnCurrentClass.User = new ZnCurrentClass.UserModel
             {
                 userBm = dr["BM"].ToStrTrim(),
                 userXm = dr["MC"].ToStrTrim()
