@@ -10,6 +10,7 @@ using MelmeTia.Frm;
 using ZnJfgl;
 using ZnHisInterface;
 using ZnHisInterface.YbSeting;
+using enums = ZnCommon.enums;
 
 namespace MelmeTia
 {
@@ -170,7 +171,7 @@ namespace MelmeTia
                     {
                         SkqSystem.RunFile(Application.StartupPath + "\\ZnMzJhxt.exe");
                     }
-                    if (YbSetClass._ybSetModel.InterfaceType != YbInterfaceClass.None)
+                    if (YbSetClass._ybSetModel.InterfaceType != ZnHisInterface.Enum.YbTypeEnums.iNull)
                     {
                         // The interface type's name is appended to "ZnybI" to give both the
                         // assembly name and the namespace of MenuClass.

@@ -38,7 +38,7 @@ namespace znproc.frm
             this.dockPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dockPanel1.DocumentStyle = WeifenLuo.WinFormsUI.Docking.DocumentStyle.DockingWindow;
             this.dockPanel1.Name = "dockPanel1";
-            this.dockPanel1.Theme = new DockPanelTheme.DockPanelTheme();
+            this.dockPanel1.Theme = new DockPanelTheme.PlainTheme();
             // 
             // FrmZnMain
             // 
