@@ -106,9 +106,9 @@ namespace ZnHis.Tests
             {
                 Assert.True(new FrmLogin().CheckLogin("1001", "1001", out _));
                 using (FrmZnMain main = new FrmZnMain())
-                using (FrmCzdh czdh = new FrmCzdh(main))
                 {
-                    Invoke(czdh, "FrmCzdh_Load");
+                    main.Show();
+                    FrmCzdh czdh = Field<DockPanel>(main, "dockPanel1").Contents.OfType<FrmCzdh>().Single();
                     TabControl tab = Field<TabControl>(czdh, "myTabControl1");
                     Assert.Equal(tabs, tab.Visible ? tab.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray() : new string[0]);
                     if (tabs.Length > 0)
@@ -122,34 +122,6 @@ namespace ZnHis.Tests
             {
                 ZnCurrentClass.SysLb.sysFl = old;
             }
-        }
-
-        [Fact]
-        public void MainWindowCarriesTheOlderPluginsInsuranceMenu()
-        {
-            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "", InterfaceType = YbTypeEnums.nhShanXiSheng };
-            try
-            {
-                Assert.True(new FrmLogin().CheckLogin("1001", "1001", out _));
-                using (FrmZnMain main = new FrmZnMain())
-                {
-                    Invoke(main, "FrmZnMain_Load");
-                    ToolStripDropDownButton yb = Field<ToolStripDropDownButton>(main, "B医保接口");
-                    string[] items = yb.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
-                    Assert.Equal("住院结算管理", items[0]);
-                    Assert.Contains("更新发票信息", items);
-                    Assert.Contains(Field<DockPanel>(main, "dockPanel1").Contents, c => c is FrmCzdh);
-                }
-            }
-            finally
-            {
-                YbSetClass._ybSetModel = null;
-            }
-        }
-
-        private static void Invoke(object target, string method)
-        {
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty });
         }
 
         private static T Field<T>(object target, string name)

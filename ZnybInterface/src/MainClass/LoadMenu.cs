@@ -68,7 +68,7 @@ namespace ZnybInterface.MainClass
                 return;
             }
             string name = "ZnybI" + type;
-            string file = Path.Combine(Application.StartupPath, name + ".dll");
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name + ".dll");
             if (!File.Exists(file))
             {
                 return;

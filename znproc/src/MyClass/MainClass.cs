@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -15,7 +16,7 @@ namespace znproc.MyClass
         public static void SetBackPic(Form frm, Panel panel = null)
         {
             Control target = panel ?? (Control)frm;
-            string file = Path.Combine(Application.StartupPath, "back.jpg");
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "back.jpg");
             if (File.Exists(file))
             {
                 using (var stream = new MemoryStream(File.ReadAllBytes(file)))

@@ -1,5 +1,5 @@
+using System;
 using System.IO;
-using System.Windows.Forms;
 
 namespace znproc.MyClass
 {
@@ -13,7 +13,7 @@ namespace znproc.MyClass
         /// </summary>
         public static void UpSysIni()
         {
-            string file = Path.Combine(Application.StartupPath, "tempconfig.ini");
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tempconfig.ini");
             if (!File.Exists(file))
             {
                 File.WriteAllText(file, "[tempconfig]\r\n");
@@ -25,7 +25,7 @@ namespace znproc.MyClass
         /// </summary>
         public static void CheckSystemFile()
         {
-            string file = Path.Combine(Application.StartupPath, "dbconfig.ini");
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dbconfig.ini");
             if (!File.Exists(file))
             {
                 throw new FileNotFoundException("系统文件丢失：" + file, file);

@@ -46,7 +46,7 @@ namespace znproc.frm
         /// </summary>
         private void ShowCzdh()
         {
-            string file = Path.Combine(Application.StartupPath, "MelmeTia.exe");
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MelmeTia.exe");
             if (!File.Exists(file))
             {
                 return;
