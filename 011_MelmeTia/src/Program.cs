@@ -10,7 +10,6 @@ using MelmeTia.Frm;
 using ZnJfgl;
 using ZnHisInterface;
 using ZnHisInterface.YbSeting;
-using enums = ZnCommon.enums;
 
 namespace MelmeTia
 {
