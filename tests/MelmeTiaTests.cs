@@ -124,6 +124,42 @@ namespace ZnHis.Tests
             }
         }
 
+        [Fact]
+        public void MainWindowCarriesTheInsuranceMenuOfAnOlderPlugin()
+        {
+            // An older-style plug-in as the program finds one: ZnybI{InterfaceType}.dll beside the program,
+            // MyClass.MenuClass with InZy and Add (no plug-in of the tree is built for ybHuBeiSheng).
+            string dll = Path.Combine(Out, "ZnybIybHuBeiSheng.dll");
+            var options = new System.CodeDom.Compiler.CompilerParameters(new[] { "System.dll", "System.Drawing.dll", "System.Windows.Forms.dll", Path.Combine(Out, "WeifenLuo.WinFormsUI.Docking.dll") }, dll);
+            var result = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(options, @"
+                namespace ZnybIybHuBeiSheng.MyClass {
+                    public class MenuClass {
+                        public static void InZy() { }
+                        public static void Add(System.Windows.Forms.ToolStripDropDownButton tsddb, System.Windows.Forms.Form[] mdiChildren, WeifenLuo.WinFormsUI.Docking.DockPanel dockPanel) {
+                            tsddb.DropDownItems.Add(""医保项目对码"");
+                        }
+                    }
+                }");
+            Assert.Empty(result.Errors.Cast<System.CodeDom.Compiler.CompilerError>().Select(e => e.ErrorText));
+            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "湖北省襄阳市", InterfaceType = YbTypeEnums.ybHuBeiSheng };
+            try
+            {
+                Assert.True(new FrmLogin().CheckLogin("1001", "1001", out _));
+                using (FrmZnMain main = new FrmZnMain())
+                {
+                    main.Show();
+                    ToolStripDropDownButton yb = Field<ToolStripDropDownButton>(main, "B医保接口");
+                    Assert.True(yb.Visible);
+                    Assert.Equal(new[] { "住院结算管理", "", "医保项目对码" }, yb.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text ?? "").ToArray());
+                }
+            }
+            finally
+            {
+                YbSetClass._ybSetModel = null;
+                File.Delete(dll);
+            }
+        }
+
         private static T Field<T>(object target, string name)
         {
             for (Type type = target.GetType(); type != null; type = type.BaseType)
