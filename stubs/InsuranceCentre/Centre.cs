@@ -103,6 +103,8 @@ namespace InsuranceCentre
                     return CatalogueFile(code, data, out output);
                 case "9102":
                     return Download(input, out output, out file);
+                case "1312": case "1316": case "1317": case "1318": case "1319":
+                    return CatalogueQuery(code, data, out output);
                 case "9101":
                     {
                         JObject f = input["fsUploadIn"] as JObject ?? data;
@@ -181,6 +183,54 @@ namespace InsuranceCentre
                     return null;
                 case "3201":
                     return Reconcile(data, out output);
+                case "3202":
+                    return ReconcileDetail(data, out output);
+                case "3211":
+                    return ReconcileTask(data, out output);
+                case "3212":
+                    {
+                        JObject task;
+                        if (!_tasks.TryGetValue(Str(data, "task_key"), out task)) return "任务[" + Str(data, "task_key") + "]不存在";
+                        output = task;
+                        return null;
+                    }
+                case "4101":
+                    output = new JObject { ["data"] = new JObject { ["setl_list_id"] = "QD" + Str(input["setlinfo"] as JObject, "setl_id") } };
+                    return null;
+                case "1350":
+                    return DualChannelDrugs(input["METHOD"] as JObject ?? data, out output);
+                case "9225":
+                    {
+                        // 医师支付资格：每个医师编码一条，年度考核分按编码计算
+                        var list = new JArray();
+                        foreach (var drCode in (data["list"] as JArray ?? new JArray()).Select(t => t.ToString()))
+                            list.Add(new JObject
+                            {
+                                ["fixmedins_code"] = (string)req["fixmedins_code"], ["dr_code"] = drCode, ["begntime"] = DateTime.Today.Year + "-01-01",
+                                ["endtime"] = DateTime.Today.Year + "-12-31", ["score_year"] = DateTime.Today.Year.ToString(),
+                                ["score_sum"] = 12 - drCode.Sum(c => c) % 5, ["status"] = drCode.Sum(c => c) % 5 == 4 ? "1" : "0"
+                            });
+                        output = list;
+                        return null;
+                    }
+                case "9268":
+                    output = new JObject { ["errflag"] = "0", ["errtext"] = "", ["list"] = new JArray() };
+                    return null;
+                case "5205":
+                    output = new JObject { ["feedetail"] = new JArray() };
+                    return null;
+                case "5206":
+                    output = new JObject { ["cuminfo"] = new JArray() };
+                    return null;
+                case "5302":
+                    output = new JObject { ["psnfixmedin"] = new JArray() };
+                    return null;
+                case "5303":
+                    output = new JObject { ["data"] = new JArray(_visits.Values.Where(v => Str(v, "psn_no") == Str(data, "psn_no") && Str(v, "med_mdtrt_type") == "2").Select(v => (JObject)v.DeepClone())) };
+                    return null;
+                case "5304":
+                    output = new JObject { ["refmedin"] = new JArray() };
+                    return null;
                 default:
                     // Uploads and queries this stand-in keeps no data for: accepted and echoed.
                     output = new JObject { ["retRslt"] = "1", ["msgRslt"] = "成功", ["infno"] = infno, ["data"] = new JArray() };
@@ -378,6 +428,81 @@ namespace InsuranceCentre
             };
             return null;
         }
+        /// <summary>
+        /// The settlements of the period set against the lines of an uploaded file
+        /// (psn_no, medins_setl_id, medfee_sumamt, ...): amounts that differ, settlements only the
+        /// centre has, and lines only the file has.
+        /// </summary>
+        private void Compare(string fileNo, JObject data, out List<string> differ, out List<string> centreOnly, out List<string> hisOnly)
+        {
+            differ = new List<string>(); centreOnly = new List<string>(); hisOnly = new List<string>();
+            byte[] bytes;
+            _uploads.TryGetValue(fileNo, out bytes);
+            string text = bytes == null ? "" : Encoding.UTF8.GetString(bytes);
+            var lines = text.Split('\n').Select(l => l.Trim().Split(',')).Where(l => l.Length >= 3).ToList();
+            DateTime from, to;
+            DateTime.TryParse(Str(data, "stmt_begndate"), out from);
+            if (!DateTime.TryParse(Str(data, "stmt_enddate"), out to)) to = DateTime.MaxValue;
+            var settled = _settlements.Values.Where(st => { DateTime t; return DateTime.TryParse(Str(st, "setl_time"), out t) && t.Date >= from.Date && t.Date <= to.Date; }).ToList();
+            foreach (var st in settled)
+            {
+                var line = lines.FirstOrDefault(l => l[1] == Str(st, "medins_setl_id"));
+                string row = string.Join(",", Str(st, "psn_no"), Str(st, "medins_setl_id"), Str(st, "medfee_sumamt"));
+                if (line == null) centreOnly.Add(row);
+                else if (decimal.Parse(line[2], CultureInfo.InvariantCulture) != Dec(st, "medfee_sumamt")) differ.Add(row);
+            }
+            foreach (var l in lines.Where(l => !settled.Any(st => Str(st, "medins_setl_id") == l[1])))
+                hisOnly.Add(string.Join(",", l[0], l[1], l[2]));
+        }
+
+        private string SaveFile(List<string> lines)
+        {
+            if (lines.Count == 0) return "";
+            string no = NextId("DZ");
+            _uploads[no] = Encoding.UTF8.GetBytes(string.Join("\n", lines) + "\n");
+            return no;
+        }
+
+        private readonly Dictionary<string, JObject> _tasks = new Dictionary<string, JObject>();
+
+        private string ReconcileTask(JObject data, out JToken output)
+        {
+            List<string> differ, centreOnly, hisOnly;
+            Compare(Str(data, "file_qury_no"), data, out differ, out centreOnly, out hisOnly);
+            string key = NextId("TK");
+            bool same = differ.Count + centreOnly.Count + hisOnly.Count == 0;
+            _tasks[key] = new JObject
+            {
+                ["task_status"] = "3", ["check_state"] = same ? "1" : "2",
+                ["file_qury_no1"] = SaveFile(differ), ["file_qury_no2"] = SaveFile(centreOnly), ["file_qury_no3"] = SaveFile(hisOnly)
+            };
+            output = new JObject { ["task_key"] = key };
+            return null;
+        }
+
+        private string ReconcileDetail(JObject data, out JToken output)
+        {
+            List<string> differ, centreOnly, hisOnly;
+            Compare(Str(data, "file_qury_no"), data, out differ, out centreOnly, out hisOnly);
+            var rows = new List<string>();
+            foreach (var st in _settlements.Values)
+            {
+                string mid = Str(st, "medins_setl_id");
+                bool bad = differ.Concat(centreOnly).Any(r => r.Split(',')[1] == mid);
+                rows.Add(string.Join("\t", Str(st, "psn_no"), Str(st, "mdtrt_id"), Str(st, "setl_id"), mid, bad ? "1" : "0",
+                    Str(st, "refd_setl_flag"), bad ? "1" : "", Str(st, "medfee_sumamt"), Str(st, "fund_pay_sumamt"), Str(st, "acct_pay")));
+            }
+            string no = NextId("DZ");
+            using (var ms = new MemoryStream())
+            {
+                using (var zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+                using (var w = new StreamWriter(zip.CreateEntry("result.txt").Open(), new UTF8Encoding(false)))
+                    w.Write(string.Join("\n", rows) + "\n");
+                _uploads[no] = ms.ToArray();
+            }
+            output = new JObject { ["fileinfo"] = new JObject { ["file_qury_no"] = no, ["filename"] = "result.zip", ["dld_endtime"] = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss") } };
+            return null;
+        }
         #endregion
 
         #region catalogues and files
@@ -500,6 +625,61 @@ namespace InsuranceCentre
                     if (col.EndsWith("_flag")) return "0";
                     return "";
             }
+        }
+
+        /// <summary>
+        /// 1312, 1316–1319: the catalogue items of the latest versions whose code starts with the
+        /// requested one, one page of them.
+        /// </summary>
+        private string CatalogueQuery(string code, JObject data, out JToken output)
+        {
+            string codeField = code == "1316" ? "med_list_codg" : code == "1317" ? "medins_list_codg" : "hilist_code";
+            string wanted = Str(data, codeField);
+            int pageNum = Math.Max(1, (int)Dec(data, "page_num"));
+            int pageSize = Math.Max(1, (int)Dec(data, "page_size"));
+            var items = new List<JObject>();
+            foreach (string cat in new[] { "1301", "1305" })
+                for (int n = 1; n <= 3; n++)
+                    for (int r = 1; r <= 2; r++)
+                    {
+                        string itemCode = Value(cat, "med_list_codg", n, r);
+                        if (!itemCode.StartsWith(wanted)) continue;
+                        items.Add(new JObject
+                        {
+                            [codeField] = itemCode, ["hilist_code"] = itemCode, ["med_list_codg"] = itemCode, ["hilist_name"] = Value(cat, "drug_genname", n, r),
+                            ["medins_list_name"] = Value(cat, "drug_genname", n, r), ["fixmedins_code"] = Str(data, "fixmedins_code"),
+                            ["insu_admdvs"] = Str(data, "insu_admdvs"), ["list_type"] = cat == "1301" ? "101" : "201", ["chrgitm_lv"] = Value(cat, "chrgitm_lv", n, r),
+                            ["begndate"] = Value(cat, "begndate", n, r), ["enddate"] = Value(cat, "enddate", n, r), ["vali_flag"] = "1",
+                            ["hilist_lmtpric_type"] = "1", ["overlmt_dspo_way"] = "1", ["hilist_pric_uplmt_amt"] = 10m * ((n - 1) * 2 + r),
+                            ["selfpay_prop_psn_type"] = "11", ["selfpay_prop_type"] = "1", ["selfpay_prop"] = Value(cat, "chrgitm_lv", n, r) == "01" ? 0m : 0.1m
+                        });
+                    }
+            int pages = (items.Count + pageSize - 1) / pageSize;
+            output = new JObject
+            {
+                ["data"] = new JArray(items.Skip((pageNum - 1) * pageSize).Take(pageSize)),
+                ["recordCounts"] = items.Count, ["pages"] = pages, ["pageNum"] = pageNum, ["pageSize"] = pageSize,
+                ["firstPage"] = pageNum == 1, ["lastPage"] = pageNum >= pages
+            };
+            return null;
+        }
+
+        /// <summary>
+        /// 1350 双通道药品目录库查询：一页（CURRING、pageSize），共 5 种药品，第 5 种无效
+        /// </summary>
+        private string DualChannelDrugs(JObject method, out JToken output)
+        {
+            int page = Math.Max(1, (int)Dec(method, "CURRING"));
+            int size = Math.Max(1, (int)Dec(method, "pageSize"));
+            var all = Enumerable.Range(1, 5).Select(i => new JObject
+            {
+                ["med_list_codg"] = "XSTD" + i.ToString("D4"), ["drug_prodname"] = Names["1301"][i - 1], ["drug_genname"] = Names["1301"][i - 1],
+                ["genname_codg"] = "G" + i, ["reg_name"] = Names["1301"][i - 1], ["drug_spec"] = "0." + i + "g*24粒", ["list_type"] = i % 2 == 1 ? "101" : "102",
+                ["prodentp_name"] = "制药厂" + i, ["aprvno"] = "国药准字H" + (20240000 + i), ["vali_flag"] = i == 5 ? "0" : "1",
+                ["fixmedins_code"] = Str(method, "ZXBS"), ["instructions"] = i == 1 ? null : new JObject { ["indications"] = "适应症" + i, ["dosage"] = "一次1粒" }
+            }).ToList();
+            output = new JObject { ["recordCounts"] = all.Count, ["data"] = new JArray(all.Skip((page - 1) * size).Take(size)) };
+            return null;
         }
 
         private string Dictionary(JObject data, out JToken output)
