@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using ZnCommon.ClassSySet;
+using ZnCommon.MyControl;
 using ZnDatabaseConnection;
 using ZnHisInterface;
 using ZnHisInterface.Enum;
@@ -164,6 +165,32 @@ namespace ZnHis.Tests
             Assert.Equal("D610100000101", IybPublic.GetYsbm("01-内科", "李-明").ybdm);
         }
 
+        [Fact]
+        public void Icd10PickerReturnsTheChosenDiagnosis()
+        {
+            // A configured insurance interface picks from the insurance list GZ_YBICD10.
+            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "陕西省安康市", InterfaceType = YbTypeEnums.ybShanXiSheng };
+            string[] picked = null;
+            List<string> shown = Answering(() => picked = IcdClass.GetIcd10("西医"), f => Choose(f, "I10.x00"));
+            Assert.Equal(new[] { "Frm调数据分页:诊断调入" }, shown);
+            Assert.Equal(new[] { "I10.x00", "原发性高血压" }, picked);
+
+            // Without one, from the hospital's own list TB_ICD10MC.
+            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "", InterfaceType = YbTypeEnums.iNull };
+            Answering(() => picked = IcdClass.GetIcd10("西医"), f => Choose(f, "J06.9"));
+            Assert.Equal(new[] { "J06.9", "急性上呼吸道感染" }, picked);
+        }
+
+        /// <summary>Selects the row that holds code in the picker and confirms it.</summary>
+        private static bool Choose(Form f, string code)
+        {
+            if (f.Name != "Frm调数据分页") return false;
+            var page = (MyC1FlexGridPage)f.Controls.Find("myC1FlexGridPage1", true).Single();
+            var rows = page._skqPageOut.bs.List.Cast<DataRowView>().ToList();
+            page._skqPageOut.bs.Position = rows.FindIndex(r => r.Row.ItemArray.Any(v => Convert.ToString(v) == code));
+            f.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Name == "B确定").PerformClick();
+            return true;
+        }
         [Fact]
         public void OutpatientInvoiceIsIssuedByTheInvoicePrinter()
         {
