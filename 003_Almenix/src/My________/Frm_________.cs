@@ -13,7 +13,7 @@ using ZnCommon.Model;
 using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
-using ZnDatabaseConnection.Model.SkqEnum;
+using static ZnDatabaseConnection.Model.SkqEnum;
 using TextAlignEnum = C1.Win.C1FlexGrid.TextAlignEnum;
 
 #endregion
