@@ -181,3 +181,15 @@ ALTER TABLE FZ_DICTDM ADD COLUMN IF NOT EXISTS LBBM varchar(50) NULL, ADD COLUMN
 ALTER TABLE YP_YPXXB ADD COLUMN IF NOT EXISTS yp_dwz varchar(20) NULL, ADD COLUMN IF NOT EXISTS yp_xszx int NULL, ADD COLUMN IF NOT EXISTS yp_lx varchar(50) NULL;
 ALTER TABLE tb_blfzxx1 ADD COLUMN IF NOT EXISTS xx_zyh varchar(50) NULL, ADD COLUMN IF NOT EXISTS XX_MJZZD varchar(200) NULL, ADD COLUMN IF NOT EXISTS QZZD_MC varchar(200) NULL;
 -- end 004_Ipublic / 005_WeldeDorEldeRex
+
+-- MelmeTia (011): navigation menu and user rights
+-- Menu ids each user may open (comma-separated); a navigation button m9/n9 stands for menu id 9.
+ALTER TABLE sy_user ADD COLUMN QX TEXT NULL;
+-- The screen a menu id opens: FRM is "Namespace.Class[, Assembly]", CS a string handed to its constructor.
+CREATE TABLE sy_menu (
+  ID INT PRIMARY KEY,
+  MC VARCHAR(50) NOT NULL DEFAULT '',
+  FRM VARCHAR(200) NOT NULL DEFAULT '',
+  CS VARCHAR(100) NOT NULL DEFAULT ''
+);
+-- end MelmeTia
