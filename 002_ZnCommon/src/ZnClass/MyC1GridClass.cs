@@ -40,12 +40,19 @@ namespace ZnCommon.ZnClass
            
         }
 
+        /// <summary>C1GridQueryCs(bs, grid) for callers that name it without the class (using static).</summary>
+        public static void C1GridQueryCs(BindingSource bs, MyC1FlexGrid grid)
+        {
+            bs.C1GridQueryCs((C1FlexGrid)grid);
+        }
+
         /// <summary>
         /// Owner-draw: colours the rows whose field meets the condition "FIELD,op,value,type,V"
-        /// (op = != &gt; &lt; &gt;= &lt;=; type B bool, C text, N number).
+        /// (op = != &gt; &lt; &gt;= &lt;=; type B bool, C text, N number), red unless a colour is given.
         /// </summary>
-        public static void MyC1FlexGridRowColor(ref MyC1FlexGrid grid, string condition, BindingSource bs, OwnerDrawCellEventArgs e, Color color)
+        public static void MyC1FlexGridRowColor(ref MyC1FlexGrid grid, string condition, BindingSource bs, OwnerDrawCellEventArgs e, Color color = default(Color))
         {
+            if (color.IsEmpty) color = Color.Red;
             string[] parts = condition.Split(',');
             DataRowView drv = GetRowView(grid, e.Row);
             if (drv == null || !drv.Row.Table.Columns.Contains(parts[0])) return;

@@ -23,6 +23,12 @@ namespace ZnCommon.ZnClass
             return GetDataTable("*", tableName, "", "");
         }
 
+        /// <summary>The given fields of every row.</summary>
+        public static DataTable GetDataTable(string fields, string tableName)
+        {
+            return GetDataTable(fields, tableName, "", "");
+        }
+
         /// <summary>SELECT fields FROM table WHERE where; an empty where reads every row.</summary>
         public static DataTable GetDataTable(string fields, string tableName, string where)
         {

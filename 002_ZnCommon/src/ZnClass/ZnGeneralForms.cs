@@ -25,7 +25,7 @@ namespace ZnCommon.ZnClass
             using (frm) frm.ShowDialog();
         }
 
-        public static void ToPrint4(string report, Hashtable values, DataTable dt)
+        public static void ToPrint4(this string report, Hashtable values, DataTable dt)
         {
             PrintQx(report, values, dt, "", "FrmTool4");
         }
