@@ -36,3 +36,10 @@ UPDATE sy_set SET STRVALUE1 = '山西省忻州市' WHERE ITEMNAME = '医保设�
 -- ZnCommon part 1 (issue 5): a few character codes (the department dictionary 152 is seeded above).
 INSERT INTO SY_PYWB (HZ, PY, WB) VALUES ('张', 'zhang', 'xta'), ('三', 'san', 'dggg');
 -- end ZnCommon part 1
+
+-- 001_ZnYsbhq (issue 17): two categories with their items
+INSERT INTO YS_LBZB (XH, BM, MC, PY) VALUES (1, '01', '网站账号', 'WZZH'), (2, '02', '银行卡', 'YHK');
+INSERT INTO YS_LBMX (BM, XH, LRBM, MC, PY) VALUES
+  ('01', 1, '0101', '网址', 'WZ'), ('01', 2, '0102', '用户名', 'YHM'), ('01', 3, '0103', '密码', 'MM'),
+  ('02', 1, '0201', '卡号', 'KH'), ('02', 2, '0202', '开户行', 'KHH'), ('02', 3, '0203', '取款密码', 'QKMM');
+-- end 001_ZnYsbhq
