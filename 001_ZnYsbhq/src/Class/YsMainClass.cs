@@ -114,6 +114,22 @@ namespace ZnYsbhq.Class
             }
         }
 
+        /// <summary>
+        /// 保存类别或内容的行：新增的行写入数据库后加入表，修改的行写回数据库
+        /// </summary>
+        public static void SaveRow(DataRow dr, DataTable dt, bool isNew)
+        {
+            if (isNew)
+            {
+                dr["ID"] = _runsqlcommon.RunDataAdd(dr);
+                dt.Rows.Add(dr);
+            }
+            else
+            {
+                _runsqlcommon.RunDataEdit(dr);
+            }
+        }
+
         public static TreeNode TreeNodeNew(string tnText, string strName, TreeNode tnPnode)
         {
             TreeNode tn = new TreeNode()

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SkqExtensions;
 using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
-using ZnDatabaseConnection;
 using ZnYsbhq.Class;
 
 namespace ZnYsbhq.Frm
@@ -14,7 +13,6 @@ namespace ZnYsbhq.Frm
     /// </summary>
     public partial class FrmYslbEdit : Form
     {
-        private readonly RunSqlCommon _runsqlcommon = new RunSqlCommon();
         private readonly string _strAE;
         private readonly DataRow _dr;
         private readonly DataTable _dt;
@@ -53,16 +51,7 @@ namespace ZnYsbhq.Frm
             dr["BM"] = T类别编码.Text.Trim();
             dr["MC"] = T类别名称.Text.Trim();
             dr["PY"] = ZnGeneral.StrToWbPy(ref _dtPywb, T类别名称.Text.Trim())[0];
-            if (_dr == null)
-            {
-                dr["ID"] = _runsqlcommon.RunDataAdd(dr);
-                _dt.Rows.Add(dr);
-                _bs.Position = _bs.Find("ID", dr["ID"]);
-            }
-            else
-            {
-                _runsqlcommon.RunDataEdit(dr);
-            }
+            YsMainClass.SaveRow(dr, _dt, _dr == null);
             _bs.EndEdit();
             return true;
         }

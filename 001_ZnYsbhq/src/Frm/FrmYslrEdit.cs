@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SkqExtensions;
 using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
-using ZnDatabaseConnection;
 using ZnYsbhq.Class;
 
 namespace ZnYsbhq.Frm
@@ -14,7 +13,6 @@ namespace ZnYsbhq.Frm
     /// </summary>
     public partial class FrmYslrEdit : Form
     {
-        private readonly RunSqlCommon _runsqlcommon = new RunSqlCommon();
         private readonly string _strAE;
         private readonly DataRow _dr;
         private readonly DataTable _dt;
@@ -57,15 +55,7 @@ namespace ZnYsbhq.Frm
             dr["LRBM"] = T内容编码.Text.Trim();
             dr["MC"] = T内容名称.Text.Trim();
             dr["PY"] = ZnGeneral.StrToWbPy(ref _dtPywb, T内容名称.Text.Trim())[0];
-            if (_dr == null)
-            {
-                dr["ID"] = _runsqlcommon.RunDataAdd(dr);
-                _dt.Rows.Add(dr);
-            }
-            else
-            {
-                _runsqlcommon.RunDataEdit(dr);
-            }
+            YsMainClass.SaveRow(dr, _dt, _dr == null);
             _bs.EndEdit();
             return true;
         }
