@@ -35,7 +35,7 @@ namespace ZnYsbhq.Frm
             YsMainClass.SetGrid(GridMx, _dtMx, _bsMx, false);
             GridMx.ColumnAddC1FlexGrid(_bsMx, false, "XH", "顺序号", 50, "中", "");
             GridMx.ColumnAddC1FlexGrid(_bsMx, false, "MC", "隐私名称", 120, "左", "");
-            GridMx.ColumnAddC1FlexGrid(_bsMx, false, "YSLR", "隐私内容", 1, "左", "");
+            GridMx.ColumnAddC1FlexGrid(_bsMx, false, "YSLR", "隐私内容", 200, "左", "");
             _bsMx.Filter = "1=2";
         }
 
