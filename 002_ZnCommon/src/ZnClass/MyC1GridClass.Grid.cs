@@ -150,11 +150,22 @@ namespace ZnCommon.ZnClass
         }
 
         /// <summary>
-        /// Lays the grid out with the columns kept for the table in SY_GRIDSET (order, caption,
-        /// width, shown), or with every field when none are kept. The fixed columns are put first
+        /// Lays the grid out with the columns kept for the table in SY_GRIDSET and returns them
+        /// (see the overload with the layout table).
+        /// </summary>
+        public static DataTable GetC1FlexGrid(this C1FlexGrid grid, BindingSource bs, string tableName, params string[] fixedCols)
+        {
+            DataTable gridSet = GetGridSetTable(tableName);
+            grid.GetC1FlexGrid(bs, gridSet, fixedCols);
+            return gridSet;
+        }
+
+        /// <summary>
+        /// Lays the grid out with the columns of the layout (SY_GRIDSET rows: order, caption,
+        /// width, shown), or with every field when it has none. The fixed columns are put first
         /// and stay in place when the grid scrolls; ID is never shown.
         /// </summary>
-        public static void GetC1FlexGrid(this C1FlexGrid grid, BindingSource bs, string tableName, params string[] fixedCols)
+        public static void GetC1FlexGrid(this C1FlexGrid grid, BindingSource bs, DataTable gridSet, params string[] fixedCols)
         {
             grid.C1GridCs();
             grid.AutoGenerateColumns = false;
@@ -162,7 +173,7 @@ namespace ZnCommon.ZnClass
             grid.Cols.Count = grid.Cols.Fixed;
             DataTable dt = GetGridTable(bs);
             if (dt == null) return;
-            List<DataRow> sets = GetGridSet(tableName);
+            List<DataRow> sets = gridSet == null ? new List<DataRow>() : gridSet.Rows.Cast<DataRow>().ToList();
             var fields = new List<string>();
             fields.AddRange(fixedCols.Where(f => dt.Columns.Contains(f)));
             IEnumerable<string> rest = sets.Count > 0
@@ -184,10 +195,15 @@ namespace ZnCommon.ZnClass
             grid.Cols.Frozen = fixedCols.Count(f => dt.Columns.Contains(f));
         }
 
+        private static DataTable GetGridSetTable(string tableName)
+        {
+            return new RunSqlCommon().GetDataTableSql($"SELECT * FROM {GridSetTable} WHERE TABLENAME=@tableName ORDER BY XH",
+                GridSetTable, new Dictionary<string, object> { { "tableName", tableName } });
+        }
+
         private static List<DataRow> GetGridSet(string tableName)
         {
-            DataTable dt = new RunSqlCommon().GetDataTableSql($"SELECT * FROM {GridSetTable} WHERE TABLENAME=@tableName ORDER BY XH",
-                GridSetTable, new Dictionary<string, object> { { "tableName", tableName } });
+            DataTable dt = GetGridSetTable(tableName);
             return dt == null ? new List<DataRow>() : dt.Rows.Cast<DataRow>().ToList();
         }
 
