@@ -36,3 +36,14 @@ UPDATE sy_set SET STRVALUE1 = '山西省忻州市' WHERE ITEMNAME = '医保设�
 -- ZnCommon part 1 (issue 5): a few character codes (the department dictionary 152 is seeded above).
 INSERT INTO SY_PYWB (HZ, PY, WB) VALUES ('张', 'zhang', 'xta'), ('三', 'san', 'dggg');
 -- end ZnCommon part 1
+
+-- 008_ZnFzpdjhXt (issue 16): two outpatient doctors with rooms, today's registrations, the display's settings row.
+UPDATE YY_DWRYB SET MZYS = 1, YY_ZS = '1诊室' WHERE US_BH = '0101';
+INSERT INTO YY_DWRYB (US_BH, YY_XM, yy_zc, yy_ks, MZYS, YY_ZS) VALUES ('0102', '王芳', '主治医师', '外科', 1, '2诊室');
+INSERT INTO YY_GHB (GH_DJH, GH_KH, GH_XM, GH_XB, GH_NL, GH_CSRQ, GH_GHRQ, GH_GHKB, GH_GHJS, GH_GHF, xh, qdxh, GH_JZZT) VALUES
+ ('GH0001', 'K0001', '张三', '男', '45岁', '1980-05-01', NOW(), '内科', '李明', 10, 1, 1, 1),
+ ('GH0002', 'K0002', '赵丽', '女', '32岁', '1993-02-11', NOW(), '内科', '李明', 10, 2, 2, 0),
+ ('GH0003', 'K0003', '孙强', '男', '60岁', '1965-09-20', NOW(), '外科', '王芳', 10, 1, 1, 0),
+ ('GH0004', 'K0004', '周敏', '女', '28岁', '1997-07-07', NOW() - INTERVAL 1 DAY, '内科', '李明', 10, 3, 3, 0);
+INSERT INTO sy_set (ITEMNAME, STRVALUE1, MEMOVALUE1) VALUES ('智能分诊排队叫号设置', '', '');
+-- end 008_ZnFzpdjhXt

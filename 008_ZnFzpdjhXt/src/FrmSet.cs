@@ -22,7 +22,7 @@ namespace ZnFzpdjhXt
         /// Must be assigned before the form is shown, because Load reads _dictSet, lrConfig and the
         /// parent's labels and panels with no null check.
         /// </summary>
-        public TriageQueueForm _frmParent { get; set; }
+        public FrmFzpdjhXt _frmParent { get; set; }
 
         /// <summary>
         /// Table returned by SetComKs on load, kept so a department change can refill the doctor

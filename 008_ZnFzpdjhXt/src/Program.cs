@@ -24,7 +24,9 @@ namespace ZnFzpdjhXt
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             int processCount = 0;
-            Process[] myProcesses = Process.GetProcesses();
+            // Only the processes of this name are listed: under Mono, reading the name of a process that
+            // has exited since the listing throws, and GetProcessesByName skips those.
+            Process[] myProcesses = Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName);
             foreach (Process myProcess in myProcesses)
             {
                 // Every process sharing this executable's name is counted, including this one, so

@@ -7,7 +7,7 @@ using C1.Win.C1FlexGrid;
 using SkqExtensions;
 using ZnCommon.ZnClass;
 using ZnIfaYaoJi.Fyj成都宇享.Model;
-using ZnDatabaseConnection.Model.SkqEnum;
+using static ZnDatabaseConnection.Model.SkqEnum;
 
 namespace ZnIfaYaoJi.Fyj成都宇享
 {
