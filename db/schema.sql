@@ -171,6 +171,18 @@ CREATE TABLE IF NOT EXISTS tb_dictmx (
 );
 -- End of ZnCommon part 1.
 
+
+-- MelmeTia (011): navigation menu and user rights
+-- Menu ids each user may open (comma-separated); a navigation button m9/n9 stands for menu id 9.
+ALTER TABLE sy_user ADD COLUMN QX TEXT NULL;
+-- The screen a menu id opens: FRM is "Namespace.Class[, Assembly]", CS a string handed to its constructor.
+CREATE TABLE sy_menu (
+  ID INT PRIMARY KEY,
+  MC VARCHAR(50) NOT NULL DEFAULT '',
+  FRM VARCHAR(200) NOT NULL DEFAULT '',
+  CS VARCHAR(100) NOT NULL DEFAULT ''
+);
+-- end MelmeTia
 -- 008_ZnFzpdjhXt / 010_ZnIfaYaoJi (issue 16): the day's registrations the queue display lists, the doctors
 -- (outpatient flag, consulting room) it groups them by. GH_JZZT: 0 waiting, 1 in consultation, 2 done;
 -- GH_JHSJ: when the doctor last called the patient (the display speaks calls newer than its last look).

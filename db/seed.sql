@@ -37,6 +37,21 @@ UPDATE sy_set SET STRVALUE1 = '山西省忻州市' WHERE ITEMNAME = '医保设�
 INSERT INTO SY_PYWB (HZ, PY, WB) VALUES ('张', 'zhang', 'xta'), ('三', 'san', 'dggg');
 -- end ZnCommon part 1
 
+
+-- MelmeTia (011): a doctor who logs in, the navigation menus and their rights
+INSERT INTO sy_user (BM, MC, PASS, QX) VALUES
+  ('1001', '张医生', '1001', '68,486,95,70,71,485,184,143,22,166,172,174,170,456,688,151,153,459,462,127,154');
+UPDATE sy_user SET QX = '9,11,76,13,182,470,159,183,478,5,172,174,68,486,95,70,71,485,184,143,22,166,170,456,688,151,153,459,462,127,154' WHERE BM = 'admin';
+INSERT INTO sy_menu (ID, MC, FRM, CS) VALUES
+  (9, '药品资料', '', ''), (11, '药房入库', '', ''), (76, '药房出库', '', ''), (13, '药房盘点', '', ''),
+  (182, '药房调价', '', ''), (470, '药库查询', '', ''), (159, '药库入库', '', ''), (183, '药库出库', '', ''),
+  (478, '药库库存', '', ''), (5, '药房请领', '', ''), (172, '药房发药', '', ''), (174, '患者退药', '', ''),
+  (68, '医生处方', '', ''), (486, '患者帐务', '', ''), (95, '医学文书', '', ''), (70, '医生验方', '', ''),
+  (71, '病历模板', '', ''), (485, '处方日志', '', ''), (184, '费用套餐', '', ''), (143, '挂号', '', ''),
+  (22, '划价', '', ''), (166, '收费', '', ''), (170, '退费', '', ''), (456, '日结', '', ''), (688, '检验管理', '', ''),
+  (151, '住院管理', '', ''), (153, '费用记帐', '', ''), (459, '医嘱管理', '', ''), (462, '执行医嘱', '', ''),
+  (127, '住院病历', 'DaldeLin.FrmBl.FrmBlMain, DaldeLin', 'R'), (154, '出院结算', '', '');
+-- end MelmeTia
 -- 008_ZnFzpdjhXt (issue 16): two outpatient doctors with rooms, today's registrations, the display's settings row.
 UPDATE YY_DWRYB SET MZYS = 1, YY_ZS = '1诊室' WHERE US_BH = '0101';
 INSERT INTO YY_DWRYB (US_BH, YY_XM, yy_zc, yy_ks, MZYS, YY_ZS) VALUES ('0102', '王芳', '主治医师', '外科', 1, '2诊室');
