@@ -42,6 +42,12 @@ INSERT INTO YS_LBZB (XH, BM, MC, PY) VALUES (1, '01', '网站账号', 'WZZH'), (
 INSERT INTO YS_LBMX (BM, XH, LRBM, MC, PY) VALUES
   ('01', 1, '0101', '网址', 'WZ'), ('01', 2, '0102', '用户名', 'YHM'), ('01', 3, '0103', '密码', 'MM'),
   ('02', 1, '0201', '卡号', 'KH'), ('02', 2, '0202', '开户行', 'KHH'), ('02', 3, '0203', '取款密码', 'QKMM');
+-- One entry of user admin, its contents DES-encrypted with the password admin.
+INSERT INTO YS_ZB (USERNAME, BM, YSBM, MC, XH) VALUES ('admin', '01', '5f0c9a3e2b7d4c1e8a6f0b2d4e6c8a01', '示例邮箱', 1);
+INSERT INTO YS_MX (YSBM, LRBM, YSLR) VALUES
+  ('5f0c9a3e2b7d4c1e8a6f0b2d4e6c8a01', '0101', 'PtF7Ivwd+TZaAfO6FOkpi3x/VaquWv5P'),
+  ('5f0c9a3e2b7d4c1e8a6f0b2d4e6c8a01', '0102', 'VvTm1l1xku4='),
+  ('5f0c9a3e2b7d4c1e8a6f0b2d4e6c8a01', '0103', 'TUh0xr8Wg18=');
 -- end 001_ZnYsbhq
 
 -- MelmeTia (011): a doctor who logs in, the navigation menus and their rights
