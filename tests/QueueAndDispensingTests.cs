@@ -67,6 +67,7 @@ namespace ZnHis.Tests
         public void SettingsChangeReachesTheQueueWindowAndSySet()
         {
             var run = new RunSqlCommon();
+            string filter = ZnDatabaseConnection.ZnPub.DataPublic._znrw.IniReadN("tempconfig.ini", "FzpdFlKsYs", "");
             try
             {
                 using (var frm = new FrmFzpdjhXt())
@@ -94,6 +95,7 @@ namespace ZnHis.Tests
             finally
             {
                 run.ExecuteNonQuery("UPDATE sy_set SET MEMOVALUE1 = '' WHERE ITEMNAME='智能分诊排队叫号设置'");
+                ZnDatabaseConnection.ZnPub.DataPublic._znrw.IniWriteN("tempconfig.ini", "FzpdFlKsYs", filter, "");
             }
         }
 
