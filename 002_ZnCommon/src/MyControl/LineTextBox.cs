@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -9,23 +10,17 @@ namespace ZnCommon.MyControl
     /// </summary>
     public class LineTextBox : TextBox
     {
-        private readonly Label _line = LineBorder.Create(Color.DimGray);
-
         public LineTextBox()
         {
             BorderStyle = BorderStyle.None;
-            Controls.Add(_line);
+            LineBorder.Attach(this, () => BorderColor);
         }
 
         /// <summary>
         /// 底线颜色
         /// </summary>
         [Category("Custom"), Description("底线颜色")]
-        public Color BorderColor
-        {
-            get { return _line.BackColor; }
-            set { _line.BackColor = value; }
-        }
+        public Color BorderColor { get; set; } = Color.DimGray;
     }
 
     /// <summary>
@@ -47,19 +42,13 @@ namespace ZnCommon.MyControl
     /// </summary>
     public class LineComboBox : ComboBox
     {
-        private readonly Label _line = LineBorder.Create(Color.DimGray);
-
         public LineComboBox()
         {
-            Controls.Add(_line);
+            LineBorder.Attach(this, () => BorderColor);
         }
 
         [Category("Custom"), Description("底线颜色")]
-        public Color BorderColor
-        {
-            get { return _line.BackColor; }
-            set { _line.BackColor = value; }
-        }
+        public Color BorderColor { get; set; } = Color.DimGray;
     }
 
     /// <summary>
@@ -70,7 +59,7 @@ namespace ZnCommon.MyControl
         public LineNumericUpDown()
         {
             BorderStyle = BorderStyle.None;
-            Controls.Add(LineBorder.Create(Color.DimGray));
+            LineBorder.Attach(this, () => Color.DimGray);
         }
     }
 
@@ -81,18 +70,30 @@ namespace ZnCommon.MyControl
     {
         public LineDateTimePicker()
         {
-            Controls.Add(LineBorder.Create(Color.DimGray));
+            LineBorder.Attach(this, () => Color.DimGray);
         }
     }
 
     /// <summary>
-    /// 控件底部的一像素线
+    /// 控件下方的一像素线，由所在的容器画（文本框自己不画子控件）
     /// </summary>
     internal static class LineBorder
     {
-        internal static Label Create(Color color)
+        internal static void Attach(Control control, Func<Color> color)
         {
-            return new Label { AutoSize = false, Dock = DockStyle.Bottom, Height = 1, BackColor = color };
+            Control parent = null;
+            PaintEventHandler paint = (s, e) =>
+            {
+                if (!control.Visible) return;
+                using (var pen = new Pen(color()))
+                    e.Graphics.DrawLine(pen, control.Left, control.Bottom, control.Right - 1, control.Bottom);
+            };
+            control.ParentChanged += (s, e) =>
+            {
+                if (parent != null) parent.Paint -= paint;
+                parent = control.Parent;
+                if (parent != null) parent.Paint += paint;
+            };
         }
     }
 }

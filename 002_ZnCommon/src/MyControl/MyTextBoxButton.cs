@@ -55,7 +55,11 @@ namespace ZnCommon.MyControl
         public string ButtonText
         {
             get { return _button.Text; }
-            set { _button.Text = value; }
+            set
+            {
+                _button.Text = value;
+                _button.Width = Math.Max(28, TextRenderer.MeasureText(value, _button.Font).Width + 12);
+            }
         }
 
         [Category("Custom"), Description("文本框背景色")]
