@@ -103,7 +103,10 @@ namespace C1.Win.C1FlexGrid
             {
                 if (Inner == null) return;
                 Inner.Name = value;
-                if (_grid.DataSource != null) Inner.DataPropertyName = value;
+                if (_grid.DataSource == null) return;
+                Inner.DataPropertyName = value;
+                // Mono fills no values into a column bound after the grid's handle exists: bind the source anew.
+                if (_grid.IsHandleCreated && !_grid.AutoGenerateColumns) _grid.Rebind();
             }
         }
 
