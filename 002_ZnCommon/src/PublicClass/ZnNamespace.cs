@@ -193,3 +193,19 @@ namespace ZnCommon.ZnClass.MZservice
     {
     }
 }
+
+namespace ZnCommon.MyForm
+{
+    /// <summary>Holds the namespace ZnCommon.MyForm that callers import.</summary>
+    public static class ZnNamespace
+    {
+    }
+}
+
+namespace ZnCommon.ZnControl
+{
+    /// <summary>Holds the namespace ZnCommon.ZnControl that callers import.</summary>
+    public static class ZnNamespace
+    {
+    }
+}
