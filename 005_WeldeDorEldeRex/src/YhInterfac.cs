@@ -48,24 +48,22 @@ namespace WeldeDor.EldeRex
         /// </summary>
         private static Type GetTypeFromProgID(string progId)
         {
-            try
+            Type type = null;
+            try { type = Type.GetTypeFromProgID(progId); }
+            catch (NotImplementedException) { }
+            if (type != null || string.IsNullOrEmpty(progId)) return type;
+            string dll = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, progId.Split('.')[0] + ".dll");
+            if (System.IO.File.Exists(dll)) Assembly.LoadFrom(dll);
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
-                return Type.GetTypeFromProgID(progId);
-            }
-            catch (NotImplementedException)
-            {
-                string dll = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, progId.Split('.')[0] + ".dll");
-                if (System.IO.File.Exists(dll)) Assembly.LoadFrom(dll);
-                foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                if (assembly.IsDynamic) continue;
+                foreach (Type t in assembly.GetExportedTypes())
                 {
-                    foreach (Type type in assembly.GetExportedTypes())
-                    {
-                        ProgIdAttribute attr = (ProgIdAttribute)Attribute.GetCustomAttribute(type, typeof(ProgIdAttribute));
-                        if (attr != null && attr.Value == progId) return type;
-                    }
+                    ProgIdAttribute attr = (ProgIdAttribute)Attribute.GetCustomAttribute(t, typeof(ProgIdAttribute));
+                    if (attr != null && attr.Value == progId) return t;
                 }
-                return null;
             }
+            return null;
         }
 
         /// <summary>
