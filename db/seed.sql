@@ -36,3 +36,15 @@ UPDATE sy_set SET STRVALUE1 = '山西省忻州市' WHERE ITEMNAME = '医保设�
 -- ZnCommon part 1 (issue 5): a few character codes (the department dictionary 152 is seeded above).
 INSERT INTO SY_PYWB (HZ, PY, WB) VALUES ('张', 'zhang', 'xta'), ('三', 'san', 'dggg');
 -- end ZnCommon part 1
+
+-- 006_ZnCpzzjGlxt (issue 15): kiosk settings, two card holders, today's schedule, two unpaid bills.
+INSERT INTO sy_set (ITEMNAME, STRVALUE1, MEMOVALUE1, MEMOVALUE2) VALUES ('自助机设置', '不收费', '', '');
+INSERT INTO CF_HYXX (CF_HYH, CF_SFZ, HY_XM, HY_XB, HY_CSRQ, HY_LXDH, HY_TXDZ, PY, WB, HY_JF) VALUES
+ ('K0001', '140102198501010012', '张三', '男', '1985-01-01', '13900000001', '太原市迎泽区', 'ZS', 'XD', 0),
+ ('K0002', '140102199003030024', '李四', '女', '1990-03-03', '13900000002', '太原市小店区', 'LS', 'SL', 0);
+INSERT INTO YY_YSPB (PB_RQ, YY_KS, YY_XM, GHF) VALUES
+ (CURDATE(), '内科', '李明', 5), (CURDATE(), '内科', '王芳', 10), (CURDATE(), '外科', '赵强', 5);
+INSERT INTO CF_CFMXBX (CF_CFH, CF_HYH, CF_XM, CF_XB, CF_NL, CF_KS, CF_YS, CF_CFRQ, CF_BDYS, cf_fk) VALUES
+ (9001, 'K0001', '张三', '男', '41岁', '内科', '李明', NOW(), 36.50, 0),
+ (9002, 'K0001', '张三', '男', '41岁', '内科', '李明', NOW(), 12.00, 0);
+-- end 006_ZnCpzzjGlxt

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZnCpzzjGlxt;
+using ZnCpzzjGlxt.MyFrm;
+using ZnDatabaseConnection;
+
+namespace ZnHis.Tests
+{
+    /// <summary>The self-service kiosk (006): registration, paying bills, settings and card entry, on the seed data.</summary>
+    [Collection("Kiosk")]
+    public class KioskTests
+    {
+        private readonly RunSqlCommon _run = new RunSqlCommon();
+
+        private static void Call(object target, string method, params object[] args) =>
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+
+        private static T Field<T>(object target, string name)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (field != null) return (T)field.GetValue(target);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        private DataRow Patient(string hyh) => znproc.MyClass.CfPublic.GetHySfz(hyh, null, false);
+
+        private int Count(string sql, string hyh) =>
+            _run.GetDataTableSql(sql, "t", new Dictionary<string, object> { { "@hyh", hyh } }).Rows.Count;
+
+        [Fact]
+        public void Registration_WritesTheGhbRowForTheChosenDoctor()
+        {
+            _run.ExecuteNonQuery("delete from YY_GHB");
+            using (var main = new FrmMain())
+            using (var frm = new FrmMzgh(Patient("K0002"), main))
+            {
+                main._isGhsf = false;
+                frm.Show();
+                Call(frm, "Bok_Click", frm, EventArgs.Empty);
+            }
+            DataTable dt = _run.GetDataTableSql("select * from YY_GHB", "YY_GHB");
+            Assert.Single(dt.Rows);
+            Assert.Equal("K0002", dt.Rows[0]["gh_kh"]);
+            Assert.Equal("内科", dt.Rows[0]["gh_ghkb"]);
+            Assert.Equal("李明", dt.Rows[0]["gh_ghjs"]);
+            Assert.Equal("现金", dt.Rows[0]["GH_FFLX"]);
+            Assert.Equal(1, Convert.ToInt32(dt.Rows[0]["xh"]));
+        }
+
+        [Fact]
+        public void Paying_MarksTheBillsPaidOnlyOnceThePaymentIsPaid()
+        {
+            const string unpaid = "select ID from CF_CFMXBX where CF_HYH=@hyh and (cf_fk=0 or cf_fk is null)";
+            _run.ExecuteNonQuery("update CF_CFMXBX set cf_fk=0, CF_FKFS=null where CF_HYH='K0001'");
+            DataTable bills = znproc.ClassYf.YkQueryClass.GetData("K0001", null);
+            Assert.Equal(2, bills.Rows.Count);
+            using (var main = new FrmMain())
+            using (var frm = new FrmCxjf(Patient("K0001"), bills, main))
+            {
+                frm.Show();
+                Field<RadioButton>(frm, "RadZfwx").Checked = true;
+                Call(frm, "Bok_Click", frm, EventArgs.Empty);
+                string tradeNo = Field<string>(frm, "_outTtradeNo");
+                Assert.False(string.IsNullOrEmpty(tradeNo));
+
+                Call(frm, "timer1_Tick", frm, EventArgs.Empty);
+                Assert.Equal(2, Count(unpaid, "K0001"));
+
+                ZnPayment.MobilePayment.PaymentClass.SetPaid(tradeNo);
+                Call(frm, "timer1_Tick", frm, EventArgs.Empty);
+            }
+            Assert.Equal(0, Count(unpaid, "K0001"));
+            Assert.Equal(2, Count("select ID from CF_CFMXBX where CF_HYH=@hyh and cf_fk=1 and CF_FKFS='微信'", "K0001"));
+            _run.ExecuteNonQuery("update CF_CFMXBX set cf_fk=0, CF_FKFS=null where CF_HYH='K0001'");
+        }
+
+        [Fact]
+        public void Settings_TitleAndTipReachTheMainWindow()
+        {
+            using (var main = new FrmMain())
+            {
+                string sy3;
+                string[] tb, ts;
+                DataRow dr = main.GetSySetCpzzj(out sy3, out tb, out ts);
+                object[] saved = dr.ItemArray;
+                dr["STRVALUE1"] = "收费";
+                dr["MEMOVALUE1"] = "测试医院自助机\tArial\t30\t-65536\tTrue\tFalse";
+                dr["MEMOVALUE2"] = "请带好就诊卡\tArial\t14\t-16777216\tFalse\tTrue";
+                _run.RunDataEdit(dr);
+                main.MainTextSet();
+                Assert.Equal("测试医院自助机", main.L标题.Text);
+                Assert.True(main.L标题.Font.Bold);
+                Assert.Equal(-65536, main.L标题.ForeColor.ToArgb());
+                Assert.Equal("请带好就诊卡", main.L提示.Text);
+                Assert.True(main.L提示.Font.Italic);
+                Assert.True(main._isGhsf);
+                dr.ItemArray = saved;
+                _run.RunDataEdit(dr);
+            }
+        }
+
+        [Fact]
+        public void CardEntry_ClosesAfterNinetySecondsWithoutAPatient()
+        {
+            using (var main = new FrmMain())
+            {
+                main.Show();
+                var frm = new FrmSk(main, "挂号");
+                frm.Show(main);
+                for (int i = 0; i < 89; i++) Call(frm, "timer2_Tick", frm, EventArgs.Empty);
+                Assert.True(frm.Visible);
+                Call(frm, "timer2_Tick", frm, EventArgs.Empty);
+                Assert.True(frm.IsDisposed || !frm.Visible);
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+                Assert.Empty(main.OwnedForms);
+            }
+        }
+    }
+}
