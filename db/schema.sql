@@ -184,3 +184,15 @@ ALTER TABLE cf_cfqx ADD COLUMN IF NOT EXISTS CF_CFH varchar(50) NULL;
 CREATE TABLE IF NOT EXISTS cf_fyb (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY);
 ALTER TABLE cf_fyb ADD COLUMN IF NOT EXISTS CF_CFH varchar(50) NULL;
 -- end 006_ZnCpzzjGlxt
+
+-- MelmeTia (011): navigation menu and user rights
+-- Menu ids each user may open (comma-separated); a navigation button m9/n9 stands for menu id 9.
+ALTER TABLE sy_user ADD COLUMN QX TEXT NULL;
+-- The screen a menu id opens: FRM is "Namespace.Class[, Assembly]", CS a string handed to its constructor.
+CREATE TABLE sy_menu (
+  ID INT PRIMARY KEY,
+  MC VARCHAR(50) NOT NULL DEFAULT '',
+  FRM VARCHAR(200) NOT NULL DEFAULT '',
+  CS VARCHAR(100) NOT NULL DEFAULT ''
+);
+-- end MelmeTia
