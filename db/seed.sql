@@ -43,7 +43,7 @@ INSERT INTO CF_HYXX (CF_HYH, CF_SFZ, HY_XM, HY_XB, HY_CSRQ, HY_LXDH, HY_TXDZ, PY
  ('K0001', '140102198501010012', '张三', '男', '1985-01-01', '13900000001', '太原市迎泽区', 'ZS', 'XD', 0),
  ('K0002', '140102199003030024', '李四', '女', '1990-03-03', '13900000002', '太原市小店区', 'LS', 'SL', 0);
 INSERT INTO YY_YSPB (PB_RQ, YY_KS, YY_XM, GHF) VALUES
- (CURDATE(), '内科', '李明', 5), (CURDATE(), '内科', '王芳', 10), (CURDATE(), '外科', '赵强', 5);
+ (CURDATE(), '内科', '李明', 5), (CURDATE(), '内科', '张华', 8), (CURDATE(), '外科', '王芳', 10);
 INSERT INTO CF_CFMXBX (CF_CFH, CF_HYH, CF_XM, CF_XB, CF_NL, CF_KS, CF_YS, CF_CFRQ, CF_BDYS, cf_fk) VALUES
  (9001, 'K0001', '张三', '男', '41岁', '内科', '李明', NOW(), 36.50, 0),
  (9002, 'K0001', '张三', '男', '41岁', '内科', '李明', NOW(), 12.00, 0);

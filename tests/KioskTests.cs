@@ -10,6 +10,12 @@ using ZnDatabaseConnection;
 
 namespace ZnHis.Tests
 {
+    /// <summary>The kiosk tests write YY_GHB and CF_CFMXBX rows other tests read: they run alone.</summary>
+    [CollectionDefinition("Kiosk", DisableParallelization = true)]
+    public class KioskCollection
+    {
+    }
+
     /// <summary>The self-service kiosk (006): registration, paying bills, settings and card entry, on the seed data.</summary>
     [Collection("Kiosk")]
     public class KioskTests
@@ -37,7 +43,8 @@ namespace ZnHis.Tests
         [Fact]
         public void Registration_WritesTheGhbRowForTheChosenDoctor()
         {
-            _run.ExecuteNonQuery("delete from YY_GHB");
+            const string mine = "select * from YY_GHB where gh_kh=@hyh and GH_FFLX='现金'";
+            int before = Count("select ID from YY_GHB where gh_ghkb='内科' and gh_ghjs='李明' and gh_ghrq>=CURDATE() and @hyh<>''", "-");
             using (var main = new FrmMain())
             using (var frm = new FrmMzgh(Patient("K0002"), main))
             {
@@ -45,13 +52,16 @@ namespace ZnHis.Tests
                 frm.Show();
                 Call(frm, "Bok_Click", frm, EventArgs.Empty);
             }
-            DataTable dt = _run.GetDataTableSql("select * from YY_GHB", "YY_GHB");
+            DataTable dt = _run.GetDataTableSql(mine, "YY_GHB", new Dictionary<string, object> { { "@hyh", "K0002" } });
+            _run.ExecuteNonQuery("delete from YY_GHB where gh_kh='K0002' and GH_FFLX='现金'");
             Assert.Single(dt.Rows);
-            Assert.Equal("K0002", dt.Rows[0]["gh_kh"]);
+            Assert.Equal("李四", dt.Rows[0]["gh_xm"]);
             Assert.Equal("内科", dt.Rows[0]["gh_ghkb"]);
             Assert.Equal("李明", dt.Rows[0]["gh_ghjs"]);
-            Assert.Equal("现金", dt.Rows[0]["GH_FFLX"]);
-            Assert.Equal(1, Convert.ToInt32(dt.Rows[0]["xh"]));
+            Assert.Equal(5m, Convert.ToDecimal(dt.Rows[0]["gh_ghf"]));
+            // The queue number follows the doctor's registrations of the day (seed: 内科 李明 has two today).
+            Assert.Equal(Convert.ToInt32(dt.Rows[0]["qdxh"]), Convert.ToInt32(dt.Rows[0]["xh"]));
+            Assert.Equal(before + 1, Convert.ToInt32(dt.Rows[0]["xh"]));
         }
 
         [Fact]
