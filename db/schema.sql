@@ -229,6 +229,7 @@ CREATE TABLE sy_menu (
 -- 008_ZnFzpdjhXt / 010_ZnIfaYaoJi (issue 16): the day's registrations the queue display lists, the doctors
 -- (outpatient flag, consulting room) it groups them by. GH_JZZT: 0 waiting, 1 in consultation, 2 done;
 -- GH_JHSJ: when the doctor last called the patient (the display speaks calls newer than its last look).
+CREATE TABLE IF NOT EXISTS YY_GHB (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY);
 ALTER TABLE YY_GHB ADD COLUMN IF NOT EXISTS GH_DJH varchar(50) NULL, ADD COLUMN IF NOT EXISTS GH_KH varchar(50) NULL,
   ADD COLUMN IF NOT EXISTS GH_XM varchar(50) NULL, ADD COLUMN IF NOT EXISTS GH_PYM varchar(50) NULL,
   ADD COLUMN IF NOT EXISTS GH_WBM varchar(50) NULL, ADD COLUMN IF NOT EXISTS GH_XB varchar(10) NULL,
