@@ -95,22 +95,35 @@ namespace ZnHis.Tests
         public void Settings_TitleAndTipReachTheMainWindow()
         {
             using (var main = new FrmMain())
+            using (var frmSet = new FrmSet { _frmParent = main })
             {
                 string sy3;
                 string[] tb, ts;
-                DataRow dr = main.GetSySetCpzzj(out sy3, out tb, out ts);
-                object[] saved = dr.ItemArray;
-                dr["STRVALUE1"] = "收费";
-                dr["MEMOVALUE1"] = "测试医院自助机\tArial\t30\t-65536\tTrue\tFalse";
-                dr["MEMOVALUE2"] = "请带好就诊卡\tArial\t14\t-16777216\tFalse\tTrue";
-                _run.RunDataEdit(dr);
-                main.MainTextSet();
+                object[] saved = main.GetSySetCpzzj(out sy3, out tb, out ts).ItemArray;
+                frmSet.Show();
+                Field<Control>(frmSet, "T门诊挂号").Text = "收费";
+                Field<Control>(frmSet, "Tb内容").Text = "测试医院自助机";
+                Field<CheckBox>(frmSet, "Tb粗体").Checked = true;
+                Field<Control>(frmSet, "Ts内容").Text = "请带好就诊卡";
+                // Save ends with a message box: a timer on this thread closes it as a user would.
+                bool answered = false;
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                        if (f != frmSet && f != main) { answered = true; f.Close(); }
+                };
+                timer.Start();
+                Call(frmSet, "Bsave_Click", frmSet, EventArgs.Empty);
+                timer.Stop();
+                Assert.True(answered);
                 Assert.Equal("测试医院自助机", main.L标题.Text);
                 Assert.True(main.L标题.Font.Bold);
-                Assert.Equal(-65536, main.L标题.ForeColor.ToArgb());
                 Assert.Equal("请带好就诊卡", main.L提示.Text);
-                Assert.True(main.L提示.Font.Italic);
                 Assert.True(main._isGhsf);
+
+                DataRow dr = main.GetSySetCpzzj(out sy3, out tb, out ts);
+                Assert.Equal("测试医院自助机", tb[0]);
                 dr.ItemArray = saved;
                 _run.RunDataEdit(dr);
             }
