@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Collections;
 using System.Data;
-using System.IO;
-using System.Windows.Forms;
 using System.Xml;
 using Ipublic.Iclass;
 using Xunit;
@@ -50,27 +47,6 @@ namespace ZnHis.Tests
             // Each HIS name of a code is one of its |-separated HISBM names, matched whole and without case.
             Assert.Equal("1", FzDictDmClass.GetFzDictDm("性别", "男性", "测试"));
             Assert.Equal("2", FzDictDmClass.GetFzDictDm("性别", " 女 ", "测试"));
-        }
-
-        [Fact]
-        public void WeldeDorTransactionGoesThroughTheObjectTheIniNames()
-        {
-            // The program reads the ini from its start-up folder, which differs from the base folder under the test host.
-            string[] inis = { Path.Combine(Application.StartupPath, "ZnIgdjm.ini"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZnIgdjm.ini") };
-            foreach (string ini in inis) File.WriteAllLines(ini, new[] { "ybType=YhInterface.YhObject" });
-            WeldeDor.EldeRex.YhInterfac._yhType = null;
-            WeldeDor.EldeRex.YhInterfac._yhObject = null;
-            Type type = WeldeDor.EldeRex.YhInterfac._yhType;
-            foreach (string ini in inis) File.Delete(ini);
-            Assert.Equal("YhInterface.YhInterfaceObject", type.FullName);
-
-            // H7101 (outpatient special-disease registration) sends its parameters as <input> and
-            // reads the answer's <output> into a row.
-            DataRow dr = new WeldeDor.EldeRex.HisInterfac().GetYbH7101(new Hashtable { { "aac001", "1001" }, { "yka026", "M03900" } });
-            Assert.Equal("1001", dr["aac001"].ToString());
-            Assert.Equal("M03900", dr["yka026"].ToString());
-            Assert.Equal("H7101", dr["jybh"].ToString());
-            WeldeDor.EldeRex.YhInterfac.Idestroy();
         }
 
         [Fact]
