@@ -74,10 +74,11 @@ namespace ZnHis.Tests
         private static List<string> Answering(Action job, Func<Form, bool> answer)
         {
             var seen = new List<string>();
+            var before = Application.OpenForms.Cast<Form>().ToList();   // windows other tests left open
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).ToList())
                 {
                     if (answer(f)) seen.Add(f.Name + ":" + f.Text);
                 }
