@@ -7,6 +7,7 @@ using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.Model;
+using static ZnDatabaseConnection.Model.SkqEnum;
 
 
 // ReSharper disable once CheckNamespace

@@ -6,6 +6,7 @@ using SkqExtensions;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnPub;
+using ZnPub = ZnDatabaseConnection.ZnPub;
 using znproc.MyClass;
 using TxTextControlWords;
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DaldeLin.FrmYn;
 using SkqExtensions;
 using ZnDatabaseConnection;
-using ZnDatabaseConnection.ZnEntity;
 using TxTextControl;
 using System.Data.OleDb;
 using znproc.ClassZy;

@@ -151,7 +151,7 @@ namespace DaldeLin.Frm查询
         //表列按钮响应
         private void B表列_Click(object sender, EventArgs e)
         {
-            if (_strTable.ButGridColSet(myC1FlexGrid1) == DialogResult.OK)
+            if (MyC1GridClass.ButGridColSet(_strTable, myC1FlexGrid1) == DialogResult.OK)
             {
                 GridRef(1);
             }

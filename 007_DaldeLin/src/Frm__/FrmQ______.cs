@@ -89,7 +89,7 @@ namespace DaldeLin.Frm查询
             MyProgressBar bar = new MyProgressBar();
             this._dtMain.Rows.Clear();
             this._bsMain.C1GridQueryCs(this.myC1FlexGrid1);
-            DataTable dtZyxxAll = this.myDateTime101.GetDtZyxxAll(this.myComboBox1.Text);
+            DataTable dtZyxxAll = BaClass.GetDtZyxxAll(this.myDateTime101, this.myComboBox1.Text);
             // Clone copies only the schema, so both tables start empty with the query's columns.
             // _dtMx is replaced here, so after a run it no longer has the TB_BLFZXX1 schema set at
             // load.
@@ -148,7 +148,7 @@ namespace DaldeLin.Frm查询
                 {
                     r["RYYCYZD_RS"] = r["RYYCYZD_RS"].ToInt() + 1;
                 }
-                int iTs = row["XX_RYRQ"].GetZyTs(row["XX_CYRQ"]);
+                int iTs = ZnGeneral.GetZyTs(row["XX_RYRQ"], row["XX_CYRQ"]);
                 decimal dZyYjje = row["ZY_YYJE"].ToDecimal();
                 switch (row["XX_XPH"].ToStrTrim())
                 {

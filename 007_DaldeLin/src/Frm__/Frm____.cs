@@ -8,7 +8,6 @@ using ZnDatabaseConnection.Model;
 using DaldeLin.FrmBl;
 using DaldeLin.Properties;
 using znproc.ClassZy;
-using znproc.FrmZyblsy.Commcs;
 using znproc.MyClass;
 
 namespace DaldeLin.Frm查询

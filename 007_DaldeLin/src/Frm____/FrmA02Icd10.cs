@@ -8,7 +8,7 @@ using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.Model;
-using ZnDatabaseConnection.Model.SkqEnum;
+using static ZnDatabaseConnection.Model.SkqEnum;
 using ZnHisInterface.SfClass;
 
 namespace DaldeLin.Frm病历管理

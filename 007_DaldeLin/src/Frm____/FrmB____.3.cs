@@ -5,19 +5,8 @@ using System.Windows.Forms;
 using SkqExtensions;
 using ZnCommon.ZDO;
 using ZnCommon.ZDOHelper;
-using ZnCommon.Zdo类;
-using ZnControlLib.Components;
-using ZnDatabaseConnection.ZDODrug;
-using DaldeLin.DataDb;
-using DaldeLin.Db医生病案首页类;
-using DaldeLin.Frm微软病历;
-using DaldeLin.FrmPublic;
-using DaldeLin.LocalDbHelper;
 using DaldeLin.Properties;
 using ZnHisInterface;
-using ZnHisInterface.Zdo;
-using ZnProcess.DataDb;
-using ZnProcess.LocalDbHelper;
 
 #endregion
 

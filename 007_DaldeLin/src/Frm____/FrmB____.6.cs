@@ -2,19 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Z.HIS.MyItem;
-using Z.HIS.Common.ControlView;
-using Z.HIS.Common;
-using Z.Excel;
-using Z.HIS.win;
-using WordCtrl;
 
-using DaldeLin.中联调用接口;
 using DaldeLin.Frm病历管理;
-using DaldeLin.Frm病案首页;
 
-using static DaldeLin.Frm病历管理.FrmB病案首页加载处理;
-using static DaldeLin.Frm病历管理.FrmB病案首页控制处理;
 
 /* ========================================================================
  * 功能描述:病案号处理中心住院病案管理->病案首页

@@ -7,15 +7,8 @@ using SkqExtensions;
 using ZnCommon.MyCommon;
 using ZnDatabaseConnection;
 using DaldeLin.Class;
-using DaldeLin.DeskBll;
 using znproc.MyClass;
-using znproc.MyContral.MyZyMk_StuingHz;
-using znproc.MyContral.MyZyMkDiag_BlfzShareCenter;
-using znproc.MyContral.MyZyMkDiag_InName;
-using znproc.MyInterface;
-using znproc.MyZyBll;
 using ZnCommon.MyProperties;
-using DaldeLin.Frm病历管理.病历首页功能子窗口;
 
 #endregion
 

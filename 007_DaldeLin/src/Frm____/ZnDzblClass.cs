@@ -289,7 +289,7 @@ namespace DaldeLin.Frm病历管理
         /// </summary>
         public void B_Tedit(string fielname, TextBox textname)
         {
-            Frm.Frm_D_dict frmdict = new Frm.Frm_D_dict(fielname, textname);
+            Frm.FrmCommbox frmdict = new Frm.FrmCommbox(fielname);
             if (frmdict.ShowDialog() == DialogResult.OK)
             {
                 if (textname.Text == "")
