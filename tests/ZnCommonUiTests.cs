@@ -182,6 +182,29 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void AddRowHjShowsOneTotalsRowUnderABoundGridAndLeavesTheDataAlone()
+        {
+            var dt = new DataTable("t");
+            dt.Columns.Add("MC");
+            dt.Columns.Add("JE", typeof(decimal));
+            dt.Rows.Add("甲", 1.5m);
+            dt.Rows.Add("乙", 2m);
+            using (var frm = new Form())
+            {
+                var grid = new MyC1FlexGrid();
+                frm.Controls.Add(grid);
+                frm.Show();
+                grid.DataSource = new BindingSource { DataSource = dt };
+                Assert.Equal(3.5m, grid.AddRowHj(new[] { "JE" }, true)["JE"]);
+                grid.AddRowHj(new[] { "JE" }, true);
+                Assert.Equal(4, grid.Rows.Count);
+                Assert.Equal("合计(2)", grid[3, "MC"]);
+                Assert.Equal(3.5m, grid[3, "JE"]);
+                Assert.Equal(2, dt.Rows.Count);
+            }
+        }
+
+        [Fact]
         public void FrmHidePrintsTheValuesAndRowsAtOnce()
         {
             string output = Path.Combine(Application.StartupPath, "prt_out", "prt_zc2test.txt");

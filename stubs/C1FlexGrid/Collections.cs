@@ -216,9 +216,19 @@ namespace C1.Win.C1FlexGrid
 
         public int Index => _index;
 
-        internal DataGridViewRow Inner => _index < _grid.Rows.Fixed ? null : ((DataGridView)_grid).Rows[_index - _grid.Rows.Fixed];
+        internal DataGridViewRow Inner => _index < _grid.Rows.Fixed || _grid.UnboundRow(_index) != null ? null : ((DataGridView)_grid).Rows[_index - _grid.Rows.Fixed];
 
-        public bool AllowMerging { get; set; }
+        /// <summary>Neighbouring cells of the row with the same text show as one (with the grid's AllowMerging set).</summary>
+        public bool AllowMerging
+        {
+            get => _grid.MergingRows.Contains(_index);
+            set
+            {
+                if (value) _grid.MergingRows.Add(_index);
+                else _grid.MergingRows.Remove(_index);
+                _grid.Invalidate();
+            }
+        }
 
         public bool Visible
         {
@@ -288,12 +298,35 @@ namespace C1.Win.C1FlexGrid
                 if (_grid.DataSource == null && _grid.ColumnCount == 0) return Math.Max(_unboundCount, _fixed);
                 int n = Inner.Count;
                 if (_grid.AllowUserToAddRows && n > 0) n--;
-                return _fixed + n;
+                return _fixed + n + (_grid.DataSource != null ? _grid.UnboundRows.Count : 0);
             }
             set
             {
                 _unboundCount = value;
-                if (_grid.DataSource != null || _grid.ColumnCount == 0) return;
+                if (_grid.DataSource != null)
+                {
+                    // A bound grid keeps its data rows; rows beyond them are added or dropped below.
+                    int added = Math.Max(value - _fixed - Inner.Count, 0);
+                    while (_grid.UnboundRows.Count > added) _grid.UnboundRows.RemoveAt(_grid.UnboundRows.Count - 1);
+                    while (_grid.UnboundRows.Count < added) _grid.UnboundRows.Add(new object[_grid.ColumnCount]);
+                    // Room under the last data row, so that it is not hidden under the added rows when scrolled to the end.
+                    foreach (DataGridViewRow row in Inner)
+                    {
+                        if (row.DividerHeight == 0) continue;
+                        row.Height -= row.DividerHeight;
+                        row.DividerHeight = 0;
+                    }
+                    if (Inner.Count > 0 && _grid.UnboundRows.Count > 0)
+                    {
+                        DataGridViewRow last = Inner[Inner.Count - 1];
+                        int room = _grid.UnboundRows.Count * _grid.RowTemplate.Height;
+                        last.Height += room;
+                        last.DividerHeight = room;
+                    }
+                    _grid.Invalidate();
+                    return;
+                }
+                if (_grid.ColumnCount == 0) return;
                 int want = Math.Max(value - _fixed, 0);
                 while (Inner.Count > want && Inner.Count > 0) Inner.RemoveAt(Inner.Count - 1);
                 if (Inner.Count < want) Inner.Add(want - Inner.Count);

@@ -289,17 +289,17 @@ namespace ZnCommon.ZnClass
         }
 
         /// <summary>
-        /// The totals of the named columns over the rows the grid shows. An unbound grid gets them
-        /// as a last row headed 合计 (replacing an earlier one); isCount adds the row count to the
-        /// heading.
+        /// The totals of the named columns over the rows the grid shows, also shown as a last row
+        /// headed 合计 in the first visible column (replacing an earlier one; on a bound grid the row
+        /// is not part of the data); isCount adds the row count to the heading.
         /// </summary>
         public static Dictionary<string, decimal> AddRowHj(this C1FlexGrid grid, string[] cols, bool isCount = false)
         {
             var sums = new Dictionary<string, decimal>(StringComparer.OrdinalIgnoreCase);
-            DataTable dt = GetGridTable(grid.DataSource);
+            if (grid.Cols.Count <= grid.Cols.Fixed) return sums;
+            int label = grid.Cols.Cast<Column>().Skip(grid.Cols.Fixed).FirstOrDefault(c => c.Visible)?.Index ?? grid.Cols.Fixed;
             int first = grid.Rows.Fixed, last = grid.Rows.Count;
-            bool bound = grid.DataSource != null;
-            if (!bound && last > first && Convert.ToString(grid[last - 1, grid.Cols.Fixed]).StartsWith("合计")) last--;
+            if (last > first && Convert.ToString(grid[last - 1, label]).StartsWith("合计")) last--;
             foreach (string name in cols)
             {
                 Column col = grid.Cols[name] ?? grid.Cols.Cast<Column>().FirstOrDefault(c => c.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
@@ -309,10 +309,9 @@ namespace ZnCommon.ZnClass
                     if (decimal.TryParse(Convert.ToString(grid[r, col.Index]), out decimal d)) sum += d;
                 sums[col.Name] = sum;
             }
-            if (bound || dt != null || grid.Cols.Count <= grid.Cols.Fixed) return sums;
             if (last == grid.Rows.Count) grid.Rows.Count++;
             int row = grid.Rows.Count - 1;
-            grid[row, grid.Cols.Fixed] = isCount ? $"合计({last - first})" : "合计";
+            grid[row, label] = isCount ? $"合计({last - first})" : "合计";
             foreach (KeyValuePair<string, decimal> sum in sums) grid[row, sum.Key] = sum.Value;
             return sums;
         }

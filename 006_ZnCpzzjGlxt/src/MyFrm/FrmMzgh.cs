@@ -269,6 +269,8 @@ namespace ZnCpzzjGlxt.MyFrm
             if (CpClass._isprt)
             {
                 Hashtable htvalue = new Hashtable();
+                // The receipt prints the rows of ghdr's table; the new row is not in it yet.
+                ghdr.Table.Rows.Add(ghdr);
                 //打印门急诊挂号单
                 ZnGeneral.PrintQx("prtGhd4", htvalue, ghdr.Table, "yy_ghb", "FrmHide");
             }
