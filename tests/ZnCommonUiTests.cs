@@ -205,6 +205,52 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void FrmExcelToDtImportsTheMappedHeadingsAndRewritesRowsWithTheSameKey()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "zc_import.xlsx");
+            var book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("目录");
+            string[][] cells = { new[] { "医保编码", "医保名称", "其他" }, new[] { "ZCX001", "甲药", "x" }, new[] { "ZCX002", "乙药", "y" } };
+            for (int r = 0; r < cells.Length; r++)
+            {
+                NPOI.SS.UserModel.IRow row = sheet.CreateRow(r);
+                for (int c = 0; c < cells[r].Length; c++) row.CreateCell(c).SetCellValue(cells[r][c]);
+            }
+            using (var stream = File.Create(file)) book.Write(stream);
+            var fiels = new Dictionary<string, string> { { "YKA002", "医保编码" }, { "YKA003", "医保名称" } };
+            var repl = new Dictionary<string, object> { { "YKA001", "西药中成药" } };
+            var runSql = new RunSqlCommon();
+            Func<string, MessageBoxButtons, DialogResult> old = ZnGeneral.MessageBoxShow;
+            ZnGeneral.MessageBoxShow = (text, buttons) => DialogResult.OK;
+            try
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    using (var frm = new FrmExcelToDt("GZ_YBXM", fiels, repl, "YKA002"))
+                    {
+                        frm.Show();
+                        Find<MyTextBoxButton>(frm, "myTextBoxButton1").TextBoxText = file;
+                        var sheets = Find<MyComboBox>(frm, "TxtExcelBNames");
+                        sheets.Items.Add("目录");
+                        sheets.SelectedIndex = 0;
+                        FindTool(frm, "ButImport").PerformClick();
+                        Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    }
+                }
+                DataTable dt = runSql.GetDataTableSql("select YKA001,YKA002,YKA003 from GZ_YBXM where YKA002 like 'ZCX%' order by YKA002", "GZ_YBXM");
+                Assert.Equal(2, dt.Rows.Count);
+                Assert.Equal("乙药", dt.Rows[1]["YKA003"]);
+                Assert.Equal("西药中成药", dt.Rows[0]["YKA001"]);
+            }
+            finally
+            {
+                ZnGeneral.MessageBoxShow = old;
+                runSql.ExecuteNonQuery("delete from GZ_YBXM where YKA002 like 'ZCX%'");
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void FrmHidePrintsTheValuesAndRowsAtOnce()
         {
             string output = Path.Combine(Application.StartupPath, "prt_out", "prt_zc2test.txt");

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using ZnCommon.ZnForm;
@@ -34,6 +35,12 @@ namespace ZnCommon.ZnClass
         public static DialogResult MyExcelImport(string tableName, string keyField = "")
         {
             using (var frm = new FrmExcelToDt(tableName, keyField)) return frm.ShowDialog();
+        }
+
+        /// <summary>Imports the given fields (field → Excel column heading) of an Excel sheet into the table, with replDict's values in every row.</summary>
+        public static DialogResult MyExcelImport(string tableName, Dictionary<string, string> dictFiels, Dictionary<string, object> replDict, string keyField)
+        {
+            using (var frm = new FrmExcelToDt(tableName, dictFiels, replDict, keyField)) return frm.ShowDialog();
         }
 
         /// <summary>Asks for the operator's password; true when it is right.</summary>

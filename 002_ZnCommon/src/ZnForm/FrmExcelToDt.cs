@@ -5,6 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
+using System.IO;
+using System.Linq;
+using NPOI.SS.UserModel;
+using SkqExtensions.SkqExcel;
 using ZnDatabaseConnection;
 using ZnCommon.MyControl;
 using ZnCommon.PublicClass;
@@ -28,6 +32,14 @@ namespace ZnCommon.ZnForm {
         /// handled before insert.
         /// </summary>
         Dictionary<string, string> _dictFiels;
+        /// <summary>
+        /// The fields to import and the Excel column heading of each (field → heading), when the caller gives them.
+        /// </summary>
+        readonly Dictionary<string, string> _dictImportFiels;
+        /// <summary>
+        /// Values written into every imported row (field → value).
+        /// </summary>
+        readonly Dictionary<string, object> _replDict;
         IContainer components;
         Label label1;
         MyComboBox TxtExcelBNames;
@@ -50,6 +62,17 @@ namespace ZnCommon.ZnForm {
             _strTableName = strTableName;
             _typeLd = strKeyFiel;
             Text = "Excel导入：" + strTableName;
+        }
+
+        /// <summary>
+        /// 按给定的字段导入：dictFiels 为 字段→Excel列标题（也认字段名），replDict 的值写入每一行，strKeyFiel 值相同的行改写
+        /// </summary>
+        public FrmExcelToDt(string strTableName, Dictionary<string, string> dictFiels, Dictionary<string, object> replDict, string strKeyFiel)
+            : this(strTableName, strKeyFiel)
+        {
+            _dictImportFiels = dictFiels;
+            _replDict = replDict;
+            label3.Text = "首行为列名：" + string.Join("、", dictFiels.Values);
         }
 
         private void InitializeComponent()
@@ -120,11 +143,6 @@ namespace ZnCommon.ZnForm {
             PerformLayout();
         }
 
-        private OleDbConnection GetConnection()
-        {
-            return new OleDbConnection($"Provider=Microsoft.ACE.OLEDB.12.0;Data Source={myTextBoxButton1.TextBoxText};Extended Properties='Excel 12.0;HDR=YES;IMEX=1'");
-        }
-
         private void myTextBoxButton1_ButtonClick(object sender, EventArgs e)
         {
             using (var dialog = new OpenFileDialog { Filter = "Excel文件(*.xls;*.xlsx)|*.xls;*.xlsx" })
@@ -132,12 +150,11 @@ namespace ZnCommon.ZnForm {
                 if (dialog.ShowDialog() != DialogResult.OK) return;
                 myTextBoxButton1.TextBoxText = dialog.FileName;
             }
-            using (OleDbConnection connection = GetConnection())
+            TxtExcelBNames.Items.Clear();
+            using (var stream = new FileStream(myTextBoxButton1.TextBoxText, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                connection.Open();
-                DataTable dtSheets = connection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-                TxtExcelBNames.Items.Clear();
-                foreach (DataRow dr in dtSheets.Rows) TxtExcelBNames.Items.Add(dr["TABLE_NAME"].ToString());
+                IWorkbook workbook = WorkbookFactory.Create(stream);
+                for (int i = 0; i < workbook.NumberOfSheets; i++) TxtExcelBNames.Items.Add(workbook.GetSheetName(i));
             }
             if (TxtExcelBNames.Items.Count > 0) TxtExcelBNames.SelectedIndex = 0;
         }
@@ -145,12 +162,7 @@ namespace ZnCommon.ZnForm {
         private void TxtExcelBNames_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (TxtExcelBNames.Text.Length == 0) return;
-            _dtData = new DataTable();
-            using (OleDbConnection connection = GetConnection())
-            using (var adapter = new OleDbDataAdapter($"select * from [{TxtExcelBNames.Text}]", connection))
-            {
-                adapter.Fill(_dtData);
-            }
+            _dtData = SkqExcelNpoiClass.ExcelToDataTable(myTextBoxButton1.TextBoxText, TxtExcelBNames.Text, _strTableName);
             _bs = new BindingSource { DataSource = _dtData };
             myC1FlexGrid1.DataSource = _bs;
         }
@@ -172,20 +184,33 @@ namespace ZnCommon.ZnForm {
         private int ImportRows()
         {
             _dtFiels = _runsqlcommon.GetDataTableSql($"select * from {_strTableName} where 1=2", _strTableName);
+            // Excel column → table field
             _dictFiels = new Dictionary<string, string>();
-            foreach (DataColumn column in _dtData.Columns)
+            if (_dictImportFiels != null)
             {
-                if (_dtFiels.Columns.Contains(column.ColumnName) && !column.ColumnName.Equals("ID", StringComparison.OrdinalIgnoreCase))
-                    _dictFiels[column.ColumnName] = _dtFiels.Columns[column.ColumnName].ColumnName;
+                foreach (KeyValuePair<string, string> fiel in _dictImportFiels)
+                {
+                    string excel = _dtData.Columns.Contains(fiel.Value) ? fiel.Value : fiel.Key;
+                    if (_dtData.Columns.Contains(excel) && _dtFiels.Columns.Contains(fiel.Key)) _dictFiels[excel] = fiel.Key;
+                }
             }
+            else
+            {
+                foreach (DataColumn column in _dtData.Columns)
+                {
+                    if (_dtFiels.Columns.Contains(column.ColumnName) && !column.ColumnName.Equals("ID", StringComparison.OrdinalIgnoreCase))
+                        _dictFiels[column.ColumnName] = _dtFiels.Columns[column.ColumnName].ColumnName;
+                }
+            }
+            string keyExcel = _dictFiels.FirstOrDefault(f => f.Value.Equals(_typeLd, StringComparison.OrdinalIgnoreCase)).Key;
             int count = 0;
             foreach (DataRow drExcel in _dtData.Rows)
             {
                 DataRow dr = null;
-                if (!string.IsNullOrEmpty(_typeLd))
+                if (!string.IsNullOrEmpty(_typeLd) && keyExcel != null)
                 {
                     _dtImportFiels = _runsqlcommon.GetDataTableSql($"select * from {_strTableName} where {_typeLd}=@key", _strTableName,
-                        new Dictionary<string, object> { { "key", drExcel[_typeLd] } });
+                        new Dictionary<string, object> { { "key", drExcel[keyExcel] } });
                     if (_dtImportFiels.Rows.Count > 0) dr = _dtImportFiels.Rows[0];
                 }
                 bool isNew = dr == null;
@@ -194,6 +219,10 @@ namespace ZnCommon.ZnForm {
                 {
                     object value = drExcel[fiel.Key];
                     dr[fiel.Value] = value.ToString().Length == 0 ? DBNull.Value : value;
+                }
+                if (_replDict != null)
+                {
+                    foreach (KeyValuePair<string, object> repl in _replDict) dr[repl.Key] = repl.Value ?? DBNull.Value;
                 }
                 if (isNew)
                 {
