@@ -10,7 +10,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using znproc.MyContral;
-using ZnybInterface.MainClass;
 
 namespace znproc.frm
 {
@@ -29,6 +28,8 @@ namespace znproc.frm
         /// </summary>
         private HashSet<string> _qx;
 
+        private const string LoadMenuClass = "ZnybInterface.MainClass.LoadMenu";
+
         public FrmZnMain()
         {
             InitializeComponent();
@@ -37,7 +38,8 @@ namespace znproc.frm
         private void FrmZnMain_Load(object sender, EventArgs e)
         {
             Text = string.Format("{0}  操作员：{1}", Text, ZnCurrentClass.User.userXm);
-            LoadMenu.LoadYbMenu(B医保接口, MdiChildren, dockPanel1);
+            // 医保菜单与停靠窗体由 ZnybInterface（引用本程序集）的 LoadMenu 处理
+            ZnReflectionClass.RunMethodName("ZnybInterface.dll", LoadMenuClass, "LoadYbMenu", B医保接口, MdiChildren, dockPanel1);
             ShowCzdh();
         }
 
@@ -92,7 +94,7 @@ namespace znproc.frm
             }
             string cs = dt.Rows[0]["CS"].ToStrTrim();
             Form form = (Form)(cs == "" ? Activator.CreateInstance(type) : Activator.CreateInstance(type, cs));
-            LoadMenu.LoadDockForm(form, "m" + id);
+            ZnReflectionClass.RunMethodName("ZnybInterface.dll", LoadMenuClass, "LoadDockForm", form, "m" + id);
         }
 
         private static string MenuId(Control button)
