@@ -235,6 +235,10 @@ CREATE TABLE sy_menu (
   FRM VARCHAR(200) NOT NULL DEFAULT '',
   CS VARCHAR(100) NOT NULL DEFAULT ''
 );
+-- Payment types per insurance interface (CF_FKFSSET: MC payment type, YBJK interface; YBBMFIEL/YBZFFIEL: the
+-- YP_YPXXB columns holding that interface's insurance code and self-pay ratio, read by znproc FkfssetClass).
+CREATE TABLE IF NOT EXISTS CF_FKFSSET (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY);
+ALTER TABLE CF_FKFSSET ADD COLUMN IF NOT EXISTS MC varchar(50) NULL, ADD COLUMN IF NOT EXISTS YBJK varchar(100) NULL, ADD COLUMN IF NOT EXISTS YBBMFIEL varchar(50) NULL, ADD COLUMN IF NOT EXISTS YBZFFIEL varchar(50) NULL;
 -- end MelmeTia
 -- 008_ZnFzpdjhXt / 010_ZnIfaYaoJi (issue 16): the day's registrations the queue display lists, the doctors
 -- (outpatient flag, consulting room) it groups them by. GH_JZZT: 0 waiting, 1 in consultation, 2 done;
