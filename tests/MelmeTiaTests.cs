@@ -15,6 +15,7 @@ using Xunit;
 using ZnCommon.enums;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
+using ZnHisInterface;
 using ZnHisInterface.Enum;
 using ZnHisInterface.YbSeting;
 using znproc.frm;
@@ -142,8 +143,12 @@ namespace ZnHis.Tests
                 }");
             Assert.Empty(result.Errors.Cast<System.CodeDom.Compiler.CompilerError>().Select(e => e.ErrorText));
             YbSetClass._ybSetModel = new YbSetModel { ShengShi = "湖北省襄阳市", InterfaceType = YbTypeEnums.ybHuBeiSheng };
+            string started = Path.Combine(Application.StartupPath, "ZnybIybHuBeiSheng.dll");
             try
             {
+                // The start calls MenuClass.Init from the start-up folder; this plug-in has none: nothing runs.
+                if (Path.GetFullPath(started) != Path.GetFullPath(dll)) File.Copy(dll, started, true);
+                IhisClass.RunMethod("ZnybIybHuBeiSheng", "ZnybIybHuBeiSheng.MyClass.MenuClass", "Init");
                 Assert.True(new FrmLogin().CheckLogin("1001", "1001", out _));
                 using (FrmZnMain main = new FrmZnMain())
                 {
@@ -157,6 +162,7 @@ namespace ZnHis.Tests
             {
                 YbSetClass._ybSetModel = null;
                 File.Delete(dll);
+                File.Delete(started);
             }
         }
 

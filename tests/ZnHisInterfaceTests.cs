@@ -36,6 +36,9 @@ namespace ZnHis.Tests
         private const string Plugin = "ZnybInhShanXiSheng.dll";
         private readonly RunSqlCommon _runSql = new RunSqlCommon();
         private readonly string _ybsz = SySetClass.GetSySetModel("医保设置").strvalue1;
+        // An ini that stands in a folder before the test (out/ZnIgdjm.ini of the tries) is put back afterwards.
+        private readonly Dictionary<string, byte[]> _iniKept = Folders.Select(f => Path.Combine(f, "ZnIgdjm.ini"))
+            .Where(File.Exists).ToDictionary(f => f, File.ReadAllBytes);
 
         public ZnHisInterfaceTests()
         {
@@ -49,6 +52,7 @@ namespace ZnHis.Tests
         public void Dispose()
         {
             foreach (string folder in Folders) File.Delete(Path.Combine(folder, "ZnIgdjm.ini"));
+            foreach (KeyValuePair<string, byte[]> ini in _iniKept) File.WriteAllBytes(ini.Key, ini.Value);
             if (Folders.Length > 1) File.Delete(Path.Combine(Folders[0], Plugin));
             SetYbsz(_ybsz);
             YbSetClass._ybSetModel = null;

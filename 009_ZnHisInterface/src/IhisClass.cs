@@ -150,6 +150,12 @@ namespace ZnHisInterface
 		public static void RunMethod(string strDll, string strClass, string strMethod, object[] parametors = null)
 		{
 			string fileName = Application.StartupPath + "\\" + strDll + ".dll";
+			// 旧式插件的 MenuClass 没有 Init，其菜单由主界面（ZnybInterface LoadMenu 的 InZy/OutYb/Add）加上：类中没有该方法时不调用
+			Type type = System.Reflection.Assembly.LoadFrom(fileName).GetType(strClass);
+			if (type != null && type.GetMethod(strMethod) == null)
+			{
+				return;
+			}
 			ZnReflectionClass.RunMethodName(fileName, strClass, strMethod, parametors);
 		}
 	}
