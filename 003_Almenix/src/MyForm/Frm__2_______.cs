@@ -13,7 +13,7 @@ using ZnCommon.ZnClass;
 using System.Collections.Generic;
 using SkqExtensions.SkqControl.ZnLoading;
 using SkqExtensions.SkqControl.ZnProgressBar;
-using ZnDatabaseConnection.Model.SkqEnum;
+using static ZnDatabaseConnection.Model.SkqEnum;
 using Almenix.MyClass;
 using ZnHisInterface.Models;
 using ZnHisInterface.YbSeting;

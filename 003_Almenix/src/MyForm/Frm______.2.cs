@@ -6,9 +6,7 @@ using C1.Win.C1FlexGrid;
 using Almenix.Model;
 using Almenix.MyClass;
 using Almenix.MyFrm备案;
-using Ipublic.DbHelper;
 using Ipublic.Iclass;
-using Ipublic.IFrmControl;
 using Newtonsoft.Json;
 using SkqExtensions;
 using ZnCommon.C1Grid;
@@ -712,10 +710,10 @@ namespace Almenix.MyForm
             // This lookup uses its own person-number box rather than the queried person, so it
             // runs without a prior query. Page (1 to 9999) and row count (20 to 9999) are sent as
             // text.
-            fc<string, string, string, string, string> fc = new fc<string, string, string, string, string>(textBox1.Text.Trim(), myDateTime101.dateTimePicker1.Text,
+            fc<string, string, string, string, string> inData = new fc<string, string, string, string, string>(textBox1.Text.Trim(), myDateTime101.dateTimePicker1.Text,
                 myDateTime101.dateTimePicker2.Text, N当前页数.Text, N数据量.Text);
 
-            var psnfixmedin = InterfaceMethod.I5303(fc, "");
+            var psnfixmedin = InterfaceMethod.I5303(inData, "");
             if (psnfixmedin == null || psnfixmedin.Count == 0)
             {
                 SkqMess.Message("查询成功!", 1, null);

@@ -8,8 +8,7 @@ using ZnCommon.Model;
 using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
-using ZnDatabaseConnection.Model.SkqEnum;
-using ZnHisInterface.MyInterFace02;
+using static ZnDatabaseConnection.Model.SkqEnum;
 using ZnHisInterface.My事前事中审核;
 using SkqExtensions;
 using ZnCommon.ZnPrt.Frm;
@@ -22,7 +21,6 @@ using Almenix.MyClass;
 using Almenix.Model;
 using Almenix.MyFrm对账_清单_月结;
 using ZnHisInterface.Enum;
-using MyInterFace02.ClassMz;
 using Almenix.MyFrm备案;
 using WeifenLuo.WinFormsUI.Docking;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Almenix.MyClass;
-using Almenix.MyClass.InterfaceMethod;
+using static Almenix.MyClass.InterfaceMethod;
 using SkqExtensions;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;

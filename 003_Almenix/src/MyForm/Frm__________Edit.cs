@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using SkqExtensions;
-using Almenix.MyClass.InterfaceMethod;
+using static Almenix.MyClass.InterfaceMethod;
 using ZnDatabaseConnection;
 
 

@@ -14,7 +14,6 @@ using ZnCommon.Model;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.Model;
-using ZnDatabaseConnection.ZnClass;
 
 namespace Almenix.MyFrm下载_对码
 {

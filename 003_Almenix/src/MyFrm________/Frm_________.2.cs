@@ -1,6 +1,5 @@
 using C1.Win.C1FlexGrid;
 using Almenix.Model;
-using Almenix.Model.AllData;
 using Almenix.MyClass;
 using Almenix.MyForm;
 using Newtonsoft.Json;
@@ -19,7 +18,6 @@ using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnHisInterface;
 using ZnHisInterface.MyPage;
-using ZnHisInterface.MyVisitInterface;
 using ZnHisInterface.YbSeting;
 
 namespace Almenix.MyFrm对账_清单_月结
