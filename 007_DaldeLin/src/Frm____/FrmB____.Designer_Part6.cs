@@ -11,6 +11,11 @@ namespace DaldeLin.Frm病历管理
         {
             this.label230.TabIndex = 1413;
             this.label230.Text = "市";
+            this.panel2.Size = new System.Drawing.Size(780, 571);
+            this.T出生日期.CustomFormat = "yyyy-MM-dd";
+            this.T出生日期.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.T质控日期.CustomFormat = "yyyy-MM-dd";
+            this.T质控日期.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             // 
             // label196
             // 

@@ -41,7 +41,7 @@ namespace znproc.MyContral.MyZyMkhBl
             Controls.Add(_tool);
         }
 
-        /// <summary>Inpatient number (tb_blfzxx1.XX_ZYH) whose records are shown.</summary>
+        /// <summary>Inpatient number (tb_blfzxx1.XX_ZYH) or front-page upid whose records are shown.</summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public string _zyh
         {
@@ -85,7 +85,7 @@ namespace znproc.MyContral.MyZyMkhBl
             {
                 return;
             }
-            DataTable dtBl1 = _runSql.GetDataTableSql("SELECT * FROM tb_blfzxx1 WHERE XX_ZYH=@zyh", "tb_blfzxx1",
+            DataTable dtBl1 = _runSql.GetDataTableSql("SELECT * FROM tb_blfzxx1 WHERE XX_ZYH=@zyh OR upid=@zyh", "tb_blfzxx1",
                 new Dictionary<string, object> { { "@zyh", _strZyh } });
             if (dtBl1 == null || dtBl1.Rows.Count == 0)
             {

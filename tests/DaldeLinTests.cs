@@ -1,0 +1,239 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DaldeLin.B护理记录;
+using DaldeLin.FrmBagl;
+using DaldeLin.FrmBl;
+using DaldeLin.Frm查询;
+using DaldeLin.Frm病历管理;
+using WeifenLuo.WinFormsUI.Docking;
+using Xunit;
+using ZnCommon.TiWenDan;
+using ZnCommon.ZnClass;
+using ZnDatabaseConnection;
+using znproc.ClassZy;
+
+namespace ZnHis.Tests
+{
+    [CollectionDefinition("DaldeLin", DisableParallelization = true)]
+    public class DaldeLinCollection
+    {
+    }
+
+    /// <summary>007 records, case office, reports and nursing, run through their screens (local MariaDB, Xvfb).</summary>
+    [Collection("DaldeLin")]
+    public class DaldeLinTests
+    {
+        private static readonly RunSqlCommon Sql = new RunSqlCommon();
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+
+        private static T Field<T>(object obj, string name) => (T)obj.GetType().GetField(name, Any).GetValue(obj);
+
+        private static void Click(object form, string handler) =>
+            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+
+        private static IEnumerable<Control> AllControls(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
+
+        private static object Scalar(string sql) => Sql.ExecuteScalar(sql);
+
+        /// <summary>
+        /// Runs the job while a timer answers OK to the modal windows the job opens (those not open
+        /// before it); each one is handed to seen first.
+        /// </summary>
+        private static void Answer(Action job, Action<Form> seen = null)
+        {
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (var timer = new Timer { Interval = 150 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f)).ToList())
+                    {
+                        before.Add(f);
+                        seen?.Invoke(f);
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                job();
+            }
+        }
+
+        [Fact]
+        public void NavigationButtonOpensTheInpatientRecordsWithTheDoctorsPatients()
+        {
+            ZnCurrentClass.User.userBm = "1001";
+            ZnCurrentClass.User.userXm = "张医生";
+            using (var main = new FrmZnMain())
+            {
+                main.Show();
+                Answer(() => main.MenuDhClick(new Button { Name = "m127", Text = "住院病历" }));
+                FrmBlMain bl = Field<DockPanel>(main, "dockPanel1").Contents.OfType<DockContent>()
+                    .SelectMany(c => c.Controls.OfType<FrmBlMain>()).Single();
+                var bs = Field<BindingSource>(bl, "_bsBlfzxx");
+                Assert.Equal("住院电子病历管理", bl.Text);
+                Assert.Equal(new[] { "Z0001" }, bs.Cast<DataRowView>().Select(r => r["XX_ZYH"].ToString()).ToArray());
+                Click(bl, "B全部_Click");
+                Assert.Contains("Z0001", bs.Cast<DataRowView>().Select(r => r["XX_ZYH"].ToString()));
+                Assert.DoesNotContain("Z0003", bs.Cast<DataRowView>().Select(r => r["XX_ZYH"].ToString()));
+                ((Form)bl.Parent).Close();
+            }
+        }
+
+        [Fact]
+        public void FrontPageIsSavedWithItsSurgeriesAndReloaded()
+        {
+            Sql.ExecuteNonQuery("UPDATE tb_blfzxx1 SET XX_LXRXM='' WHERE upid='U0002'");
+            Sql.ExecuteNonQuery("DELETE FROM YN_SSJL WHERE ZYH='U0002'");
+            Sql.ExecuteNonQuery("INSERT INTO YN_SSJL (ZYH, SSCZDM, SSRQ, SSJBDM, SSCZMC) VALUES ('U0002', '47.0901', '2026-12-12', '2', '阑尾切除术')");
+            using (var page = new FrmB病案首页("E", "U0002"))
+            {
+                Answer(page.Show);
+                Field<Control>(page, "T联系人姓名").Text = "陈小明";
+                Field<Control>(page, "T出院诊断01_1").Text = "2型糖尿病";
+                Field<Control>(page, "T出院诊断01_2").Text = "E11.900";
+                Answer(() => Click(page, "B保存病案_Click"));
+            }
+            Assert.Equal("陈小明", Scalar("SELECT XX_LXRXM FROM tb_blfzxx1 WHERE upid='U0002'"));
+            Assert.StartsWith("2型糖尿病\tE11.900", (string)Scalar("SELECT xx_cy11 FROM tb_blfzxx2 WHERE upid='U0002'"));
+            string[] surgery = ((string)Scalar("SELECT xx_ss01 FROM tb_blfzxx3 WHERE upid='U0002'")).Split('\t');
+            Assert.Equal(new[] { "47.0901", "2026-12-12", "2", "阑尾切除术" }, surgery.Take(4));
+            Assert.Equal(10, ((string)Scalar("SELECT xx_ss02 FROM tb_blfzxx3 WHERE upid='U0002'")).Split('\t').Length);
+            using (var page = new FrmB病案首页("E", "U0002"))
+            {
+                Answer(page.Show);
+                Assert.Equal("陈小明", Field<Control>(page, "T联系人姓名").Text);
+                Assert.Equal("2型糖尿病", Field<Control>(page, "T出院诊断01_1").Text);
+            }
+        }
+
+        [Fact]
+        public void CaseOfficeSealsAndUnsealsACaseAndSealedCasesAreRefused()
+        {
+            using (var office = new Frm病案管理())
+            {
+                // The list is read when the screen opens, over this year's discharges.
+                Field<ZnCommon.MyControl.MyDateTime10>(office, "myDateTime101").StrRq = "本年";
+                Answer(office.Show);
+                var bs = Field<BindingSource>(office, "_bsBlfzxx1");
+                bs.Position = bs.Find("XX_ZYH", "Z0003");
+                Answer(() => Click(office, "B病案封存_Click"));
+                Assert.True(Convert.ToBoolean(Scalar("SELECT FC FROM tb_blfzxx1 WHERE XX_ZYH='Z0003'")));
+                bool allowed = true;
+                Answer(() => allowed = YzjzClass.IsBaFc("Z0003"));
+                Assert.False(allowed);
+                Answer(() => Click(office, "B病案解封_Click"));
+                Assert.False(Convert.ToBoolean(Scalar("SELECT FC FROM tb_blfzxx1 WHERE XX_ZYH='Z0003'")));
+                Assert.True(YzjzClass.IsBaFc("Z0003"));
+            }
+        }
+
+        [Fact]
+        public void LendingRecordIsSavedAndPrintedOnItsSlip()
+        {
+            Sql.ExecuteNonQuery("DELETE FROM tb_bajyjlb WHERE xx_zyh='Z0003'");
+            using (var lending = new Frm病案借阅())
+            {
+                Answer(lending.Show);
+                var edit = new Frm档案借阅Edit(Field<DataTable>(lending, "_dt复印").NewRow(), "A");
+                edit.Show();
+                Field<Control>(edit, "T住院号").Text = "Z0003";
+                Click(edit, "B查询_Click");
+                Assert.Equal("陈强", Field<Control>(edit, "T患者姓名").Text);
+                Field<Control>(edit, "T借阅人").Text = "医务科";
+                Field<Control>(edit, "T借阅原由").Text = "质控抽查";
+                Answer(() => Click(edit, "B保存_Click"));
+                Assert.Equal("医务科", Scalar("SELECT jy_jyr FROM tb_bajyjlb WHERE xx_zyh='Z0003'"));
+
+            }
+            using (var lending = new Frm病案借阅())
+            {
+                Field<ZnCommon.MyControl.MyDateTime10>(lending, "myDateTime101").StrRq = "本年";
+                Answer(lending.Show);
+                var bs = Field<BindingSource>(lending, "_bs复印");
+                bs.Position = bs.Find("xx_zyh", "Z0003");
+                // The slip is printed from the chosen record (prt_bl_bajyjlb1 through the print dialog).
+                Answer(() => Click(lending, "B打印借阅条_Click"));
+                Assert.Equal("医务科", ((DataRowView)bs.Current)["jy_jyr"]);
+                Assert.Equal("质控抽查", ((DataRowView)bs.Current)["jy_yy"]);
+            }
+        }
+
+        [Fact]
+        public void DailyReportCountsBedsAndPatientsPerWardWithItsTotals()
+        {
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            Sql.ExecuteNonQuery($"DELETE FROM TB_BLQZYRB WHERE RBRQ='{today}'");
+            using (var report = new FrmQ住院日报())
+            {
+                Answer(report.Show);
+                Answer(() => Click(report, "B新增日报_Click"));
+                DataTable dt = Sql.GetDataTableSql($"SELECT * FROM TB_BLQZYRB WHERE RBRQ='{today}'", "TB_BLQZYRB");
+                DataRow row = dt.Rows.Cast<DataRow>().Single(r => (string)r["KS"] == "内科");
+                Assert.Equal(3m, row["KFCS"]);
+                Assert.Equal(2m, row["CWZYS"]);
+                Assert.Equal(1m, row["BRKC"]);
+                Assert.Equal(66.67m, row["CWSYL"]);
+
+                var grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(report, "myC1FlexGrid1");
+                Dictionary<string, decimal> totals = grid.AddRowHj(new[] { "KFCS", "CWZYS" }, new[] { "CWSYL" }, true);
+                Assert.Equal(dt.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["KFCS"])), totals["KFCS"]);
+                Assert.Equal(Math.Round(dt.Rows.Cast<DataRow>().Where(r => r["CWSYL"] != DBNull.Value).Average(r => (decimal)r["CWSYL"]), 2), totals["CWSYL"]);
+            }
+        }
+
+        [Fact]
+        public void TemperatureChartDayIsSavedAndDrawnInItsWeek()
+        {
+            Sql.ExecuteNonQuery("DELETE FROM HL_TWD1 WHERE ZYH='U0002'");
+            Sql.ExecuteNonQuery("DELETE FROM HL_TWD2 WHERE ZYH='U0002'");
+            var dt1 = MySql.GetDataTable("*", "HL_TWD1", "1=2");
+            var dt2 = MySql.GetDataTable("*", "HL_TWD2", "1=2");
+            string[] info = { "刘芳", "34", "女", "2026-12-11", "内科一病区", "02", "Z0002", "U0002" };
+            using (var edit = new Frm护理体温单编辑(dt1, dt2, info))
+            {
+                Answer(edit.Show);
+                Field<DateTimePicker>(edit, "T日期").Value = new DateTime(2026, 12, 12);
+                // The form clears the number boxes of a day without readings to "", which
+                // MyTextNumBox.Value does not read as 0 (see the report); the boxes left empty get 0.
+                foreach (var box in AllControls(edit).OfType<ZnCommon.MyControl.MyTextNumBox>().Where(b => b.Text == "")) box.Text = "0";
+                Field<Control>(edit, "T腋表1").Text = "38.5";
+                Field<Control>(edit, "T脉搏1").Text = "96";
+                Answer(() => Click(edit, "B保存_Click"));
+            }
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM HL_TWD1 WHERE ZYH='U0002' AND RQ='2026-12-12'")));
+            Assert.Equal("38.5", Scalar("SELECT SJ1 FROM HL_TWD2 WHERE ZYH='U0002' AND RQ='2026-12-12' AND MC='腋表'"));
+
+            var chart = new TiWenDan { StrYeMeiCanshu = info, _dtTwd = new[] { dt1, dt2 } };
+            Assert.Equal(38.5m, chart.Value(new DateTime(2026, 12, 12), "腋表", 1));
+            Assert.Equal(96m, chart.Value(new DateTime(2026, 12, 12), "脉搏", 1));
+            Assert.Null(chart.Value(new DateTime(2026, 12, 12), "腋表", 2));
+            Assert.Equal(1, chart.WeekCount);
+            DataRow next = dt1.NewRow();
+            next["RQ"] = "2026-12-19";
+            dt1.Rows.Add(next);
+            Assert.Equal(2, chart.WeekCount);
+        }
+
+        [Fact]
+        public void BarthelScoreAddsTheChosenItemsAndIsSaved()
+        {
+            Sql.ExecuteNonQuery("DELETE FROM YN_BARTHEL WHERE ZYH='U0001'");
+            using (var barthel = new FrmBarthel指数评定(MySql.GetDataTable("*", "YN_BARTHEL", "1=2").NewRow(), "A", "U0001", "王五"))
+            {
+                Answer(barthel.Show);
+                Field<RadioButton>(barthel, "rJS_10").Checked = true;
+                Field<RadioButton>(barthel, "rXZ_5").Checked = true;
+                Assert.Equal("15", Field<Label>(barthel, "T总分").Text);
+                Answer(() => Click(barthel, "B保存_Click"));
+            }
+            DataRow row = Sql.GetDataTableSql("SELECT * FROM YN_BARTHEL WHERE ZYH='U0001'", "YN_BARTHEL").Rows.Cast<DataRow>().Single();
+            Assert.Equal(15, Convert.ToInt32(row["ZF"]));
+            Assert.Equal(10, Convert.ToInt32(row["JS2"]));
+        }
+    }
+}
