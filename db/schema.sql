@@ -169,6 +169,15 @@ CREATE TABLE IF NOT EXISTS tb_dictmx (
   DICTREAD VARCHAR(200) NOT NULL DEFAULT '',
   DICTXH INT NOT NULL DEFAULT 0
 );
+-- ZnCommon part 2 (issue 6): the basic dictionary of FrmDictBaseBrow/Edit (ZB: its group).
+CREATE TABLE IF NOT EXISTS JC_DICT (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  ZB VARCHAR(50) NOT NULL DEFAULT '',
+  BM VARCHAR(50) NOT NULL DEFAULT '',
+  MC VARCHAR(100) NOT NULL DEFAULT '',
+  PY VARCHAR(50) NOT NULL DEFAULT '',
+  WB VARCHAR(50) NOT NULL DEFAULT ''
+);
 -- End of ZnCommon part 1.
 
 -- 006_ZnCpzzjGlxt (issue 15): the kiosk's patients, the day's doctor schedule and bills (YY_GHB: see 008).

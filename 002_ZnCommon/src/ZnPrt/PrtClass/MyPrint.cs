@@ -28,6 +28,26 @@ namespace ZnCommon.ZnPrt.PrtClass
         private string _strPrintFileName;
 
         /// <summary>
+        /// 报表 strFileName（参数 hsParameter，明细 dtFileName）
+        /// </summary>
+        public MyPrint(string strFileName, System.Collections.Hashtable hsParameter, System.Data.DataTable dtFileName)
+        {
+            _pc = new PrintClass();
+            _strFileName = strFileName;
+            _hsParameter = hsParameter;
+            _dtFileName = dtFileName;
+            _strPrintFileName = _pc.GetPrintFileName(strFileName);
+        }
+
+        /// <summary>
+        /// 不显示对话框，直接在默认打印机上打印
+        /// </summary>
+        public void Print()
+        {
+            _pc.GetReport(_strFileName, _hsParameter, _dtFileName).Print(false);
+        }
+
+        /// <summary>
         /// 立即打印财务单据
         /// </summary>
         public static void PrintPrint()

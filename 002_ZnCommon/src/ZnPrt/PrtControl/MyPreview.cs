@@ -76,5 +76,81 @@ namespace ZnCommon.ZnPrt.PrtControl
         private ToolStripSeparator toolStripSeparator3;
 
         #endregion
+
+        public MyPreview()
+        {
+            _pc = new PrintClass();
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            toolStrip1 = new ToolStrip();
+            B打印报表 = new ToolStripButton();
+            toolStripSeparator1 = new ToolStripSeparator();
+            B前页 = new ToolStripButton();
+            后页 = new ToolStripButton();
+            toolStripSeparator2 = new ToolStripSeparator();
+            toolStripComboBox1 = new ToolStripComboBox();
+            B放大 = new ToolStripButton();
+            B缩小 = new ToolStripButton();
+            toolStripSeparator3 = new ToolStripSeparator();
+            axGRPrintViewer1 = new Axgregn6Lib.AxGRPrintViewer();
+            toolStrip1.SuspendLayout();
+            ((ISupportInitialize)axGRPrintViewer1).BeginInit();
+            SuspendLayout();
+            B打印报表.Name = "B打印报表";
+            B打印报表.Text = "打印报表";
+            B打印报表.Click += B打印报表_Click;
+            B前页.Name = "B前页";
+            B前页.Text = "前页";
+            B前页.Click += (s, e) => axGRPrintViewer1.PriorPage();
+            后页.Name = "后页";
+            后页.Text = "后页";
+            后页.Click += (s, e) => axGRPrintViewer1.NextPage();
+            toolStripComboBox1.Name = "toolStripComboBox1";
+            toolStripComboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
+            toolStripComboBox1.Items.AddRange(new object[] { "50%", "75%", "100%", "125%", "150%", "200%" });
+            toolStripComboBox1.SelectedIndexChanged += (s, e) => axGRPrintViewer1.Zoom = int.Parse(toolStripComboBox1.Text.TrimEnd('%'));
+            B放大.Name = "B放大";
+            B放大.Text = "放大";
+            B放大.Click += (s, e) => axGRPrintViewer1.ZoomIn();
+            B缩小.Name = "B缩小";
+            B缩小.Text = "缩小";
+            B缩小.Click += (s, e) => axGRPrintViewer1.ZoomOut();
+            toolStrip1.Items.AddRange(new ToolStripItem[] { B打印报表, toolStripSeparator1, B前页, 后页, toolStripSeparator2, toolStripComboBox1, B放大, B缩小, toolStripSeparator3 });
+            toolStrip1.Name = "toolStrip1";
+            axGRPrintViewer1.Dock = DockStyle.Fill;
+            axGRPrintViewer1.Name = "axGRPrintViewer1";
+            Controls.Add(axGRPrintViewer1);
+            Controls.Add(toolStrip1);
+            Name = "MyPreview";
+            Size = new System.Drawing.Size(600, 400);
+            Load += MyPreview_Load;
+            toolStrip1.ResumeLayout(false);
+            toolStrip1.PerformLayout();
+            ((ISupportInitialize)axGRPrintViewer1).EndInit();
+            ResumeLayout(false);
+            PerformLayout();
+        }
+
+        /// <summary>
+        /// 载入报表 _strFileName（参数 HsParameter，明细 DtFileName）并预览；IsPrt 时随即打印
+        /// </summary>
+        private void MyPreview_Load(object sender, System.EventArgs e)
+        {
+            if (string.IsNullOrEmpty(_strFileName)) return;
+            _strPrintFileName = _pc.GetPrintFileName(_strFileName);
+            _report = _pc.GetReport(_strFileName, _hsParameter, _dtFileName);
+            axGRPrintViewer1.Report = _report;
+            axGRPrintViewer1.Start();
+            if (_isPrt) _report.Print(false);
+        }
+
+        private void B打印报表_Click(object sender, System.EventArgs e)
+        {
+            _report?.Print(true);
+        }
     }
 }
