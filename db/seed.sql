@@ -88,3 +88,18 @@ INSERT INTO YY_GHB (GH_DJH, GH_KH, GH_XM, GH_XB, GH_NL, GH_CSRQ, GH_GHRQ, GH_GHK
  ('GH0004', 'K0004', '周敏', '女', '28岁', '1997-07-07', NOW() - INTERVAL 1 DAY, '内科', '李明', 10, 3, 3, 0);
 INSERT INTO sy_set (ITEMNAME, STRVALUE1, MEMOVALUE1) VALUES ('智能分诊排队叫号设置', '', '');
 -- end 008_ZnFzpdjhXt
+-- 003 Almenix part 2 (issue 11): insurance codes the admission, filing and discharge dialogs offer; one inpatient
+-- (admission diagnosis in tb_blfzxx1, discharge diagnosis in tb_blfzxx2) for the inpatient settlement screen.
+INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES
+ ('INSUTYPE', '险种类型', '310', '职工基本医疗保险'), ('INSUTYPE', '险种类型', '390', '城乡居民基本医疗保险'),
+ ('MED_TYPE', '医疗类别', '11', '普通门诊'), ('MED_TYPE', '医疗类别', '21', '普通住院'),
+ ('MDTRT_CERT_TYPE', '就诊凭证类型', '01', '医保电子凭证'), ('MDTRT_CERT_TYPE', '就诊凭证类型', '02', '居民身份证'),
+ ('MDTRT_CERT_TYPE', '就诊凭证类型', '03', '社会保障卡'), ('DSCG_WAY', '离院方式', '1', '医嘱离院'),
+ ('DSCG_WAY', '离院方式', '2', '医嘱转院'), ('BIZ_APPY_TYPE', '业务申请类型', '03', '人员定点备案'),
+ ('REFL_TYPE', '转院类型', '1', '转院');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_NL, XX_CWH, ZY_YYJE, CF_FKFS, ZZYS, ybbs) VALUES
+ ('Z0001', 'P61010000001', '46', '01', 300.00, '医保', '李明', 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_XDH, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD, YBBS) VALUES
+ ('Z0001', '张三', '男', '610102198001010011', '13800000002', NOW() - INTERVAL 3 DAY, '内科', 'J06.900', '急性上呼吸道感染', 0);
+INSERT INTO tb_blfzxx2 (UPID, xx_cy11) VALUES ('Z0001', '急性上呼吸道感染\tJ06.900\t1');
+-- end 003 Almenix part 2

@@ -10,6 +10,7 @@ using ZnCommon;
 using ZnClass = ZnCommon.ZnClass;
 using ZnCommon.MyControl;
 using ZnDatabaseConnection;
+using ZnPub = ZnDatabaseConnection.ZnPub;
 using ZnHisInterface;
 using ZnHisInterface.Enum;
 using ZnHisInterface.YbSeting;
@@ -77,9 +78,9 @@ namespace Almenix.MyForm
             {
                 GuoJiaMzZyClass.SetJypzCombo(C就医凭证);
 
-                MyYbPublic.SetYbdmCombo("insutype",       C险种类型);
-                MyYbPublic.SetYbdmCombo("psn_setlway",    C结算方式);
-                MyYbPublic.SetYbdmCombo("mid_setl_flag",  C中途结算);
+                MyYbPublic.SetYbdmCombo("insutype",       C险种类型, false);
+                MyYbPublic.SetYbdmCombo("psn_setlway",    C结算方式, false);
+                MyYbPublic.SetYbdmCombo("mid_setl_flag",  C中途结算, false);
                 if (GuojiaRegister.IsRegisterDianZiQianBao) C个人账户.Items.Add("2.钱包支付");
                 if (GuojiaRegister.IsRegisterDianZiQianBao) C个人账户.Items.Add("3.钱包个人账户都使用");
                 C个人账户.Text = @"1.使用";

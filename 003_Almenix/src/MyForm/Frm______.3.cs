@@ -168,7 +168,7 @@ namespace Almenix.MyForm
             MyYbPublic.SetYbdmCombo("insutype", C险种类型, false);
             MyYbPublic.SetYbdmCombo("birctrl_type", C生育手术类别, true); //生育类型码表
             MyYbPublic.SetYbdmCombo("DIAG_TYPE", C诊断类别, false);
-            MyYbPublic.SetYbdmCombo("psn_setlway", C结算方式);
+            MyYbPublic.SetYbdmCombo("psn_setlway", C结算方式, false);
             MyYbPublic.SetYbdmCombo("trum_flag", C外伤标志, false);
             MyYbPublic.SetYbdmCombo("rel_ttp_flag", C涉及第三方标志, false);
             MyYbPublic.SetYbdmCombo("otp_er_re_fl_flag", C门诊急诊结算标记, true);
@@ -200,7 +200,7 @@ namespace Almenix.MyForm
             T门诊处方号.Text = _drCfmxbx["CF_CFH"].ToStrTrim();
             T门诊诊断.TextBoxText = _drCfmxbx["CF_CBZD"].ToStrTrim();
             T发票号.Text = _drCfmxbx["fph"].ToStrTrim();
-            FrmMzClass.RefreshGrid(myC1FlexGrid1, _dtCfq, ref _bsCfq, false);
+            FrmMzClass.RefreshGrid(myC1FlexGrid1, _dtCfq, out _bsCfq, false);
             // EnabledChanged fires only on a change, so it is called once here to put the
             // dependent buttons in their unsettled state.
             B门诊结算_EnabledChanged(sender,e);
@@ -797,7 +797,7 @@ namespace Almenix.MyForm
                 GuoJiaSaveClass.SaverGjJz(false, drGjJz);
             }
             GuoJiaMzZyClass.ShowJsxx(_model2304, myC1FlexGrid2, groupBox1, T报销金额);
-            myTextBox1.Text = yjsm + "." + MyYbPublic.GetSyDictMcByXzqh(yjsm);
+            myTextBox1.Text = yjsm + "." + MyYbPublic.GetSyDictMcByXzqh(yjsm, false);
             SkqMess.Message($@"{(isZhengShiJieSuan ? "正式" : "预")}结算成功!");
         }
 
@@ -937,7 +937,7 @@ namespace Almenix.MyForm
 
             DataTable dtCfmx = null;
             DataTable dtCfq = null;
-            var reFucai = _rcyf.PrintHs(_drCfmxbx, ref dtCfmx, ref dtCfq);
+            var reFucai = _rcyf.PrintHs(_drCfmxbx, out dtCfmx, out dtCfq);
             // PrintHs fills dtCfmx through the ref parameter, so it is non-null by the time it is
             // copied here.
             ZnGeneral.PrintQx("prt_Cf_cfqxqthj", reFucai, dtCfmx.Copy(), "query_qt_cfqx", "FrmTool4");
@@ -1260,7 +1260,7 @@ namespace Almenix.MyForm
                 // recomputed here, not the money totals.
                 view["ZSMSL"] = strZsmsl.ToInt();
                 _bsCfq.EndEdit();
-                Ipublic.Iclass.IpublicClass.GetZhuiSuMaSl(_dtCfq, TcfqHj, ref _ypZsmSl, ref _hcZsmSl); //人工录入追溯码总数量
+                Ipublic.Iclass.IpublicClass.GetZhuiSuMaSl(_dtCfq, TcfqHj, out _ypZsmSl, out _hcZsmSl); //人工录入追溯码总数量
                 MyC1GridClass.C1GridRefresh(myC1FlexGrid1);
             }
         }

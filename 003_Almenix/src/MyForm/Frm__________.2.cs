@@ -637,7 +637,7 @@ namespace Almenix.MyForm
 			var model = InterfaceMethod.I5501(dr["psn_no"].ToStrTrim(), dtJs.Rows[0]["medins_setl_id"].ToStrTrim());
 			if (model != null)
 			{
-				string.Format("就诊ID：{0}\r\n结算ID：{1}", model.mdtrt_id, model.setl_id).ShowTs();
+				ZnGeneral.ShowTs(string.Format("就诊ID：{0}\r\n结算ID：{1}", model.mdtrt_id, model.setl_id));
 			}
 		}
 

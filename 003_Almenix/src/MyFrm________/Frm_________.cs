@@ -694,7 +694,7 @@ namespace Almenix.MyFrm对账_清单_月结
                 return;
             }
 
-            C1GridQueryCs(myC1FlexGrid5);
+            myC1FlexGrid5.C1GridQueryCs();
 
             DataTable dtCopy = null;
             if (global::ZnHisInterface.YbSeting.YbSetClass._ybSetModel.InterfaceType == YbTypeEnums.陕西延安_新医保)

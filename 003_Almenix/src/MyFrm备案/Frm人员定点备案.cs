@@ -57,6 +57,10 @@ namespace Almenix.MyFrm备案
             {
                 DialogResult = DialogResult.OK;
             }
+            else
+            {
+                SkqMess.Message("人员定点备案失败！");
+            }
         }
     }
 }

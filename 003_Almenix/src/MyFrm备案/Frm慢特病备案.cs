@@ -75,6 +75,10 @@ namespace Almenix.MyFrm备案
             {
                 DialogResult = DialogResult.OK;
             }
+            else
+            {
+                SkqMess.Message("人员慢特病备案失败！");
+            }
         }
     }
 }

@@ -80,6 +80,10 @@ namespace Almenix.MyFrm备案
             {
                 DialogResult = DialogResult.OK;
             }
+            else
+            {
+                SkqMess.Message("转院备案失败！");
+            }
         }
     }
 }
