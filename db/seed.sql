@@ -36,6 +36,14 @@ UPDATE sy_set SET STRVALUE1 = '山西省忻州市' WHERE ITEMNAME = '医保设�
 -- ZnCommon part 1 (issue 5): a few character codes (the department dictionary 152 is seeded above).
 INSERT INTO SY_PYWB (HZ, PY, WB) VALUES ('张', 'zhang', 'xta'), ('三', 'san', 'dggg');
 -- end ZnCommon part 1
+-- ZnCommon part 2 (issue 6): the fixed-asset grid's columns, and the asset categories.
+INSERT INTO SY_GRIDSET (TABLENAME, FIELDNAME, CAPTION, WIDTH, ISSHOW, XH) VALUES
+  ('QT_GDZC', 'BM', '资产编码', 90, 1, 1), ('QT_GDZC', 'MC', '资产名称', 160, 1, 2), ('QT_GDZC', 'LB', '类别', 90, 1, 3),
+  ('QT_GDZC', 'XHGG', '型号规格', 100, 1, 4), ('QT_GDZC', 'CFWZ', '存放位置', 90, 1, 5), ('QT_GDZC', 'SYKS', '使用科室', 90, 1, 6),
+  ('QT_GDZC', 'RZRQ', '入帐日期', 90, 1, 7), ('QT_GDZC', 'ZCYZ', '资产原值', 90, 1, 8), ('QT_GDZC', 'SYQK', '使用情况', 70, 1, 9),
+  ('QT_GDZC', 'SL', '数量', 60, 1, 10);
+INSERT INTO QT_GDZCLB (BM, MC) VALUES ('01', '医疗设备'), ('02', '办公设备');
+-- end ZnCommon part 2
 -- 004_Ipublic (issue 14): one FZ_DICTDM category (HIS names → insurance code; several HIS names split by |).
 INSERT INTO FZ_DICTDM (LBBM, LBMC, ZDZ, ZDHY, MRZ, HISBM) VALUES ('AAC004', '性别', '1', '男', 0, '男|男性'), ('AAC004', '性别', '2', '女', 0, '女|女性'), ('AAC004', '性别', '9', '未说明', 1, '未知');
 -- end 004_Ipublic

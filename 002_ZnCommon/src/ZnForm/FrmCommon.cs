@@ -89,6 +89,7 @@ namespace ZnCommon.ZnForm {
             splitContainer1.Orientation = Orientation.Horizontal;
             splitContainer1.Panel1.Controls.Add(panelEx1);
             splitContainer1.Panel2.Controls.Add(myC1FlexGrid1);
+            splitContainer1.Size = new System.Drawing.Size(800, 475);
             splitContainer1.SplitterDistance = 120;
             ClientSize = new System.Drawing.Size(800, 500);
             Controls.Add(splitContainer1);
