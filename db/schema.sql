@@ -191,6 +191,8 @@ CREATE TABLE IF NOT EXISTS FZ_DICTDM (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY
 ALTER TABLE FZ_DICTDM ADD COLUMN IF NOT EXISTS LBBM varchar(50) NULL, ADD COLUMN IF NOT EXISTS LBMC varchar(100) NULL, ADD COLUMN IF NOT EXISTS ZDZ varchar(50) NULL, ADD COLUMN IF NOT EXISTS ZDHY varchar(200) NULL, ADD COLUMN IF NOT EXISTS MRZ tinyint(1) NULL, ADD COLUMN IF NOT EXISTS HISBM varchar(500) NULL;
 ALTER TABLE YP_YPXXB ADD COLUMN IF NOT EXISTS yp_dwz varchar(20) NULL, ADD COLUMN IF NOT EXISTS yp_xszx int NULL, ADD COLUMN IF NOT EXISTS yp_lx varchar(50) NULL;
 ALTER TABLE tb_blfzxx1 ADD COLUMN IF NOT EXISTS xx_zyh varchar(50) NULL, ADD COLUMN IF NOT EXISTS XX_MJZZD varchar(200) NULL, ADD COLUMN IF NOT EXISTS QZZD_MC varchar(200) NULL;
+-- Self-made charges the inpatient upload adds (znproc YbZyClass.GetZyzycfq): the same columns as zy_cfq.
+CREATE TABLE IF NOT EXISTS zy_zycfq LIKE zy_cfq;
 -- end 004_Ipublic / 005_WeldeDorEldeRex
 -- 001_ZnYsbhq (issue 17): the privacy vault. Categories (YS_LBZB) and their items (YS_LBMX, tied
 -- by BM); entries (YS_ZB, one per user and YSBM guid) and their contents (YS_MX, YSLR DES-encrypted).

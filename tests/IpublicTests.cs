@@ -50,6 +50,38 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void UploadDetailCarriesTheInsuranceCodeAndRefusesUnmappedItems()
+        {
+            var run = new ZnDatabaseConnection.RunSqlCommon();
+            string bm = "T" + DateTime.Now.Ticks % 100000000;
+            int glid = (int)(DateTime.Now.Ticks % 1000000) + 900000;
+            run._iFreeSql.Ado.ExecuteNonQuery("insert into YP_YPXXB (yp_xmbm, yp_mc, YP_YPBM) values (@a, '青霉素', 'XJ01CE01'), (@b, '换药', '')",
+                new Dictionary<string, object> { { "a", bm + "a" }, { "b", bm + "b" } });
+            run._iFreeSql.Ado.ExecuteNonQuery("insert into zy_cfq (glid, XMBM, XY_YM, XY_SE) values (@g, @a, '青霉素', 12.5)",
+                new Dictionary<string, object> { { "g", glid }, { "a", bm + "a" } });
+            run._iFreeSql.Ado.ExecuteNonQuery("insert into zy_zycfq (glid, XMBM, XY_YM, XY_SE) values (@g, @b, '换药', 8)",
+                new Dictionary<string, object> { { "g", glid }, { "b", bm + "b" } });
+            try
+            {
+                DataTable cfq = ZnCommon.ZnClass.MySql.GetDataTable("*", "zy_cfq", IpublicClass.GetScWhere(glid.ToString()), "ID");
+                DataTable mx = null;
+                Assert.True(znproc.ClassZy.YbZyClass.GetYbMzZyMx(true, false, cfq, ref mx));
+                Assert.Equal("XJ01CE01", mx.Rows[0]["YPMC"]);
+
+                // The self-made charge joins the detail; it has no insurance code, so the detail is refused.
+                znproc.ClassZy.YbZyClass.GetZyzycfq(ref cfq);
+                Assert.Equal(2, cfq.Rows.Count);
+                Assert.False(znproc.ClassZy.YbZyClass.GetYbMzZyMx(true, false, cfq, ref mx));
+            }
+            finally
+            {
+                run._iFreeSql.Ado.ExecuteNonQuery("delete from YP_YPXXB where yp_xmbm like @p", new Dictionary<string, object> { { "p", bm + "%" } });
+                run._iFreeSql.Ado.ExecuteNonQuery("delete from zy_cfq where glid=@g", new Dictionary<string, object> { { "g", glid } });
+                run._iFreeSql.Ado.ExecuteNonQuery("delete from zy_zycfq where glid=@g", new Dictionary<string, object> { { "g", glid } });
+            }
+        }
+
+        [Fact]
         public void XmlClassRoundTripsParametersAndRows()
         {
             XmlClass xml = new XmlClass();

@@ -28,6 +28,8 @@ namespace Ipublic.Izy
         private BindingSource _bsZyCfq = new BindingSource();
         //病人信息对象
         protected DataRow _drFzxxb { get; set; }
+        //医保接口（子类设置：接口名，或 YbTypeEnums 值）
+        protected object _ienum;
         #endregion
 
         public Frm_Public住院费用上传()
