@@ -122,7 +122,7 @@ namespace znproc.ClassZy
     }
 
     /// <summary>Inpatient doctor lists.</summary>
-    public static class YbZyClass
+    public static partial class YbZyClass
     {
         /// <summary>Lists the inpatient doctors (YY_DWRYB.ZYYS) in each combo, keeping its text.</summary>
         public static void SetZyYsCombo(ComboBox[] combos)
