@@ -29,7 +29,7 @@ namespace ZnybIybShanXiXinZhou.MyClass
             Almenix.MyClass.InterfaceMethod._ver1305 = "F001_0000_A";
             // Stock purchase and sales uploads are sent through this class's Run, which posts to
             // the configured jxcUrl.
-            Almenix.MyClass.InterfaceMethod._Jxcload = this.Run;
+            Almenix.MyClass.InterfaceMethod._Jxcload = Run;
         }
 
         public Almenix.Model.RyxxModel QueryRyxx()
@@ -161,7 +161,17 @@ namespace ZnybIybShanXiXinZhou.MyClass
             {
                 // The COM type and instance are made on first use and then kept for the life of
                 // the process, so every read shares a single component object.
-                if (yhType == null) { yhType = Type.GetTypeFromProgID("YinHai.ShanXi.Interface"); }
+                if (yhType == null)
+                {
+                    try { yhType = Type.GetTypeFromProgID("YinHai.ShanXi.Interface"); }
+                    catch (NotImplementedException)
+                    {
+                        // No COM on this runtime (Mono): the class carrying that ProgID in StartupPath\YinHai.dll.
+                        string dll = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "YinHai.dll");
+                        yhType = !System.IO.File.Exists(dll) ? null : Array.Find(Assembly.LoadFrom(dll).GetExportedTypes(), t =>
+                            (Attribute.GetCustomAttribute(t, typeof(System.Runtime.InteropServices.ProgIdAttribute)) as System.Runtime.InteropServices.ProgIdAttribute)?.Value == "YinHai.ShanXi.Interface");
+                    }
+                }
                 return yhType;
             }
             set => yhType = value;
