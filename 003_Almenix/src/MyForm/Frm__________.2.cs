@@ -8,8 +8,7 @@ using ZnCommon.Model;
 using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
-using ZnDatabaseConnection.Model.SkqEnum;
-using ZnHisInterface.MyInterFace02;
+using static ZnDatabaseConnection.Model.SkqEnum;
 using ZnHisInterface.My事前事中审核;
 using SkqExtensions;
 using ZnCommon.ZnPrt.Frm;
@@ -22,7 +21,6 @@ using Almenix.MyClass;
 using Almenix.Model;
 using Almenix.MyFrm对账_清单_月结;
 using ZnHisInterface.Enum;
-using MyInterFace02.ClassMz;
 using Almenix.MyFrm备案;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -639,7 +637,7 @@ namespace Almenix.MyForm
 			var model = InterfaceMethod.I5501(dr["psn_no"].ToStrTrim(), dtJs.Rows[0]["medins_setl_id"].ToStrTrim());
 			if (model != null)
 			{
-				string.Format("就诊ID：{0}\r\n结算ID：{1}", model.mdtrt_id, model.setl_id).ShowTs();
+				ZnGeneral.ShowTs(string.Format("就诊ID：{0}\r\n结算ID：{1}", model.mdtrt_id, model.setl_id));
 			}
 		}
 
