@@ -40,18 +40,38 @@ namespace ZnHis.Tests
         private int Count(string sql, string hyh) =>
             _run.GetDataTableSql(sql, "t", new Dictionary<string, object> { { "@hyh", hyh } }).Rows.Count;
 
+        /// <summary>Runs the job with sy_set 自助机是否打印单据 = 是 and returns the receipt the report prints (no printer: prt_out).</summary>
+        private string WithReceipt(string report, Action job)
+        {
+            string file = System.IO.Path.Combine(Application.StartupPath, "prt_out", report + ".txt");
+            System.IO.File.Delete(file);
+            _run.ExecuteNonQuery("update sy_set set STRVALUE1='是' where ITEMNAME='自助机是否打印单据'");
+            try
+            {
+                job();
+            }
+            finally
+            {
+                _run.ExecuteNonQuery("update sy_set set STRVALUE1='否' where ITEMNAME='自助机是否打印单据'");
+            }
+            return System.IO.File.Exists(file) ? System.IO.File.ReadAllText(file) : "";
+        }
+
         [Fact]
         public void Registration_WritesTheGhbRowForTheChosenDoctor()
         {
             const string mine = "select * from YY_GHB where gh_kh=@hyh and GH_FFLX='现金'";
             int before = Count("select ID from YY_GHB where gh_ghkb='内科' and gh_ghjs='李明' and gh_ghrq>=CURDATE() and @hyh<>''", "-");
-            using (var main = new FrmMain())
-            using (var frm = new FrmMzgh(Patient("K0002"), main))
+            string receipt = WithReceipt("prtGhd4", () =>
             {
-                main._isGhsf = false;
-                frm.Show();
-                Call(frm, "Bok_Click", frm, EventArgs.Empty);
-            }
+                using (var main = new FrmMain())
+                using (var frm = new FrmMzgh(Patient("K0002"), main))
+                {
+                    main._isGhsf = false;
+                    frm.Show();
+                    Call(frm, "Bok_Click", frm, EventArgs.Empty);
+                }
+            });
             DataTable dt = _run.GetDataTableSql(mine, "YY_GHB", new Dictionary<string, object> { { "@hyh", "K0002" } });
             _run.ExecuteNonQuery("delete from YY_GHB where gh_kh='K0002' and GH_FFLX='现金'");
             Assert.Single(dt.Rows);
@@ -62,6 +82,7 @@ namespace ZnHis.Tests
             // The queue number follows the doctor's registrations of the day (seed: 内科 李明 has two today).
             Assert.Equal(Convert.ToInt32(dt.Rows[0]["qdxh"]), Convert.ToInt32(dt.Rows[0]["xh"]));
             Assert.Equal(before + 1, Convert.ToInt32(dt.Rows[0]["xh"]));
+            Assert.Contains("李四", receipt);
         }
 
         [Fact]
@@ -84,7 +105,7 @@ namespace ZnHis.Tests
                 Assert.Equal(2, Count(unpaid, "K0001"));
 
                 ZnPayment.MobilePayment.PaymentClass.SetPaid(tradeNo);
-                Call(frm, "timer1_Tick", frm, EventArgs.Empty);
+                Assert.Contains("张三", WithReceipt("prt_Cf_cfqxqthj4", () => Call(frm, "timer1_Tick", frm, EventArgs.Empty)));
             }
             Assert.Equal(0, Count(unpaid, "K0001"));
             Assert.Equal(2, Count("select ID from CF_CFMXBX where CF_HYH=@hyh and cf_fk=1 and CF_FKFS='微信'", "K0001"));
