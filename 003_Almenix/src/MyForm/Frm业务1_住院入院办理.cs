@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Almenix.Model;
 using Almenix.MyClass;
@@ -34,7 +35,7 @@ namespace Almenix.MyForm
             FrmLayoutClass.Row(p, "险种类型：", c险种类型);
             FrmLayoutClass.Row(p, "医疗类别：", c医疗类别);
             FrmLayoutClass.Row(p, "就诊凭证类型：", c凭证类型);
-            FrmLayoutClass.Row(p, "就诊凭证编号：", t凭证编号).Text = Get("mdtrt_cert_no").Length > 0 ? Get("mdtrt_cert_no") : Get("certno");
+            FrmLayoutClass.Row(p, "就诊凭证编号：", t凭证编号).Text = new[] { Get("mdtrt_cert_no"), Get("certno"), Get("XX_SFZ") }.FirstOrDefault(v => v.Length > 0);
             FrmLayoutClass.Row(p, "参保地区划：", t参保地区划).Text = Get("insuplc_admdvs");
             FrmLayoutClass.Row(p, "入院时间：", d入院时间);
             FrmLayoutClass.Row(p, "入院科室：", t科室).Text = Get("XX_RYKB");
@@ -132,7 +133,7 @@ namespace Almenix.MyForm
             Set("ipt_otp_no", Get("zy_zyh"));
             Set("psn_no", psn_no);
             Set("psn_name", Get("XX_XM"));
-            Set("certno", Get("certno"));
+            Set("certno", Get("XX_SFZ").Length > 0 ? Get("XX_SFZ") : Get("certno"));
             Set("insutype", mdtrtinfo.insutype);
             Set("med_type", mdtrtinfo.med_type);
             Set("mdtrt_cert_type", mdtrtinfo.mdtrt_cert_type);
