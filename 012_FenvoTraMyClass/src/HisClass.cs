@@ -9,7 +9,7 @@ using Ipublic.Iclass;
 using System.Data;
 using ZnHisInterface.SfClass;
 
-namespace FenvoTra.MyClass
+namespace ZnybIFenvoTra.MyClass
 {
     /// <summary>
     /// 医保接口类

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Runtime.InteropServices;
 
-namespace FenvoTra.MyClass
+namespace ZnybIFenvoTra.MyClass
 {
     /// <summary>
     /// Declarations of the insurance centre's native entry points. Every call returns an Int32

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
-namespace FenvoTra.MyClass
+namespace ZnybIFenvoTra.MyClass
 {
     /// <summary>
     /// Builds the insurance drop-down menu and holds its click handlers. Every form is opened

@@ -7,7 +7,7 @@ using ZnCommon.ZnClass;
 using ZnDatabaseConnection.ZnPub;
 using ZnDatabaseConnection;
 
-namespace FenvoTra.MyClass
+namespace ZnybIFenvoTra.MyClass
 {
     /// <summary>
     /// Helpers that build fee rows for upload, look up insured persons, run data downloads and fill
