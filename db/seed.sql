@@ -88,3 +88,16 @@ INSERT INTO YY_GHB (GH_DJH, GH_KH, GH_XM, GH_XB, GH_NL, GH_CSRQ, GH_GHRQ, GH_GHK
  ('GH0004', 'K0004', '周敏', '女', '28岁', '1997-07-07', NOW() - INTERVAL 1 DAY, '内科', '李明', 10, 3, 3, 0);
 INSERT INTO sy_set (ITEMNAME, STRVALUE1, MEMOVALUE1) VALUES ('智能分诊排队叫号设置', '', '');
 -- end 008_ZnFzpdjhXt
+
+-- plug-ins 012-021 (issues 18, 19): an inpatient paying by Anhui NCMS (012) with two fee lines, a drug to match.
+INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('安徽农合', 'FenvoTra');
+INSERT INTO zy_fzxxb (zy_zyh, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('ZA012001', '安徽农合', 1300, '李明', 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_YLZH, XX_CWH, XX_RYRQ, XX_RYKB, XX_RYZD, XX_LXRDH) VALUES
+  ('ZA012001', '钱农', '男', '340102197001010011', 'NH340001', '12', '2026-12-01 09:00:00', '内科', '肺炎', '13900000012');
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'YP012001', '阿莫西林胶囊', '0.25g*24', 25, 20, 500, '2026-12-02 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZA012001';
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'ZL012001', '床位费', '日', 80, 10, 800, '2026-12-02 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZA012001';
+INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_JX, YP_JJ, YP_SJX, YP_CD) VALUES ('YP012001', '阿莫西林胶囊', '0.25g*24', '盒', '胶囊', 18, 25, '安徽');
+INSERT INTO GZ_YBXM (YKA002, YKA003, YKD110) VALUES ('X01CA', '阿莫西林口服常释剂型', '1');
+-- end plug-ins 012-021

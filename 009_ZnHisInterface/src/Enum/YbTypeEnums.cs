@@ -193,5 +193,13 @@ namespace ZnHisInterface.Enum
         佛山市南海区,
         智审,
         贵州,
+        // plug-ins 012-021: the names their own code uses for their regions (namespace ZnybI<member>)
+        FenvoTra,
+        nhBeiLiu,
+        nhSydeLia,
+        ybIxdaFen,
+        ybGuangXi,
+        ybBelsaNex,
+        // end plug-ins 012-021
     }
 }

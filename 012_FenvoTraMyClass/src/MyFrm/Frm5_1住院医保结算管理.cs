@@ -16,7 +16,7 @@ namespace ZnybIFenvoTra.MyFrm
     /// </summary>
     public class Frm5_1住院医保结算管理 : Frm_public住院医保结算管理系统
     {
-        private readonly RunSqlCommon _runsqlcommon = new RunSqlCommon();
+        private static readonly RunSqlCommon _runsqlcommon = new RunSqlCommon();
 
         public Frm5_1住院医保结算管理()
             : base("FenvoTra")
@@ -72,7 +72,7 @@ namespace ZnybIFenvoTra.MyFrm
         /// <summary>
         /// 病人的住院处方明细，列名是 BatchFeeDetail 读的
         /// </summary>
-        public DataTable GetZyCfq(DataRow dr)
+        public static DataTable GetZyCfq(DataRow dr)
         {
             // zy_cfq.glid 是 zy_fzxxb 的 ID（本窗体的 ID 列）
             string sql = "SELECT a.XMBM AS YPMC, a.XMBM, a.XY_YM, a.XY_GG, '' AS XY_JX, a.XY_SJ, a.XY_ZJL, a.XY_SE, a.glid AS CF_CFH, @zzys AS ZZYS, '' AS MESS " +

@@ -72,7 +72,7 @@ namespace ZnybInhShanXiSheng.MyFrm
                 T处方类型.Text = "1.西药处方";
             }
 
-            FrmMzClass.RefreshGrid(myC1FlexGrid1, _dtCfq, ref _bsCfq, false);
+            FrmMzClass.RefreshGrid(myC1FlexGrid1, _dtCfq, out _bsCfq, false);
         }
 
         private void myC1FlexGrid1_AfterDataRefresh(object sender, System.ComponentModel.ListChangedEventArgs e)
