@@ -88,7 +88,7 @@ namespace ZnHis.Tests
 
         private DataRow ZyRow(string zyh)
         {
-            DataTable dt = _runSql.GetDataTableSql("SELECT a.ID, a.zy_zyh, a.ZY_YYJE, a.ZZYS, a.GZZFY, a.fhbzje, a.cf_ybjz, a.BZ, a.CF_GRJF, c.XX_ZYH, c.XX_XM, c.XX_YLZH, c.XX_CWH, c.XX_RYRQ, c.XX_RYKB, c.XX_RYZD, c.XX_CYRQ, c.XX_LXRDH, " +
+            DataTable dt = _runSql.GetDataTableSql("SELECT a.ID, a.zy_zyh, a.ZY_YYJE, a.ZZYS, a.GZZFY, a.fhbzje, a.cf_ybjz, a.BZ, a.CF_GRJF, a.XX_YLZH, a.XX_CWH, c.XX_ZYH, c.XX_XM, c.XX_RYRQ, c.XX_RYKB, c.XX_RYZD, c.XX_CYRQ, c.XX_LXRDH, " +
                 "b.MZ, b.PRM_AKC190, b.PRM_YKA103, b.PRM_AKA130, b.PRM_YKB065, b.PRM_HISBH, b.PRM_YKD519, b.PRM_AAC003, b.PRM_AAC004, b.PRM_AAB001, b.PRM_001 " +
                 "FROM zy_fzxxb a LEFT JOIN tb_blfzxx1 c ON a.zy_zyh = c.XX_ZYH LEFT JOIN GZ_YBMAIN b ON a.zy_zyh = b.ZY_ZYH WHERE a.zy_zyh = @zyh", "zy",
                 new Dictionary<string, object> { { "@zyh", zyh } });
