@@ -31,6 +31,12 @@ namespace znproc.ClassYf
             return new[] { dtYs, dtKs };
         }
 
+        /// <summary>The staff of YY_DWRYB; where narrows them (empty: all).</summary>
+        public static DataTable GetYy_dwryb(string where)
+        {
+            return ZnCommon.ZnClass.MySql.GetDataTable("*", "YY_DWRYB", string.IsNullOrWhiteSpace(where) ? "1=1" : where, "ID");
+        }
+
         /// <summary>Lists in cb the doctors of department ks from the table SetComKs returned.</summary>
         public static void SetComYs(DataTable dtKsys, string ks, ComboBox cb, string lx)
         {
