@@ -133,6 +133,37 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void PluginDownloadScreenReplacesTheTableRowsWithTheDownloadedOnes()
+        {
+            _runSql.ExecuteNonQuery("insert into GZ_YBDMB (AAA100, AAA102, AAA103) values ('TESTDL', '01', '旧')");
+            var frm = new ZnybInterface.MainFrm.Frm医保信息下载("测试下载", "GZ_YBDMB", "AAA100='TESTDL'",
+                (ref DataTable dt, string lb) =>
+                {
+                    // The plug-in gets the local rows and leaves in dt the rows to keep.
+                    Assert.Single(dt.Rows);
+                    dt.Rows.Clear();
+                    DataRow r = dt.NewRow();
+                    r["AAA100"] = "TESTDL"; r["AAA102"] = "02"; r["AAA103"] = lb;
+                    dt.Rows.Add(r);
+                }, "新");
+            try
+            {
+                frm.Show();
+                List<string> shown = Answering(() => typeof(ZnybInterface.MainFrm.Frm医保信息下载)
+                    .GetMethod("B下载_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(frm, new object[] { null, EventArgs.Empty }), Ok);
+                Assert.Single(shown);
+                DataTable saved = _runSql.GetDataTableSql("select AAA102, AAA103 from GZ_YBDMB where AAA100='TESTDL'", "GZ_YBDMB");
+                Assert.Equal(new[] { "02|新" }, saved.Rows.Cast<DataRow>().Select(r => r["AAA102"] + "|" + r["AAA103"]).ToArray());
+            }
+            finally
+            {
+                frm.Close();
+                _runSql.ExecuteNonQuery("delete from GZ_YBDMB where AAA100='TESTDL'");
+            }
+        }
+
+        [Fact]
         public void PluginOfTheOutputFolderIsLoadedAndCalledByName()
         {
             YbSetClass._ybSetModel = new YbSetModel { ShengShi = "陕西省", InterfaceType = YbTypeEnums.nhShanXiSheng };
