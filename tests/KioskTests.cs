@@ -46,6 +46,7 @@ namespace ZnHis.Tests
             string file = System.IO.Path.Combine(Application.StartupPath, "prt_out", report + ".txt");
             System.IO.File.Delete(file);
             _run.ExecuteNonQuery("update sy_set set STRVALUE1='是' where ITEMNAME='自助机是否打印单据'");
+            ZnCommon.ClassSySet.SySetClass._dtSySet = null;   // sy_set is read once: read it anew
             try
             {
                 job();
@@ -53,6 +54,7 @@ namespace ZnHis.Tests
             finally
             {
                 _run.ExecuteNonQuery("update sy_set set STRVALUE1='否' where ITEMNAME='自助机是否打印单据'");
+                ZnCommon.ClassSySet.SySetClass._dtSySet = null;
             }
             return System.IO.File.Exists(file) ? System.IO.File.ReadAllText(file) : "";
         }
