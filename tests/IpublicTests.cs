@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Xml;
 using Ipublic.Iclass;
 using Xunit;
@@ -78,6 +79,21 @@ namespace ZnHis.Tests
                 run._iFreeSql.Ado.ExecuteNonQuery("delete from YP_YPXXB where yp_xmbm like @p", new Dictionary<string, object> { { "p", bm + "%" } });
                 run._iFreeSql.Ado.ExecuteNonQuery("delete from zy_cfq where glid=@g", new Dictionary<string, object> { { "g", glid } });
                 run._iFreeSql.Ado.ExecuteNonQuery("delete from zy_zycfq where glid=@g", new Dictionary<string, object> { { "g", glid } });
+            }
+        }
+
+        [Fact]
+        public void MappingScreenOpensOnTheCategoryItIsGiven()
+        {
+            using (var frm = new Ipublic.Ifrm.FrmFzDictDmBrow("性别"))
+            {
+                frm.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var zb = (System.Windows.Forms.BindingSource)typeof(Ipublic.Ifrm.FrmFzDictDmBrow).GetField("_bsZb", flags).GetValue(frm);
+                var mx = (System.Windows.Forms.BindingSource)typeof(Ipublic.Ifrm.FrmFzDictDmBrow).GetField("_bsMx", flags).GetValue(frm);
+                Assert.Equal("性别", ((DataRowView)zb.Current)["LBMC"]);
+                Assert.Equal(new[] { "1", "2", "9" }, mx.List.Cast<DataRowView>().Select(r => r["ZDZ"].ToString()).OrderBy(z => z).ToArray());
             }
         }
 

@@ -146,7 +146,7 @@ namespace Ipublic.Iclass
         /// <typeparam name="T"></typeparam>
         /// <param name="parentXmlnode"></param>
         /// <param name="t"></param>
-        public void NewXmlNodeAttribute<T>(ref XmlNode parentXmlnode, T t) where T : new()
+        public void NewXmlNodeAttribute<T>(ref XmlNode parentXmlnode, T t)
         {
             // Every public property becomes an attribute on the node, named after the property.
             // Because of the rule above, properties whose attribute already exists are skipped.

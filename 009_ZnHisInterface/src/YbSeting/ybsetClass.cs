@@ -226,6 +226,17 @@ namespace ZnHisInterface.YbSeting
                        InterfaceType=YbTypeEnums.nhChongQing,
                     ShengShi = "重庆市",
                 },
+                // plug-ins 012-021: regions of the older plug-ins (they read their addresses from ZnIgdjm.ini)
+                new YbSetModel { InterfaceType = YbTypeEnums.FenvoTra, ShengShi = "安徽省" },
+                new YbSetModel { InterfaceType = YbTypeEnums.nhBeiLiu, ShengShi = "广西北流市" },
+                new YbSetModel { InterfaceType = YbTypeEnums.nhSydeLia, ShengShi = "贵州省新农合" },
+                new YbSetModel { InterfaceType = YbTypeEnums.nhShanXiSheng, ShengShi = "陕西省新农合" },
+                new YbSetModel { InterfaceType = YbTypeEnums.ybIxdaFen, ShengShi = "福建省" },
+                new YbSetModel { InterfaceType = YbTypeEnums.ybGuangXi, ShengShi = "广西壮族自治区" },
+                new YbSetModel { InterfaceType = YbTypeEnums.ybBelsaNex, ShengShi = "ybBelsaNex" },
+                // end plug-ins 012-021
+                // plug-ins 022-030
+                // end plug-ins 022-030
             };
         #endregion
 
