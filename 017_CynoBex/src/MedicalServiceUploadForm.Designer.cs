@@ -1,4 +1,4 @@
-namespace CynoBex
+namespace ZnybIybIxdaFen
 {
     partial class MedicalServiceUploadForm
     {
@@ -174,7 +174,7 @@ namespace CynoBex
             // 
             // toolStrip1
             // 
-            this.toolStrip1.BackgroundImage = global::CynoBex.Properties.Resources.tool;
+            this.toolStrip1.BackgroundImage = global::ZnybIybIxdaFen.Properties.Resources.tool;
             this.toolStrip1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStrip1.ImageScalingSize = new System.Drawing.Size(16, 16);
@@ -190,7 +190,7 @@ namespace CynoBex
             // 
             // B开始上传
             // 
-            this.B开始上传.Image = global::CynoBex.Properties.Resources.jbok;
+            this.B开始上传.Image = global::ZnybIybIxdaFen.Properties.Resources.jbok;
             this.B开始上传.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.B开始上传.Margin = new System.Windows.Forms.Padding(3);
             this.B开始上传.Name = "B开始上传";
@@ -201,7 +201,7 @@ namespace CynoBex
             // 
             // B帮助
             // 
-            this.B帮助.Image = global::CynoBex.Properties.Resources.jbclose;
+            this.B帮助.Image = global::ZnybIybIxdaFen.Properties.Resources.jbclose;
             this.B帮助.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.B帮助.Margin = new System.Windows.Forms.Padding(3);
             this.B帮助.Name = "B帮助";
@@ -212,7 +212,7 @@ namespace CynoBex
             // 
             // B返回系统
             // 
-            this.B返回系统.Image = global::CynoBex.Properties.Resources.exit;
+            this.B返回系统.Image = global::ZnybIybIxdaFen.Properties.Resources.exit;
             this.B返回系统.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.B返回系统.Margin = new System.Windows.Forms.Padding(3);
             this.B返回系统.Name = "B返回系统";

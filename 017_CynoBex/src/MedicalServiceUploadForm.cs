@@ -13,12 +13,11 @@ using MySql = ZnCommon.ZnClass.MySql;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnProgressBar;
 using ZnCommon.PublicClass;
-using ZnybInterface.Ibflib;
 using ZnHisInterface;
-using CynoBex.ServiceUpload;
+using ZnybIybIxdaFen.Ylfwsjsc;
 using ZnCommon.ZnClass.MZservice;
 
-namespace CynoBex
+namespace ZnybIybIxdaFen
 {
     public partial class MedicalServiceUploadForm : Form
     {
@@ -46,7 +45,7 @@ namespace CynoBex
             _dtzb.Columns.Add("类别", typeof(string));
             _dtzb.Columns.Add("单数", typeof(int));
             _dtzb.Columns.Add("状态", typeof(string));
-            foreach (ModelLb m in UploadCatalog._modellb)
+            foreach (ModelLb m in Iylfwsjsc._modellb)
             {
                 // Cancellation and detail categories are kept out of the summary.
                 if ((m.name.IndexOf("作废") != -1) || m.name.IndexOf("明细") != -1)
@@ -123,24 +122,24 @@ namespace CynoBex
         /// </summary>
         /// <param name="ilbenum"></param>
         /// <param name="dtsc"></param>
-        private void GetScDt(UploadCatalog.IlbEnum ilbenum, out DataTable dtsc) //获取上传表
+        private void GetScDt(Iylfwsjsc.IlbEnum ilbenum, out DataTable dtsc) //获取上传表
         {
             //获取上传表
             string lb = ((int)ilbenum).ToString();
             // The category number must exist in the catalog, or m is null and the next line
             // throws.
-            ModelLb m = UploadCatalog._modellb.Find(modellb => modellb.lb == lb);
+            ModelLb m = Iylfwsjsc._modellb.Find(modellb => modellb.lb == lb);
             string sql = String.Format("SELECT * FROM {0} WHERE 1=1 ", m.tablename);
             GetScDt(ilbenum, sql, "ID", "", out dtsc);
         }
 
-        private void GetScDt(UploadCatalog.IlbEnum ilbenum, string sql, string idfielname, string where, out DataTable dtsc) //获取上传表
+        private void GetScDt(Iylfwsjsc.IlbEnum ilbenum, string sql, string idfielname, string where, out DataTable dtsc) //获取上传表
         {
             // Only the base statement is uppercased. The where text is appended afterwards, so its
             // literals keep their case.
             sql = sql.ToUpper();
             string lb = ((int)ilbenum).ToString();
-            ModelLb m = UploadCatalog._modellb.Find(modellb => modellb.lb == lb);
+            ModelLb m = Iylfwsjsc._modellb.Find(modellb => modellb.lb == lb);
             // Today at 00:00 is the starting point for a category's first upload.
             DateTime toDaysDateTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0);
             //获取已上传HISID最大值
@@ -161,7 +160,7 @@ namespace CynoBex
             dtsc = _runsql.GetDataTableSql(String.Format("{0} {1}", sql, where), "bakname"); //本次上传HISID严格小于已上传HISID,新增数据会乱序,通过界面查询修补
         }
 
-        private bool IsTodaySc(UploadCatalog.IlbEnum ilbenum) //IsTodaySc
+        private bool IsTodaySc(Iylfwsjsc.IlbEnum ilbenum) //IsTodaySc
         {
             DataTable dtsc = _runsql.GetDataTableSql(String.Format("SELECT TOP 1 ID FROM FJ_YLFWSJSC WHERE LB='{0}' AND SCRQ='{1}'", (int)ilbenum, ZnGeneral.GetDateTimeToString(DateTime.Now, ZnGeneral.EmZh.B10)), "FJ_YLFWSJSC");
             // Returns true when nothing of this category is recorded under today's SCRQ, so a true
@@ -170,11 +169,11 @@ namespace CynoBex
         }
 
         //内部上传过程
-        public void IscPublic(UploadCatalog.IlbEnum ilbenum, DataTable dtsc)
+        public void IscPublic(Iylfwsjsc.IlbEnum ilbenum, DataTable dtsc)
         {
             MyProgressBar x = new MyProgressBar();
             string lb = ((int)ilbenum).ToString();
-            ModelLb m = UploadCatalog._modellb.Find(modellb => modellb.lb == lb);
+            ModelLb m = Iylfwsjsc._modellb.Find(modellb => modellb.lb == lb);
             decimal zh;
             zh = 0;
             int dtscRowsCount = dtsc.Rows.Count;
@@ -205,7 +204,7 @@ namespace CynoBex
             DataRow dr = ZnGeneral.GetBsSelDr(_bsmxb, true); //获取选定记录 
             if (dr == null)
                 return;
-            UploadCatalog.JkCancel(dr);
+            Iylfwsjsc.JkCancel(dr);
         }
 
         private void B开始上传_Click(object sender, EventArgs e)
@@ -214,16 +213,16 @@ namespace CynoBex
             //上传HIS门诊挂号表
             B开始上传.Enabled = false;
             DataTable dt;
-            GetScDt(UploadCatalog.IlbEnum.OutpatientRegistration, out dt);
-            IscPublic(UploadCatalog.IlbEnum.OutpatientRegistration, dt);
+            GetScDt(Iylfwsjsc.IlbEnum.JkMzGh, out dt);
+            IscPublic(Iylfwsjsc.IlbEnum.JkMzGh, dt);
 
             //上传医生排班表
-            if (IsTodaySc(UploadCatalog.IlbEnum.DoctorRoster))
+            if (IsTodaySc(Iylfwsjsc.IlbEnum.JkMzYspb))
             {
                 // The roster is taken from staff flagged as outpatient doctors. The IsTodaySc
                 // check limits it to one upload per day.
                 dt = MySql.GetDataTable("*", "YY_DWRYB", String.Format("MZYS={0}", MySql.SqlBit(true)));
-                IscPublic(UploadCatalog.IlbEnum.DoctorRoster, dt);
+                IscPublic(Iylfwsjsc.IlbEnum.JkMzYspb, dt);
             }
             string field = MySql.GetFiels("CF_CFMXBX,A", "CF_BLMZ,B");
             field = field + ",A.ID AS CFID,B.ID AS BLID";
@@ -233,40 +232,40 @@ namespace CynoBex
 
             // The id column must carry the table alias, because the joined query exposes both A.ID
             // and B.ID.
-            GetScDt(UploadCatalog.IlbEnum.VisitRecord, sql, "A.ID"/*需要用表名起别名*/, "", out dt);
-            IscPublic(UploadCatalog.IlbEnum.VisitRecord, dt);
+            GetScDt(Iylfwsjsc.IlbEnum.JkMzJzj, sql, "A.ID"/*需要用表名起别名*/, "", out dt);
+            IscPublic(Iylfwsjsc.IlbEnum.JkMzJzj, dt);
 
             //有诊断信息
-            GetScDt(UploadCatalog.IlbEnum.DiagnosisInfo, sql, "A.ID", "A.CF_CBZD <> ''", out dt);
-            IscPublic(UploadCatalog.IlbEnum.DiagnosisInfo, dt);
+            GetScDt(Iylfwsjsc.IlbEnum.JkMzZdxx, sql, "A.ID", "A.CF_CBZD <> ''", out dt);
+            IscPublic(Iylfwsjsc.IlbEnum.JkMzZdxx, dt);
 
             //中西药的处方才上传
-            GetScDt(UploadCatalog.IlbEnum.Prescription, sql, "A.ID", "(A.CF_LX='中' OR A.CF_LX='西' OR A.CF_LX='前')", out dt);
-            IscPublic(UploadCatalog.IlbEnum.Prescription, dt);
+            GetScDt(Iylfwsjsc.IlbEnum.JkMzCf, sql, "A.ID", "(A.CF_LX='中' OR A.CF_LX='西' OR A.CF_LX='前')", out dt);
+            IscPublic(Iylfwsjsc.IlbEnum.JkMzCf, dt);
 
             //HIS0720
-            GetScDt(UploadCatalog.IlbEnum.ChargeSettlement, sql, "A.ID", "", out dt);
-            IscPublic( UploadCatalog.IlbEnum.ChargeSettlement, dt);
+            GetScDt(Iylfwsjsc.IlbEnum.JkMzFyjs, sql, "A.ID", "", out dt);
+            IscPublic( Iylfwsjsc.IlbEnum.JkMzFyjs, dt);
 
             //个人档案信息
-            GetScDt(UploadCatalog.IlbEnum.PersonalRecordInfo, out dt);
-            IscPublic(UploadCatalog.IlbEnum.PersonalRecordInfo, dt);
+            GetScDt(Iylfwsjsc.IlbEnum.JkMzGrdaxx, out dt);
+            IscPublic(Iylfwsjsc.IlbEnum.JkMzGrdaxx, dt);
 
             //HIS0730
-            GetScDt(UploadCatalog.IlbEnum.PharmacyStockInVoucher, out dt);
-            IscPublic(UploadCatalog.IlbEnum.PharmacyStockInVoucher, dt);
+            GetScDt(Iylfwsjsc.IlbEnum.JkYkyfYfrkd, out dt);
+            IscPublic(Iylfwsjsc.IlbEnum.JkYkyfYfrkd, dt);
 
             //HIS0740
-            GetScDt(UploadCatalog.IlbEnum.PharmacyStockOutVoucher, out dt);
-            IscPublic(UploadCatalog.IlbEnum.PharmacyStockOutVoucher, dt);
+            GetScDt(Iylfwsjsc.IlbEnum.JkYkyfYfypckd, out dt);
+            IscPublic(Iylfwsjsc.IlbEnum.JkYkyfYfypckd, dt);
 
             //HIS1101
-            GetScDt(UploadCatalog.IlbEnum.ChargeMaster, sql, "A.ID", "", out dt);
-            IscPublic(UploadCatalog.IlbEnum.ChargeMaster, dt);
+            GetScDt(Iylfwsjsc.IlbEnum.JkMzFyzb, sql, "A.ID", "", out dt);
+            IscPublic(Iylfwsjsc.IlbEnum.JkMzFyzb, dt);
 
             //HIS1102
-            GetScDt(UploadCatalog.IlbEnum.MedTechItemMaster, sql, "A.ID", "(A.CF_LX='验' OR A.CF_LX='检' OR A.CF_LX='疗')", out dt);
-            IscPublic(UploadCatalog.IlbEnum.MedTechItemMaster, dt);
+            GetScDt(Iylfwsjsc.IlbEnum.JkYjywYjywzb, sql, "A.ID", "(A.CF_LX='验' OR A.CF_LX='检' OR A.CF_LX='疗')", out dt);
+            IscPublic(Iylfwsjsc.IlbEnum.JkYjywYjywzb, dt);
 
             ZnGeneral.JbMess("上传成功!");
             B开始上传.Enabled = true;

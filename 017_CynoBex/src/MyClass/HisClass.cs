@@ -1,3 +1,4 @@
+using ZnPub = ZnDatabaseConnection.ZnPub;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,7 +13,7 @@ using ZnCommon.MyDataConnection;
 using MySql = ZnCommon.ZnClass.MySql;
 using ZnDatabaseConnection;
 
-namespace CynoBex.MyClass
+namespace ZnybIybIxdaFen.MyClass
 {
     /// <summary>
     /// 方法类

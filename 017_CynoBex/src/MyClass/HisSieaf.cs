@@ -10,7 +10,7 @@ using System.Xml;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection.ZnPub;
 
-namespace CynoBex.MyClass
+namespace ZnybIybIxdaFen.MyClass
 {
 
     //Sieaf医保接口调用

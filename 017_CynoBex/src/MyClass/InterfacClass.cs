@@ -1,5 +1,5 @@
 using System.Runtime.InteropServices;
-namespace CynoBex.MyClass
+namespace ZnybIybIxdaFen.MyClass
 {
     /// <summary>
     /// 医保调用的外部函数

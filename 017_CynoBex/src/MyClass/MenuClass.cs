@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using DataTable = System.Data.DataTable;
 
-namespace CynoBex.MyClass
+namespace ZnybIybIxdaFen.MyClass
 {
     /// <summary>
     /// 进程内部调用接口
@@ -145,7 +145,7 @@ namespace CynoBex.MyClass
 
         private static void B医疗服务行为上传_Click(object sender, EventArgs e)
         {
-           FrmYlfwxwsc frm=new FrmYlfwxwsc();
+           MedicalServiceUploadForm frm=new MedicalServiceUploadForm();
             frm.Show();
         }
 

@@ -1,3 +1,4 @@
+using ZnPub = ZnDatabaseConnection.ZnPub;
 using Ipublic.Iclass;
 
 using System;
@@ -14,11 +15,11 @@ using ZnDatabaseConnection.ZnPub;
 using znproc;
 using znproc.ClassCf;
 
-using CynoBex.MyClass;
+using ZnybIybIxdaFen.MyClass;
 
-using static CynoBex.MyClass.HisClass;
+using static ZnybIybIxdaFen.MyClass.HisClass;
 
-namespace CynoBex.Ylfwsjsc
+namespace ZnybIybIxdaFen.Ylfwsjsc
 {
     #region 医疗服务数据上传
     public class Iylfwsjsc

@@ -1,4 +1,4 @@
-namespace CynoBex.Ylfwsjsc
+namespace ZnybIybIxdaFen.Ylfwsjsc
 {
     /// <summary>
     /// One upload category: where its rows come from, which routine sends them and to which

@@ -1,4 +1,4 @@
-namespace CynoBex.Ylfwsjsc
+namespace ZnybIybIxdaFen.Ylfwsjsc
 {
     /// <summary>
     /// Carries only the registration record identifier.
