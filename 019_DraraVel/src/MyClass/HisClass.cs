@@ -4,7 +4,7 @@ using ZnCommon.ZnForm;
 using ZnDatabaseConnection;
 using ZnHisInterface.SfClass;
 
-namespace DraraVel.MyClass
+namespace ZnybIybBelsaNex.MyClass
 {
     public class HisClass
     {

@@ -6,7 +6,7 @@ using ZnCommon.ZnForm;
 using ZnDatabaseConnection;
 using znproc.MyClass;
 
-namespace DraraVel.MyClass
+namespace ZnybIybBelsaNex.MyClass
 {
     /// <summary>
     /// Builds the insurance drop-down menu and opens each screen as a docked form.
@@ -17,7 +17,7 @@ namespace DraraVel.MyClass
         /// Shared single instances, used by every click handler for the life of the process.
         /// </summary>
         private static readonly WeldeDor.EldeRex.HisInterfac _hisInterfac = new WeldeDor.EldeRex.HisInterfac();
-        private static readonly DraraVel.Yzsjs.Class.YzsjsHisClass yhisClass = new DraraVel.Yzsjs.Class.YzsjsHisClass();
+        private static readonly ZnybIybBelsaNex.Yzsjs.Class.YzsjsHisClass yhisClass = new ZnybIybBelsaNex.Yzsjs.Class.YzsjsHisClass();
 
         public static void InZy()
         {
@@ -120,7 +120,7 @@ namespace DraraVel.MyClass
         {
 
             // The returned row is not used; the call itself is the action.
-            DataRow gywh = _hisInterfac.GetYb02("02");
+            _hisInterfac.GetYb02("02");
         }
 
         private static void B参保人员信息查询_Click(object sender, EventArgs e)
@@ -274,7 +274,7 @@ namespace DraraVel.MyClass
         /// </summary>        
         private static void B一站式结算信息查询_Click(object sender, EventArgs e)
         {
-            ZnybInterface.MainClass.LoadMenu.LoadDockForm(new DraraVel.Yzsjs.Frm.Frm结算信息查询(), "一站式结算信息查询");
+            ZnybInterface.MainClass.LoadMenu.LoadDockForm(new ZnybIybBelsaNex.Yzsjs.Frm.Frm结算信息查询(), "一站式结算信息查询");
         }
 
 
@@ -284,7 +284,7 @@ namespace DraraVel.MyClass
         /// </summary>        
         private static void B一站式结算记录增改_Click(object sender, EventArgs e)
         {
-            ZnybInterface.MainClass.LoadMenu.LoadDockForm(new DraraVel.Yzsjs.Frm.Frm结算报销记录增改(), "一站式结算记录增改");
+            ZnybInterface.MainClass.LoadMenu.LoadDockForm(new ZnybIybBelsaNex.Yzsjs.Frm.Frm结算报销记录增改(), "一站式结算记录增改");
         }
 
 

@@ -7,10 +7,9 @@ using ZnCommon.MyDataConnection;
 using MySql = ZnCommon.ZnClass.MySql;
 using ZnCommon.ZnClass;
 using Ipublic.Iclass;
-using Ipublic.Files;
 using WeldeDor.EldeRex;
 
-namespace DraraVel.MyClass
+namespace ZnybIybBelsaNex.MyClass
 {
     /// <summary>
     /// 公用参数
@@ -367,7 +366,7 @@ namespace DraraVel.MyClass
                                    {"aae030", "1970-01-01 00:00:00"}, //日期范围开始时间
                                    {"aae031", ZnGeneral.GetDateTimeToString(DateTime.Now, 19)}//日期范围结束时间
                                };
-            _hisInterfac.GetYbDown(ref dt, ht, "61a", strFllb);
+            _hisInterfac.GetYbDown(ref dt, ht, "61a", strFllb, '^', '|');
         }
 
         /// <summary>

@@ -6,9 +6,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using ZnCommon.ZnClass;
-using DraraVel.MyClass;
+using ZnybIybBelsaNex.MyClass;
 
-namespace DraraVel.MyFrm
+namespace ZnybIybBelsaNex.MyFrm
 {
     /// <summary>
     /// Every handler calls the base handler first, then reads the selected case from Tag; if Tag is

@@ -1,6 +1,6 @@
 using ZnCommon.ZnClass;
 using Ipublic.Izy;
-using DraraVel.MyClass;
+using ZnybIybBelsaNex.MyClass;
 using WeldeDor.EldeRex;
 using System;
 using System.Collections;
@@ -8,7 +8,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-namespace DraraVel.MyFrm
+namespace ZnybIybBelsaNex.MyFrm
 {
     /// <summary>
     /// Uploads the not-yet-uploaded charges for the single case row passed in.

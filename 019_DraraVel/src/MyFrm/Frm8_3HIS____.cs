@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 using ZnCommon.ZnClass;
-using DraraVel.MyClass;
+using ZnybIybBelsaNex.MyClass;
 
-namespace DraraVel.MyFrm
+namespace ZnybIybBelsaNex.MyFrm
 {
     /// <summary>
     /// Settlement lookup form shared by inpatient ("Z") and outpatient ("M") modes, chosen by the

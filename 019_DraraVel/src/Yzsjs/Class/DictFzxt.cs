@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using ZnCommon.ZnClass;
 
-namespace DraraVel.Yzsjs.Class
+namespace ZnybIybBelsaNex.Yzsjs.Class
 {
     /// <summary>
     /// Shared code-to-label tables and helpers that show the settlement service's coded fields as

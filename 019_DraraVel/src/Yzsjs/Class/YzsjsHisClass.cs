@@ -6,7 +6,7 @@ using ZnDatabaseConnection.ZnPub;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection.Json;
 
-namespace DraraVel.Yzsjs.Class
+namespace ZnybIybBelsaNex.Yzsjs.Class
 {
     /// <summary>
     /// Calls the one-stop settlement web service for the configured institution, writes a log of
