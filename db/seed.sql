@@ -123,4 +123,9 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
   SELECT ID, 'ZL012001', '床位费', '日', 80, 10, 800, '2026-12-02 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZA012001';
 INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_JX, YP_JJ, YP_SJX, YP_CD) VALUES ('YP012001', '阿莫西林胶囊', '0.25g*24', '盒', '胶囊', 18, 25, '安徽');
 INSERT INTO GZ_YBXM (YKA002, YKA003, YKD110) VALUES ('X01CA', '阿莫西林口服常释剂型', '1');
+-- 019 (ybBelsaNex): an inpatient paying by its insurance, for admission through the vendor COM object.
+INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('一站式医保', 'ybBelsaNex');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('ZB019001', 'YB450001', '03', '一站式医保', 860, '李明', 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD) VALUES
+  ('ZB019001', '韦一', '女', '450102198202020022', '2026-12-05 10:00:00', '外科', '阑尾炎', '急性阑尾炎');
 -- end plug-ins 012-021

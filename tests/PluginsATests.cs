@@ -88,8 +88,8 @@ namespace ZnHis.Tests
 
         private DataRow ZyRow(string zyh)
         {
-            DataTable dt = _runSql.GetDataTableSql("SELECT a.ID, a.zy_zyh, a.ZY_YYJE, a.ZZYS, a.GZZFY, a.fhbzje, a.cf_ybjz, a.BZ, a.CF_GRJF, a.XX_YLZH, a.XX_CWH, c.XX_ZYH, c.XX_XM, c.XX_RYRQ, c.XX_RYKB, c.XX_RYZD, c.XX_CYRQ, c.XX_LXRDH, " +
-                "b.MZ, b.PRM_AKC190, b.PRM_YKA103, b.PRM_AKA130, b.PRM_YKB065, b.PRM_HISBH, b.PRM_YKD519, b.PRM_AAC003, b.PRM_AAC004, b.PRM_AAB001, b.PRM_001 " +
+            DataTable dt = _runSql.GetDataTableSql("SELECT a.ID, a.zy_zyh, a.ZY_YYJE, a.ZZYS, a.GZZFY, a.fhbzje, a.cf_ybjz, a.BZ, a.CF_GRJF, a.XX_YLZH, a.XX_CWH, c.XX_ZYH, c.XX_XM, c.XX_RYRQ, c.XX_RYKB, c.XX_RYZD, c.XX_CYRQ, c.XX_LXRDH, c.XX_MJZZD, " +
+                "b.MZ, b.PRM_AAC001, b.PRM_AKC190, b.PRM_YKA103, b.PRM_AKA130, b.PRM_YKB065, b.PRM_HISBH, b.PRM_YKD519, b.PRM_AAC003, b.PRM_AAC004, b.PRM_AAB001, b.PRM_001 " +
                 "FROM zy_fzxxb a LEFT JOIN tb_blfzxx1 c ON a.zy_zyh = c.XX_ZYH LEFT JOIN GZ_YBMAIN b ON a.zy_zyh = b.ZY_ZYH WHERE a.zy_zyh = @zyh", "zy",
                 new Dictionary<string, object> { { "@zyh", zyh } });
             foreach (DataColumn c in dt.Columns) c.ReadOnly = false;
@@ -176,6 +176,42 @@ namespace ZnHis.Tests
             DataRow yb = _runSql.GetDataTableSql("SELECT * FROM GZ_YBXM WHERE YKA002 = 'X01CA'", "GZ_YBXM").Rows[0];
             Answering(() => Assert.True(ZnybIFenvoTra.MyClass.HisClass.ApplyItemContras(yp, yb)));
             Assert.Equal("X01CA", _runSql.ExecuteScalar("SELECT YP_YPBM FROM YP_YPXXB WHERE yp_xmbm = 'YP012001'"));
+        }
+
+        #endregion
+        #region 019 (ZnybIybBelsaNex, the vendor COM object of ZnIgdjm.ini ybType)
+
+        [Fact]
+        public void BelsaNexMenuIsLoadedIntoTheMainWindow()
+        {
+            List<string> items = MainWindowMenu("ybBelsaNex");
+            Assert.Equal("住院结算管理", items[0]);
+            Assert.Equal(new[] { "社保卡密码修改", "参保人员信息查询", "定点机构信息查询", "医保三大目录下载", "疾病ICD下载", "医保编码字典下载", "中心病种目录下载",
+                "慢性病种目录下载", "医保收费项目对码", "医保收费项目对码查询", "HIS住院结算查询", "HIS门诊结算查询", "一站式机构信息查询", "一站式结算信息查询", "一站式结算记录增改" }, items.Skip(1));
+        }
+
+        [Fact]
+        public void BelsaNexAdmissionIsRecordedFromTheReply()
+        {
+            WeldeDor.EldeRex.YhInterfac._yhType = typeof(YhInterface.YhInterfaceObject);
+            try
+            {
+                DataRow dr = ZyRow("ZB019001");
+                var frm = new ZnybIybBelsaNex.MyFrm.Frm6_1入院办理(dr, "21");
+                Answering(() => frm.Save());
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                // The registration the insurer confirmed (here its echo of the request) is kept by GZ_YBMAIN's names.
+                DataRow main = _runSql.GetDataTableSql("SELECT * FROM GZ_YBMAIN WHERE ZY_ZYH = 'ZB019001'", "GZ_YBMAIN").Rows[0];
+                Assert.Equal("ZB019001", main["PRM_AKC190"]);
+                Assert.Equal("YB450001", main["PRM_AAC001"]);
+                Assert.Equal("21", main["PRM_AKA130"]);
+                Assert.Equal("ZB019001", dr["PRM_AKC190"]);
+                frm.Dispose();
+            }
+            finally
+            {
+                WeldeDor.EldeRex.YhInterfac._yhType = null;
+            }
         }
 
         #endregion
