@@ -48,6 +48,7 @@ namespace InsuranceCentre
                 {
                     JToken output;
                     string err = Dispatch(infno, req, input as JObject ?? new JObject(), out output, out file);
+                    if (err != null && err.EndsWith("已经是最新数据")) return UpToDate(msgid, err);
                     if (err != null) return Error(msgid, -1, err);
                     return Ok(msgid, output);
                 }
@@ -747,6 +748,16 @@ namespace InsuranceCentre
             {
                 ["infcode"] = infcode, ["inf_refmsgid"] = msgid, ["refmsg_time"] = Now(), ["respond_time"] = Now(),
                 ["err_msg"] = msg, ["output"] = null
+            });
+        }
+
+        /// <summary>Catalogue already at the latest version: a notice in msg, not an error in err_msg.</summary>
+        private static string UpToDate(string msgid, string msg)
+        {
+            return JsonConvert.SerializeObject(new JObject
+            {
+                ["infcode"] = -1, ["inf_refmsgid"] = msgid, ["refmsg_time"] = Now(), ["respond_time"] = Now(),
+                ["err_msg"] = "", ["msg"] = msg, ["output"] = null
             });
         }
         #endregion

@@ -206,6 +206,9 @@ namespace Almenix.Model
     /// <summary>5203 结算信息</summary>
     public class I5203SetlinfoModel
     {
+        public string pref_fund_pay { get; set; }
+        public string hosp_part_amt { get; set; }
+        public string dise_code { get; set; }
         public string setl_id { get; set; }
         public string mdtrt_id { get; set; }
         public string psn_no { get; set; }
@@ -276,31 +279,13 @@ namespace Almenix.Model
     }
 
     /// <summary>5204 费用明细</summary>
-    public class I5204Model
+    public class I5204Model : I2301ResultModel
     {
-        public string feedetl_sn { get; set; }
         public string mdtrt_id { get; set; }
         public string setl_id { get; set; }
         public string psn_no { get; set; }
         public string med_type { get; set; }
         public string fee_ocur_time { get; set; }
-        public decimal cnt { get; set; }
-        public decimal pric { get; set; }
-        public decimal det_item_fee_sumamt { get; set; }
-        public decimal pric_uplmt_amt { get; set; }
-        public decimal selfpay_prop { get; set; }
-        public decimal fulamt_ownpay_amt { get; set; }
-        public decimal overlmt_amt { get; set; }
-        public decimal preselfpay_amt { get; set; }
-        public decimal inscp_scp_amt { get; set; }
-        public string chrgitm_lv { get; set; }
-        public string med_chrgitm_type { get; set; }
-        public string bas_medn_flag { get; set; }
-        public string hi_nego_drug_flag { get; set; }
-        public string chld_medc_flag { get; set; }
-        public string list_sp_item_flag { get; set; }
-        public string drt_reim_flag { get; set; }
-        public string memo { get; set; }
         public string hilist_code { get; set; }
         public string hilist_name { get; set; }
         public string list_type { get; set; }
@@ -610,5 +595,21 @@ namespace Almenix.Model
         public string optins_no { get; set; }
         public string tabname { get; set; }
         public string poolarea_no { get; set; }
+    }
+}
+
+namespace Almenix.Model.zhgj
+{
+    /// <summary>账户共济结算 结算信息</summary>
+    public class ZhgjJsSetlinfoModel
+    {
+        public string setl_id { get; set; }
+    }
+
+    /// <summary>账户共济结算 结算明细（基金支付）</summary>
+    public class ZhgjJsSetldetailModel
+    {
+        public string fund_pay_type { get; set; }
+        public decimal fund_payamt { get; set; }
     }
 }

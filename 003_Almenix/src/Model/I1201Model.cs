@@ -1,5 +1,4 @@
 using ZnHisInterface.Enum;
-using ZnHisInterface.脱敏;
 using System.Collections.Generic;
 
 namespace Almenix.Model

@@ -1,5 +1,4 @@
 using ZnHisInterface.Enum;
-using ZnHisInterface.DBbase;
 using System.Collections.Generic;
 
 namespace Almenix.Model

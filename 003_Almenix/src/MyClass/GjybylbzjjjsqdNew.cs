@@ -11,10 +11,8 @@ using ZnDatabaseConnection;
 using ZnHisInterface.Models;
 using C1.Win.C1FlexGrid;
 
-using Almenix.Interface;
 using Almenix.Model;
 
-using Almenix.Yb医保结算清单.common;
 using Almenix.Yb医保结算清单.model;
 
 using Almenix.MyClass;
@@ -242,7 +240,7 @@ namespace Almenix.MyClass
 
             //住院天数
             int nd = drBl1["XX_ZYTS"].ToStrTrim().Replace("天", "").ToInt();
-            setlinfo.act_ipt_days = nd == 0 ? 1 : nd;
+            setlinfo.act_ipt_days = (nd == 0 ? 1 : nd).ToString();
 
 
             setlinfo.otp_wm_dise = GetValue(drBl1["XX_MJZZD"], "");//门（急）诊西医诊断名称--填写门、急诊诊断名称(无则空值不能填写为“-”)
@@ -464,7 +462,7 @@ namespace Almenix.MyClass
             setlinfo.dscg_caty = IybPublic.GetKsbm(cfmxbxRow["CF_KS"].ToStrTrim());//出院科别
 
             //住院天数
-            setlinfo.act_ipt_days = 1;
+            setlinfo.act_ipt_days = "1";
 
             setlinfo.oprn_oprt_code_cnt = "";//手术操作数量
 

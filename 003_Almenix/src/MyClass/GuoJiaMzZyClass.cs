@@ -17,11 +17,8 @@ using ZnCommon.ZnForm;
 using ZnDatabaseConnection;
 using ZnHisInterface;
 using ZnHisInterface.Enum;
-using ZnHisInterface.ExcelModel;
 using ZnHisInterface.Models;
-using ZnHisInterface.Models.SetModel;
 using ZnHisInterface.YbSeting;
-using ZnProc.yb;
 
 namespace Almenix.MyClass
 {

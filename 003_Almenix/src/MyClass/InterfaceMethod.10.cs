@@ -5,14 +5,9 @@ using Almenix.MyClass;
 using Almenix.My医保电子处方流转.Model;
 using Almenix.My医保电子处方流转.MyClass;
 using ZnCommon;
-using ZnCodeCompeon;
 using ZnCommon.MyClass;
-using ZnDao.MyClass;
-using ZnDao.Model;
 using ZnHisInterface.Enum;
 using ZnHisInterface.YbSeting;
-using ZnHisInterfaceInit;
-using ZnProc;
 using System.Dynamic;
 using SkqExtensions;
 namespace Almenix.MyClass

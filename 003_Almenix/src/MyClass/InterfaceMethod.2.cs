@@ -11,7 +11,6 @@ using ZnCommon.enums;
 using ZnCommon.Interface;
 using ZnCommon.MyClass;
 using ZnCommon.ZnClass;
-using ZnDatabaseConnection.zndc;
 using static Almenix.MyClass.InterfaceMethod;
 using ZnHisInterface;
 using ZnHisInterface.Enum;

@@ -8,7 +8,6 @@ using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnHisInterface;
 using ZnHisInterface.Enum;
-using ZnHisInterface.Interface.YbMethod;
 using ZnHisInterface.YbSeting;
 using Almenix.UpLoad进销存上传;
 

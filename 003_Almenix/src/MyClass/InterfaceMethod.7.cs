@@ -10,11 +10,8 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 using ZnHisInterface;
-using Almenix.Forms.kuaijie;
 using znproc.Model;
-using ZnHisInterface.Sign;
 using ZnHisInterface.Models;
-using Almenix.InterfaceModel;
 using Almenix.My医保电子处方流转.Model;
 using Almenix.My医保电子处方流转.MyClass;
 using Almenix.Model;

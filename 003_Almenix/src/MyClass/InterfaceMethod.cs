@@ -12,11 +12,9 @@ using System.Windows.Forms;
 using ZnCommon;
 using ZnCommon.enums;
 using ZnCommon.ZnClass;
-using ZnDatabaseConnection.Interface;
 using ZnHisInterface;
 using ZnHisInterface.Enum;
 using ZnHisInterface.Models;
-using ZnHisInterface.SuperForm;
 using ZnHisInterface.YbSeting;
 
 namespace Almenix.MyClass

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using ZnCommon;
 using ZnCommon.Model;
 using ZnCommon.ZnClass;
-using ZnDatabaseConnection.Model.SkqEnum;
+using static ZnDatabaseConnection.Model.SkqEnum;
 using ZnHisInterface;
 
 namespace Almenix.MyForm
