@@ -105,7 +105,7 @@ namespace ZnHis.Tests
         [Fact]
         public void CatalogueDownload_FillsGzYbxmVersionByVersion()
         {
-            _runSql.ExecuteNonQuery("delete from GZ_YBXM");
+            _runSql.ExecuteNonQuery("delete from GZ_YBXM where YKA001='西药中成药'");
             var frm = new Frm医保数据下载("西药中成药目录下载", "GZ_YBXM", "YKA001", "西药中成药", InterfaceMethod.I1301, ImportData.GetImportFiels("西药中成药"));
 
             Assert.Equal(6, frm.Download());
@@ -121,19 +121,19 @@ namespace ZnHis.Tests
             dialogs = CloseDialogs(() => again = frm.Download());
             Assert.Equal(0, again);
             Assert.Empty(dialogs);
-            Assert.Equal(6, _runSql.GetDataTableSql("select * from GZ_YBXM", "GZ_YBXM").Rows.Count);
+            Assert.Equal(6, _runSql.GetDataTableSql("select * from GZ_YBXM where YKA001='西药中成药'", "GZ_YBXM").Rows.Count);
         }
 
         [Fact]
         public void CancelSettlement_MarksOldRowAndAddsCancelRowOnce()
         {
-            _runSql.ExecuteNonQuery("delete from GJ_JS");
+            _runSql.ExecuteNonQuery("delete from GJ_JS where mdtrt_id='D1'");
             _runSql.ExecuteNonQuery("insert into GJ_JS (mzd, ipt_otp_no, mdtrt_id, setl_id, psn_no, psn_name, medfee_sumamt, refd_setl_flag) values ('m', 'MZ001', 'D1', 'S1', 'P1', '张三', 100, '0')");
             var model2305 = new I2305Model { setlinfo = new I2305SetlinfoModel { mdtrt_id = "D1", setl_id = "S2", medfee_sumamt = "-100", medins_setl_id = "M2" } };
 
             GuoJiaSaveClass.CancelJsUpLocaData("m", "S1", model2305);
 
-            DataTable dt = _runSql.GetDataTableSql("select * from GJ_JS order by ID", "GJ_JS");
+            DataTable dt = _runSql.GetDataTableSql("select * from GJ_JS where mdtrt_id='D1' order by ID", "GJ_JS");
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal("2", dt.Rows[0]["refd_setl_flag"]);
             Assert.Equal("M2", dt.Rows[0]["medins_setl_id_cancel"]);
@@ -145,7 +145,7 @@ namespace ZnHis.Tests
             // The same cancellation again is reported and not recorded twice.
             var dialogs = CloseDialogs(() => GuoJiaSaveClass.CancelJsUpLocaData("m", "S1", model2305));
             Assert.Contains(dialogs, t => t.Contains("该单已取消结算"));
-            Assert.Equal(2, _runSql.GetDataTableSql("select * from GJ_JS", "GJ_JS").Rows.Count);
+            Assert.Equal(2, _runSql.GetDataTableSql("select * from GJ_JS where mdtrt_id='D1'", "GJ_JS").Rows.Count);
         }
     }
 }
