@@ -36,6 +36,14 @@ UPDATE sy_set SET STRVALUE1 = '山西省忻州市' WHERE ITEMNAME = '医保设�
 -- ZnCommon part 1 (issue 5): a few character codes (the department dictionary 152 is seeded above).
 INSERT INTO SY_PYWB (HZ, PY, WB) VALUES ('张', 'zhang', 'xta'), ('三', 'san', 'dggg');
 -- end ZnCommon part 1
+-- ZnCommon part 2 (issue 6): the fixed-asset grid's columns, and the asset categories.
+INSERT INTO SY_GRIDSET (TABLENAME, FIELDNAME, CAPTION, WIDTH, ISSHOW, XH) VALUES
+  ('QT_GDZC', 'BM', '资产编码', 90, 1, 1), ('QT_GDZC', 'MC', '资产名称', 160, 1, 2), ('QT_GDZC', 'LB', '类别', 90, 1, 3),
+  ('QT_GDZC', 'XHGG', '型号规格', 100, 1, 4), ('QT_GDZC', 'CFWZ', '存放位置', 90, 1, 5), ('QT_GDZC', 'SYKS', '使用科室', 90, 1, 6),
+  ('QT_GDZC', 'RZRQ', '入帐日期', 90, 1, 7), ('QT_GDZC', 'ZCYZ', '资产原值', 90, 1, 8), ('QT_GDZC', 'SYQK', '使用情况', 70, 1, 9),
+  ('QT_GDZC', 'SL', '数量', 60, 1, 10);
+INSERT INTO QT_GDZCLB (BM, MC) VALUES ('01', '医疗设备'), ('02', '办公设备');
+-- end ZnCommon part 2
 -- 004_Ipublic (issue 14): one FZ_DICTDM category (HIS names → insurance code; several HIS names split by |).
 INSERT INTO FZ_DICTDM (LBBM, LBMC, ZDZ, ZDHY, MRZ, HISBM) VALUES ('AAC004', '性别', '1', '男', 0, '男|男性'), ('AAC004', '性别', '2', '女', 0, '女|女性'), ('AAC004', '性别', '9', '未说明', 1, '未知');
 -- end 004_Ipublic
@@ -93,14 +101,14 @@ INSERT INTO sy_set (ITEMNAME, STRVALUE1, MEMOVALUE1) VALUES ('智能分诊排队
 UPDATE YY_DWRYB SET ZYYS = 1 WHERE US_BH = '0101';
 INSERT INTO YY_DWRYB (US_BH, YY_XM, yy_zc, yy_ks, ZYYS) VALUES ('1001', '张医生', '主治医师', '内科', 1), ('0201', '赵刚', '主任医师', '外科', 1);
 INSERT INTO ZY_FZXXB (ZY_ZYH, XX_CYRQ, ZY_YYJE, CF_GRJF, PFCW, FLJB, ZY_BS) VALUES
- ('Z0001', NULL, 200, 0, '01', '一级护理', '内科'), ('Z0002', NULL, 80, 0, '02', '二级护理', '内科'),
- ('Z0003', '2026-12-10 10:00:00', 560, 0, '', '', '外科');
-INSERT INTO zy_fyb (glid, yp_fym, fy_je) SELECT ID, '西药费', 120 FROM ZY_FZXXB WHERE ZY_ZYH = 'Z0001';
-INSERT INTO zy_fyb (glid, yp_fym, fy_je) SELECT ID, '检查费', 80 FROM ZY_FZXXB WHERE ZY_ZYH = 'Z0001';
+ ('D0001', NULL, 200, 0, '01', '一级护理', '内科'), ('D0002', NULL, 80, 0, '02', '二级护理', '内科'),
+ ('D0003', '2026-12-10 10:00:00', 560, 0, '', '', '外科');
+INSERT INTO zy_fyb (glid, yp_fym, fy_je) SELECT ID, '西药费', 120 FROM ZY_FZXXB WHERE ZY_ZYH = 'D0001';
+INSERT INTO zy_fyb (glid, yp_fym, fy_je) SELECT ID, '检查费', 80 FROM ZY_FZXXB WHERE ZY_ZYH = 'D0001';
 INSERT INTO tb_blfzxx1 (upid, XX_ZYH, XX_XM, XX_XB, XX_NL, XX_CWH, XX_RYKB, XX_CYKB, XX_RYBS, XX_MZYS, XX_RYRQ, XX_CYRQ, XX_CSRQ, XX_PYM, XX_MJZZD, XX_BAH, XX_XPH, YBBS, FC) VALUES
- ('U0001', 'Z0001', '王五', '男', '56', '01', '内科', '内科', '内科一病区', '张医生', '2026-12-08 09:00:00', '2026-12-08 09:00:00', '1970-03-02', 'WW', '原发性高血压', 'B0001', '好转', 0, 0),
- ('U0002', 'Z0002', '刘芳', '女', '34', '02', '内科', '内科', '内科一病区', '李明', '2026-12-11 15:00:00', '2026-12-11 15:00:00', '1992-06-18', 'LF', '急性上呼吸道感染', 'B0002', '', 0, 0),
- ('U0003', 'Z0003', '陈强', '男', '61', '05', '外科', '外科', '外科病区', '赵刚', '2026-12-01 08:30:00', '2026-12-10', '1965-01-20', 'CQ', '2型糖尿病', 'B0003', '治愈', 1, 0);
+ ('U0001', 'D0001', '王五', '男', '56', '01', '内科', '内科', '内科一病区', '张医生', '2026-12-08 09:00:00', '2026-12-08 09:00:00', '1970-03-02', 'WW', '原发性高血压', 'B0001', '好转', 0, 0),
+ ('U0002', 'D0002', '刘芳', '女', '34', '02', '内科', '内科', '内科一病区', '李明', '2026-12-11 15:00:00', '2026-12-11 15:00:00', '1992-06-18', 'LF', '急性上呼吸道感染', 'B0002', '', 0, 0),
+ ('U0003', 'D0003', '陈强', '男', '61', '05', '外科', '外科', '外科病区', '赵刚', '2026-12-01 08:30:00', '2026-12-10', '1965-01-20', 'CQ', '2型糖尿病', 'B0003', '治愈', 1, 0);
 INSERT INTO tb_blfzxx2 (upid, xx_kzr, xx_zyys, xx_zkrq, xx_bazl) VALUES ('U0001', '李明', '张医生', '2026-12-08', '甲'), ('U0002', '李明', '李明', '2026-12-11', '甲'), ('U0003', '赵刚', '赵刚', '2026-12-10', '甲');
 UPDATE tb_blfzxx2 SET xx_cy11 = CONCAT(CHAR(9), CHAR(9)), xx_cy12 = CONCAT(CHAR(9), CHAR(9)), xx_cy13 = CONCAT(CHAR(9), CHAR(9)), xx_cy14 = CONCAT(CHAR(9), CHAR(9)), xx_cy15 = CONCAT(CHAR(9), CHAR(9)), xx_cy16 = CONCAT(CHAR(9), CHAR(9)), xx_cy17 = CONCAT(CHAR(9), CHAR(9)), xx_cy18 = CONCAT(CHAR(9), CHAR(9)), xx_cy19 = CONCAT(CHAR(9), CHAR(9)), xx_cy20 = CONCAT(CHAR(9), CHAR(9)), xx_cy21 = CONCAT(CHAR(9), CHAR(9)), xx_cy22 = CONCAT(CHAR(9), CHAR(9)), xx_cy23 = CONCAT(CHAR(9), CHAR(9)), xx_cy24 = CONCAT(CHAR(9), CHAR(9)), xx_cy25 = CONCAT(CHAR(9), CHAR(9)), xx_cy26 = CONCAT(CHAR(9), CHAR(9)), xx_cy27 = CONCAT(CHAR(9), CHAR(9)), xx_cy28 = CONCAT(CHAR(9), CHAR(9)), xx_cy29 = CONCAT(CHAR(9), CHAR(9)), xx_cy30 = CONCAT(CHAR(9), CHAR(9)), xx_cy31 = CONCAT(CHAR(9), CHAR(9)), xx_cy32 = CONCAT(CHAR(9), CHAR(9)), xx_cy33 = CONCAT(CHAR(9), CHAR(9)) WHERE upid LIKE 'U000%';
 UPDATE tb_blfzxx2 SET xx_cy11 = CONCAT('原发性高血压', CHAR(9), 'I10', CHAR(9), '1') WHERE upid = 'U0001';
@@ -129,3 +137,36 @@ INSERT INTO TB_SYSGRIDSET (TABLENAME, FIELNAME, CAPTION) VALUES
 INSERT INTO ZY_CWSET (ZY_BS, ZY_CWH) VALUES ('内科', '01'), ('内科', '02'), ('内科', '03'), ('外科', '05');
 INSERT INTO sy_set (ITEMNAME, STRVALUE1) VALUES ('操作员可以修改住院病历', '是'), ('操作员可以删除住院病历', '是');
 -- end 007 DaldeLin
+-- 003 Almenix part 2 (issue 11): insurance codes the admission, filing and discharge dialogs offer; one inpatient
+-- (admission diagnosis in tb_blfzxx1, discharge diagnosis in tb_blfzxx2) for the inpatient settlement screen.
+INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES
+ ('INSUTYPE', '险种类型', '310', '职工基本医疗保险'), ('INSUTYPE', '险种类型', '390', '城乡居民基本医疗保险'),
+ ('MED_TYPE', '医疗类别', '11', '普通门诊'), ('MED_TYPE', '医疗类别', '21', '普通住院'),
+ ('MDTRT_CERT_TYPE', '就诊凭证类型', '01', '医保电子凭证'), ('MDTRT_CERT_TYPE', '就诊凭证类型', '02', '居民身份证'),
+ ('MDTRT_CERT_TYPE', '就诊凭证类型', '03', '社会保障卡'), ('DSCG_WAY', '离院方式', '1', '医嘱离院'),
+ ('DSCG_WAY', '离院方式', '2', '医嘱转院'), ('BIZ_APPY_TYPE', '业务申请类型', '03', '人员定点备案'),
+ ('REFL_TYPE', '转院类型', '1', '转院');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_NL, XX_CWH, ZY_YYJE, CF_FKFS, ZZYS, ybbs) VALUES
+ ('Z0001', 'P61010000001', '46', '01', 300.00, '医保', '李明', 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_XDH, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD, YBBS) VALUES
+ ('Z0001', '张三', '男', '610102198001010011', '13800000002', NOW() - INTERVAL 3 DAY, '内科', 'J06.900', '急性上呼吸道感染', 0);
+INSERT INTO tb_blfzxx2 (UPID, xx_cy11) VALUES ('Z0001', '急性上呼吸道感染\tJ06.900\t1');
+-- end 003 Almenix part 2
+
+-- plug-ins 012-021 (issues 18, 19): an inpatient paying by Anhui NCMS (012) with two fee lines, a drug to match.
+INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('安徽农合', 'FenvoTra');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('ZA012001', 'NH340001', '12', '安徽农合', 1300, '李明', 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_LXRDH) VALUES
+  ('ZA012001', '钱农', '男', '340102197001010011', '2026-12-01 09:00:00', '内科', '肺炎', '13900000012');
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'YP012001', '阿莫西林胶囊', '0.25g*24', 25, 20, 500, '2026-12-02 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZA012001';
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'ZL012001', '床位费', '日', 80, 10, 800, '2026-12-02 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZA012001';
+INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_JX, YP_JJ, YP_SJX, YP_CD) VALUES ('YP012001', '阿莫西林胶囊', '0.25g*24', '盒', '胶囊', 18, 25, '安徽');
+INSERT INTO GZ_YBXM (YKA002, YKA003, YKD110) VALUES ('X01CA', '阿莫西林口服常释剂型', '1');
+-- 019 (ybBelsaNex): an inpatient paying by its insurance, for admission through the vendor COM object.
+INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('一站式医保', 'ybBelsaNex');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('ZB019001', 'YB450001', '03', '一站式医保', 860, '李明', 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD) VALUES
+  ('ZB019001', '韦一', '女', '450102198202020022', '2026-12-05 10:00:00', '外科', '阑尾炎', '急性阑尾炎');
+-- end plug-ins 012-021

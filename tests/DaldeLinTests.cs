@@ -76,10 +76,10 @@ namespace ZnHis.Tests
                     .SelectMany(c => c.Controls.OfType<FrmBlMain>()).Single();
                 var bs = Field<BindingSource>(bl, "_bsBlfzxx");
                 Assert.Equal("住院电子病历管理", bl.Text);
-                Assert.Equal(new[] { "Z0001" }, bs.Cast<DataRowView>().Select(r => r["XX_ZYH"].ToString()).ToArray());
+                Assert.Equal(new[] { "D0001" }, bs.Cast<DataRowView>().Select(r => r["XX_ZYH"].ToString()).ToArray());
                 Click(bl, "B全部_Click");
-                Assert.Contains("Z0001", bs.Cast<DataRowView>().Select(r => r["XX_ZYH"].ToString()));
-                Assert.DoesNotContain("Z0003", bs.Cast<DataRowView>().Select(r => r["XX_ZYH"].ToString()));
+                Assert.Contains("D0001", bs.Cast<DataRowView>().Select(r => r["XX_ZYH"].ToString()));
+                Assert.DoesNotContain("D0003", bs.Cast<DataRowView>().Select(r => r["XX_ZYH"].ToString()));
                 ((Form)bl.Parent).Close();
             }
         }
@@ -120,34 +120,34 @@ namespace ZnHis.Tests
                 Field<ZnCommon.MyControl.MyDateTime10>(office, "myDateTime101").StrRq = "本年";
                 Answer(office.Show);
                 var bs = Field<BindingSource>(office, "_bsBlfzxx1");
-                bs.Position = bs.Find("XX_ZYH", "Z0003");
+                bs.Position = bs.Find("XX_ZYH", "D0003");
                 Answer(() => Click(office, "B病案封存_Click"));
-                Assert.True(Convert.ToBoolean(Scalar("SELECT FC FROM tb_blfzxx1 WHERE XX_ZYH='Z0003'")));
+                Assert.True(Convert.ToBoolean(Scalar("SELECT FC FROM tb_blfzxx1 WHERE XX_ZYH='D0003'")));
                 bool allowed = true;
-                Answer(() => allowed = YzjzClass.IsBaFc("Z0003"));
+                Answer(() => allowed = YzjzClass.IsBaFc("D0003"));
                 Assert.False(allowed);
                 Answer(() => Click(office, "B病案解封_Click"));
-                Assert.False(Convert.ToBoolean(Scalar("SELECT FC FROM tb_blfzxx1 WHERE XX_ZYH='Z0003'")));
-                Assert.True(YzjzClass.IsBaFc("Z0003"));
+                Assert.False(Convert.ToBoolean(Scalar("SELECT FC FROM tb_blfzxx1 WHERE XX_ZYH='D0003'")));
+                Assert.True(YzjzClass.IsBaFc("D0003"));
             }
         }
 
         [Fact]
         public void LendingRecordIsSavedAndPrintedOnItsSlip()
         {
-            Sql.ExecuteNonQuery("DELETE FROM tb_bajyjlb WHERE xx_zyh='Z0003'");
+            Sql.ExecuteNonQuery("DELETE FROM tb_bajyjlb WHERE xx_zyh='D0003'");
             using (var lending = new Frm病案借阅())
             {
                 Answer(lending.Show);
                 var edit = new Frm档案借阅Edit(Field<DataTable>(lending, "_dt复印").NewRow(), "A");
                 edit.Show();
-                Field<Control>(edit, "T住院号").Text = "Z0003";
+                Field<Control>(edit, "T住院号").Text = "D0003";
                 Click(edit, "B查询_Click");
                 Assert.Equal("陈强", Field<Control>(edit, "T患者姓名").Text);
                 Field<Control>(edit, "T借阅人").Text = "医务科";
                 Field<Control>(edit, "T借阅原由").Text = "质控抽查";
                 Answer(() => Click(edit, "B保存_Click"));
-                Assert.Equal("医务科", Scalar("SELECT jy_jyr FROM tb_bajyjlb WHERE xx_zyh='Z0003'"));
+                Assert.Equal("医务科", Scalar("SELECT jy_jyr FROM tb_bajyjlb WHERE xx_zyh='D0003'"));
 
             }
             using (var lending = new Frm病案借阅())
@@ -155,7 +155,7 @@ namespace ZnHis.Tests
                 Field<ZnCommon.MyControl.MyDateTime10>(lending, "myDateTime101").StrRq = "本年";
                 Answer(lending.Show);
                 var bs = Field<BindingSource>(lending, "_bs复印");
-                bs.Position = bs.Find("xx_zyh", "Z0003");
+                bs.Position = bs.Find("xx_zyh", "D0003");
                 // The slip is printed from the chosen record (prt_bl_bajyjlb1 through the print dialog).
                 Answer(() => Click(lending, "B打印借阅条_Click"));
                 Assert.Equal("医务科", ((DataRowView)bs.Current)["jy_jyr"]);
@@ -193,7 +193,7 @@ namespace ZnHis.Tests
             Sql.ExecuteNonQuery("DELETE FROM HL_TWD2 WHERE ZYH='U0002'");
             var dt1 = MySql.GetDataTable("*", "HL_TWD1", "1=2");
             var dt2 = MySql.GetDataTable("*", "HL_TWD2", "1=2");
-            string[] info = { "刘芳", "34", "女", "2026-12-11", "内科一病区", "02", "Z0002", "U0002" };
+            string[] info = { "刘芳", "34", "女", "2026-12-11", "内科一病区", "02", "D0002", "U0002" };
             using (var edit = new Frm护理体温单编辑(dt1, dt2, info))
             {
                 Answer(edit.Show);

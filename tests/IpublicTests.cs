@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Xml;
 using Ipublic.Iclass;
 using Xunit;
@@ -47,6 +48,53 @@ namespace ZnHis.Tests
             // Each HIS name of a code is one of its |-separated HISBM names, matched whole and without case.
             Assert.Equal("1", FzDictDmClass.GetFzDictDm("性别", "男性", "测试"));
             Assert.Equal("2", FzDictDmClass.GetFzDictDm("性别", " 女 ", "测试"));
+        }
+
+        [Fact]
+        public void UploadDetailCarriesTheInsuranceCodeAndRefusesUnmappedItems()
+        {
+            var run = new ZnDatabaseConnection.RunSqlCommon();
+            string bm = "T" + DateTime.Now.Ticks % 100000000;
+            int glid = (int)(DateTime.Now.Ticks % 1000000) + 900000;
+            run._iFreeSql.Ado.ExecuteNonQuery("insert into YP_YPXXB (yp_xmbm, yp_mc, YP_YPBM) values (@a, '青霉素', 'XJ01CE01'), (@b, '换药', '')",
+                new Dictionary<string, object> { { "a", bm + "a" }, { "b", bm + "b" } });
+            run._iFreeSql.Ado.ExecuteNonQuery("insert into zy_cfq (glid, XMBM, XY_YM, XY_SE) values (@g, @a, '青霉素', 12.5)",
+                new Dictionary<string, object> { { "g", glid }, { "a", bm + "a" } });
+            run._iFreeSql.Ado.ExecuteNonQuery("insert into zy_zycfq (glid, XMBM, XY_YM, XY_SE) values (@g, @b, '换药', 8)",
+                new Dictionary<string, object> { { "g", glid }, { "b", bm + "b" } });
+            try
+            {
+                DataTable cfq = ZnCommon.ZnClass.MySql.GetDataTable("*", "zy_cfq", IpublicClass.GetScWhere(glid.ToString()), "ID");
+                DataTable mx = null;
+                Assert.True(znproc.ClassZy.YbZyClass.GetYbMzZyMx(true, false, cfq, ref mx));
+                Assert.Equal("XJ01CE01", mx.Rows[0]["YPMC"]);
+
+                // The self-made charge joins the detail; it has no insurance code, so the detail is refused.
+                znproc.ClassZy.YbZyClass.GetZyzycfq(ref cfq);
+                Assert.Equal(2, cfq.Rows.Count);
+                Assert.False(znproc.ClassZy.YbZyClass.GetYbMzZyMx(true, false, cfq, ref mx));
+            }
+            finally
+            {
+                run._iFreeSql.Ado.ExecuteNonQuery("delete from YP_YPXXB where yp_xmbm like @p", new Dictionary<string, object> { { "p", bm + "%" } });
+                run._iFreeSql.Ado.ExecuteNonQuery("delete from zy_cfq where glid=@g", new Dictionary<string, object> { { "g", glid } });
+                run._iFreeSql.Ado.ExecuteNonQuery("delete from zy_zycfq where glid=@g", new Dictionary<string, object> { { "g", glid } });
+            }
+        }
+
+        [Fact]
+        public void MappingScreenOpensOnTheCategoryItIsGiven()
+        {
+            using (var frm = new Ipublic.Ifrm.FrmFzDictDmBrow("性别"))
+            {
+                frm.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var zb = (System.Windows.Forms.BindingSource)typeof(Ipublic.Ifrm.FrmFzDictDmBrow).GetField("_bsZb", flags).GetValue(frm);
+                var mx = (System.Windows.Forms.BindingSource)typeof(Ipublic.Ifrm.FrmFzDictDmBrow).GetField("_bsMx", flags).GetValue(frm);
+                Assert.Equal("性别", ((DataRowView)zb.Current)["LBMC"]);
+                Assert.Equal(new[] { "1", "2", "9" }, mx.List.Cast<DataRowView>().Select(r => r["ZDZ"].ToString()).OrderBy(z => z).ToArray());
+            }
         }
 
         [Fact]
