@@ -345,7 +345,7 @@ namespace Almenix.Hqms
             // lb goes into the filter unescaped, so it must be one of the fixed category names.
             var drDicts = _dtDict.Select($"lb='{lb}'");
             //取没有的最后一个
-            var mzValue = mzvalue.IsNullOrEmpty() ? drDicts[drDicts.Length - 1]["bm"].ToStrTrim() : mzvalue;
+            var mzValue = string.IsNullOrEmpty(mzvalue) ? drDicts[drDicts.Length - 1]["bm"].ToStrTrim() : mzvalue;
             // An empty value is neither matched nor logged; it falls straight through to the
             // default code.
             if (!string.IsNullOrEmpty(value))
@@ -635,8 +635,8 @@ namespace Almenix.Hqms
                     dr1["C20x01"] = ConvertToStrTrim(ss01[6]);//麻醉医师姓名
                     // Wound grade and anaesthesia method are coded only when an operation code is
                     // present. With no code they are "-", so nothing is logged as unmatched.
-                    dr1["C21x01C"] = ss01[0].ToStrTrim().IsNullOrWhiteSpace() ? "-" : GetDictBm(ref dtTestDict, xx_zyh, "切口愈合等级", ss01[7], "1");//切口愈合等级
-                    dr1["C22x01C"] = ss01[0].ToStrTrim().IsNullOrWhiteSpace() ? "-" : GetDictBm(ref dtTestDict, xx_zyh, "麻醉方式", ss01[8],"99");//麻醉方式
+                    dr1["C21x01C"] = string.IsNullOrWhiteSpace(ss01[0].ToStrTrim()) ? "-" : GetDictBm(ref dtTestDict, xx_zyh, "切口愈合等级", ss01[7], "1");//切口愈合等级
+                    dr1["C22x01C"] = string.IsNullOrWhiteSpace(ss01[0].ToStrTrim()) ? "-" : GetDictBm(ref dtTestDict, xx_zyh, "麻醉方式", ss01[8],"99");//麻醉方式
                     dr1["F15"] = "-";//麻醉分级
                     dr1["C23x01"] = ConvertToStrTrim(ss01[9]);//麻醉分级
                 }

@@ -1,10 +1,5 @@
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using DotNet.Utilities;
-using Almenix.My国家基本公共卫生项目;
-using Almenix.My四川全省医疗服务价格;
-using Almenix.My织梦十大监测;
-using Almenix.转发统计数据;
 using SkqExtensions;
 using SkqExtensions.SkqC1FlexGrid;
 using SkqExtensions.SkqExcel;
@@ -20,9 +15,6 @@ using ZnCommon.ZnGetSet;
 using ZnCommon.ZnSql;
 using ZnCommon.ZnStr;
 using ZnDatabaseConnection;
-using ZnDatabaseConnection.Zionstar;
-using ZnHisInterface.CD.His;
-using 川大华西监测收费价格对总.My2024武侯舆情预警;
 
 namespace Almenix.My省飞检
 {

@@ -7,13 +7,14 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text;
 using ZnHisInterface;
+using YbSeting = ZnHisInterface.YbSeting;
 
 namespace Almenix.My电子凭证刷脸
 {
     public class NationECCodeClass
     {
         [DllImport("NationECCode.dll", CallingConvention = CallingConvention.StdCall)]
-        private static extern StringBuilder NationEcTrans(string strUrl, string InData, StringBuilder OutData);
+        private static extern string NationEcTrans(string strUrl, string InData, StringBuilder OutData);
         private static string url = null;
         public static string _url
         {
@@ -132,7 +133,7 @@ namespace Almenix.My电子凭证刷脸
                 StringBuilder stringBuilder = new StringBuilder(4096);
                 // The native call writes its JSON reply into the 4096-capacity buffer and returns
                 // a separate status code; only "0000" means the reply body can be parsed.
-                StringBuilder retcode = NationEcTrans(_url, prama, stringBuilder);
+                string retcode = NationEcTrans(_url, prama, stringBuilder);
                 SkqConvert.ToStr(stringBuilder);
                 appMsg.AppendLine("【输出】：" + stringBuilder?.ToString());
                 // Two levels of failure: a non-"0000" transport status from the native call, and a

@@ -13,6 +13,7 @@ using ZnHisInterface;
 using Almenix.My医保电子处方流转.Model;
 using Almenix.My医保电子处方流转.MyClass;
 using ZnCommon.C1Grid;
+using ZnCommon.ZnClass;
 
 namespace Almenix.My医保电子处方流转
 {

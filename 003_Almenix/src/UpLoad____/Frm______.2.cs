@@ -206,7 +206,7 @@ namespace Almenix.UpLoad信息上传
                 if (i == 11 || i == 22) cj = "1";
 
                 //入院情况
-                MyYbPublic.GetYbDictBm("入院病情", dlzd[2], "有", true, ref rybq);
+                MyYbPublic.GetYbDictBm("入院病情", dlzd[2], "有", true, out rybq);
                 // The pathology text is sent only when xx_blzd has at least five parts, and the
                 // same value goes on every diagnosis.
                 cyzh.Add(new

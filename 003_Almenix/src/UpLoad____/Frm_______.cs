@@ -101,7 +101,7 @@ namespace Almenix.UpLoad信息上传
 
         private void myC1FlexGrid1_OwnerDrawCell(object sender, OwnerDrawCellEventArgs e)
         {
-            ZnCommon.ZnClass.MyC1GridClass.MyC1FlexGridRowColor(myC1FlexGrid1, e, SkqEnum.Compare.EqualTo, "YP_UPLOAD1", Color.Red);
+            ZnCommon.ZnClass.MyC1GridClass.MyC1FlexGridRowColor(myC1FlexGrid1, e, SkqEnum.Compare.EqualTo, "YP_UPLOAD1", Color.Red, true);
         }
 
         private void B诊疗上传_Click(object sender, EventArgs e)
@@ -262,11 +262,11 @@ namespace Almenix.UpLoad信息上传
                         Item1 = SkqConvert.ToStrTrim(row["cf_cfh"]), Item2 = SkqConvert.ToDateTimeString(row["cf_cfrq"]), 
                         Item3 = cflbdm, Item4 = pjzllbdm, Item5 = cflb,
                         Item6 = SkqConvert.ToStrTrim(model["xmbm"]), Item7 = SkqConvert.ToStrTrim(model["xy_ym"]), Item8 = yplxmc, Item9 = yplxbm, Item10 = "", Item11 = "",
-                        Item12 = "", Item13 = MyYbPublic.GetYbDictBm("drug_dosform", SkqConvert.ToStrTrim(model["xy_jx"])),
+                        Item12 = "", Item13 = MyYbPublic.GetYbDictBm("drug_dosform", SkqConvert.ToStrTrim(model["xy_jx"]), ""),
                         Item14 = SkqConvert.ToStrTrim(model["xy_jx"]), Item15 = SkqConvert.ToStrTrim(model["xy_gg"]), 
                         Item16 = SkqConvert.ToStrTrim(model["zy_cs"]), Item17 = SkqConvert.ToStrTrim(model["xy_zjl"]), 
                         Item18 = SkqConvert.ToStrTrim(model["xy_djl"]), Item19 = SkqConvert.ToStrTrim(model["xy_dw"]), 
-                        Item20 = MyYbPublic.GetYbDictBm("drug_medc_way_code", SkqConvert.ToStrTrim(model["zy_lx"])), 
+                        Item20 = MyYbPublic.GetYbDictBm("drug_medc_way_code", SkqConvert.ToStrTrim(model["zy_lx"]), ""), 
                         Item21 = SkqConvert.ToStrTrim(model["zy_lx"]), Item22 = SkqConvert.ToBool(model["xy_xd"]) ? "1" : "0", 
                         Item23 = SkqConvert.ToDateTimeString(row["cf_cfrq"]), 
                         Item24 = SkqConvert.ToDateTimeString(SkqConvert.ToDateTime(row["cf_cfrq"]).AddDays(SkqConvert.ToInt(model["xy_ts"]))), 

@@ -14,7 +14,6 @@ using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnHisInterface.Enum;
-using ZnHisInterface.UpLoadDownLoad;
 using ZnHisInterface.YbSeting;
 
 namespace Almenix.UpLoad进销存上传
@@ -172,7 +171,7 @@ namespace Almenix.UpLoad进销存上传
                 obj.fixmedins_hilist_id = SkqConvert.ToStrTrim(dr["YP_XMBM"]);//医疗机构药品目录编号
                 obj.fixmedins_hilist_name = SkqConvert.ToStrTrim(dr["YP_MC"]);//医疗机构药品目录名称
                 obj.fixmedins_bchno = SkqConvert.ToStrTrim(dr["RZ_RKDH"]);//医疗机构批次号
-                obj.manu_lotnum = dr["YP_PH"].GetMxValue();//生产批号
+                obj.manu_lotnum = GuoJiaUpLoad.GetMxValue(dr["YP_PH"]);//生产批号
                 obj.aprvno = SkqConvert.ToStrTrim(dr["yp_pzwh"]);//批准文号
                 obj.manu_date = SkqConvert.ToDateString(dr["YP_SCQ"]);//生产日期
                 obj.expy_end = SkqConvert.ToDateString(dr["YP_YXQ"]);//失效日期
@@ -196,7 +195,7 @@ namespace Almenix.UpLoad进销存上传
                 {
                     obj.med_list_codg = GjJxcClass.GetSdsYbbm(obj.med_list_codg);//医疗目录编码
                     obj.prod_stoin_id = SkqConvert.ToStrTrim(dr["yp_xmbm"]); ;//医疗机构药品出入库代码
-                    obj.prod_type = dr["yp_xmbm"].GetYpxxbFielValue("YP_LX"); ;//药品类型
+                    obj.prod_type = GuoJiaUpLoad.GetYpxxbFielValue(dr["yp_xmbm"], "YP_LX"); ;//药品类型
                     obj.ord_no = SkqConvert.ToStrTrim(dr["RZ_RKDH"]);//订单号
                     obj.dynt_no = SkqConvert.ToStrTrim(dr["rz_djh"]);//单元号
                     obj.barcode = SkqConvert.ToStrTrim(dr["YP_TM"]);//商品条码

@@ -15,9 +15,8 @@ using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.Model;
-using ZnDatabaseConnection.Model.SkqEnum;
+using static ZnDatabaseConnection.Model.SkqEnum;
 using ZnHisInterface.Enum;
-using ZnHisInterface.JSInterface;
 using ZnHisInterface.YbSeting;
 
 namespace Almenix.UpLoad进销存上传

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using DskqDbError;
 using Almenix.MyClass;
 using SkqExtensions.SkqControl.ZnProgressBar;
 using SkqExtensions;

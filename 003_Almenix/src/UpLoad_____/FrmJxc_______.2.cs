@@ -12,6 +12,7 @@ using ZnCommon;
 using ZnCommon.Model;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection.Model;
+using static ZnDatabaseConnection.Model.SkqEnum;
 using ZnHisInterface;
 using ZnHisInterface.Models;
 using Almenix.UpLoad进销存上传;

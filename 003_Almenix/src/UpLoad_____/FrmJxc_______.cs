@@ -1,5 +1,4 @@
 using C1.Win.C1FlexGrid;
-using Almenix.Bll;
 using Almenix.Model;
 using Almenix.MyClass;
 using Almenix.UpLoad进销存上传.Model;

@@ -13,7 +13,6 @@ using ZnHisInterface;
 using ZnHisInterface.Enum;
 using ZnHisInterface.Models;
 using ZnHisInterface.YbSeting;
-using ZnProgram;
 using znproc.ClassCf;
 using znproc.MyClass;
 
@@ -32,7 +31,7 @@ namespace Almenix.UpLoad进销存上传
         /// 药品销售的红冲（交易号：3506）
         /// ADD中单位数量必须 Math.Ceiling 向上取整
         /// </summary>
-        public static void ThUpload(DataRow drYffymxjl, DataRow drCfmx)
+        public static void ThUpload(DataRow drYffymxjl, DataRow drCfmx = null)
         {
             //将医嘱的字段加入到发药表
             if (drCfmx != null)

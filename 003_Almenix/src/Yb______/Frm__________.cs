@@ -129,9 +129,9 @@ namespace Almenix.Yb医保结算清单
         {
             MyYbPublic.SetYbdmCombo("hi_paymtd", Thi_paymtd, false);
             MyYbPublic.SetYbdmCombo("trt_type", Ttrt_type, false);
-            MyYbPublic.SetYbdmCombo("sp_psn_type", Tsp_psn_type);
+            MyYbPublic.SetYbdmCombo("sp_psn_type", Tsp_psn_type, true);
             MyYbPublic.SetYbdmCombo("ipt_med_type", Tipt_med_type, false);
-            MyYbPublic.SetYbdmCombo("bld_cat_code", Tbld_cat);
+            MyYbPublic.SetYbdmCombo("bld_cat_code", Tbld_cat, true);
             myDateTime101.dateTimePicker1.Value = DateTime.Now.AddMonths(-1);
             myDateTime101.dateTimePicker2.Value = DateTime.Now;
             label1.Text = "";
@@ -549,7 +549,7 @@ namespace Almenix.Yb医保结算清单
             data.setlinfo.dscg_time = GetDateString(data.setlinfo.dscg_time, 2);
             data.setlinfo.setl_begndate = GetDateString(data.setlinfo.setl_begndate, 1);
             data.setlinfo.setl_enddate = GetDateString(data.setlinfo.setl_enddate, 1);
-            data.setlinfo.insu_admdvs = MyYbPublic.GetSyDictMcByXzqh(data.setlinfo.insu_admdvs);
+            data.setlinfo.insu_admdvs = MyYbPublic.GetSyDictMcByXzqh(data.setlinfo.insu_admdvs, true);
 
             // GetSetlinfo must run first because it creates the table. Each later step uses
             // Hashtable.Add, so a key repeated across steps throws ArgumentException.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using Almenix.YlbzjjJsqd.model;
+using IteminfoModel = Almenix.Yb医保结算清单.model.IteminfoModel;
 using Almenix.YlbzjjJsqd.zy;
 using Newtonsoft.Json;
 using ZnCommon.ZnClass;

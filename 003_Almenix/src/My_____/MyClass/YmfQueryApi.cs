@@ -1,5 +1,6 @@
 using Almenix.Model;
 using Almenix.My医保一码付.Model;
+using Ipublic.Iclass;
 using SkqExtensions;
 using SkqExtensions.SkqControl;
 using SkqExtensions.SkqControl.ZnLoading;
@@ -201,7 +202,7 @@ namespace Almenix.My医保一码付.MyClass
             }
             finally
             {
-                logDataSb.ToStr().LogWrite(@"\yb_log");
+                MyYbPublic.LogWrite(logDataSb.ToStr(), @"\yb_log");
                 ZnLoadingClass.Stop();
             }
             return false;

@@ -1,5 +1,6 @@
 using Almenix.My医保一码付.Model;
 using System.Data;
+using Ipublic.Iclass;
 using SkqExtensions;
 using SkqExtensions.SkqControl.ZnLoading;
 

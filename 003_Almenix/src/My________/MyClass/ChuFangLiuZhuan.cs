@@ -9,6 +9,7 @@ using System.Data;
 using System.Text;
 using ZnDatabaseConnection.ZnPub;
 using ZnHisInterface;
+using YbSeting = ZnHisInterface.YbSeting;
 using ZnHisInterface.Models;
 
 namespace Almenix.My医保电子处方流转.MyClass

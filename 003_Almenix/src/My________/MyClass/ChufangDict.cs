@@ -110,7 +110,7 @@ namespace Almenix.My医保电子处方流转.MyClass
         /// dot-separated part is tried, so "234.医师" resolves to 234. An unknown category leaves the
         /// dictionary empty and returns the default.
         /// </summary>
-        public static string GetCfDictBm(string lb, string value, string defAultValue, bool isTs)
+        public static string GetCfDictBm(string lb, string value, string defAultValue, bool isTs = false)
         {
             Dictionary<string, string> dict = new Dictionary<string, string>();
             switch (lb)

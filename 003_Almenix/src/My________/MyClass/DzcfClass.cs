@@ -82,7 +82,7 @@ namespace Almenix.My医保电子处方流转.MyClass
             MyYbPublic.SetComboValue(C险种类型, _modelYbgrxx.insuinfoModel.insutype);
             T患者姓名.Text = _modelYbgrxx.baseinfo.psn_name;
             MyYbPublic.SetComboValue(T性别, _modelYbgrxx.baseinfo.gend);
-            T年龄.Text = _modelYbgrxx.baseinfo.age;
+            T年龄.Text = _modelYbgrxx.baseinfo.age.ToStrTrim();
         }
 
         /// <summary>
@@ -560,7 +560,7 @@ namespace Almenix.My医保电子处方流转.MyClass
                 { "撤销原因描述",drGjDzcf["undoRea"]},
                 { "撤销时间",drGjDzcf["undoTime"]},
                 { "业务类型代码",GetPrtDictValue(drGjDzcf["bizTypeCode"])},
-                { "参保地",MyYbPublic.GetSyDictMcByXzqh(drGjDzcf["insuPlcNo"].ToStrTrim())},
+                { "参保地",MyYbPublic.GetSyDictMcByXzqh(drGjDzcf["insuPlcNo"].ToStrTrim(), true)},
                 { "处方类别",GetPrtDictValue(drGjDzcf["rxTypeCode"])},
                 { "药品类目数",drGjDzcf["rxDrugCnt"]},
                 { "处方整剂用法",drGjDzcf["rxUsedWay"]},

@@ -4,6 +4,7 @@ using ZnCommon.ZnClass;
 using Almenix.MyClass;
 using Almenix.Model;
 using Almenix.YlbzjjJsqd.model;
+using JsqdDictModel = Almenix.Yb医保结算清单.model.JsqdDictModel;
 using System.Windows.Forms;
 
 namespace Almenix.YlbzjjJsqd.zy

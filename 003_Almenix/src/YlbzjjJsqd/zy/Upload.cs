@@ -1,6 +1,7 @@
 using Almenix.MyClass;
 using Almenix.Model;
 using Almenix.YlbzjjJsqd.model;
+using IteminfoModel = Almenix.Yb医保结算清单.model.IteminfoModel;
 using System;
 using System.Collections.Generic;
 using System.Data;
