@@ -36,6 +36,14 @@ UPDATE sy_set SET STRVALUE1 = '山西省忻州市' WHERE ITEMNAME = '医保设�
 -- ZnCommon part 1 (issue 5): a few character codes (the department dictionary 152 is seeded above).
 INSERT INTO SY_PYWB (HZ, PY, WB) VALUES ('张', 'zhang', 'xta'), ('三', 'san', 'dggg');
 -- end ZnCommon part 1
+-- ZnCommon part 2 (issue 6): the fixed-asset grid's columns, and the asset categories.
+INSERT INTO SY_GRIDSET (TABLENAME, FIELDNAME, CAPTION, WIDTH, ISSHOW, XH) VALUES
+  ('QT_GDZC', 'BM', '资产编码', 90, 1, 1), ('QT_GDZC', 'MC', '资产名称', 160, 1, 2), ('QT_GDZC', 'LB', '类别', 90, 1, 3),
+  ('QT_GDZC', 'XHGG', '型号规格', 100, 1, 4), ('QT_GDZC', 'CFWZ', '存放位置', 90, 1, 5), ('QT_GDZC', 'SYKS', '使用科室', 90, 1, 6),
+  ('QT_GDZC', 'RZRQ', '入帐日期', 90, 1, 7), ('QT_GDZC', 'ZCYZ', '资产原值', 90, 1, 8), ('QT_GDZC', 'SYQK', '使用情况', 70, 1, 9),
+  ('QT_GDZC', 'SL', '数量', 60, 1, 10);
+INSERT INTO QT_GDZCLB (BM, MC) VALUES ('01', '医疗设备'), ('02', '办公设备');
+-- end ZnCommon part 2
 -- 004_Ipublic (issue 14): one FZ_DICTDM category (HIS names → insurance code; several HIS names split by |).
 INSERT INTO FZ_DICTDM (LBBM, LBMC, ZDZ, ZDHY, MRZ, HISBM) VALUES ('AAC004', '性别', '1', '男', 0, '男|男性'), ('AAC004', '性别', '2', '女', 0, '女|女性'), ('AAC004', '性别', '9', '未说明', 1, '未知');
 -- end 004_Ipublic
@@ -88,3 +96,36 @@ INSERT INTO YY_GHB (GH_DJH, GH_KH, GH_XM, GH_XB, GH_NL, GH_CSRQ, GH_GHRQ, GH_GHK
  ('GH0004', 'K0004', '周敏', '女', '28岁', '1997-07-07', NOW() - INTERVAL 1 DAY, '内科', '李明', 10, 3, 3, 0);
 INSERT INTO sy_set (ITEMNAME, STRVALUE1, MEMOVALUE1) VALUES ('智能分诊排队叫号设置', '', '');
 -- end 008_ZnFzpdjhXt
+-- 003 Almenix part 2 (issue 11): insurance codes the admission, filing and discharge dialogs offer; one inpatient
+-- (admission diagnosis in tb_blfzxx1, discharge diagnosis in tb_blfzxx2) for the inpatient settlement screen.
+INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES
+ ('INSUTYPE', '险种类型', '310', '职工基本医疗保险'), ('INSUTYPE', '险种类型', '390', '城乡居民基本医疗保险'),
+ ('MED_TYPE', '医疗类别', '11', '普通门诊'), ('MED_TYPE', '医疗类别', '21', '普通住院'),
+ ('MDTRT_CERT_TYPE', '就诊凭证类型', '01', '医保电子凭证'), ('MDTRT_CERT_TYPE', '就诊凭证类型', '02', '居民身份证'),
+ ('MDTRT_CERT_TYPE', '就诊凭证类型', '03', '社会保障卡'), ('DSCG_WAY', '离院方式', '1', '医嘱离院'),
+ ('DSCG_WAY', '离院方式', '2', '医嘱转院'), ('BIZ_APPY_TYPE', '业务申请类型', '03', '人员定点备案'),
+ ('REFL_TYPE', '转院类型', '1', '转院');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_NL, XX_CWH, ZY_YYJE, CF_FKFS, ZZYS, ybbs) VALUES
+ ('Z0001', 'P61010000001', '46', '01', 300.00, '医保', '李明', 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_XDH, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD, YBBS) VALUES
+ ('Z0001', '张三', '男', '610102198001010011', '13800000002', NOW() - INTERVAL 3 DAY, '内科', 'J06.900', '急性上呼吸道感染', 0);
+INSERT INTO tb_blfzxx2 (UPID, xx_cy11) VALUES ('Z0001', '急性上呼吸道感染\tJ06.900\t1');
+-- end 003 Almenix part 2
+
+-- plug-ins 012-021 (issues 18, 19): an inpatient paying by Anhui NCMS (012) with two fee lines, a drug to match.
+INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('安徽农合', 'FenvoTra');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('ZA012001', 'NH340001', '12', '安徽农合', 1300, '李明', 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_LXRDH) VALUES
+  ('ZA012001', '钱农', '男', '340102197001010011', '2026-12-01 09:00:00', '内科', '肺炎', '13900000012');
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'YP012001', '阿莫西林胶囊', '0.25g*24', 25, 20, 500, '2026-12-02 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZA012001';
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'ZL012001', '床位费', '日', 80, 10, 800, '2026-12-02 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZA012001';
+INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_JX, YP_JJ, YP_SJX, YP_CD) VALUES ('YP012001', '阿莫西林胶囊', '0.25g*24', '盒', '胶囊', 18, 25, '安徽');
+INSERT INTO GZ_YBXM (YKA002, YKA003, YKD110) VALUES ('X01CA', '阿莫西林口服常释剂型', '1');
+-- 019 (ybBelsaNex): an inpatient paying by its insurance, for admission through the vendor COM object.
+INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('一站式医保', 'ybBelsaNex');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('ZB019001', 'YB450001', '03', '一站式医保', 860, '李明', 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD) VALUES
+  ('ZB019001', '韦一', '女', '450102198202020022', '2026-12-05 10:00:00', '外科', '阑尾炎', '急性阑尾炎');
+-- end plug-ins 012-021

@@ -36,6 +36,9 @@ namespace ZnHis.Tests
         private const string Plugin = "ZnybInhShanXiSheng.dll";
         private readonly RunSqlCommon _runSql = new RunSqlCommon();
         private readonly string _ybsz = SySetClass.GetSySetModel("医保设置").strvalue1;
+        // An ini that stands in a folder before the test (out/ZnIgdjm.ini of the tries) is put back afterwards.
+        private readonly Dictionary<string, byte[]> _iniKept = Folders.Select(f => Path.Combine(f, "ZnIgdjm.ini"))
+            .Where(File.Exists).ToDictionary(f => f, File.ReadAllBytes);
 
         public ZnHisInterfaceTests()
         {
@@ -49,6 +52,7 @@ namespace ZnHis.Tests
         public void Dispose()
         {
             foreach (string folder in Folders) File.Delete(Path.Combine(folder, "ZnIgdjm.ini"));
+            foreach (KeyValuePair<string, byte[]> ini in _iniKept) File.WriteAllBytes(ini.Key, ini.Value);
             if (Folders.Length > 1) File.Delete(Path.Combine(Folders[0], Plugin));
             SetYbsz(_ybsz);
             YbSetClass._ybSetModel = null;
@@ -126,6 +130,37 @@ namespace ZnHis.Tests
             Assert.Null(first);
             Assert.Equal("甘肃省兰州市", SySetClass.GetSySetModel("医保设置").strvalue1);
             Assert.Equal(YbTypeEnums.ybGanSuSheng, YbSetClass._ybSetModel.InterfaceType);
+        }
+
+        [Fact]
+        public void PluginDownloadScreenReplacesTheTableRowsWithTheDownloadedOnes()
+        {
+            _runSql.ExecuteNonQuery("insert into GZ_YBDMB (AAA100, AAA102, AAA103) values ('TESTDL', '01', '旧')");
+            var frm = new ZnybInterface.MainFrm.Frm医保信息下载("测试下载", "GZ_YBDMB", "AAA100='TESTDL'",
+                (ref DataTable dt, string lb) =>
+                {
+                    // The plug-in gets the local rows and leaves in dt the rows to keep.
+                    Assert.Single(dt.Rows);
+                    dt.Rows.Clear();
+                    DataRow r = dt.NewRow();
+                    r["AAA100"] = "TESTDL"; r["AAA102"] = "02"; r["AAA103"] = lb;
+                    dt.Rows.Add(r);
+                }, "新");
+            try
+            {
+                frm.Show();
+                List<string> shown = Answering(() => typeof(ZnybInterface.MainFrm.Frm医保信息下载)
+                    .GetMethod("B下载_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(frm, new object[] { null, EventArgs.Empty }), Ok);
+                Assert.Single(shown);
+                DataTable saved = _runSql.GetDataTableSql("select AAA102, AAA103 from GZ_YBDMB where AAA100='TESTDL'", "GZ_YBDMB");
+                Assert.Equal(new[] { "02|新" }, saved.Rows.Cast<DataRow>().Select(r => r["AAA102"] + "|" + r["AAA103"]).ToArray());
+            }
+            finally
+            {
+                frm.Close();
+                _runSql.ExecuteNonQuery("delete from GZ_YBDMB where AAA100='TESTDL'");
+            }
         }
 
         [Fact]
