@@ -15,6 +15,7 @@ using ZnCommon.TiWenDan;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using znproc.ClassZy;
+using znproc.frm;
 
 namespace ZnHis.Tests
 {
