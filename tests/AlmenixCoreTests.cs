@@ -147,5 +147,47 @@ namespace ZnHis.Tests
             Assert.Contains(dialogs, t => t.Contains("该单已取消结算"));
             Assert.Equal(2, _runSql.GetDataTableSql("select * from GJ_JS where mdtrt_id='D1'", "GJ_JS").Rows.Count);
         }
+    
+
+        [Fact]
+        public void OutpatientSettlement_RegisterUploadSettleSaveAndCancel()
+        {
+            InterfaceMethod._runJs = AlmenixPublic.RunJs;
+            var card = new I1101CardecinfoModel { mdtrt_cert_type = "02", mdtrt_cert_no = "110101198505054321", psn_name = "李四" };
+            Assert.True(InterfaceMethod.I1101(card, out I1101Model m1101));
+            var ryxx = new RyxxModel { baseinfo = m1101.baseinfo, insuinfo = m1101.insuinfo, insuinfoModel = m1101.insuinfo[0], cardecinfo = card };
+            string admdvs = ryxx.insuinfoModel.insuplc_admdvs;
+            var dtCf = new DataTable();
+            foreach (string c in new[] { "cf_ks", "cf_ys", "CF_CFRQ", "CF_CFH" }) dtCf.Columns.Add(c);
+            DataRow cf = dtCf.Rows.Add("内科", "", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "CF-RT-1");
+
+            Assert.True(InterfaceMethod.Mzgh(ryxx, "310.职工基本医疗保险", cf, out string mdtrt_id, out _));
+            string psn_no = ryxx.baseinfo.psn_no;
+            var feedetail = new[]
+            {
+                new { feedetl_sn = "1", mdtrt_id, psn_no, chrg_bchno = "B1", med_list_codg = "X13010001", cnt = 2m, pric = 10.5m, det_item_fee_sumamt = 21m },
+                new { feedetl_sn = "2", mdtrt_id, psn_no, chrg_bchno = "B1", med_list_codg = "Z00001", cnt = 1m, pric = 5m, det_item_fee_sumamt = 5m }
+            };
+            Assert.True(InterfaceMethod.Mzmx(new { feedetail }, admdvs, out I2301Model m2301));
+            Assert.Equal(5m, InterfaceMethod.ListSum(m2301, "fulamt_ownpay_amt"));
+
+            var input = new InputMzjsModel { psn_no = psn_no, mdtrt_cert_type = "02", mdtrt_cert_no = card.mdtrt_cert_no, med_type = "11", medfee_sumamt = 26m, psn_setlway = "01", mdtrt_id = mdtrt_id, chrg_bchno = "B1", insutype = "310", acct_used_flag = "0" };
+            Assert.True(InterfaceMethod.Mzjs(false, input, admdvs, ryxx, out I2304Model pre, out _));
+            Assert.Equal("", pre.setlinfo.setl_id.ToString());
+            Assert.True(InterfaceMethod.Mzjs(true, input, admdvs, ryxx, out I2304Model js, out _));
+            Assert.Equal(14.7m, Convert.ToDecimal(js.setlinfo.fund_pay_sumamt));
+            Assert.Equal(11.3m, Convert.ToDecimal(js.setlinfo.psn_cash_pay));
+
+            var qt = new SaveGjjsQtModel { mzd = "m", ipt_otp_no = "CF-RT-1", mdtrt_cert_type = "02", mdtrt_cert_no = card.mdtrt_cert_no, insuplc_admdvs = admdvs, psn_setlway = "01", acct_used_flag = "0" };
+            GuoJiaSaveClass.SaveGjJs(qt, js, ryxx, false, out decimal bsje, out DataRow drGjJs);
+            Assert.Equal(14.7m, bsje);
+            string setl_id = js.setlinfo.setl_id.ToString();
+
+            Assert.True(InterfaceMethod.MzCancel(setl_id));
+            DataTable dt = _runSql.GetDataTableSql("select * from GJ_JS where mdtrt_id='" + mdtrt_id + "' order by ID", "GJ_JS");
+            Assert.Equal(2, dt.Rows.Count);
+            Assert.Equal("2", dt.Rows[0]["refd_setl_flag"]);
+            Assert.Equal(-26m, Convert.ToDecimal(dt.Rows[1]["medfee_sumamt"]));
+        }
     }
 }

@@ -225,7 +225,9 @@ namespace Almenix
             dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient7;
             dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
             dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-            this.dockPanel1.Skin = dockPanelSkin1;
+            this.dockPanel1.Theme = new DockPanelTheme.PlainTheme();
+            this.dockPanel1.Theme.Skin.AutoHideStripSkin = dockPanelSkin1.AutoHideStripSkin;
+            this.dockPanel1.Theme.Skin.DockPaneStripSkin = dockPanelSkin1.DockPaneStripSkin;
             this.dockPanel1.TabIndex = 13;
             // 
             // ToolMain

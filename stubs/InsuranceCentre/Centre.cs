@@ -123,7 +123,7 @@ namespace InsuranceCentre
                     {
                         string mdtrt = Str(data, "mdtrt_id");
                         if (!_visits.ContainsKey(mdtrt)) return "就诊信息[" + mdtrt + "]不存在";
-                        if (_settlements.Values.Any(s => Str(s, "mdtrt_id") == mdtrt && Str(s, "refd_setl_flag") != "1"))
+                        if (_settlements.Values.Any(s => Str(s, "mdtrt_id") == mdtrt && Str(s, "refd_setl_flag") == "0"))
                             return "就诊[" + mdtrt + "]已结算，不能撤销";
                         _visits.Remove(mdtrt);
                         _fees.Remove(mdtrt);
