@@ -216,6 +216,14 @@ ALTER TABLE YP_YPXXB ADD COLUMN IF NOT EXISTS yp_dwz varchar(20) NULL, ADD COLUM
 ALTER TABLE tb_blfzxx1 ADD COLUMN IF NOT EXISTS xx_zyh varchar(50) NULL, ADD COLUMN IF NOT EXISTS XX_MJZZD varchar(200) NULL, ADD COLUMN IF NOT EXISTS QZZD_MC varchar(200) NULL;
 -- Self-made charges the inpatient upload adds (znproc YbZyClass.GetZyzycfq): the same columns as zy_cfq.
 CREATE TABLE IF NOT EXISTS zy_zycfq LIKE zy_cfq;
+-- The pharmacy stock znproc YpKcClass dispenses from (yp_kcxxb batches, yp_kc in small units, taken in CKSX order),
+-- the dispensing records it writes (yp_yffymxjl) and the trace-code use records YkQueryClass reads (yp_ypzsmsymx).
+CREATE TABLE IF NOT EXISTS yp_kcxxb (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY);
+ALTER TABLE yp_kcxxb ADD COLUMN IF NOT EXISTS yp_xmbm varchar(50) NULL, ADD COLUMN IF NOT EXISTS yp_kc decimal(18,4) NULL, ADD COLUMN IF NOT EXISTS yp_sy tinyint(1) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS CKSX int NULL, ADD COLUMN IF NOT EXISTS REID int NULL;
+CREATE TABLE IF NOT EXISTS yp_yffymxjl (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY);
+ALTER TABLE yp_yffymxjl ADD COLUMN IF NOT EXISTS djh varchar(50) NULL, ADD COLUMN IF NOT EXISTS lx varchar(50) NULL, ADD COLUMN IF NOT EXISTS feedetl_sn varchar(100) NULL, ADD COLUMN IF NOT EXISTS yp_xmbm varchar(50) NULL, ADD COLUMN IF NOT EXISTS yp_ypbm varchar(100) NULL, ADD COLUMN IF NOT EXISTS yp_mc varchar(200) NULL, ADD COLUMN IF NOT EXISTS fysl decimal(18,4) NULL, ADD COLUMN IF NOT EXISTS fysj datetime NULL, ADD COLUMN IF NOT EXISTS kcid int NULL, ADD COLUMN IF NOT EXISTS ypzsm text NULL, ADD COLUMN IF NOT EXISTS yp_upload1 tinyint(1) NULL;
+CREATE TABLE IF NOT EXISTS yp_ypzsmsymx (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY);
+ALTER TABLE yp_ypzsmsymx ADD COLUMN IF NOT EXISTS feedetl_sn varchar(100) NULL, ADD COLUMN IF NOT EXISTS ypzsm varchar(200) NULL, ADD COLUMN IF NOT EXISTS sl decimal(18,4) NULL;
 -- end 004_Ipublic / 005_WeldeDorEldeRex
 -- 001_ZnYsbhq (issue 17): the privacy vault. Categories (YS_LBZB) and their items (YS_LBMX, tied
 -- by BM); entries (YS_ZB, one per user and YSBM guid) and their contents (YS_MX, YSLR DES-encrypted).

@@ -98,6 +98,43 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void PharmacyDispensingTakesStockBatchByBatchAndRefusesAShortfall()
+        {
+            // znproc YpKcClass, which the stock upload of the insurance client (003 JxcUpload) runs for a prescription line.
+            var run = new ZnDatabaseConnection.RunSqlCommon();
+            string xmbm = "K" + DateTime.Now.Ticks % 100000000;
+            run._iFreeSql.Ado.ExecuteNonQuery("insert into yp_kcxxb (yp_xmbm, yp_kc, yp_sy, CKSX) values (@x, 3, 0, 1), (@x, 5, 0, 2), (@x, 9, 1, 0)",
+                new Dictionary<string, object> { { "x", xmbm } });
+            DataTable cfmx = new DataTable();
+            cfmx.Columns.Add("cf_cfh"); cfmx.Columns.Add("fysj");
+            DataRow drCfmx = cfmx.Rows.Add("CF" + xmbm, "2026-12-14 10:00:00");
+            DataTable cfq = new DataTable();
+            foreach (string c in new[] { "xmbm", "xy_ym", "ypmc", "feedetl_sn" }) cfq.Columns.Add(c);
+            cfq.Columns.Add("xy_xdwl", typeof(decimal));
+            DataRow drCfq = cfq.Rows.Add(xmbm, "阿莫西林", "XJ01", "SN1", 6m);
+            try
+            {
+                DataTable kc = null;
+                Assert.True(znproc.MyClass.YpKcClass.AddUpMzKcxxbJian(drCfmx, drCfq, "门诊发药", ref kc));
+                Func<string> stock = () => string.Join(",", run._iFreeSql.Ado.ExecuteDataTable("select yp_kc from yp_kcxxb where yp_xmbm=@x order by ID",
+                    new Dictionary<string, object> { { "x", xmbm } }).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0")));
+                // The first batch in CKSX order is used up, the second gives the rest; a batch set aside (yp_sy) is not touched.
+                Assert.Equal("0,2,9", stock());
+                DataTable fy = run._iFreeSql.Ado.ExecuteDataTable("select fysl from yp_yffymxjl where djh=@d order by ID", new Dictionary<string, object> { { "d", "CF" + xmbm } });
+                Assert.Equal(new[] { "3", "3" }, fy.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0")).ToArray());
+
+                drCfq["xy_xdwl"] = 5m;
+                Assert.False(znproc.MyClass.YpKcClass.AddUpMzKcxxbJian(drCfmx, drCfq, "门诊发药", ref kc));
+                Assert.Equal("0,2,9", stock());
+            }
+            finally
+            {
+                run._iFreeSql.Ado.ExecuteNonQuery("delete from yp_kcxxb where yp_xmbm=@x", new Dictionary<string, object> { { "x", xmbm } });
+                run._iFreeSql.Ado.ExecuteNonQuery("delete from yp_yffymxjl where djh=@d", new Dictionary<string, object> { { "d", "CF" + xmbm } });
+            }
+        }
+
+        [Fact]
         public void XmlClassRoundTripsParametersAndRows()
         {
             XmlClass xml = new XmlClass();
