@@ -106,15 +106,15 @@ INSERT INTO ZY_FZXXB (ZY_ZYH, XX_CYRQ, ZY_YYJE, CF_GRJF, PFCW, FLJB, ZY_BS) VALU
 INSERT INTO zy_fyb (glid, yp_fym, fy_je) SELECT ID, '西药费', 120 FROM ZY_FZXXB WHERE ZY_ZYH = 'D0001';
 INSERT INTO zy_fyb (glid, yp_fym, fy_je) SELECT ID, '检查费', 80 FROM ZY_FZXXB WHERE ZY_ZYH = 'D0001';
 INSERT INTO tb_blfzxx1 (upid, XX_ZYH, XX_XM, XX_XB, XX_NL, XX_CWH, XX_RYKB, XX_CYKB, XX_RYBS, XX_MZYS, XX_RYRQ, XX_CYRQ, XX_CSRQ, XX_PYM, XX_MJZZD, XX_BAH, XX_XPH, YBBS, FC) VALUES
- ('U0001', 'D0001', '王五', '男', '56', '01', '内科', '内科', '内科一病区', '张医生', '2026-12-08 09:00:00', '2026-12-08 09:00:00', '1970-03-02', 'WW', '原发性高血压', 'B0001', '好转', 0, 0),
- ('U0002', 'D0002', '刘芳', '女', '34', '02', '内科', '内科', '内科一病区', '李明', '2026-12-11 15:00:00', '2026-12-11 15:00:00', '1992-06-18', 'LF', '急性上呼吸道感染', 'B0002', '', 0, 0),
- ('U0003', 'D0003', '陈强', '男', '61', '05', '外科', '外科', '外科病区', '赵刚', '2026-12-01 08:30:00', '2026-12-10', '1965-01-20', 'CQ', '2型糖尿病', 'B0003', '治愈', 1, 0);
-INSERT INTO tb_blfzxx2 (upid, xx_kzr, xx_zyys, xx_zkrq, xx_bazl) VALUES ('U0001', '李明', '张医生', '2026-12-08', '甲'), ('U0002', '李明', '李明', '2026-12-11', '甲'), ('U0003', '赵刚', '赵刚', '2026-12-10', '甲');
-UPDATE tb_blfzxx2 SET xx_cy11 = CONCAT(CHAR(9), CHAR(9)), xx_cy12 = CONCAT(CHAR(9), CHAR(9)), xx_cy13 = CONCAT(CHAR(9), CHAR(9)), xx_cy14 = CONCAT(CHAR(9), CHAR(9)), xx_cy15 = CONCAT(CHAR(9), CHAR(9)), xx_cy16 = CONCAT(CHAR(9), CHAR(9)), xx_cy17 = CONCAT(CHAR(9), CHAR(9)), xx_cy18 = CONCAT(CHAR(9), CHAR(9)), xx_cy19 = CONCAT(CHAR(9), CHAR(9)), xx_cy20 = CONCAT(CHAR(9), CHAR(9)), xx_cy21 = CONCAT(CHAR(9), CHAR(9)), xx_cy22 = CONCAT(CHAR(9), CHAR(9)), xx_cy23 = CONCAT(CHAR(9), CHAR(9)), xx_cy24 = CONCAT(CHAR(9), CHAR(9)), xx_cy25 = CONCAT(CHAR(9), CHAR(9)), xx_cy26 = CONCAT(CHAR(9), CHAR(9)), xx_cy27 = CONCAT(CHAR(9), CHAR(9)), xx_cy28 = CONCAT(CHAR(9), CHAR(9)), xx_cy29 = CONCAT(CHAR(9), CHAR(9)), xx_cy30 = CONCAT(CHAR(9), CHAR(9)), xx_cy31 = CONCAT(CHAR(9), CHAR(9)), xx_cy32 = CONCAT(CHAR(9), CHAR(9)), xx_cy33 = CONCAT(CHAR(9), CHAR(9)) WHERE upid LIKE 'U000%';
-UPDATE tb_blfzxx2 SET xx_cy11 = CONCAT('原发性高血压', CHAR(9), 'I10', CHAR(9), '1') WHERE upid = 'U0001';
-INSERT INTO tb_blfzxx3 (upid) VALUES ('U0001'), ('U0002'), ('U0003');
+ ('D0001', 'D0001', '王五', '男', '56', '01', '内科', '内科', '内科一病区', '张医生', '2026-12-08 09:00:00', '2026-12-08 09:00:00', '1970-03-02', 'WW', '原发性高血压', 'B0001', '好转', 0, 0),
+ ('D0002', 'D0002', '刘芳', '女', '34', '02', '内科', '内科', '内科一病区', '李明', '2026-12-11 15:00:00', '2026-12-11 15:00:00', '1992-06-18', 'LF', '急性上呼吸道感染', 'B0002', '', 0, 0),
+ ('D0003', 'D0003', '陈强', '男', '61', '05', '外科', '外科', '外科病区', '赵刚', '2026-12-01 08:30:00', '2026-12-10', '1965-01-20', 'CQ', '2型糖尿病', 'B0003', '治愈', 1, 0);
+INSERT INTO tb_blfzxx2 (upid, xx_kzr, xx_zyys, xx_zkrq, xx_bazl) VALUES ('D0001', '李明', '张医生', '2026-12-08', '甲'), ('D0002', '李明', '李明', '2026-12-11', '甲'), ('D0003', '赵刚', '赵刚', '2026-12-10', '甲');
+UPDATE tb_blfzxx2 SET xx_cy11 = CONCAT(CHAR(9), CHAR(9)), xx_cy12 = CONCAT(CHAR(9), CHAR(9)), xx_cy13 = CONCAT(CHAR(9), CHAR(9)), xx_cy14 = CONCAT(CHAR(9), CHAR(9)), xx_cy15 = CONCAT(CHAR(9), CHAR(9)), xx_cy16 = CONCAT(CHAR(9), CHAR(9)), xx_cy17 = CONCAT(CHAR(9), CHAR(9)), xx_cy18 = CONCAT(CHAR(9), CHAR(9)), xx_cy19 = CONCAT(CHAR(9), CHAR(9)), xx_cy20 = CONCAT(CHAR(9), CHAR(9)), xx_cy21 = CONCAT(CHAR(9), CHAR(9)), xx_cy22 = CONCAT(CHAR(9), CHAR(9)), xx_cy23 = CONCAT(CHAR(9), CHAR(9)), xx_cy24 = CONCAT(CHAR(9), CHAR(9)), xx_cy25 = CONCAT(CHAR(9), CHAR(9)), xx_cy26 = CONCAT(CHAR(9), CHAR(9)), xx_cy27 = CONCAT(CHAR(9), CHAR(9)), xx_cy28 = CONCAT(CHAR(9), CHAR(9)), xx_cy29 = CONCAT(CHAR(9), CHAR(9)), xx_cy30 = CONCAT(CHAR(9), CHAR(9)), xx_cy31 = CONCAT(CHAR(9), CHAR(9)), xx_cy32 = CONCAT(CHAR(9), CHAR(9)), xx_cy33 = CONCAT(CHAR(9), CHAR(9)) WHERE upid LIKE 'D000%';
+UPDATE tb_blfzxx2 SET xx_cy11 = CONCAT('原发性高血压', CHAR(9), 'I10', CHAR(9), '1') WHERE upid = 'D0001';
+INSERT INTO tb_blfzxx3 (upid) VALUES ('D0001'), ('D0002'), ('D0003');
 INSERT INTO tb_blfy (blname, jsgs) VALUES ('T西药类1', '西药费'), ('T诊断类2', '检查费'), ('T总费用1', '西药费|检查费');
-INSERT INTO TB_BLMB (XH, MBMC, MBLR) VALUES (1, '入院记录', '{\\rtf1\\ansi 入院记录}'), (2, '首次病程记录', '{\\rtf1\\ansi 首次病程记录}');
+INSERT INTO TB_BLMB (XH, MBMC, MBLR) VALUES (1, '入院记录', '{\\rtf1\\ansi \\u20837?\\u38498?\\u35760?\\u24405?}'), (2, '首次病程记录', '{\\rtf1\\ansi \\u39318?\\u27425?\\u30149?\\u31243?\\u35760?\\u24405?}');
 INSERT INTO YN_DICT (BM, MC, TABLENAME, KEYFIEL, EDIT, XH, ISSY, ISUNIQ, PRTMODE) VALUES
  ('01', '日常病程记录', 'YN_RCBCJL', 'ID', 'DaldeLin.FrmYn.Frm日常病程记录Edit, DaldeLin', 1, 1, 0, ''),
  ('02', '交接班记录', 'YN_JJBJL', 'ID', 'DaldeLin.FrmYn.Frm交接班记录Edit, DaldeLin', 2, 1, 0, ''),
@@ -122,18 +122,19 @@ INSERT INTO YN_DICT (BM, MC, TABLENAME, KEYFIEL, EDIT, XH, ISSY, ISUNIQ, PRTMODE
  ('04', '输血记录', 'YN_SXJL', 'ID', 'DaldeLin.FrmYn.Frm输血记录Edit, DaldeLin', 4, 1, 0, ''),
  ('13', '手术记录', 'YN_SSJL', 'ID', '', 13, 0, 0, '');
 INSERT INTO YN_SSJL (ZYH, SSCZDM, SSRQ, SSJBDM, SSCZMC, SSZXM, ZSXM1, ZSXM2, SSQKYHDJ, MZFFMC, MZYSXM) VALUES
- ('U0003', '47.0901', '2026-12-02', '2', '阑尾切除术', '赵刚', '李明', '', 'Ⅰ/甲', '全身', '王麻');
-INSERT INTO HL_TWD1 (ZYH, RQ, XY, TZ, RYL, CYLZL) VALUES ('U0001', '2026-12-08', '130/85', '68', '1500', '1200');
+ ('D0003', '47.0901', '2026-12-02', '2', '阑尾切除术', '赵刚', '李明', '', 'Ⅰ/甲', '全身', '王麻');
+INSERT INTO HL_TWD1 (ZYH, RQ, XY, TZ, RYL, CYLZL) VALUES ('D0001', '2026-12-08', '130/85', '68', '1500', '1200');
 INSERT INTO HL_TWD2 (ZYH, RQ, MC, SJ1, SJ2, SJ3, SJ4, SJ5, SJ6) VALUES
- ('U0001', '2026-12-08', '腋表', '36.5', '37.2', '38.1', '37.6', '36.9', '36.7'),
- ('U0001', '2026-12-08', '脉搏', '76', '82', '96', '88', '80', '78'),
- ('U0001', '2026-12-08', '呼吸', '18', '19', '22', '20', '18', '18');
+ ('D0001', '2026-12-08', '腋表', '36.5', '37.2', '38.1', '37.6', '36.9', '36.7'),
+ ('D0001', '2026-12-08', '脉搏', '76', '82', '96', '88', '80', '78'),
+ ('D0001', '2026-12-08', '呼吸', '18', '19', '22', '20', '18', '18');
 INSERT INTO cf_dictmain (ID, dicttype, dictname) VALUES (13, '护士', '护士姓名'), (14, '过敏试验', '过敏试验'), (16, '特殊治疗', '特殊治疗'), (229, '事件', '事件内容及时间');
 INSERT INTO cf_dictmx (dicttype, dictname, dictbm, DICTREAD, dictXh) VALUES ('护士', '护士姓名', '01', '孙护士', 1), ('过敏试验', '过敏试验', '01', '青霉素(-)', 1), ('事件', '事件内容及时间', '01', '入院', 1);
 INSERT INTO tb_dictmx (DICTTYPE, DICTNAME, DICTBM, DICTREAD, DICTXH) VALUES ('主诉', '主诉', '01', '头晕', 1), ('主诉', '主诉', '02', '乏力', 2), ('时间', '主诉', '03', '三天', 3);
 INSERT INTO TB_SYSGRIDSET (TABLENAME, FIELNAME, CAPTION) VALUES
  ('TB_BLQBAZKDJB', 'XX_ZYH', '住院号'), ('TB_BLQBAZKDJB', 'XX_XM', '姓名'), ('TB_BLQBAZKDJB', 'XX_CYKB', '出院科别'),
- ('TB_BLQBAZKDJB', 'XX_MJZZD', '门(急)诊诊断'), ('TB_BLQBAZKDJB', 'XX_SGH', '上柜号');
+ ('TB_BLQBAZKDJB', 'XX_MJZZD', '门(急)诊诊断'), ('TB_BLQBAZKDJB', 'XX_SGH', '上柜号'),
+ ('TB_BLQBAZKDJB', 'RYYCYZD', '入院与出院诊断符合'), ('TB_BLQBAZKDJB', 'QJ', '抢救'), ('TB_BLQBAZKDJB', 'YNGR', '院内感染');
 INSERT INTO ZY_CWSET (ZY_BS, ZY_CWH) VALUES ('内科', '01'), ('内科', '02'), ('内科', '03'), ('外科', '05');
 INSERT INTO sy_set (ITEMNAME, STRVALUE1) VALUES ('操作员可以修改住院病历', '是'), ('操作员可以删除住院病历', '是');
 -- end 007 DaldeLin

@@ -88,10 +88,10 @@ namespace ZnHis.Tests
         [Fact]
         public void FrontPageIsSavedWithItsSurgeriesAndReloaded()
         {
-            Sql.ExecuteNonQuery("UPDATE tb_blfzxx1 SET XX_LXRXM='' WHERE upid='U0002'");
-            Sql.ExecuteNonQuery("DELETE FROM YN_SSJL WHERE ZYH='U0002'");
-            Sql.ExecuteNonQuery("INSERT INTO YN_SSJL (ZYH, SSCZDM, SSRQ, SSJBDM, SSCZMC) VALUES ('U0002', '47.0901', '2026-12-12', '2', '阑尾切除术')");
-            using (var page = new FrmB病案首页("E", "U0002"))
+            Sql.ExecuteNonQuery("UPDATE tb_blfzxx1 SET XX_LXRXM='' WHERE upid='D0002'");
+            Sql.ExecuteNonQuery("DELETE FROM YN_SSJL WHERE ZYH='D0002'");
+            Sql.ExecuteNonQuery("INSERT INTO YN_SSJL (ZYH, SSCZDM, SSRQ, SSJBDM, SSCZMC) VALUES ('D0002', '47.0901', '2026-12-12', '2', '阑尾切除术')");
+            using (var page = new FrmB病案首页("E", "D0002"))
             {
                 Answer(page.Show);
                 Field<Control>(page, "T联系人姓名").Text = "陈小明";
@@ -99,12 +99,12 @@ namespace ZnHis.Tests
                 Field<Control>(page, "T出院诊断01_2").Text = "E11.900";
                 Answer(() => Click(page, "B保存病案_Click"));
             }
-            Assert.Equal("陈小明", Scalar("SELECT XX_LXRXM FROM tb_blfzxx1 WHERE upid='U0002'"));
-            Assert.StartsWith("2型糖尿病\tE11.900", (string)Scalar("SELECT xx_cy11 FROM tb_blfzxx2 WHERE upid='U0002'"));
-            string[] surgery = ((string)Scalar("SELECT xx_ss01 FROM tb_blfzxx3 WHERE upid='U0002'")).Split('\t');
+            Assert.Equal("陈小明", Scalar("SELECT XX_LXRXM FROM tb_blfzxx1 WHERE upid='D0002'"));
+            Assert.StartsWith("2型糖尿病\tE11.900", (string)Scalar("SELECT xx_cy11 FROM tb_blfzxx2 WHERE upid='D0002'"));
+            string[] surgery = ((string)Scalar("SELECT xx_ss01 FROM tb_blfzxx3 WHERE upid='D0002'")).Split('\t');
             Assert.Equal(new[] { "47.0901", "2026-12-12", "2", "阑尾切除术" }, surgery.Take(4));
-            Assert.Equal(10, ((string)Scalar("SELECT xx_ss02 FROM tb_blfzxx3 WHERE upid='U0002'")).Split('\t').Length);
-            using (var page = new FrmB病案首页("E", "U0002"))
+            Assert.Equal(10, ((string)Scalar("SELECT xx_ss02 FROM tb_blfzxx3 WHERE upid='D0002'")).Split('\t').Length);
+            using (var page = new FrmB病案首页("E", "D0002"))
             {
                 Answer(page.Show);
                 Assert.Equal("陈小明", Field<Control>(page, "T联系人姓名").Text);
@@ -190,11 +190,11 @@ namespace ZnHis.Tests
         [Fact]
         public void TemperatureChartDayIsSavedAndDrawnInItsWeek()
         {
-            Sql.ExecuteNonQuery("DELETE FROM HL_TWD1 WHERE ZYH='U0002'");
-            Sql.ExecuteNonQuery("DELETE FROM HL_TWD2 WHERE ZYH='U0002'");
+            Sql.ExecuteNonQuery("DELETE FROM HL_TWD1 WHERE ZYH='D0002'");
+            Sql.ExecuteNonQuery("DELETE FROM HL_TWD2 WHERE ZYH='D0002'");
             var dt1 = MySql.GetDataTable("*", "HL_TWD1", "1=2");
             var dt2 = MySql.GetDataTable("*", "HL_TWD2", "1=2");
-            string[] info = { "刘芳", "34", "女", "2026-12-11", "内科一病区", "02", "D0002", "U0002" };
+            string[] info = { "刘芳", "34", "女", "2026-12-11", "内科一病区", "02", "D0002", "D0002" };
             using (var edit = new Frm护理体温单编辑(dt1, dt2, info))
             {
                 Answer(edit.Show);
@@ -206,8 +206,8 @@ namespace ZnHis.Tests
                 Field<Control>(edit, "T脉搏1").Text = "96";
                 Answer(() => Click(edit, "B保存_Click"));
             }
-            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM HL_TWD1 WHERE ZYH='U0002' AND RQ='2026-12-12'")));
-            Assert.Equal("38.5", Scalar("SELECT SJ1 FROM HL_TWD2 WHERE ZYH='U0002' AND RQ='2026-12-12' AND MC='腋表'"));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM HL_TWD1 WHERE ZYH='D0002' AND RQ='2026-12-12'")));
+            Assert.Equal("38.5", Scalar("SELECT SJ1 FROM HL_TWD2 WHERE ZYH='D0002' AND RQ='2026-12-12' AND MC='腋表'"));
 
             var chart = new TiWenDan { StrYeMeiCanshu = info, _dtTwd = new[] { dt1, dt2 } };
             Assert.Equal(38.5m, chart.Value(new DateTime(2026, 12, 12), "腋表", 1));
@@ -223,8 +223,8 @@ namespace ZnHis.Tests
         [Fact]
         public void BarthelScoreAddsTheChosenItemsAndIsSaved()
         {
-            Sql.ExecuteNonQuery("DELETE FROM YN_BARTHEL WHERE ZYH='U0001'");
-            using (var barthel = new FrmBarthel指数评定(MySql.GetDataTable("*", "YN_BARTHEL", "1=2").NewRow(), "A", "U0001", "王五"))
+            Sql.ExecuteNonQuery("DELETE FROM YN_BARTHEL WHERE ZYH='D0001'");
+            using (var barthel = new FrmBarthel指数评定(MySql.GetDataTable("*", "YN_BARTHEL", "1=2").NewRow(), "A", "D0001", "王五"))
             {
                 Answer(barthel.Show);
                 Field<RadioButton>(barthel, "rJS_10").Checked = true;
@@ -232,7 +232,7 @@ namespace ZnHis.Tests
                 Assert.Equal("15", Field<Label>(barthel, "T总分").Text);
                 Answer(() => Click(barthel, "B保存_Click"));
             }
-            DataRow row = Sql.GetDataTableSql("SELECT * FROM YN_BARTHEL WHERE ZYH='U0001'", "YN_BARTHEL").Rows.Cast<DataRow>().Single();
+            DataRow row = Sql.GetDataTableSql("SELECT * FROM YN_BARTHEL WHERE ZYH='D0001'", "YN_BARTHEL").Rows.Cast<DataRow>().Single();
             Assert.Equal(15, Convert.ToInt32(row["ZF"]));
             Assert.Equal(10, Convert.ToInt32(row["JS2"]));
         }

@@ -57,6 +57,11 @@ namespace DaldeLin.Class
             return cb;
         }
 
+        /// <summary>Writes what the row carries besides its own table's fields.</summary>
+        protected virtual void Saved()
+        {
+        }
+
         /// <summary>Puts the texts into the row and writes it; true when written.</summary>
         public bool Save()
         {
@@ -74,6 +79,7 @@ namespace DaldeLin.Class
             {
                 _runSql.RunDataEdit(_dr);
             }
+            Saved();
             DialogResult = DialogResult.OK;
             return true;
         }

@@ -65,10 +65,15 @@ namespace znproc.ClassZy
             return DtTbblfzxx1ZyFzxx(where + " AND tb_blfzxx1.XX_RYKB=@ks", new Dictionary<string, object> { { "@ks", ks } });
         }
 
-        /// <summary>The front-page rows that match the condition (the case-quality register).</summary>
+        /// <summary>
+        /// The front-page rows that match the condition with their quality-register fields
+        /// (TB_BLQBAZKDJB, by inpatient number).
+        /// </summary>
         public static DataTable GetBaDt(string where)
         {
-            return new RunSqlCommon().GetDataTableSql("SELECT * FROM tb_blfzxx1 WHERE " + where, "tb_blfzxx1");
+            string fields = MySql.GetFiels("tb_blfzxx1,tb_blfzxx1", "TB_BLQBAZKDJB,E");
+            return new RunSqlCommon().GetDataTableSql("SELECT tb_blfzxx1.ID," + fields +
+                " FROM tb_blfzxx1 LEFT JOIN TB_BLQBAZKDJB E ON E.XX_ZYH = tb_blfzxx1.XX_ZYH WHERE " + where, "tb_blfzxx1");
         }
 
         /// <summary>Shows the patients in the grid: number, name, bed, doctor, department, admission.</summary>
