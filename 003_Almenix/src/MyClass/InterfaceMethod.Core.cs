@@ -130,12 +130,16 @@ namespace Almenix.MyClass
 
         #region 人员与机构
         /// <summary>
-        /// 1101 人员信息获取
+        /// 1101 人员信息获取；未给就诊凭证时读社保卡（1161）
         /// </summary>
         public static bool I1101(I1101CardecinfoModel cardecinfo, out I1101Model model)
         {
+            if (cardecinfo == null)
+            {
+                return I1161(out model);
+            }
             model = null;
-            if (cardecinfo == null || string.IsNullOrWhiteSpace(cardecinfo.mdtrt_cert_no))
+            if (string.IsNullOrWhiteSpace(cardecinfo.mdtrt_cert_no))
             {
                 SkqMess.Message("请先读取就诊凭证！");
                 return false;
