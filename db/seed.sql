@@ -30,6 +30,7 @@ INSERT INTO YY_DWRYB (US_BH, YY_XM, YY_DH, SFZH, ZSBM, yy_zc, yy_ks, YSZYZH) VAL
 -- end 009_ZnHisInterface
 -- 003_Almenix part 1 (issue 10): the region whose settings and plug-in Almenix uses.
 UPDATE sy_set SET STRVALUE1 = '山西省忻州市' WHERE ITEMNAME = '医保设置';
+INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES ('xzqh', '140902', '忻府区', 'XFQ');
 -- end 003_Almenix part 1
 
 
