@@ -20,7 +20,9 @@ namespace ZnCpzzjGlxt
             Application.SetCompatibleTextRenderingDefault(false);
 
             int ProcessCount = 0;
-            System.Diagnostics.Process[] myProcesses = System.Diagnostics.Process.GetProcesses();
+            // Only processes of this name: reading the name of a process that has exited since the listing
+            // throws, and GetProcessesByName skips those.
+            System.Diagnostics.Process[] myProcesses = System.Diagnostics.Process.GetProcessesByName(System.Diagnostics.Process.GetCurrentProcess().ProcessName);
 
             foreach (System.Diagnostics.Process process in myProcesses)
             {

@@ -16,6 +16,9 @@ namespace ZnCpzzjGlxt.MyControl
         public MyErrorTs()
         {
             InitializeComponent();
+            // Mono's TextRenderer draws no text in an AutoSize label with a border and padding: draw it as
+            // the compatible text rendering does.
+            Lmess.UseCompatibleTextRendering = true;
             this.Visible = false;
         }
         //计时
