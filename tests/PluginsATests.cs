@@ -179,6 +179,35 @@ namespace ZnHis.Tests
         }
 
         #endregion
+        #region 016 陕西新农合 (ZnybInhShanXiSheng, exchange tables VW_*)
+
+        [Fact]
+        public void ShanXiShengMenuCopiesMasterDataIntoTheExchangeTables()
+        {
+            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "陕西省", InterfaceType = YbTypeEnums.nhShanXiSheng };
+            using (var strip = new ToolStrip())
+            using (var dockPanel = new DockPanel())
+            {
+                var tsddb = new ToolStripDropDownButton("医保接口");
+                strip.Items.Add(tsddb);
+                LoadMenu.LoadYbMenu(tsddb, new Form[0], dockPanel);
+                var items = tsddb.DropDownItems.OfType<ToolStripMenuItem>().ToList();
+                Assert.Equal(new[] { "住院结算管理", "更新发票信息", "更新科室信息", "更新医生信息", "更新药品项目信息", "更新诊疗项目信息" }, items.Select(i => i.Text));
+
+                // Each update replaces the table's rows with the HIS ones, however often it runs.
+                for (int n = 0; n < 2; n++)
+                {
+                    Answering(() => items.Single(i => i.Text == "更新医生信息").PerformClick());
+                    Answering(() => items.Single(i => i.Text == "更新发票信息").PerformClick());
+                }
+                Assert.Equal(_runSql.ExecuteScalar("SELECT COUNT(*) FROM YY_DWRYB").ToString(), _runSql.ExecuteScalar("SELECT COUNT(*) FROM VW_YS_TABLE").ToString());
+                Assert.Equal(_runSql.ExecuteScalar("SELECT YY_XM FROM YY_DWRYB ORDER BY ID LIMIT 1"), _runSql.ExecuteScalar("SELECT YS_XM FROM VW_YS_TABLE ORDER BY ID LIMIT 1"));
+                Assert.Equal(_runSql.ExecuteScalar("SELECT COUNT(*) FROM CF_DICTFYM").ToString(), _runSql.ExecuteScalar("SELECT COUNT(*) FROM VW_FPFL_TABLE").ToString());
+            }
+        }
+
+        #endregion
+
         #region 019 (ZnybIybBelsaNex, the vendor COM object of ZnIgdjm.ini ybType)
 
         [Fact]
