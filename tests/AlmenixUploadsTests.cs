@@ -1,6 +1,14 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
 using Almenix.Model;
+using Almenix.MyClass;
+using Almenix.My医保电子处方流转;
 using Almenix.My电子凭证.Model;
 using Almenix.My电子凭证刷脸;
 using Almenix.My医保电子处方流转.MyClass;
@@ -10,6 +18,7 @@ using Org.BouncyCastle.Crypto.Generators;
 using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Security;
 using Xunit;
+using ZnDatabaseConnection;
 
 namespace ZnHis.Tests
 {
@@ -20,6 +29,66 @@ namespace ZnHis.Tests
     [Collection("Almenix")]
     public class AlmenixUploadsTests
     {
+        private static readonly string CentreUrl = StartCentre();
+        private readonly RunSqlCommon _runSql = new RunSqlCommon();
+
+        /// <summary>The insurance-centre stand-in on a free port of this machine.</summary>
+        private static string StartCentre()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            new InsuranceCentre.CentreServer(url).Start();
+            return url + "fsi/api/callService";
+        }
+
+        public AlmenixUploadsTests()
+        {
+            // Wired as the plug-in's HisClass wires Almenix.
+            AlmenixPublic._jsUrl = CentreUrl;
+            InterfaceMethod._runBase = AlmenixPublic.Run;
+            InterfaceMethod._runUpload = InterfaceMethod.AlmeNixUpload;
+            InterfaceMethod._verall = "0000";
+        }
+
+        /// <summary>Runs the action, answering OK to each dialog it opens; returns how many it answered.</summary>
+        private static int AnswerOk(Action action)
+        {
+            int answered = 0;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        answered++;
+                        form.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return answered;
+        }
+
+        [Fact]
+        public void DualChannelDownloadKeepsTheValidDrugsWithCategoryNames()
+        {
+            using (var frm = new Frm双通道药品下载())
+            {
+                frm.Show();
+                int answered = AnswerOk(() => typeof(Frm双通道药品下载).GetMethod("B下载数据_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(frm, new object[] { null, EventArgs.Empty }));
+                Assert.Equal(1, answered);
+            }
+            DataTable dt = _runSql.GetDataTableSql("select * from GJ_STDYPXX order by MED_LIST_CODG", "GJ_STDYPXX");
+            Assert.Equal(new[] { "XSTD0001", "XSTD0002", "XSTD0003", "XSTD0004" }, dt.Rows.Cast<DataRow>().Select(r => r["MED_LIST_CODG"].ToString()));
+            Assert.Equal(new[] { "西药", "中成药", "西药", "中成药" }, dt.Rows.Cast<DataRow>().Select(r => r["LIST_TYPE"].ToString()));
+            Assert.Equal("", dt.Rows[0]["INDICATIONS"].ToString());
+            Assert.Equal("适应症2", dt.Rows[1]["INDICATIONS"].ToString());
+        }
+
         [Fact]
         public void EcQueryReadsTheVoucherShownToTheTerminal()
         {
