@@ -279,8 +279,8 @@ namespace Almenix.My即时结算
         }
 
         /// <summary>
-        /// The page size comes from the page model, which is set only by a successful dataRefresh.
-        /// InitializeComponent leaves it null.
+        /// The page size comes from the page model: the pager's default until a dataRefresh sets
+        /// the one the centre returned.
         /// </summary>
         private void B申请查询_Click(object sender, EventArgs e) { dataRefresh(1, myPage1._pageModel.pageSize); }
 
@@ -621,7 +621,6 @@ namespace Almenix.My即时结算
             // myPage1
             //
             this.myPage1._dataRefresh = null;
-            this.myPage1._pageModel = null;
             this.myPage1.BackgroundImage = (Image)resources.GetObject("myPage1.BackgroundImage");
             this.myPage1.BackgroundImageLayout = ImageLayout.Stretch;
             this.myPage1.Dock = DockStyle.Bottom;
