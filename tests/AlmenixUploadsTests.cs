@@ -1,0 +1,154 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using Almenix.Model;
+using Almenix.MyClass;
+using Almenix.My医保电子处方流转;
+using Almenix.My电子凭证.Model;
+using Almenix.My电子凭证刷脸;
+using Almenix.My医保电子处方流转.MyClass;
+using Newtonsoft.Json.Linq;
+using Org.BouncyCastle.Asn1.GM;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Parameters;
+using Org.BouncyCastle.Security;
+using Xunit;
+using ZnDatabaseConnection;
+
+namespace ZnHis.Tests
+{
+    /// <summary>
+    /// Almenix part 3: the e-voucher terminal (through the NationECCode.dll stand-in) and the signed,
+    /// encrypted envelope of the provincial e-prescription client.
+    /// </summary>
+    [Collection("Almenix")]
+    public class AlmenixUploadsTests
+    {
+        private static readonly string CentreUrl = StartCentre();
+        private readonly RunSqlCommon _runSql = new RunSqlCommon();
+
+        /// <summary>The insurance-centre stand-in on a free port of this machine.</summary>
+        private static string StartCentre()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            new InsuranceCentre.CentreServer(url).Start();
+            return url + "fsi/api/callService";
+        }
+
+        public AlmenixUploadsTests()
+        {
+            // Wired as the plug-in's HisClass wires Almenix.
+            AlmenixPublic._jsUrl = CentreUrl;
+            InterfaceMethod._runBase = AlmenixPublic.Run;
+            InterfaceMethod._runUpload = InterfaceMethod.AlmeNixUpload;
+            InterfaceMethod._verall = "0000";
+        }
+
+        /// <summary>Runs the action, answering OK to each dialog it opens; returns how many it answered.</summary>
+        private static int AnswerOk(Action action)
+        {
+            int answered = 0;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        answered++;
+                        form.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return answered;
+        }
+
+        [Fact]
+        public void DualChannelDownloadKeepsTheValidDrugsWithCategoryNames()
+        {
+            using (var frm = new Frm双通道药品下载())
+            {
+                frm.Show();
+                int answered = AnswerOk(() => typeof(Frm双通道药品下载).GetMethod("B下载数据_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(frm, new object[] { null, EventArgs.Empty }));
+                Assert.Equal(1, answered);
+            }
+            DataTable dt = _runSql.GetDataTableSql("select * from GJ_STDYPXX order by MED_LIST_CODG", "GJ_STDYPXX");
+            Assert.Equal(new[] { "XSTD0001", "XSTD0002", "XSTD0003", "XSTD0004" }, dt.Rows.Cast<DataRow>().Select(r => r["MED_LIST_CODG"].ToString()));
+            Assert.Equal(new[] { "西药", "中成药", "西药", "中成药" }, dt.Rows.Cast<DataRow>().Select(r => r["LIST_TYPE"].ToString()));
+            Assert.Equal("", dt.Rows[0]["INDICATIONS"].ToString());
+            Assert.Equal("适应症2", dt.Rows[1]["INDICATIONS"].ToString());
+        }
+
+        [Fact]
+        public void EcQueryReadsTheVoucherShownToTheTerminal()
+        {
+            string card = Path.GetTempFileName();
+            File.WriteAllText(card, "{\"idNo\":\"110101199001011234\",\"idType\":\"01\",\"userName\":\"张三\",\"ecToken\":\"EC0001\",\"insuOrg\":\"110100\"}");
+            Environment.SetEnvironmentVariable("NATIONEC_CARD", card);
+            NationECCodeClass._url = "http://127.0.0.1:1/ec";
+            // Mono looks for NationECCode.dll (libNationECCode.so) beside Almenix.dll, which the
+            // test host may have copied elsewhere.
+            string lib = Path.Combine(Path.GetDirectoryName(typeof(NationECCodeClass).Assembly.Location), "libNationECCode.so");
+            if (!File.Exists(lib)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libNationECCode.so"), lib);
+            try
+            {
+                I1101CardecinfoModel model = NationECCodeClass.EcQuery();
+                Assert.NotNull(model);
+                Assert.Equal("01", model.mdtrt_cert_type);
+                Assert.Equal("EC0001", model.mdtrt_cert_no);
+                Assert.Equal("110101199001011234", model.certno);
+                Assert.Equal("张三", model.psn_name);
+                Assert.Equal("110100", model.insuplc_admdvs);
+
+                // The face check goes through the same terminal and hands back the voucher too.
+                Assert.True(NationECCodeClass.CnNhsaQrcodeGet(out CnNhsaCertCheckModel cert));
+                Assert.Equal("EC0001", cert.ecToken);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("NATIONEC_CARD", null);
+                File.Delete(card);
+            }
+        }
+
+        [Fact]
+        public void PrescriptionEnvelopeEncryptsWithTheDerivedKeyAndSignsWithSm2()
+        {
+            const string appId = "APP0123456789ABCDEF";
+            const string appSecret = "SECRET0123456789XYZ";
+            const string body = "{\"hiRxno\":\"RX001\",\"fixmedinsCode\":\"H0001\"}";
+
+            Assert.True(ChuFangSm2Sm4Util.Sm4Encrypt(body, appId, appSecret, out string enc));
+            Assert.Matches("^[0-9A-F]+$", enc);
+            Assert.NotEqual(body, enc);
+            Assert.True(ChuFangSm2Sm4Util.Sm4Decrypt(enc, appId, appSecret, out string dec));
+            Assert.Equal(body, dec);
+            // Another secret derives another key, so the text does not come back.
+            Assert.True(ChuFangSm2Sm4Util.Sm4Encrypt(body, appId, "OTHER0123456789XYZ", out string other));
+            Assert.NotEqual(enc, other);
+
+            var curve = GMNamedCurves.GetByName("sm2p256v1");
+            var generator = new ECKeyPairGenerator();
+            generator.Init(new ECKeyGenerationParameters(new ECDomainParameters(curve.Curve, curve.G, curve.N, curve.H), new SecureRandom()));
+            var pair = generator.GenerateKeyPair();
+            string privateKey = Convert.ToBase64String(((ECPrivateKeyParameters)pair.Private).D.ToByteArrayUnsigned());
+            string publicKey = Convert.ToBase64String(((ECPublicKeyParameters)pair.Public).Q.GetEncoded(false));
+
+            var data = new JObject { ["appId"] = appId, ["encData"] = enc };
+            string sign = ChuFangSm2Sm4Util.Sm2Sign(data, appSecret, privateKey, out string signText);
+            Assert.Equal("appId=" + appId + "&encData=" + enc + "&key=" + appSecret, signText);
+            Assert.True(ChuFangSm2Sm4Util.Sm2Verify(signText, sign, appSecret, publicKey));
+            Assert.False(ChuFangSm2Sm4Util.Sm2Verify(signText + "x", sign, appSecret, publicKey));
+        }
+    }
+}
