@@ -232,6 +232,13 @@ namespace InsuranceCentre
                 case "5304":
                     output = new JObject { ["refmedin"] = new JArray() };
                     return null;
+                case "2801": case "2802": case "2803": case "2804":
+                    return Clearing(code, req, data, out output);
+                case "3501": case "3502": case "3503": case "3504": case "3505": case "3506": case "3507":
+                    return GoodsUpload(code, input);
+                case "3508": case "3509": case "3510": case "3511": case "3512": case "3513":
+                    output = GoodsQuery(code, req, data);
+                    return null;
                 default:
                     // Uploads and queries this stand-in keeps no data for: accepted and echoed.
                     output = new JObject { ["retRslt"] = "1", ["msgRslt"] = "成功", ["infno"] = infno, ["data"] = new JArray() };
@@ -700,6 +707,105 @@ namespace InsuranceCentre
                 list.Add(new JObject { ["type"] = d[0], ["parent_value"] = "", ["value"] = d[1], ["label"] = d[2], ["sort"] = sort++, ["vali_flag"] = "1", ["crte_time"] = "2024-01-01 00:00:00" });
             output = new JObject { ["list"] = list };
             return list.Count == 0 ? "字典类型[" + type + "]不存在" : null;
+        }
+        #endregion
+
+        #region clearing applications, goods (进销存)
+        private readonly List<JObject> _clearings = new List<JObject>();
+        private readonly Dictionary<string, List<JObject>> _goods = new Dictionary<string, List<JObject>>();
+
+        /// <summary>2801 clearing application over the live settlements of its period, 2802 revoke, 2803 modes of a month, 2804 paged list.</summary>
+        private string Clearing(string code, JObject req, JObject data, out JToken output)
+        {
+            output = null;
+            switch (code)
+            {
+                case "2801":
+                    {
+                        DateTime from, to;
+                        if (!DateTime.TryParse(Str(data, "begndate"), out from) || !DateTime.TryParse(Str(data, "enddate"), out to))
+                            return "清算起止日期[begndate/enddate]不正确";
+                        var live = _settlements.Values.Where(s =>
+                        {
+                            DateTime t;
+                            return Str(s, "refd_setl_flag") == "0" && DateTime.TryParse(Str(s, "setl_time"), out t) && t.Date >= from.Date && t.Date <= to.Date
+                                && (Str(data, "clr_type") == "" || Str(s, "clr_type") == Str(data, "clr_type"));
+                        }).ToList();
+                        var app = new JObject
+                        {
+                            ["fee_clr_id"] = NextId("QS"), ["clr_appy_evt_id"] = NextId("QSSQ"), ["fixmedins_code"] = (string)req["fixmedins_code"],
+                            ["fixmedins_name"] = (string)req["fixmedins_name"] ?? "", ["clr_optins"] = Str(data, "clr_optins"), ["clr_type"] = Str(data, "clr_type"),
+                            ["clr_way"] = Str(data, "clr_way"), ["clr_ym"] = from.ToString("yyyyMM"), ["clr_psntime"] = live.Count.ToString(),
+                            ["medfee_sumamt"] = live.Sum(s => Dec(s, "medfee_sumamt")).ToString(CultureInfo.InvariantCulture),
+                            ["fund_appy_sum"] = live.Sum(s => Dec(s, "fund_pay_sumamt")).ToString(CultureInfo.InvariantCulture),
+                            ["acct_pay"] = live.Sum(s => Dec(s, "acct_pay")).ToString(CultureInfo.InvariantCulture),
+                            ["cash_payamt"] = live.Sum(s => Dec(s, "psn_cash_pay")).ToString(CultureInfo.InvariantCulture),
+                            ["begndate"] = from.ToString("yyyy-MM-dd"), ["enddate"] = to.ToString("yyyy-MM-dd"), ["vali_flag"] = "1", ["clr_stas"] = "0",
+                            ["cycl_type"] = "1", ["crte_time"] = Now()
+                        };
+                        _clearings.Add(app);
+                        output = new JObject { ["clr_appy_evt_id"] = app["clr_appy_evt_id"] };
+                        return null;
+                    }
+                case "2802":
+                    {
+                        var app = _clearings.FirstOrDefault(a => Str(a, "clr_appy_evt_id") == Str(data, "clr_appy_evt_id") && Str(a, "vali_flag") == "1");
+                        if (app == null) return "清算申请[" + Str(data, "clr_appy_evt_id") + "]不存在或已撤销";
+                        app["vali_flag"] = "0";
+                        return null;
+                    }
+                case "2803":
+                    output = new JObject { ["data"] = new JArray(new JObject { ["admdvs"] = (string)req["mdtrtarea_admvs"] ?? "", ["clr_ym"] = Str(data, "clr_ym"), ["cycl_type"] = "1" }) };
+                    return null;
+                default:
+                    {
+                        var list = _clearings.Where(a => Str(a, "vali_flag") == "1"
+                            && new[] { "clr_type", "clr_way", "clr_optins", "clr_ym" }.All(k => Str(data, k) == "" || Str(a, k) == Str(data, k))).ToList();
+                        int size = Math.Max(1, (int)Dec(data, "page_size")), num = Math.Max(1, (int)Dec(data, "page_num"));
+                        int pages = Math.Max(1, (list.Count + size - 1) / size);
+                        output = new JObject
+                        {
+                            ["data"] = new JArray(list.Skip((num - 1) * size).Take(size).Select(a => a.DeepClone())),
+                            ["recordCounts"] = list.Count, ["pages"] = pages, ["firstPage"] = num == 1, ["lastPage"] = num >= pages, ["Size"] = size
+                        };
+                        return null;
+                    }
+            }
+        }
+
+        /// <summary>Keeps each uploaded goods record (an object with a catalogue code) under its transaction; 3507 deletes by batch.</summary>
+        private string GoodsUpload(string code, JToken input)
+        {
+            var items = input.SelectTokens("$..*").OfType<JObject>().Where(o => o["med_list_codg"] != null || o["fixmedins_hilist_id"] != null || o["fixmedins_bchno"] != null).ToList();
+            if (code == "3507")
+            {
+                foreach (var item in items)
+                    foreach (var list in _goods.Values)
+                        list.RemoveAll(g => Str(g, "fixmedins_bchno") == Str(item, "fixmedins_bchno"));
+                return null;
+            }
+            if (items.Count == 0) return "交易[" + code + "]没有商品信息";
+            if (!_goods.ContainsKey(code)) _goods[code] = new List<JObject>();
+            foreach (var item in items) _goods[code].Add((JObject)item.DeepClone());
+            return null;
+        }
+
+        /// <summary>3508-3513: the records of the matching upload (stock, stock change, purchase, sale, purchase and sale trace), filtered by the request, in the query's camel-case names.</summary>
+        private JArray GoodsQuery(string code, JObject req, JObject data)
+        {
+            string from = code == "3508" ? "3501" : code == "3509" ? "3502" : code == "3510" || code == "3512" ? "3503" : "3505";
+            List<JObject> list;
+            if (!_goods.TryGetValue(from, out list)) list = new List<JObject>();
+            var result = new JArray();
+            foreach (var g in list.Where(g => new[] { "medins_list_codg", "fixmedins_bchno", "med_list_codg", "mdtrt_id", "certno" }.All(k => Str(data, k) == "" || Str(g, k) == Str(data, k))
+                && (Str(data, "drug_trac_codg") == "" || g.ToString().Contains(Str(data, "drug_trac_codg")))))
+            {
+                var row = new JObject { ["fixmedinsCode"] = (string)req["fixmedins_code"], ["rid"] = NextId("RID"), ["valiFlag"] = "1", ["crteTime"] = Now() };
+                foreach (var p in g.Properties().Where(p => p.Value.Type != JTokenType.Array && p.Value.Type != JTokenType.Object))
+                    row[string.Concat(p.Name.Split('_').Select((w, i) => i == 0 || w.Length == 0 ? w : char.ToUpper(w[0]) + w.Substring(1)))] = p.Value.ToString();
+                result.Add(row);
+            }
+            return result;
         }
         #endregion
 
