@@ -89,6 +89,52 @@ namespace ZnHis.Tests
             Assert.Equal("适应症2", dt.Rows[1]["INDICATIONS"].ToString());
         }
 
+        private static object Field(object owner, string name) =>
+            owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+        private static void Click(object owner, string handler) =>
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, EventArgs.Empty });
+
+        [Fact]
+        public void PrescriptionEditorSavesTheHeaderAndItsNumberedDrugLines()
+        {
+            _runSql._iFreeSql.Ado.ExecuteNonQuery("delete from GJ_STDYPXX where MED_LIST_CODG='XTEST0001'");
+            _runSql._iFreeSql.Ado.ExecuteNonQuery("insert into GJ_STDYPXX (MED_LIST_CODG, REG_NAME, LIST_TYPE, DRUG_SPEC, MIN_PREPUNT, APRVNO, PRODENTP_NAME, MIN_PACUNT, MIN_PAC_CNT, REG_DOSFORM, VALI_FLAG)"
+                + " values ('XTEST0001', '测试胶囊', '西药', '0.25g*24粒', '粒', '国药准字T0001', '测试药厂', '盒', '24', '胶囊剂', '1')");
+            // The person comes from the plug-in's card reading, which answers with this insured person.
+            InterfaceMethod._func_QueryRyxx = () => new RyxxModel
+            {
+                baseinfo = new I1101BaseinfoModel { psn_no = "P900001", psn_name = "王五", gend = "1", age = 52, certno = "110101197301010011", psn_cert_type = "01" },
+                insuinfoModel = new I1101InsuinfoModel { insutype = "310", insuplc_admdvs = "110100" },
+            };
+            DataRow drGjDzcf = _runSql.GetDataTableSql("select * from gj_dzcf where 1=0", "gj_dzcf").NewRow();
+            using (var frm = new Frm双通道电子处方Edit(drGjDzcf))
+            {
+                frm.Show();
+                Click(frm, "B读取人员_Click");
+                ((TextBox)Field(frm, "T查询名称")).Text = "测试胶囊";
+                var grid = (Control)Field(frm, "gridYpxx");
+                AnswerOk(() =>
+                {
+                    ((Button)((Control)Field(frm, "T查询名称")).Parent.Controls.Cast<Control>().Last()).PerformClick();
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+                    Click(frm, "B保存_Click");
+                });
+            }
+            DataTable dzcf = _runSql.GetDataTableSql("select * from gj_dzcf where PSNNO='P900001' order by ID desc", "gj_dzcf");
+            Assert.NotEmpty(dzcf.Rows);
+            string no = dzcf.Rows[0]["IPTOTPNO"].ToString();
+            Assert.StartsWith("DF", no);
+            Assert.Equal("王五", dzcf.Rows[0]["PATNNAME"]);
+            Assert.Equal("110100", dzcf.Rows[0]["INSUPLCNO"]);
+            DataTable lines = _runSql.GetDataTableSql("select * from gj_dzcfCfq where IPTOTPNO='" + no + "'", "gj_dzcfCfq");
+            Assert.Single(lines.Rows);
+            Assert.Equal("XTEST0001", lines.Rows[0]["MEDLISTCODG"]);
+            Assert.Equal(1, Convert.ToInt32(lines.Rows[0]["XH"]));
+            Assert.Equal("每天三次", lines.Rows[0]["USEDFRQU"]);
+            Assert.Equal(Convert.ToDateTime(lines.Rows[0]["MEDCBEGNTIME"]).AddDays(Convert.ToInt32(lines.Rows[0]["MEDCDAYS"])), Convert.ToDateTime(lines.Rows[0]["MEDCENDTIME"]));
+        }
+
         [Fact]
         public void EcQueryReadsTheVoucherShownToTheTerminal()
         {
