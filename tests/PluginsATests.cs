@@ -208,6 +208,17 @@ namespace ZnHis.Tests
 
         #endregion
 
+        #region 017 福建 (ZnybIybIxdaFen)
+
+        [Fact]
+        public void IxdaFenMenuIsLoadedIntoTheMainWindow()
+        {
+            List<string> items = MainWindowMenu("ybIxdaFen");
+            Assert.Equal(new[] { "住院结算管理", "测试读卡器", "参保人员信息查询", "医保代码下载", "医保项目下载", "医保项目对码", "医疗服务行为上传" }, items);
+        }
+
+        #endregion
+
         #region 019 (ZnybIybBelsaNex, the vendor COM object of ZnIgdjm.ini ybType)
 
         [Fact]
