@@ -125,6 +125,7 @@ namespace ZnCommon.TiWenDan
             g.TranslateTransform(area.X, area.Y);
             g.ScaleTransform(sx, sy);
             using (var font = new Font("宋体", 9f))
+            using (var small = new Font("宋体", 7f))
             using (var title = new Font("宋体", 16f, FontStyle.Bold))
             using (var grid = new Pen(Color.LightGray))
             using (var thick = new Pen(Color.Black))
@@ -152,7 +153,7 @@ namespace ZnCommon.TiWenDan
                     g.DrawString(((day - FirstDay).Days + 1).ToString(), font, Brushes.Black, x + 40, Top0 + RowH + 4);
                     for (int s = 0; s < 6; s++)
                     {
-                        g.DrawString(((IntKssj + s * 4) % 24).ToString(), font, s == 0 || s == 5 ? Brushes.Red : Brushes.Black, x + s * slotW + 1, Top0 + 2 * RowH + 4);
+                        g.DrawString(((IntKssj + s * 4) % 24).ToString(), small, s == 0 || s == 5 ? Brushes.Red : Brushes.Black, x + s * slotW + 1, Top0 + 2 * RowH + 4);
                     }
                 }
                 float chartTop = Top0 + 3 * RowH;
@@ -198,7 +199,7 @@ namespace ZnCommon.TiWenDan
                         for (int s = 1; s <= 6; s++)
                         {
                             decimal? v = Value(day, "呼吸", s);
-                            if (v != null) g.DrawString(v.Value.ToString("0"), font, Brushes.Black, x + (s - 1) * slotW, y + (s % 2 == 0 ? 9 : 1));
+                            if (v != null) g.DrawString(v.Value.ToString("0"), small, Brushes.Black, x + (s - 1) * slotW, y + (s % 2 == 0 ? 9 : 1));
                         }
                     }
                 }
