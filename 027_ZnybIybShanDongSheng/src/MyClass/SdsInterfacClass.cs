@@ -42,7 +42,14 @@ namespace ZnybIybShanDongSheng.MyClass
 
                     // Returns null when the ProgID is not registered. CreateInstance in _yhObject
                     // will then throw on first use.
-                    yhType=Type.GetTypeFromProgID("sei3");
+                    try { yhType = Type.GetTypeFromProgID("sei3"); }
+                    catch (NotImplementedException)
+                    {
+                        // No COM on this runtime (Mono): the class carrying that ProgID in StartupPath\sei3.dll.
+                        string dll = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sei3.dll");
+                        yhType = !File.Exists(dll) ? null : Array.Find(Assembly.LoadFrom(dll).GetExportedTypes(), t =>
+                            (Attribute.GetCustomAttribute(t, typeof(System.Runtime.InteropServices.ProgIdAttribute)) as System.Runtime.InteropServices.ProgIdAttribute)?.Value == "sei3");
+                    }
                        
                 }
                 return yhType;

@@ -1,5 +1,4 @@
 using Almenix;
-using Almenix.Class;
 using Almenix.Model;
 using System;
 using System.Collections.Generic;
