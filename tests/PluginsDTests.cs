@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZnDatabaseConnection;
+using ZnybIDrareTo.MyClass;
 using ZnybIybShanDongSheng.MyClass;
 
 namespace ZnHis.Tests
@@ -33,6 +34,7 @@ namespace ZnHis.Tests
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("SEI3_DIR", null);
+            Environment.SetEnvironmentVariable("DBLIB_CARD", null);
             Directory.Delete(_dir, true);
         }
 
@@ -103,6 +105,52 @@ namespace ZnHis.Tests
                 new Dictionary<string, object> { { "code", code } });
             Assert.Equal("测试病", dt.Rows[0]["YKE121"]);
             Assert.Equal("CSB", dt.Rows[0]["YKA260"]);
+        }
+
+        /// <summary>
+        /// Mono looks for a native library beside the assembly that imports it, which the test host may
+        /// have copied elsewhere: the stand-in is put there too.
+        /// </summary>
+        private static void NativeBeside(Type importer, string lib)
+        {
+            string path = Path.Combine(Path.GetDirectoryName(importer.Assembly.Location), lib);
+            if (!File.Exists(path)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, lib), path);
+        }
+
+        // 030 (入院登记, 传输, 住院结算, 回退): admission once per number; settlement (after the data is
+        // transferred) pays 60% above 300.00 from the fund and writes the amounts into zy_fzxxb; its rollback
+        // clears them and frees the admission for a rollback.
+        [Fact]
+        public void DrareToInpatientSettlesAndRollsBack()
+        {
+            NativeBeside(typeof(XtInterfacClass), "libdblib.so");
+            string zyh = "DT" + DateTime.Now.Ticks % 100000000, grbh = "36000001";
+            var runSql = new RunSqlCommon();
+            var p = new Dictionary<string, object> { { "zyh", zyh } };
+            runSql.GetDataTableSql("insert into zy_fzxxb (zy_zyh) values (@zyh)", "t", p);
+            List<string> shown = Answering(() => Assert.True(MyHisClass.Rydj(grbh, zyh, grbh)));
+            Assert.Contains(shown, s => s.Contains("入院登记成功"));
+            shown = Answering(() => Assert.False(MyHisClass.Rydj(grbh, zyh, grbh)));
+            Assert.Contains(shown, s => s.Contains("已办理入院登记"));
+
+            Assert.True(MyHisClass.Sccwsj(grbh, zyh, "D1", grbh));
+            Assert.True(MyHisClass.Ybsjcs(grbh, zyh, grbh));
+            System.Collections.Hashtable ht = MyHisClass.Zyjs1(grbh, zyh, "21", "D1", "1", 100m, "", 1000m, grbh);
+            Assert.Equal("420.00", ht["统筹支付金额"]);
+            Assert.Equal("100.00", ht["帐户支付金额"]);
+            Assert.Equal("480.00", ht["现金支付金额"]);
+            DataTable dt = runSql.GetDataTableSql("select GZZFY, cf_ybjz, CF_GRJF from zy_fzxxb where zy_zyh=@zyh", "t", p);
+            Assert.Equal(1000m, Convert.ToDecimal(dt.Rows[0]["GZZFY"]));
+            Assert.Equal(520m, Convert.ToDecimal(dt.Rows[0]["cf_ybjz"]));
+            shown = Answering(() => Assert.False(MyHisClass.Rydjht(grbh, zyh, grbh)));
+            Assert.Contains(shown, s => s.Contains("已结算"));
+
+            shown = Answering(() => ht = MyHisClass.Zyjsht(grbh, zyh, "D1", grbh));
+            Assert.Equal("480.00", ht["现金支付金额"]);
+            Assert.Contains(shown, s => s.Contains("住院结算回退成功"));
+            dt = runSql.GetDataTableSql("select cf_ybjz from zy_fzxxb where zy_zyh=@zyh", "t", p);
+            Assert.Equal(0m, Convert.ToDecimal(dt.Rows[0]["cf_ybjz"]));
+            Answering(() => Assert.True(MyHisClass.Rydjht(grbh, zyh, grbh)));
         }
     }
 }

@@ -10,9 +10,10 @@ using ZnCommon.MyControl;
 using ZnHisInterface;
 using ZnHisInterface.SfClass;
 using Ipublic.Iclass;
-using DrareTo.MyFrm;
+using ZnybIDrareTo.MyFrm;
 using System.Text;
-namespace DrareTo.MyClass
+using ZnPub = ZnDatabaseConnection.ZnPub;
+namespace ZnybIDrareTo.MyClass
 {
     public class MyHisClass
     {
@@ -253,7 +254,7 @@ namespace DrareTo.MyClass
             {
                 // The operator picks a single disease from a 400×200 grid. Closing the grid
                 // without a choice returns null, just as when no disease is found.
-                DataRow drreturn = ZnGeneral.GridShow(dt, 400, 200);
+                DataRow drreturn = FrmGridSelect.Select(dt, 400, 200);
                 if (drreturn != null)
                 {
                     var zljg = new string[]

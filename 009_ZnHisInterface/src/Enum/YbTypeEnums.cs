@@ -201,5 +201,8 @@ namespace ZnHisInterface.Enum
         ybGuangXi,
         ybBelsaNex,
         // end plug-ins 012-021
+        // plug-ins 026-030
+        DrareTo,
+        // end plug-ins 026-030
     }
 }
