@@ -46,11 +46,11 @@ namespace Almenix.MyForm
 
             var myC1FlexGridList = new List<ZnCommon.Model.C1GridColumnModel>
             {
-                new(ColVisible: false, ColName: "HIS_BM", ColTitle: "HIS编码", ColWidth: 100, ColTextAlign: C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter),
-                new(ColVisible: false, ColName: "HIS_MC", ColTitle: "HIS名称", ColWidth: 200, ColTextAlign: C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter),
-                new(ColVisible: false, ColName: "YB_BM", ColTitle: "医保项目编码", ColWidth: 150, ColTextAlign: C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter),
-                new(ColVisible: false, ColName: "YP_MC", ColTitle: "医保项目名称", ColWidth: 200,ColTextAlign: C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter),
-                new(ColVisible: false, ColName: "CS", ColTitle: "审批次数", ColWidth: 80,ColTextAlign: C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter)
+                new(false, "HIS_BM", "HIS编码", 100, C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter),
+                new(false, "HIS_MC", "HIS名称", 200, C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter),
+                new(false, "YB_BM", "医保项目编码", 150, C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter),
+                new(false, "YP_MC", "医保项目名称", 200, C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter),
+                new(false, "CS", "审批次数", 80, C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter)
             };
 
             MyC1GridClass.GetC1FlexGrid(myC1FlexGrid1, _bsGjMxspxm, myC1FlexGridList);
