@@ -379,7 +379,7 @@ namespace Almenix.MyForm
                 insutype = drv["险种类型"].ToStr().Split('.')[0],
                 psn_type = drv["人员类别"].ToStr().Split('.')[0],
                 psn_insu_stas = drv["参保状态"].ToStr().Split('.')[0],
-                balc = drv["余额"].ToStrTrim(),
+                balc = drv["余额"].ToDecimal(),
                 psn_insu_date = drv["参保日期"].ToStrTrim(),
                 paus_insu_date = drv["暂停日期"].ToStrTrim(),
                 cvlserv_flag = drv["公务员"].ToStr().Split('.')[0],

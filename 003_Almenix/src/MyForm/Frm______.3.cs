@@ -22,6 +22,7 @@ using znproc.frm;
 using ZnHisInterface;
 using ZnHisInterface.Models;
 using ZnHisInterface.YbSeting;
+using znproc.Model;
 using znproc.MyClass;
 using ZnCommon.MyControl;
 using ZnCommon.ZnClass;

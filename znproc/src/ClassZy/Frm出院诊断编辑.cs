@@ -44,15 +44,7 @@ namespace znproc.ClassZy
                 dgv.Columns["类别"].ReadOnly = true;
                 dgv.Columns["诊断名称"].Width = 200;
             };
-            var b保存 = new Button { Text = "保存", Width = 90 };
-            var b返回 = new Button { Text = "返回", Width = 90, DialogResult = DialogResult.Cancel };
-            var bottom = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
-            bottom.Controls.Add(b返回);
-            bottom.Controls.Add(b保存);
-            Controls.Add(dgv);
-            Controls.Add(bottom);
-            CancelButton = b返回;
-            b保存.Click += B保存_Click;
+            frm.FrmGridButtons.Layout(this, dgv, B保存_Click);
         }
 
         private void B保存_Click(object sender, EventArgs e)

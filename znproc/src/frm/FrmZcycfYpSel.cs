@@ -33,15 +33,7 @@ namespace znproc.frm
                 if (!list.Any(m => m.xmlb == dr[0].ToStrTrim())) _dt.Rows.Add(dr[0].ToStrTrim(), "");
             }
             dgv.DataSource = _dt;
-            var b保存 = new Button { Text = "保存", Width = 90 };
-            var b返回 = new Button { Text = "返回", Width = 90, DialogResult = DialogResult.Cancel };
-            var bottom = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
-            bottom.Controls.Add(b返回);
-            bottom.Controls.Add(b保存);
-            Controls.Add(dgv);
-            Controls.Add(bottom);
-            CancelButton = b返回;
-            b保存.Click += B保存_Click;
+            FrmGridButtons.Layout(this, dgv, B保存_Click);
         }
 
         private void B保存_Click(object sender, EventArgs e)

@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Almenix.MyClass;
+using Almenix.MyForm;
+using Almenix.MyFrm对账_清单_月结;
+using Xunit;
+
+namespace ZnHis.Tests
+{
+    /// <summary>
+    /// The jobs of the screens that open through GuoJiaHisInterface: the inpatient settlement screen and
+    /// the reconciliation totals.
+    /// </summary>
+    public partial class AlmenixScreensTests
+    {
+        [Fact]
+        public void InpatientScreen_AdmitDischargeSettleAndCancel()
+        {
+            _runSql.ExecuteNonQuery("delete from zy_fzxxb where zy_zyh='Z0002'");
+            _runSql.ExecuteNonQuery("delete from tb_blfzxx1 where XX_ZYH='Z0002'");
+            _runSql.ExecuteNonQuery("delete from GJ_JZ where ipt_otp_no='Z0002'");
+            _runSql.ExecuteNonQuery("delete from GJ_JS where ipt_otp_no='Z0002'");
+            _runSql.ExecuteNonQuery("insert into zy_fzxxb (zy_zyh, XX_YLZH, ZY_YYJE, XX_CYRQ, ybbs) values ('Z0002', 'P61010000002', 200, NOW(), 0)");
+            _runSql.ExecuteNonQuery("insert into tb_blfzxx1 (XX_ZYH, XX_XM, XX_SFZ, XX_RYKB, XX_RYZD, XX_MJZZD) values ('Z0002', '李四', '610102198002020022', '内科', 'I10.x00', '原发性高血压')");
+            _runSql.ExecuteNonQuery("delete from tb_blfzxx2 where UPID='Z0002'");
+            _runSql.ExecuteNonQuery("insert into tb_blfzxx2 (UPID, xx_cy11) values ('Z0002', '原发性高血压\tI10.x00\t1')");
+            InterfaceMethod._runJs = AlmenixPublic.RunJs;
+            var screen = new Frm国家医保住院结算管理();
+            Invoke(screen, "B刷新_Click");
+            var bs = (BindingSource)typeof(Frm国家医保住院结算管理).GetField("_bsZyxx", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+            bs.Position = bs.Find("zy_zyh", "Z0002");
+            var row = ((DataRowView)bs.Current).Row;
+
+            // 入院办理: the screen opens the admission dialog, which registers the visit.
+            var shown = Answering(() => Invoke(screen, "B入院办理_Click"), f =>
+            {
+                if (!(f is Frm业务1_住院入院办理)) return false;
+                f.BeginInvoke(new Action(() => Invoke(f, "B办理_Click")));
+                return true;
+            });
+            Assert.Contains(shown, t => t.Contains("入院办理成功"));
+            string mdtrtId = row["mdtrt_id"].ToString();
+            Assert.StartsWith("ZY", mdtrtId);
+
+            // The fees go to the centre (2301) as the upload dialog sends them.
+            var fees = new List<object>
+            {
+                new { feedetl_sn = "Z0002-1", mdtrt_id = mdtrtId, psn_no = "P61010000002", det_item_fee_sumamt = 100m, cnt = 2m, pric = 50m, fulamt_ownpay_amt = 0m },
+                new { feedetl_sn = "Z0002-2", mdtrt_id = mdtrtId, psn_no = "P61010000002", det_item_fee_sumamt = 100m, cnt = 1m, pric = 100m, fulamt_ownpay_amt = 0m },
+            };
+            Assert.Equal(2, InterfaceMethod.I2301(fees, "").Count);
+
+            // 出院办理: the discharge dialog sends the discharge diagnosis (2402) and saves the end time.
+            shown = Answering(() => Invoke(screen, "B出院办理_Click"), f =>
+            {
+                if (!(f is Frm业务3_出院办理)) return false;
+                f.BeginInvoke(new Action(() => Invoke(f, "B出院办理_Click")));
+                return true;
+            });
+            Assert.Contains(shown, t => t.Contains("出院办理成功"));
+            Assert.NotEqual("", _runSql.GetDataTableSql("select endtime from GJ_JZ where ipt_otp_no='Z0002'", "GJ_JZ").Rows[0][0].ToString());
+
+            // 补偿结算: pre-settlement, then settlement, in the settlement dialog the screen opens.
+            shown = Answering(() => Invoke(screen, "B补偿结算_Click"), f =>
+            {
+                if (!(f is Frm业务4_住院费用结算)) return false;
+                f.BeginInvoke(new Action(() => { Invoke(f, "B预结算_Click"); Invoke(f, "B正式结算_Click"); f.Close(); }));
+                return true;
+            });
+            Assert.Contains(shown, t => t.Contains("住院预结算成功"));
+            Assert.Contains(shown, t => t.Contains("住院正式结算成功"));
+            DataRow js = _runSql.GetDataTableSql("select * from GJ_JS where ipt_otp_no='Z0002'", "GJ_JS").Rows.Cast<DataRow>().Single();
+            Assert.StartsWith("JS", js["setl_id"].ToString());
+            Assert.Equal(200m, Convert.ToDecimal(js["medfee_sumamt"]));
+            Assert.Equal(js["setl_id"].ToString(), row["setl_id"].ToString());
+
+            // 取消补偿结算: confirmed, cancelled at the centre (2305) and recorded locally.
+            shown = Answering(() => Invoke(screen, "B取消补偿结算_Click"), f => false);
+            Assert.Contains(shown, t => t.Contains("住院结算撤销成功"));
+            DataTable dtJs = _runSql.GetDataTableSql("select * from GJ_JS where ipt_otp_no='Z0002' order by ID", "GJ_JS");
+            Assert.Equal(2, dtJs.Rows.Count);
+            Assert.Equal("2", dtJs.Rows[0]["refd_setl_flag"]);
+            Assert.Equal(-200m, Convert.ToDecimal(dtJs.Rows[1]["medfee_sumamt"]));
+            Assert.Equal("", row["setl_id"].ToString());
+            screen.Dispose();
+        }
+
+        [Fact]
+        public void Reconciliation_TotalsPerGroupAndCentreAnswer()
+        {
+            _runSql.ExecuteNonQuery("delete from GJ_JS where psn_no like 'PDZ%'");
+            string day = DateTime.Today.ToString("yyyy-MM-dd");
+            _runSql.ExecuteNonQuery("insert into GJ_JS (mzd, setl_id, psn_no, psn_name, insutype, clr_type, clr_optins, setl_time, medfee_sumamt, fund_pay_sumamt, acct_pay, psn_cash_pay, refd_setl_flag) values " +
+                $"('m', 'SDZ1', 'PDZ1', '甲', '310', '11', '610100', '{day} 09:00:00', 100, 60, 30, 10, '0'), " +
+                $"('m', 'SDZ2', 'PDZ2', '乙', '310', '11', '610100', '{day} 10:00:00', 50, 20, 10, 20, '0'), " +
+                $"('m', 'SDZ3', 'PDZ3', '丙', '390', '11', '610100', '{day} 11:00:00', 80, 40, 0, 40, '0')");
+
+            YbFyJsOrDzClass.Get获取对账数据("", DateTime.Today, DateTime.Today, out DataTable dtQuery, out DataTable dtFz);
+
+            DataRow zg = dtFz.Select("险种类型 like '310%' and 清算经办机构='610100'").Single();
+            Assert.Equal(2, Convert.ToInt32(zg["结算笔数"]));
+            Assert.Equal(150m, Convert.ToDecimal(zg["医疗费总额"]));
+            Assert.Equal(80m, Convert.ToDecimal(zg["基金支付总额"]));
+            Assert.Equal(40m, Convert.ToDecimal(zg["个人账户支付金额"]));
+            Assert.Equal(70m, Convert.ToDecimal(zg["医保认可费用总额"]));
+            Assert.Equal(1, Convert.ToInt32(dtFz.Select("险种类型 like '390%' and 清算经办机构='610100'").Single()["结算笔数"]));
+
+            // 对总账 (3201): the centre holds none of these settlements, so it answers not balanced with its own totals.
+            bool ok = false;
+            var dialogs = CloseDialogs(() => ok = Frm医保对账Brow.Dzz(zg));
+            Assert.True(ok);
+            Assert.Contains(dialogs, t => t.Contains("【对总账结果】") && t.Contains("中心：总额"));
+            _runSql.ExecuteNonQuery("delete from GJ_JS where psn_no like 'PDZ%'");
+        }
+    }
+}
