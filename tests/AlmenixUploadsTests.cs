@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -52,17 +53,19 @@ namespace ZnHis.Tests
             InterfaceMethod._verall = "0000";
         }
 
-        /// <summary>Runs the action, answering OK to each dialog it opens; returns how many it answered.</summary>
-        private static int AnswerOk(Action action)
+        /// <summary>Runs the action, answering OK to each dialog it opens; returns the dialogs' messages.</summary>
+        private static List<string> AnswerOk(Action action)
         {
-            int answered = 0;
+            var answered = new List<string>();
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
-                        answered++;
+                        // Mono's message box keeps its text in a private field.
+                        answered.Add(string.Join("|", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form) as string).Where(v => !string.IsNullOrEmpty(v))));
                         form.DialogResult = DialogResult.OK;
                     }
                 };
@@ -78,9 +81,7 @@ namespace ZnHis.Tests
             using (var frm = new Frm双通道药品下载())
             {
                 frm.Show();
-                int answered = AnswerOk(() => typeof(Frm双通道药品下载).GetMethod("B下载数据_Click", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(frm, new object[] { null, EventArgs.Empty }));
-                Assert.Equal(1, answered);
+                Assert.Single(AnswerOk(() => Click(frm, "B下载数据_Click")));
             }
             DataTable dt = _runSql.GetDataTableSql("select * from GJ_STDYPXX order by MED_LIST_CODG", "GJ_STDYPXX");
             Assert.Equal(new[] { "XSTD0001", "XSTD0002", "XSTD0003", "XSTD0004" }, dt.Rows.Cast<DataRow>().Select(r => r["MED_LIST_CODG"].ToString()));
@@ -133,6 +134,22 @@ namespace ZnHis.Tests
             Assert.Equal(1, Convert.ToInt32(lines.Rows[0]["XH"]));
             Assert.Equal("每天三次", lines.Rows[0]["USEDFRQU"]);
             Assert.Equal(Convert.ToDateTime(lines.Rows[0]["MEDCBEGNTIME"]).AddDays(Convert.ToInt32(lines.Rows[0]["MEDCDAYS"])), Convert.ToDateTime(lines.Rows[0]["MEDCENDTIME"]));
+        }
+
+        [Fact]
+        public void StockCountUploadFlagsEachLineTheCentreAccepted()
+        {
+            _runSql._iFreeSql.Ado.ExecuteNonQuery("delete from yp_pdschedule where RKDH='RKTEST01'");
+            object reid = _runSql._iFreeSql.Ado.ExecuteScalar("insert into yp_pdmain (PD_RQ, PD_PDYH) values (now(), '药库'); select last_insert_id()");
+            _runSql._iFreeSql.Ado.ExecuteNonQuery("insert into yp_pdschedule (REID, YP_XMBM, YP_YPBM, YP_MC, YP_DWX, YP_OTC, YP_PDS, YP_PH, RKDH, YP_UPLOAD1)"
+                + " values (" + reid + ", 'XM-T01', 'XTEST0001', '测试胶囊', '粒', '是', 48, 'PH01', 'RKTEST01', 0)");
+            using (var frm = new Almenix.UpLoad进销存上传.FrmJxc商品盘存())
+            {
+                AnswerOk(() => frm.Show());
+                // The upload asks to confirm, reports how many lines went up, and lists again.
+                Assert.Equal(new[] { "真的要批量上传吗？", "本次上传记录: 1 条", "查询成功!" }, AnswerOk(() => Click(frm, "B开始上传_Click")));
+            }
+            Assert.True(Convert.ToBoolean(_runSql.GetDataTableSql("select YP_UPLOAD1 from yp_pdschedule where RKDH='RKTEST01'", "t").Rows[0][0]));
         }
 
         [Fact]
