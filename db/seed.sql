@@ -172,3 +172,19 @@ INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VAL
 INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD) VALUES
   ('ZB019001', '韦一', '女', '450102198202020022', '2026-12-05 10:00:00', '外科', '阑尾炎', '急性阑尾炎');
 -- end plug-ins 012-021
+
+-- plug-ins 020-021 (issue 19): an inpatient paying by Guizhou insurance (020) for admission through the vendor COM
+-- object, and one already settled there, whose settlement list goes to the DIP platform.
+INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('贵州医保', 'ybSydeLia');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('ZG020001', 'YB520001', '05', '贵州医保', 1200, '李明', 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD) VALUES
+  ('ZG020001', '杨黔', '男', '520102197505050033', '2026-12-06 09:00:00', '内科', '肺炎', '社区获得性肺炎');
+INSERT INTO GZ_YBMAIN (ZY_ZYH, MZ, JS, PRM_AAC001, PRM_AAC002, PRM_AAC003, PRM_AAC004, PRM_AAC006, PRM_AKC190, PRM_YKA103, PRM_AKA130, PRM_YKB065,
+  PRM_YAE366, PRM_AAE036, PRM_YKA055, PRM_YKA065, PRM_YKA248, YKA063, YKB065, UPLOCA) VALUES
+  ('ZG020002', 'z', 1, 'YB520002', '520102198003030044', '罗筑', '女', '1980-03-03', 'ZG020002', 'JS520002', '21', '310', '520100',
+  NOW() - INTERVAL 1 DAY, 2300, 200, 1500, 600, '310', 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_RYZD, XX_MJZZD) VALUES
+  ('ZG020002', '罗筑', '女', '520102198003030044', NOW() - INTERVAL 9 DAY, NOW() - INTERVAL 1 DAY, '内科', 'J18.900', '肺炎');
+INSERT INTO tb_blfzxx2 (UPID, xx_cy11) VALUES ('ZG020002', '肺炎\tJ18.900\t1');
+INSERT INTO tb_blfzxx3 (UPID, XX_LRFS) VALUES ('ZG020002', '1');
+-- end plug-ins 020-021

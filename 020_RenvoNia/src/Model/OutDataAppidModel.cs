@@ -1,4 +1,4 @@
-namespace RenvoNia.Model
+namespace ZnybIybSydeLiaSheng.Model
 {
     /// <summary>
     /// Reply data that carries an application id.

@@ -1,4 +1,4 @@
-namespace RenvoNia.Model
+namespace ZnybIybSydeLiaSheng.Model
 {
     /// <summary>
     /// Failure details; MSG is typed object, so its shape is not fixed.

@@ -1,4 +1,4 @@
-namespace RenvoNia.Model
+namespace ZnybIybSydeLiaSheng.Model
 {
     /// <summary>
     /// General reply envelope with a CODE and MESSAGE, plus data, failure and repeat payloads.

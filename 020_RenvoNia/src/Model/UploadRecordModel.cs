@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace RenvoNia.Model
+namespace ZnybIybSydeLiaSheng.Model
 {
     /// <summary>
     /// One uploaded list record with its status and any error entries for it.

@@ -7,10 +7,6 @@ using System.Text;
 using Almenix;
 using Almenix.Model;
 using Almenix.Yb医保结算清单.model;
-using Almenix.Yb医保结算清单.model.Cyd;
-using Almenix.Yb医保结算清单.model.Mzd;
-using Almenix.Yb医保结算清单.model.Zyd;
-using Ipublic.Models;
 using SkqExtensions;
 using SkqExtensions.SkqConfig;
 using SkqExtensions.SkqControl.ZnLoading;
@@ -18,9 +14,9 @@ using ZnCommon;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnPub;
 using ZnHisInterface;
-using RenvoNia.Model;
+using ZnybIybSydeLiaSheng.Model;
 using ZnybInterface;
-namespace RenvoNia.MyClass
+namespace ZnybIybSydeLiaSheng.MyClass
 {
     /// <summary>
     /// Static client for the payment-grouping platform. All calls share the cached ini settings and

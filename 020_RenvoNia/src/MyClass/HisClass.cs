@@ -2,7 +2,7 @@ using System.Data;
 using ZnHisInterface.SfClass;
 using SkqExtensions;
 
-namespace RenvoNia.MyClass
+namespace ZnybIybSydeLiaSheng.MyClass
 {
     public class HisClass
     {      

@@ -1,4 +1,4 @@
-namespace RenvoNia.MyClass
+namespace ZnybIybSydeLiaSheng.MyClass
 {
     /// <summary>
     /// Has no fields and no members beyond an empty constructor, so creating an instance has no

@@ -6,17 +6,15 @@ using WeifenLuo.WinFormsUI.Docking;
 using SkqExtensions;
 using WeldeDor.EldeRex;
 using Ipublic.Iclass;
-using Almenix.MyFrm下载_对码;
 using Almenix.MyClass;
-using Almenix.Yb医保结算清单.MyClass;
-using RenvoNia.MyFrm;
-namespace RenvoNia.MyClass
+using ZnybIybSydeLiaSheng.MyFrm;
+namespace ZnybIybSydeLiaSheng.MyClass
 {
     /// <summary>
     /// Static holder of menu handlers for the plug-in. Only the handlers registered in AddMainTools
     /// are reachable from the toolbar; the rest stay unreferenced in this class.
     /// </summary>
-    public class MenuClass
+    public partial class MenuClass
     {
         /// <summary>
         /// One shared interface instance serves every handler in this class, so calls made through
@@ -27,7 +25,7 @@ namespace RenvoNia.MyClass
         /// <summary>
         /// 住院医保结算管理
         /// </summary>
-        public static void OpenInpatientSettlement()
+        public static void InZy()
         {
             LoadMenu.LoadDockForm(new Frm5_1住院医保结算管理(), "InYb");
         }
@@ -66,7 +64,7 @@ namespace RenvoNia.MyClass
 
         private static void B参保人员信息查询_Click(object sender, EventArgs e)
         {
-            MyClass.GzGetYb03();
+            MyClass.GzGetYb03("");
         }
 
         private static void B定点机构信息查询_Click(object sender, EventArgs e)
@@ -74,13 +72,8 @@ namespace RenvoNia.MyClass
             var drTemp = _hisInterfac.GetYb04();
             if (drTemp != null)
             {
-                drTemp.ShowTsMess();
+                IpublicClass.ShowTsMess(drTemp);
             }
-        }
-
-        private static void B下载医保目录信息_Click(object sender, EventArgs e)
-        {
-            LoadMenu.LoadDockForm(new Frm医保数据导入(), "Frm医保数据导入Excel");
         }
 
         private static void B疾病ICD下载_Click(object sender, EventArgs e)
@@ -93,10 +86,6 @@ namespace RenvoNia.MyClass
             LoadMenu.LoadDockForm(new Frm医保数据下载("医保编码字典下载", "GZ_YBDMB", MyClass.GzGetYb57), "医保编码字典下载");
         }
         
-        private static void B医保药品对码_Click(object sender, EventArgs e)
-        {
-            LoadMenu.LoadDockForm(new Frm医保收费项目对码(false), "B医保药品对码");
-        }
         
         private static void B医保住院出院病人一览表_Click(object sender, EventArgs e)
         {

@@ -11,10 +11,10 @@ using SkqExtensions.SkqExcel;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnHisInterface;
-using RenvoNia.MyFrm;
+using ZnybIybSydeLiaSheng.MyFrm;
 using System.IO;
 
-namespace RenvoNia.MyClass
+namespace ZnybIybSydeLiaSheng.MyClass
 {
     /// <summary>
     /// Helpers for the SydeLia insurance tables: prescription rows for upload, catalogue import,

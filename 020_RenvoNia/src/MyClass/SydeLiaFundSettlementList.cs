@@ -3,11 +3,11 @@ using System.Data;
 using SkqExtensions;
 using Almenix.MyClass;
 using Almenix.Yb医保结算清单.model;
-using Almenix.Yb医保结算清单.MyClass;
 using ZnDatabaseConnection;
 using ZnHisInterface;
+using Enum = ZnHisInterface.Enum;
 
-namespace RenvoNia.MyClass
+namespace ZnybIybSydeLiaSheng.MyClass
 {
     /// <summary>
     /// Builds fund settlement lists from GZ_YBMAIN rows and uploads them, setting UPLOCA=1 both in

@@ -10,7 +10,7 @@ using System.Data;
 using System.Xml;
 using ZnHisInterface;
 
-namespace RenvoNia.MyClass
+namespace ZnybIybSydeLiaSheng.MyClass
 {
     /// <summary>
     /// Builds and sends the settlement list upload, transaction "44a", from a settlement model plus
@@ -93,11 +93,11 @@ namespace RenvoNia.MyClass
             _xmlclass.NewXmlNode(ref xn, hsInput);
             #region 支付信息
             XmlNode paynode = _xmlclass.NewXmlNode(ref xn, "payinfo", null);
-            _xmlclass.NewXmlNode(ref paynode, model.payinfo.ListToDataTable(), "row");
+            _xmlclass.NewXmlNode(ref paynode, MyYbPublic.ListToDataTable(model.payinfo), "row");
             #endregion
             #region 手术及操作信息
             XmlNode opspNode = _xmlclass.NewXmlNode(ref xn, "opspdiseinfo", null);
-            _xmlclass.NewXmlNode(ref opspNode, model.opspdiseinfo.ListToDataTable(), "row");
+            _xmlclass.NewXmlNode(ref opspNode, MyYbPublic.ListToDataTable(model.opspdiseinfo), "row");
             #endregion
             #region 就诊疾病信息
             XmlNode diseNode = _xmlclass.NewXmlNode(ref xn, "diseinfo", null);
@@ -140,15 +140,15 @@ namespace RenvoNia.MyClass
             // Summary rows from GetFyxm go first, then the model's own item rows, both as "row"
             // children of the same iteminfo node.
             _xmlclass.NewXmlNode(ref itemNode, GetFyxm(drGzBmainl), "row");
-            _xmlclass.NewXmlNode(ref itemNode, model.iteminfo.ListToDataTable(), "row");
+            _xmlclass.NewXmlNode(ref itemNode, MyYbPublic.ListToDataTable(model.iteminfo), "row");
             #endregion
             #region 手术操作记录
             XmlNode oprNode = _xmlclass.NewXmlNode(ref xn, "oprninfo", null);
-            _xmlclass.NewXmlNode(ref oprNode, model.oprninfo.ListToDataTable(), "row");
+            _xmlclass.NewXmlNode(ref oprNode, MyYbPublic.ListToDataTable(model.oprninfo), "row");
             #endregion
             #region 重症监护记录
             XmlNode icuNode = _xmlclass.NewXmlNode(ref xn, "icuinfo", null);
-            _xmlclass.NewXmlNode(ref icuNode, model.icuinfo.ListToDataTable(), "row");
+            _xmlclass.NewXmlNode(ref icuNode, MyYbPublic.ListToDataTable(model.icuinfo), "row");
             #endregion
             #region 输血申报明细
             XmlNode bldNode = _xmlclass.NewXmlNode(ref xn, "bldinfo", null);

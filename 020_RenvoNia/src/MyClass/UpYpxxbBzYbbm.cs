@@ -4,7 +4,7 @@ using System.Linq;
 using ZnDatabaseConnection;
 using ZnDatabaseConnection.ZnPub;
 using ZnCommon.ZnClass;
-namespace RenvoNia.MyClass
+namespace ZnybIybSydeLiaSheng.MyClass
 {
    /// <summary>
    /// Restores old insurance codes on drug lines for admissions before 2020, using the BZ field of

@@ -10,7 +10,7 @@ using Almenix.YlbzjjJsqd.model;
 using Ipublic.Iclass;
 using ZnCommon.ZnClass;          //一般公共类
 using ZnDatabaseConnection.ZnPub;    //操作数据库的类
-namespace RenvoNia.MyClass
+namespace ZnybIybSydeLiaSheng.MyClass
 {
     /// <summary>
     /// Builds the settlement-list upload request, sends it, and reports success only when the

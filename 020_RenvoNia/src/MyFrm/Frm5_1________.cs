@@ -7,9 +7,9 @@ using System.Windows.Forms;
 using Ipublic.Izy;
 using WeldeDor.EldeRex;
 using SkqExtensions;
-using RenvoNia.MyClass;
+using ZnybIybSydeLiaSheng.MyClass;
 
-namespace RenvoNia.MyFrm
+namespace ZnybIybSydeLiaSheng.MyFrm
 {
     public class Frm5_1住院医保结算管理 : Frm_public住院医保结算管理系统
     {

@@ -2,10 +2,10 @@ using System.Windows.Forms;
 using Ipublic.Iclass;
 using Ipublic.Izy;
 using ZnHisInterface;
-using RenvoNia.MyClass;
+using ZnybIybSydeLiaSheng.MyClass;
 using WeldeDor.EldeRex;
-using Ipublic.Models;
 using Ipublic;
+using ZnHisInterface.Models;
 using System;
 using System.Collections;
 using System.Data;
@@ -13,7 +13,7 @@ using SkqExtensions;
 using C1.Win.C1FlexGrid;
 using SkqExtensions.SkqControl.ZnProgressBar;
 
-namespace RenvoNia.MyFrm {
+namespace ZnybIybSydeLiaSheng.MyFrm {
 	/// <summary>
 	/// 收费信息
 	/// </summary>

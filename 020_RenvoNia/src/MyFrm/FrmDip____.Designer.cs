@@ -1,4 +1,4 @@
-namespace RenvoNia.MyFrm
+namespace ZnybIybSydeLiaSheng.MyFrm
 {
     partial class FrmDip上传查询
     {

@@ -6,11 +6,11 @@ using ZnCommon.C1Grid;
 using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnHisInterface;
-using RenvoNia.MyClass;
-using RenvoNia.Model;
+using ZnybIybSydeLiaSheng.MyClass;
+using ZnybIybSydeLiaSheng.Model;
 using SkqExtensions;
 
-namespace RenvoNia.MyFrm
+namespace ZnybIybSydeLiaSheng.MyFrm
 {
     public partial class FrmDip上传查询 : WeifenLuo.WinFormsUI.Docking.DockContent
     {
@@ -33,7 +33,7 @@ namespace RenvoNia.MyFrm
             MyC1GridClass.C1GridQueryCs(_bsCfCfmxbx, myC1FlexGrid1);
 
             //数据上传状态查询接口
-            List<UploadRecordModel> list = DipClass.Ylbzjjjsqdzkfkcxjk(myDateTime191.dateTimePicker1.Value, myDateTime191.dateTimePicker2.Value);
+            List<UploadRecordModel> list = DipClass.QuerySettleQualityCheck(myDateTime191.dateTimePicker1.Value, myDateTime191.dateTimePicker2.Value);
 
             DataTable dt = new DataTable();
             dt.Columns.Add("清单流水号", typeof(string));
@@ -89,7 +89,7 @@ namespace RenvoNia.MyFrm
             // the previous rows, leaving only the column headers.
             C1GridSet.C1GridCs(myC1FlexGrid1, dt);
 
-            SkqMess.Message("查询成功！", WarningInformation.Accept, null);
+            SkqMess.Message("查询成功！", SkqMess.MessageType.提示信息);
         }
     }
 }

@@ -7,7 +7,7 @@ using SkqExtensions;
 using ZnCommon.MyControl;
 
 
-namespace RenvoNia.MyFrm {
+namespace ZnybIybSydeLiaSheng.MyFrm {
     public class Frm冲正交易 : Form {
         private Button B开始冲正;
         private Button B返回;

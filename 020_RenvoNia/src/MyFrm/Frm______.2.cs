@@ -7,7 +7,7 @@ using SkqExtensions;
 using ZnCommon.MyControl;
 using ZnHisInterface;
 
-namespace RenvoNia.MyFrm {
+namespace ZnybIybSydeLiaSheng.MyFrm {
     public class Frm医保对账申请 : Form {
        private readonly Hashtable _hsValue;
 

@@ -1,4 +1,4 @@
-namespace RenvoNia.MyFrm
+namespace ZnybIybSydeLiaSheng.MyFrm
 {
     partial class Frm贵州医保对账
     {

@@ -7,7 +7,7 @@ using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon.ZnClass;
 using SkqExtensions;
 
-namespace RenvoNia.MyFrm
+namespace ZnybIybSydeLiaSheng.MyFrm
 {
     public partial class Frm贵州医保对账 : DockContent
     {
