@@ -6,6 +6,7 @@ namespace Almenix.Model
     /// <summary>1101 基本信息</summary>
     public class I1101BaseinfoModel
     {
+        public decimal medIns_wallet_balance { get; set; }
         public string psn_no { get; set; }
         public string psn_cert_type { get; set; }
         public string certno { get; set; }
@@ -172,6 +173,9 @@ namespace Almenix.Model
     /// <summary>5201 就诊信息</summary>
     public class I5201MdtrtinfoModel
     {
+        public string insu_optins { get; set; }
+        public string emp_name { get; set; }
+        public string tel { get; set; }
         public string mdtrt_id { get; set; }
         public string psn_no { get; set; }
         public string begntime { get; set; }
@@ -434,6 +438,7 @@ namespace Almenix.Model
     /// <summary>结算单打印参数</summary>
     public class PrintModel
     {
+        public string med_type { get; set; }
         public string mdtrt_cert_type { get; set; }
         public string mdtrt_cert_no { get; set; }
         public string card_sn { get; set; }

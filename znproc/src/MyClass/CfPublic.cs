@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Windows.Forms;
 using ZnDatabaseConnection;
 using znproc.Model;
 using znproc.ReadCard;
@@ -40,6 +41,37 @@ namespace znproc.MyClass
                 list.Add(new DiagModel { xh = list.Count + 1, code = zd[0].Trim(), name = zd[1].Trim() });
             }
             return list;
+        }
+
+        /// <summary>
+        /// Adds the chosen diagnosis ("编码|名称") to the diagnosis text, entries separated by ；; nothing chosen leaves it.
+        /// </summary>
+        public static string CallYbzd(string mzzd, string code, string name)
+        {
+            if (string.IsNullOrWhiteSpace(code)) return mzzd;
+            string zd = code.Trim() + "|" + (name ?? "").Trim();
+            return string.IsNullOrWhiteSpace(mzzd) ? zd : mzzd.Trim() + "；" + zd;
+        }
+
+        /// <summary>
+        /// Fills the combo with the kinds (yp_lx) of the drug and item catalogue and "其他" (items without a kind),
+        /// and selects yp_lx when given, else the first.
+        /// </summary>
+        public static void GetYfYpxx(string yp_lx, ComboBox comboBox)
+        {
+            comboBox.Items.Clear();
+            DataTable dt = new RunSqlCommon().GetDataTableSql("select distinct yp_lx from yp_ypxxb where yp_lx is not null and yp_lx<>'' order by yp_lx", "yp_ypxxb");
+            foreach (DataRow dr in dt.Rows) comboBox.Items.Add(dr["yp_lx"].ToString().Trim());
+            comboBox.Items.Add("其他");
+            comboBox.Text = string.IsNullOrEmpty(yp_lx) ? comboBox.Items[0].ToString() : yp_lx;
+        }
+
+        /// <summary>
+        /// Filter of the "其他" kind: catalogue items without a kind.
+        /// </summary>
+        public static string GetYpxxQt()
+        {
+            return "(yp_lx is null or yp_lx='')";
         }
     }
 
