@@ -151,7 +151,8 @@ namespace ZnHisInterface
 		{
 			string fileName = Application.StartupPath + "\\" + strDll + ".dll";
 			// 旧式插件的 MenuClass 没有 Init，其菜单由主界面（ZnybInterface LoadMenu 的 InZy/OutYb/Add）加上：类中没有该方法时不调用
-			Type type = System.Reflection.Assembly.LoadFrom(fileName).GetType(strClass);
+			// 按本机的路径分隔符载入：插件的 DllImport 在插件所在目录里找本机库
+			Type type = System.Reflection.Assembly.LoadFrom(fileName.Replace('\\', System.IO.Path.DirectorySeparatorChar)).GetType(strClass);
 			if (type != null && type.GetMethod(strMethod) == null)
 			{
 				return;
