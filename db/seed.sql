@@ -153,8 +153,6 @@ INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_NL, XX_CWH, ZY_YYJE, CF_FKFS, ZZYS, yb
 INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_XDH, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD, YBBS) VALUES
  ('Z0001', '张三', '男', '610102198001010011', '13800000002', NOW() - INTERVAL 3 DAY, '内科', 'J06.900', '急性上呼吸道感染', 0);
 INSERT INTO tb_blfzxx2 (UPID, xx_cy11) VALUES ('Z0001', '急性上呼吸道感染\tJ06.900\t1');
--- HIS item categories and their insurance catalogue categories (收费项目设置).
-INSERT INTO sy_set (ITEMNAME, STRVALUE1, MEMOVALUE1) VALUES ('项目类型', '', '西药|101\r\n中成药|101\r\n中草药|102\r\n治疗|201\r\n材料|301');
 -- end 003 Almenix part 2
 
 -- plug-ins 012-021 (issues 18, 19): an inpatient paying by Anhui NCMS (012) with two fee lines, a drug to match.

@@ -41,8 +41,11 @@ namespace znproc.frm
             dgv.EndEdit();
             string lines = string.Join("\r\n", _dt.Rows.Cast<DataRow>().Where(dr => dr.RowState != DataRowState.Deleted && dr[0].ToStrTrim() != "")
                 .Select(dr => dr[0].ToStrTrim() + "|" + dr[1].ToStrTrim()));
-            new RunSqlCommon()._iFreeSql.Ado.ExecuteNonQuery("update sy_set set MEMOVALUE1=@lines where ITEMNAME=@item",
-                new Dictionary<string, object> { { "lines", lines }, { "item", SySetYplxClass.ItemName } });
+            DataRow dr = null;
+            string sql = SySetClass.GetSySetDataRow(SySetYplxClass.ItemName, ref dr)
+                ? "update sy_set set MEMOVALUE1=@lines where ITEMNAME=@item"
+                : "insert into sy_set (ITEMNAME, STRVALUE1, MEMOVALUE1) values (@item, '', @lines)";
+            new RunSqlCommon()._iFreeSql.Ado.ExecuteNonQuery(sql, new Dictionary<string, object> { { "lines", lines }, { "item", SySetYplxClass.ItemName } });
             SySetClass._dtSySet = null;
             SkqMess.Message("保存成功！", 1, null);
             DialogResult = DialogResult.OK;
