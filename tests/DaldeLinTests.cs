@@ -199,9 +199,6 @@ namespace ZnHis.Tests
             {
                 Answer(edit.Show);
                 Field<DateTimePicker>(edit, "T日期").Value = new DateTime(2026, 12, 12);
-                // The form clears the number boxes of a day without readings to "", which
-                // MyTextNumBox.Value does not read as 0 (see the report); the boxes left empty get 0.
-                foreach (var box in AllControls(edit).OfType<ZnCommon.MyControl.MyTextNumBox>().Where(b => b.Text == "")) box.Text = "0";
                 Field<Control>(edit, "T腋表1").Text = "38.5";
                 Field<Control>(edit, "T脉搏1").Text = "96";
                 Answer(() => Click(edit, "B保存_Click"));

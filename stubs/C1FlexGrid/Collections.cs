@@ -386,6 +386,8 @@ namespace C1.Win.C1FlexGrid
                 int want = Math.Max(value - _fixed, 0);
                 // Columns the code sets itself stay: the data source no longer adds its own.
                 _grid.AutoGenerateColumns = false;
+                // The current cell is left first: removing its column under it breaks the grid.
+                if (Inner.Count > want) _grid.CurrentCell = null;
                 while (Inner.Count > want) Inner.RemoveAt(Inner.Count - 1);
                 while (Inner.Count < want) Add();
             }

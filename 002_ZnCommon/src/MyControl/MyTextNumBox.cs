@@ -367,9 +367,9 @@ namespace ZnCommon.MyControl
         {
             get
             {
-                // decimal.Parse uses the current culture. An empty box or non-numeric text throws
-                // FormatException.
-                return decimal.Parse(base.Text);
+                // An empty box is 0; decimal.Parse uses the current culture, and non-numeric text
+                // throws FormatException.
+                return base.Text.Length == 0 ? 0 : decimal.Parse(base.Text);
             }
         }
 
