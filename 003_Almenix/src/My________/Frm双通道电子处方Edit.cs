@@ -53,7 +53,7 @@ namespace Almenix.My医保电子处方流转
             Width = 1100;
             Height = 700;
 
-            var head = new TableLayoutPanel { Dock = DockStyle.Top, Height = 130, ColumnCount = 8, Padding = new Padding(6) };
+            var head = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 8, Padding = new Padding(6) };
             foreach (var (label, control) in new (string, Control)[]
             {
                 ("患者姓名", T患者姓名), ("性别", T性别), ("年龄", T年龄), ("险种类型", C险种类型),
