@@ -1,11 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using SkqExtensions;
 using System.Windows.Forms;
 using Xunit;
+using ZnCommon.ZnClass;
+using ZnDatabaseConnection;
 using ZnHisInterface;
+using ZnHisInterface.Enum;
+using ZnHisInterface.YbSeting;
+using ZnybInterface.MainClass;
+using Luohe = ZnybIybHenanLuohe.MyClass.HisClass;
 
 namespace ZnHis.Tests
 {
@@ -36,6 +44,8 @@ namespace ZnHis.Tests
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("READCARD_DIR", null);
+            Environment.SetEnvironmentVariable("SIINTERFACE_DIR", null);
+            YbSetClass._ybSetModel = null;
             Directory.Delete(_dir, true);
         }
 
@@ -97,6 +107,129 @@ namespace ZnHis.Tests
             shown = Answering(() => read = ZnybIybShanXiSheng.MyClass.ShanXiShengCardInterface.AuthenticationSfz("61090219900101", "张三", out kc), Close);
             Assert.False(read);
             Assert.Contains(shown, s => s.Contains("身份证号无效"));
+        }
+    
+        /// <summary>
+        /// Runs job with ZnGeneral's message boxes answered Yes; returns the messages shown.
+        /// </summary>
+        private static List<string> Said(Action job)
+        {
+            var said = new List<string>();
+            Func<string, MessageBoxButtons, DialogResult> old = ZnGeneral.MessageBoxShow;
+            ZnGeneral.MessageBoxShow = (text, buttons) => { said.Add(text); return DialogResult.Yes; };
+            try { job(); }
+            finally { ZnGeneral.MessageBoxShow = old; }
+            return said;
+        }
+
+        // 024 (Henan Luohe, old scheme): the main window's insurance menu is the plug-in's InZy and Add.
+        [Fact]
+        public void LuoheMenuLoadsIntoTheMainWindowsInsuranceButton()
+        {
+            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "河南省漯河市", InterfaceType = YbTypeEnums.ybHenanLuohe };
+            var strip = new ToolStrip();
+            var button = new ToolStripDropDownButton("医保接口");
+            strip.Items.Add(button);
+            LoadMenu.LoadYbMenu(button, new Form[0], null);
+            var texts = button.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).Where(t => t != "").ToList();
+            Assert.Equal(new[] { "住院结算管理", "医保网测试", "参保人信息查询", "药品目录下载", "诊疗项目下载", "服务项目下载", "病种信息下载",
+                "费用名对码", "医保项目对码", "医保结算数据查询", "医保月结对账" }, texts);
+        }
+
+        // 024: an inpatient's insurance stay against the SiInterface.dll stand-in: person query, admission,
+        // fee upload, trial and final settlement, cancellation; the local register GZ_YBMAIN and zy_fzxxb follow.
+        [Fact]
+        public void LuoheInpatientAdmissionUploadSettlementAndCancellation()
+        {
+            NativeBeside(typeof(Luohe), "libSiInterface.so");
+            Environment.SetEnvironmentVariable("SIINTERFACE_DIR", _dir);
+            var runSql = new RunSqlCommon();
+            string zyh = "T" + DateTime.Now.ToString("HHmmssfff");
+            runSql._iFreeSql.Ado.ExecuteNonQuery("insert into zy_fzxxb (zy_zyh) values (@zyh)", new Dictionary<string, object> { { "zyh", zyh } });
+            try
+            {
+                List<string> said = Said(() => Assert.Null(Luohe.QueryCbrxx(false)));
+                Assert.Contains(said, m => m.Contains("读卡器中没有卡"));
+
+                File.WriteAllText(Path.Combine(_dir, "SiInterface.ini"), "grbh=4111000001\ncertno=411102198002021235\npsn_name=李四\n");
+                Dictionary<string, string> cbr = Luohe.QueryCbrxx(false);
+                Assert.Equal("4111000001", cbr["个人编号"]);
+                Assert.Equal("李四", cbr["姓名"]);
+                Assert.Equal("男", cbr["性别"]);
+
+                var dt = new DataTable("zy_fzxxb");
+                foreach (string c in new[] { "ZY_ZYH", "XX_ZYH", "XX_XM", "XX_RYRQ", "XX_RYKB", "ZZYS", "PRM_AKC190", "PRM_YKA103" }) dt.Columns.Add(c);
+                foreach (string c in new[] { "ZY_YYJE", "NUMS", "PRM_YKA055", "PRM_YKA065", "PRM_HISFYZE" }) dt.Columns.Add(c, typeof(decimal));
+                DataRow dr = dt.Rows.Add(zyh, zyh, "李四", "2026-12-01 08:00:00", "内科", "张医生", "", "", 45.7m);
+                Assert.True(Luohe.Rydj("A", dr, cbr, "肺炎"));
+                string jzbh = dr["PRM_AKC190"].ToString();
+                Assert.StartsWith("ZY", jzbh);
+                // A second admission of the same stay is refused before the centre is asked.
+                said = Said(() => Assert.False(Luohe.Rydj("A", dr, cbr, "肺炎")));
+                Assert.Contains("该病人已经办理医保入院！", said);
+
+                var fy = new DataTable();
+                fy.Columns.Add("YPMC"); fy.Columns.Add("XY_YM"); fy.Columns.Add("FYSJ");
+                foreach (string c in new[] { "XY_ZJL", "XY_SJ", "XY_SE" }) fy.Columns.Add(c, typeof(decimal));
+                fy.Rows.Add("86900001000001", "阿莫西林胶囊", "2026-12-01", 2m, 12.5m, 25m);
+                fy.Rows.Add("250101001", "血常规", "2026-12-01", 1m, 18m, 18m);
+                fy.Rows.Add("", "未对码项目", "2026-12-01", 1m, 2.7m, 2.7m);
+                // The centre refuses a batch holding an item without an insurance code: nothing is recorded.
+                said = Said(() => Assert.False(Luohe.FymxAdd("z", dr, fy)));
+                Assert.Contains(said, m => m.Contains("医保编码不能为空"));
+                fy.Rows.RemoveAt(2);
+                Said(() => Assert.True(Luohe.FymxAdd("z", dr, fy)));
+                Assert.Equal(2m, (decimal)dr["NUMS"]);
+                Assert.Equal(43m, (decimal)dr["PRM_YKA055"]);
+
+                Dictionary<string, string> yjs = Luohe.Zyjs(dr, "肺炎", true);
+                Assert.Equal("", yjs["结算编号"]);
+                Assert.Equal(30.1m, yjs["统筹支付"].ToDecimal());
+                Dictionary<string, string> js = null;
+                Said(() => js = Luohe.Zyjs(dr, "肺炎", false));
+                Assert.StartsWith("JS", js["结算编号"]);
+                Assert.Equal(js["结算编号"], dr["PRM_YKA103"]);
+                DataTable fz = runSql._iFreeSql.Ado.ExecuteDataTable("select GZZFY, cf_ybjz, CF_GRJF from zy_fzxxb where zy_zyh=@zyh", new Dictionary<string, object> { { "zyh", zyh } });
+                Assert.Equal(43m, fz.Rows[0]["GZZFY"].ToDecimal());
+                Assert.Equal(30.1m, fz.Rows[0]["cf_ybjz"].ToDecimal());
+                Assert.Equal(12.9m, fz.Rows[0]["CF_GRJF"].ToDecimal());
+
+                // A settled stay keeps its fees and admission until the settlement is cancelled.
+                said = Said(() => Luohe.RydjDel(dr));
+                Assert.Contains(said, m => m.Contains("已上传费用"));
+                Said(() => Luohe.ZyjsDel("z", zyh, dr));
+                Assert.Equal("", dr["PRM_YKA103"]);
+                Said(() => Luohe.FymxDel(dr));
+                Said(() => Luohe.RydjDel(dr));
+                Assert.Equal("", dr["PRM_AKC190"]);
+                Assert.Equal(0, runSql._iFreeSql.Ado.ExecuteDataTable("select ID from GZ_YBMAIN where ZY_ZYH=@zyh and (isdelete is null or isdelete=0)",
+                    new Dictionary<string, object> { { "zyh", zyh } }).Rows.Count);
+            }
+            finally
+            {
+                runSql._iFreeSql.Ado.ExecuteNonQuery("delete from zy_fzxxb where zy_zyh=@zyh", new Dictionary<string, object> { { "zyh", zyh } });
+                runSql._iFreeSql.Ado.ExecuteNonQuery("delete from GZ_YBMAIN where ZY_ZYH=@zyh", new Dictionary<string, object> { { "zyh", zyh } });
+            }
+        }
+
+        // 024: catalogue and disease downloads fill the rows that Frm医保信息下载 writes to GZ_YBXM / GZ_YBICD10.
+        [Fact]
+        public void LuoheCatalogueDownloadsFillTheirTables()
+        {
+            NativeBeside(typeof(Luohe), "libSiInterface.so");
+            Environment.SetEnvironmentVariable("SIINTERFACE_DIR", _dir);
+            File.WriteAllText(Path.Combine(_dir, "SiInterface.ini"), "certno=411102198002021235\n");
+            File.WriteAllText(Path.Combine(_dir, "SiInterface.txt"),
+                "药品|86900001000001|阿莫西林胶囊|AMXLJN|0.25g|盒|12.50|0\n诊疗|250101001|血常规|XCG|次|次|18.00|0\n病种|J18.900|肺炎|FY\n");
+            var runSql = new RunSqlCommon();
+            DataTable xm = runSql.GetDataTableSql("select * from GZ_YBXM where 1=2", "GZ_YBXM");
+            xm.Rows.Add(xm.NewRow());
+            Luohe.DownYpml(ref xm, "");
+            Assert.Equal(new[] { "药品|86900001000001|阿莫西林胶囊|AMXLJN" },
+                xm.Rows.Cast<DataRow>().Select(r => string.Join("|", r["YKA001"], r["YKA002"], r["YKA003"], r["YKA389"])));
+            DataTable icd = runSql.GetDataTableSql("select * from GZ_YBICD10 where 1=2", "GZ_YBICD10");
+            Luohe.DwonBzxx(ref icd, "");
+            Assert.Equal("J18.900|肺炎|FY", string.Join("|", icd.Rows[0]["YKE120"], icd.Rows[0]["YKE121"], icd.Rows[0]["YKA260"]));
         }
     }
 }

@@ -193,5 +193,12 @@ namespace ZnHisInterface.Enum
         佛山市南海区,
         智审,
         贵州,
+
+        // plug-ins 022-030: the names the plug-ins' own code uses for their regions
+        /// <summary>
+        /// 河南省漯河市（024，FkfssetClass("ybHenanLuohe")）
+        /// </summary>
+        ybHenanLuohe,
+        // end plug-ins 022-030
     }
 }

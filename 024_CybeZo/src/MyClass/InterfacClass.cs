@@ -5,7 +5,7 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ZnCommon.ZnClass;
-namespace CybeZo.MyClass
+namespace ZnybIybHenanLuohe.MyClass
 {
     public class InterfacClass
     {

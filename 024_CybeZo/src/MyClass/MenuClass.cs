@@ -5,7 +5,7 @@ using ZnybInterface.MainClass;
 using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon.ZnClass;
 using ZnybInterface.MainFrm;
-namespace CybeZo.MyClass
+namespace ZnybIybHenanLuohe.MyClass
 {
     public class MenuClass
     {
@@ -13,7 +13,7 @@ namespace CybeZo.MyClass
         {
             // This opens the inpatient settlement form under the key "InYb". It is not part of the
             // dropdown built by Add.
-            LoadMenu.LoadDockForm(new CybeZo.MyFrm.Frm5_1住院医保结算管理(), "InYb");
+            LoadMenu.LoadDockForm(new ZnybIybHenanLuohe.MyFrm.Frm5_1住院医保结算管理(), "InYb");
         }
         /// <summary>
         /// The menu entries are added in a fixed order with separators between groups. mdiChildren
@@ -157,12 +157,12 @@ namespace CybeZo.MyClass
 
         static void B医保结算数据查询_Click(object sender, EventArgs e)
         {
-            LoadMenu.LoadDockForm(new CybeZo.MyFrm.Frm医保结算数据查询(), "Frm医保结算数据查询");
+            LoadMenu.LoadDockForm(new ZnybIybHenanLuohe.MyFrm.Frm医保结算数据查询(), "Frm医保结算数据查询");
         }
 
         static void B医保月结对账_Click(object sender, EventArgs e)
         {
-            LoadMenu.LoadDockForm(new CybeZo.MyFrm.Frm月结对账(), "Frm月结对账");
+            LoadMenu.LoadDockForm(new ZnybIybHenanLuohe.MyFrm.Frm月结对账(), "Frm月结对账");
         }
         #endregion
 

@@ -4,9 +4,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Ipublic.Izy;
-using CybeZo.MyClass;
+using ZnybIybHenanLuohe.MyClass;
 
-namespace CybeZo.MyFrm
+namespace ZnybIybHenanLuohe.MyFrm
 {
     public class Frm5_1住院医保结算管理 : Ipublic.Izy.Frm_public住院医保结算管理系统
     {

@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace CybeZo.MyFrm {
+namespace ZnybIybHenanLuohe.MyFrm {
     public class Frm6_3住院费用上传: Ipublic.Izy.Frm_Public住院费用上传 {
         private DataRow    _drGrid;
         private IContainer    components = null;

@@ -300,7 +300,7 @@ namespace ZnybIybShanXiXinZhou.MyClass
                         gend = lsOutDataOutputModel.baseinfo.gend,//性别
                         naty = lsOutDataOutputModel.baseinfo.naty,//民族
                         brdy = lsOutDataOutputModel.baseinfo.brdy,//出生日期
-                        age = lsOutDataOutputModel.baseinfo.age,//年龄
+                        age = SkqExtensions.SkqConvert.ToDecimal(lsOutDataOutputModel.baseinfo.age),//年龄
                     },
                     insuinfo = lsOutDataOutputModel.insuinfo,//险种信息
                     idetinfo = lsOutDataOutputModel.idetinfo,//身份信息
