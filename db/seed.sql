@@ -111,3 +111,16 @@ INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_XDH, XX_RYRQ, XX_RYKB, 
  ('Z0001', '张三', '男', '610102198001010011', '13800000002', NOW() - INTERVAL 3 DAY, '内科', 'J06.900', '急性上呼吸道感染', 0);
 INSERT INTO tb_blfzxx2 (UPID, xx_cy11) VALUES ('Z0001', '急性上呼吸道感染\tJ06.900\t1');
 -- end 003 Almenix part 2
+
+-- plug-ins 012-021 (issues 18, 19): an inpatient paying by Anhui NCMS (012) with two fee lines, a drug to match.
+INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('安徽农合', 'FenvoTra');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('ZA012001', 'NH340001', '12', '安徽农合', 1300, '李明', 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_LXRDH) VALUES
+  ('ZA012001', '钱农', '男', '340102197001010011', '2026-12-01 09:00:00', '内科', '肺炎', '13900000012');
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'YP012001', '阿莫西林胶囊', '0.25g*24', 25, 20, 500, '2026-12-02 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZA012001';
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'ZL012001', '床位费', '日', 80, 10, 800, '2026-12-02 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZA012001';
+INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_JX, YP_JJ, YP_SJX, YP_CD) VALUES ('YP012001', '阿莫西林胶囊', '0.25g*24', '盒', '胶囊', 18, 25, '安徽');
+INSERT INTO GZ_YBXM (YKA002, YKA003, YKD110) VALUES ('X01CA', '阿莫西林口服常释剂型', '1');
+-- end plug-ins 012-021
