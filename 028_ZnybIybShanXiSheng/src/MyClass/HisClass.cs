@@ -242,10 +242,9 @@ namespace ZnybIybShanXiSheng.MyClass
 
         public decimal Imzjs(DataRow drCfmxbx, DataTable dtCfq)
         {
-            // The remaining balance starts at zero and is filled in by AlmenixMzjs through the ref
-            // parameter.
+            // The remaining balance is filled in by AlmenixMzjs through its out parameter.
             decimal ye = default;
-            _guoJiaHisInterface.AlmenixMzjs(drCfmxbx, dtCfq, ref ye, QueryRyxx);
+            _guoJiaHisInterface.AlmenixMzjs(drCfmxbx, dtCfq, out ye, QueryRyxx);
             return ye;
         }
 

@@ -71,8 +71,8 @@ namespace ZnybIybShanXiSheng.MyClass
             }
             XmlNode statusNode = null;
             XmlNode messageNode = null;
-            var exitFlag = _xmlClass.QueryXmlNode(outXml, "/WEB_SERVICE/STATUS", ref statusNode);
-            var message = _xmlClass.QueryXmlNodeAttribute(outXml, "/WEB_SERVICE/STATUS", "MESSAGE", ref messageNode);
+            var exitFlag = _xmlClass.QueryXmlNode(outXml, "/WEB_SERVICE/STATUS", out statusNode);
+            var message = _xmlClass.QueryXmlNodeAttribute(outXml, "/WEB_SERVICE/STATUS", "MESSAGE", out messageNode);
             var result = exitFlag == "1";
             if (result)
             {
