@@ -314,3 +314,9 @@ ALTER TABLE gj_yjb ADD COLUMN IF NOT EXISTS yj_lsh VARCHAR(100) NULL, ADD COLUMN
 ALTER TABLE GZ_YBMAIN ADD COLUMN IF NOT EXISTS PRM_HISBH varchar(50) NULL, ADD COLUMN IF NOT EXISTS PRM_YKD519 varchar(50) NULL, ADD COLUMN IF NOT EXISTS PRM_AAC004 varchar(50) NULL, ADD COLUMN IF NOT EXISTS PRM_AAB001 varchar(50) NULL, ADD COLUMN IF NOT EXISTS PRM_001 varchar(50) NULL;
 ALTER TABLE YP_YPXXB ADD COLUMN IF NOT EXISTS YP_JJ decimal(18,4) NULL, ADD COLUMN IF NOT EXISTS YP_CD varchar(100) NULL;
 -- end plug-ins 012-021
+-- plug-ins 022-030 (issues 20, 21): the columns the inpatient screens of 022 (ZnybIybTorraLia) read from the
+-- patient list and the fee lines (card number, discharge diagnosis code, item kind and dosage form).
+ALTER TABLE zy_fzxxb ADD COLUMN IF NOT EXISTS JZKH varchar(50) NULL;
+ALTER TABLE tb_blfzxx1 ADD COLUMN IF NOT EXISTS QZZD_DM varchar(50) NULL;
+ALTER TABLE zy_cfq ADD COLUMN IF NOT EXISTS XY_DS varchar(50) NULL, ADD COLUMN IF NOT EXISTS XY_JX varchar(50) NULL;
+-- end plug-ins 022-030

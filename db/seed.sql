@@ -124,3 +124,18 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
 INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_JX, YP_JJ, YP_SJX, YP_CD) VALUES ('YP012001', '阿莫西林胶囊', '0.25g*24', '盒', '胶囊', 18, 25, '安徽');
 INSERT INTO GZ_YBXM (YKA002, YKA003, YKD110) VALUES ('X01CA', '阿莫西林口服常释剂型', '1');
 -- end plug-ins 012-021
+-- plug-ins 022-030: an inpatient each for 024 (payment type 漯河医保 -> ybHenanLuohe) and 022 (本地医保 ->
+-- ybTorraLia), with fee lines whose items carry insurance codes (YP_YPXXB.YP_YPBM) of the SiInterface catalogue.
+INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('漯河医保', 'ybHenanLuohe'), ('本地医保', 'ybTorraLia');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES
+  ('ZL024001', 'LH024001', '08', '漯河医保', 43, '李明', 0), ('ZT022001', 'TL022001', '09', '本地医保', 43, '李明', 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD, XX_LXRDH) VALUES
+  ('ZL024001', '李四', '男', '411102198002021235', '2026-12-01 08:00:00', '内科', 'J18.900', '肺炎', '13900000024'),
+  ('ZT022001', '赵六', '女', '410102198503031248', '2026-12-01 08:00:00', '内科', 'J18.900', '肺炎', '13900000022');
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
+  SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', 12.5, 2, 25, '2026-12-02 08:00:00', '药品' FROM zy_fzxxb WHERE zy_zyh IN ('ZL024001', 'ZT022001');
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
+  SELECT ID, 'ZL024002', '血常规', '次', 18, 1, 18, '2026-12-02 09:00:00', '诊疗' FROM zy_fzxxb WHERE zy_zyh IN ('ZL024001', 'ZT022001');
+INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_YPBM) VALUES
+  ('YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', '86900001000001'), ('ZL024002', '血常规', '次', '次', '250101001');
+-- end plug-ins 022-030

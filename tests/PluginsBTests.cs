@@ -231,5 +231,81 @@ namespace ZnHis.Tests
             Luohe.DwonBzxx(ref icd, "");
             Assert.Equal("J18.900|肺炎|FY", string.Join("|", icd.Rows[0]["YKE120"], icd.Rows[0]["YKE121"], icd.Rows[0]["YKA260"]));
         }
+    
+        // 022 (old scheme, ybTorraLia): its menu under the main window's insurance button.
+        [Fact]
+        public void TorraLiaMenuLoadsIntoTheMainWindowsInsuranceButton()
+        {
+            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "", InterfaceType = YbTypeEnums.ybTorraLia };
+            var button = new ToolStripDropDownButton("医保接口");
+            new ToolStrip().Items.Add(button);
+            LoadMenu.LoadYbMenu(button, new Form[0], null);
+            Assert.Equal(new[] { "住院结算管理", "参保人员信息查询", "获取中心端时间" },
+                button.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).Where(t => t != "").ToArray());
+        }
+
+        // 022: an inpatient of the settlement list (payment type 本地医保) through the hisinterface.dll stand-in:
+        // person query, admission, fee upload, trial and final settlement and the cancellations.
+        [Fact]
+        public void TorraLiaInpatientStayAgainstTheCentre()
+        {
+            NativeBeside(typeof(ZnybIybTorraLia.MyClass.HisClass), "libhisinterface.so");
+            ZnybIybTorraLia.MyClass.InterfacClass._aab020 = "H41010000001";
+            var runSql = new RunSqlCommon();
+            try
+            {
+                // The row as the settlement list (Frm_public住院医保结算管理系统) selects it.
+                DataTable dt = runSql.GetDataTableSql(" SELECT " + ZnCommon.ZnClass.MySql.GetFiels(new[] { "zy_fzxxb,A", "tb_blfzxx1,C", "GZ_YBMAIN,B" }) + ",A.ID "
+                    + " FROM ((zy_fzxxb a left join (select * from GZ_YBMAIN where isdelete is null or isdelete=0) b on a.zy_zyh=b.zy_zyh)"
+                    + " left join tb_blfzxx1 c on a.zy_zyh=c.xx_zyh) where a.zy_zyh='ZT022001'", "");
+                foreach (DataColumn c in dt.Columns) c.ReadOnly = false;
+                DataRow dr = dt.Rows[0];
+
+                Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"), ZnybIybTorraLia.MyClass.HisClass.Run1800());
+                DataRow ry = ZnybIybTorraLia.MyClass.HisClass.Run1401("1", "410102198503031248");
+                Assert.Equal("参保人1248", ry["AAC003"]);
+                Assert.Equal("2", ry["AAC004"]);
+
+                dr["prm_ykb065"] = "1"; dr["prm_aka130"] = "21"; dr["jzkh"] = ry["AKC020"]; dr["xx_ryzd"] = "肺炎";
+                Said(() => ZnybIybTorraLia.MyClass.HisClass.Run1101(dr, new Dictionary<string, string> { { "AKC195", "ZT022001" } }));
+                Assert.StartsWith("JZ", dr["prm_akc190"].ToString());
+                Assert.Equal(dr["prm_akc190"], runSql._iFreeSql.Ado.ExecuteDataTable("select PRM_AKC190 from GZ_YBMAIN where ZY_ZYH='ZT022001' and (isdelete is null or isdelete=0)").Rows[0][0]);
+
+                DataTable fy = ZnybIybTorraLia.MyClass.MyClass.GetScCfq();
+                DataTable cfq = runSql._iFreeSql.Ado.ExecuteDataTable("select * from zy_cfq where glid=(select ID from zy_fzxxb where zy_zyh='ZT022001')");
+                for (int i = 0; i < cfq.Rows.Count; i++)
+                {
+                    DataRow row = fy.NewRow();
+                    ZnybIybTorraLia.MyClass.MyClass.UpScCfq(ref row, cfq.Rows[i], dr, i);
+                    fy.Rows.Add(row);
+                }
+                Said(() => Assert.True(ZnybIybTorraLia.MyClass.HisClass.Run1103(dr, fy)));
+
+                var input = new Dictionary<string, string> { { "AAE072", "ZYZT022001" }, { "AKC190", "ZT022001" }, { "ZKC759", "1" }, { "BKC111", "0" } };
+                DataRow yjs = null;
+                Said(() => yjs = ZnybIybTorraLia.MyClass.HisClass.Run1104_1105("1104", ref dr, input));
+                Assert.Equal("43.00", yjs["AKC264"]);
+                Assert.Equal("30.10", yjs["AKC260"]);
+                Said(() => ZnybIybTorraLia.MyClass.HisClass.Run1104_1105("1105", ref dr, input));
+                DataTable fz = runSql._iFreeSql.Ado.ExecuteDataTable("select GZZFY, cf_ybjz, BZ from zy_fzxxb where zy_zyh='ZT022001'");
+                Assert.Equal(43m, fz.Rows[0]["GZZFY"].ToDecimal());
+                Assert.Equal(30.1m, fz.Rows[0]["cf_ybjz"].ToDecimal());
+                Assert.Contains("|普通住院|", fz.Rows[0]["BZ"].ToString());
+
+                // Fees of a settled stay stay until the settlement is cancelled; then fees and admission go.
+                List<string> shown = Answering(() => Said(() => ZnybIybTorraLia.MyClass.HisClass.Run1106(dr)), Close);
+                Assert.Contains(shown, m => m.Contains("已结算，不能删除费用"));
+                Assert.NotNull(ZnybIybTorraLia.MyClass.HisClass.Run1203(dr, new Dictionary<string, string> { { "AKC190", "ZT022001" } }));
+                Assert.Equal(0m, runSql._iFreeSql.Ado.ExecuteDataTable("select GZZFY from zy_fzxxb where zy_zyh='ZT022001'").Rows[0][0].ToDecimal());
+                Said(() => ZnybIybTorraLia.MyClass.HisClass.Run1106(dr));
+                Said(() => ZnybIybTorraLia.MyClass.HisClass.Run1201(dr));
+                Assert.Equal("", dr["PRM_AKC190"]);
+            }
+            finally
+            {
+                runSql._iFreeSql.Ado.ExecuteNonQuery("delete from GZ_YBMAIN where ZY_ZYH='ZT022001'");
+                runSql._iFreeSql.Ado.ExecuteNonQuery("update zy_fzxxb set GZZFY=null, fhbzje=null, cf_ybjz=null, CF_GRJF=null, BZ=null where zy_zyh='ZT022001'");
+            }
+        }
     }
 }

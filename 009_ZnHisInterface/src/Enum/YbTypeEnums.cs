@@ -207,6 +207,10 @@ namespace ZnHisInterface.Enum
         /// 河南省漯河市（024，FkfssetClass("ybHenanLuohe")）
         /// </summary>
         ybHenanLuohe,
+        /// <summary>
+        /// 022 的地区（FkfssetClass("ybTorraLia")）
+        /// </summary>
+        ybTorraLia,
         // end plug-ins 022-030
     }
 }

@@ -12,7 +12,7 @@ using znproc.MyClass;
 using DBUtility = ZnCommon.MyDataConnection.MySql;
 using MyPub = ZnCommon.ZnClass.ZnGeneral;
 
-namespace LanbeTia.Dzbl
+namespace ZnybIybTorraLia.Dzbl
 {
     public class DzblHisClass
     {

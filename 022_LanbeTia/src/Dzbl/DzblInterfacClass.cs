@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml;
-using LanbeTia.MyClass;
+using ZnybIybTorraLia.MyClass;
 using Ipublic.Iclass;
 using System.Data;
 
 
-namespace LanbeTia.Dzbl
+namespace ZnybIybTorraLia.Dzbl
 {
     public class DzblInterfacClass
     {
@@ -128,7 +128,7 @@ namespace LanbeTia.Dzbl
         private static string GetInputXml(string msgno, Dictionary<string, string> dictInput, DataTable dtInput)
         {
             //根节点 YBJKDATA
-            XmlNode xn = _xmlClass.CreateXmlDocument("UTF-8", "YBJKDATA");
+            XmlNode xn = _xmlClass.CreateXmlDocument("YBJKDATA", "UTF-8");
 
             //请求数据
             XmlNode xnRequestdata = _xmlClass.NewXmlNode(ref xn, "REQUESTDATA");

@@ -7,7 +7,7 @@ using ZnCommon.ZnClass;
 using ZnDatabaseConnection.ZnProgressBar;
 using ZnHisInterface.SfClass;
 
-namespace LanbeTia.MyClass
+namespace ZnybIybTorraLia.MyClass
 {
     /// <summary>
     /// Static helpers for each numbered insurance transaction; each builds its request fields,

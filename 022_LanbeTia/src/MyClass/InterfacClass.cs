@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.Xml;
 using ZnDatabaseConnection.ZnPub;
 
-namespace LanbeTia.MyClass
+namespace ZnybIybTorraLia.MyClass
 {
     /// <summary>
     /// Wraps the native hisinterface call: builds the request XML, logs it, runs it and reads the
@@ -195,7 +195,7 @@ namespace LanbeTia.MyClass
         {
             // Child order under REQUESTDATA is main fields, INPUT, KC21XML, then KC22XML. Each
             // section is emitted even when empty.
-            XmlNode node = _xmlClass.CreateXmlDocument("UTF-8", "HOSDATA");
+            XmlNode node = _xmlClass.CreateXmlDocument("HOSDATA", "UTF-8");
             XmlNode newxml1 = _xmlClass.NewXmlNode(ref node, "REQUESTDATA", null);
 
             _xmlClass.NewXmlNode(ref newxml1, dictMain);

@@ -1,17 +1,16 @@
 using System;
 using System.Windows.Forms;
-using LanbeTia.MyFrm;
+using ZnybIybTorraLia.MyFrm;
 using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon.ZnClass;
 using ZnybInterface.MainClass;
 using ZnybInterface.MainFrm;
 using Ipublic.Iclass;
-using Ipublic.MInterface;
 using ZnCommon;
 using ZnDatabaseConnection;
 
 
-namespace LanbeTia.MyClass
+namespace ZnybIybTorraLia.MyClass
 {
     public class MenuClass
     {

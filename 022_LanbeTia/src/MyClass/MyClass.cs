@@ -4,12 +4,11 @@ using System.Collections;
 using System.Data;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
-using Ipublic.MInterface;
 using Ipublic.Iclass;
 using ZnHisInterface;
-using LanbeTia.MyFrm;
+using ZnybIybTorraLia.MyFrm;
 
-namespace LanbeTia.MyClass
+namespace ZnybIybTorraLia.MyClass
 {
     public class MyClass
     {

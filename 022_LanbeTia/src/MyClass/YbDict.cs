@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace LanbeTia.MyClass
+namespace ZnybIybTorraLia.MyClass
 {
     public class YbDict
     {

@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using LanbeTia.MyClass;
+using ZnybIybTorraLia.MyClass;
 
 
-namespace LanbeTia.MyFrm
+namespace ZnybIybTorraLia.MyFrm
 {
     public class Frm6_3住院费用上传 : Ipublic.Izy.Frm_Public住院费用上传
     {
