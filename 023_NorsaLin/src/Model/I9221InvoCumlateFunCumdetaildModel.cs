@@ -1,4 +1,4 @@
-namespace NorsaLin.Model
+namespace ZnybIybHebeisheng.Model
 {
     /// <summary>
     /// One cumulative entry: a year, a type code and name, and the accumulated amount.

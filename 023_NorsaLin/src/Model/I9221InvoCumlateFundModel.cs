@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace NorsaLin.Model
+namespace ZnybIybHebeisheng.Model
 {
 
     /// <summary>

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace NorsaLin.Model
+namespace ZnybIybHebeisheng.Model
 {
     /// <summary>
     /// Settlement amounts split by payer; every category is a list of detail lines rather than a

@@ -1,4 +1,4 @@
-namespace NorsaLin.Model
+namespace ZnybIybHebeisheng.Model
 {
     /// <summary>
     /// One payout line: expense type code, its name and the amount.

@@ -1,4 +1,4 @@
-namespace NorsaLin.Model
+namespace ZnybIybHebeisheng.Model
 {
     /// <summary>
     /// 9221 result: the visit, person and settlement ids, plus base fees, fund payments and

@@ -6,13 +6,13 @@ using SkqExtensions.ZnCExtensions;
 using ZnCommon.ZnClass;
 using ZnHisInterface;
 using ZnHisInterface.Enum;
-using NorsaLin.DipDataExport.HengShui;
-using NorsaLin.DipDataExport.XingTai;
-using NorsaLin.MyFrm;
+using ZnybIybHebeisheng.DipDataExport.HengShui;
+using ZnybIybHebeisheng.DipDataExport.XingTai;
+using ZnybIybHebeisheng.MyFrm;
 using static Almenix.MyClass.AlmenixPublic;
 using static Almenix.MyClass.InterfaceMethod;
 
-namespace NorsaLin.MyClass
+namespace ZnybIybHebeisheng.MyClass
 {
     /// <summary>
     /// Binds this hospital's card reading, settlement, printing, upload and DIP export routines

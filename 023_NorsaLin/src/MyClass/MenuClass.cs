@@ -1,4 +1,4 @@
-namespace NorsaLin.MyClass
+namespace ZnybIybHebeisheng.MyClass
 {
     public class MenuClass
     {

@@ -2,13 +2,11 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using Almenix;
-using ZnDatabaseConnection.DbProc;
 using SkqExtensions;
-using ZnDataTableSourceFromHis;
 using ZnCommon.SqlHelperExtensions;
-using NorsaLin.DipDataExport.HengShui;
+using ZnybIybHebeisheng.DipDataExport.HengShui;
 
-namespace NorsaLin.DipDataExport.HengShui
+namespace ZnybIybHebeisheng.DipDataExport.HengShui
 {
     /// <summary>
     /// All lookup data lives in public static fields, so one copy is shared by every caller in the

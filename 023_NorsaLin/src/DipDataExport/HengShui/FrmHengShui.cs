@@ -11,7 +11,7 @@ using SkqExtensions;
 using ZnCommon.ZnClass;
 using ZnHisInterface;
 
-namespace NorsaLin.DipDataExport.HengShui
+namespace ZnybIybHebeisheng.DipDataExport.HengShui
 {
     /// <summary>
     /// DIP病案数据导出
@@ -434,7 +434,7 @@ namespace NorsaLin.DipDataExport.HengShui
             // 
             // toolStrip1
             // 
-            this.toolStrip1.BackgroundImage = global::NorsaLin.Properties.Resources.tool;
+            this.toolStrip1.BackgroundImage = global::ZnybIybHebeisheng.Properties.Resources.tool;
             this.toolStrip1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -450,7 +450,7 @@ namespace NorsaLin.DipDataExport.HengShui
             // 
             // toolStripButton1
             // 
-            this.toolStripButton1.Image = global::NorsaLin.Properties.Resources.excel;
+            this.toolStripButton1.Image = global::ZnybIybHebeisheng.Properties.Resources.excel;
             this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton1.Margin = new System.Windows.Forms.Padding(5);
             this.toolStripButton1.Name = "toolStripButton1";
@@ -460,7 +460,7 @@ namespace NorsaLin.DipDataExport.HengShui
             // 
             // BKC21导出
             // 
-            this.BKC21导出.Image = global::NorsaLin.Properties.Resources.excel;
+            this.BKC21导出.Image = global::ZnybIybHebeisheng.Properties.Resources.excel;
             this.BKC21导出.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.BKC21导出.Margin = new System.Windows.Forms.Padding(5);
             this.BKC21导出.Name = "BKC21导出";
@@ -470,7 +470,7 @@ namespace NorsaLin.DipDataExport.HengShui
             // 
             // BKC22导出
             // 
-            this.BKC22导出.Image = global::NorsaLin.Properties.Resources.excel;
+            this.BKC22导出.Image = global::ZnybIybHebeisheng.Properties.Resources.excel;
             this.BKC22导出.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.BKC22导出.Margin = new System.Windows.Forms.Padding(5);
             this.BKC22导出.Name = "BKC22导出";
@@ -480,7 +480,7 @@ namespace NorsaLin.DipDataExport.HengShui
             // 
             // BKC24导出
             // 
-            this.BKC24导出.Image = global::NorsaLin.Properties.Resources.excel;
+            this.BKC24导出.Image = global::ZnybIybHebeisheng.Properties.Resources.excel;
             this.BKC24导出.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.BKC24导出.Margin = new System.Windows.Forms.Padding(5);
             this.BKC24导出.Name = "BKC24导出";

@@ -5,7 +5,7 @@ using C1.Win.C1FlexGrid;
 using SkqExtensions;
 
 
-namespace NorsaLin.DipDataExport.XingTai
+namespace ZnybIybHebeisheng.DipDataExport.XingTai
 {
     public class DipXingTaiClass
     {
