@@ -45,6 +45,7 @@ namespace ZnHis.Tests
         {
             Environment.SetEnvironmentVariable("READCARD_DIR", null);
             Environment.SetEnvironmentVariable("SIINTERFACE_DIR", null);
+            Environment.SetEnvironmentVariable("HEASEC_DIR", null);
             YbSetClass._ybSetModel = null;
             Directory.Delete(_dir, true);
         }
@@ -306,6 +307,33 @@ namespace ZnHis.Tests
                 runSql._iFreeSql.Ado.ExecuteNonQuery("delete from GZ_YBMAIN where ZY_ZYH='ZT022001'");
                 runSql._iFreeSql.Ado.ExecuteNonQuery("update zy_fzxxb set GZZFY=null, fhbzje=null, cf_ybjz=null, CF_GRJF=null, BZ=null where zy_zyh='ZT022001'");
             }
+        }
+    
+        // 025 (Liaoning): the social security card, ID card and voucher reads go through HeaSecReadInfo.dll,
+        // initialised with the centre's address from JsUrl; without a card the reader's message is shown.
+        [Fact]
+        public void LiaoNingCardReadsThroughTheReader()
+        {
+            NativeBeside(typeof(ZnybIybLiaoNingSheng.MyClass.HeaSecReadInfoClass), "libHeaSecReadInfo.so");
+            Environment.SetEnvironmentVariable("HEASEC_DIR", _dir);
+            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "辽宁省鞍山市", InterfaceType = YbTypeEnums.ybLiaoNingSheng, JsUrl = "http://127.0.0.1:18090/hss/api/hiinterface", EcUrl = "" };
+            List<string> shown = Answering(() => Assert.Null(ZnybIybLiaoNingSheng.MyClass.HeaSecReadInfoClass.RreadCardBas()), Close);
+            Assert.Contains(shown, s => s.Contains("未检测到卡片"));
+
+            File.WriteAllText(Path.Combine(_dir, "HeaSecReadInfo.ini"), "certno=210302199001011236\npsn_name=周七\ninsuplc_admdvs=210300\n");
+            var card = ZnybIybLiaoNingSheng.MyClass.HeaSecReadInfoClass.RreadCardBas();
+            Assert.Equal("210302199001011236", card.certno);
+            Assert.Equal("周七", card.psn_name);
+            Assert.Equal("210300", card.insuplc_admdvs);
+            Assert.Equal("03", card.mdtrt_cert_type);
+            Assert.StartsWith("210302199001011236|", card.mdtrt_cert_no);
+            var sfz = ZnybIybLiaoNingSheng.MyClass.HeaSecReadInfoClass.RreadSfz();
+            Assert.Equal("02", sfz.mdtrt_cert_type);
+            Assert.Equal("周七", sfz.psn_name);
+            Assert.StartsWith("210302199001011236|", sfz.mdtrt_cert_no);
+            var ec = ZnybIybLiaoNingSheng.MyClass.HeaSecReadInfoClass.RecQuery();
+            Assert.Equal("01", ec.mdtrt_cert_type);
+            Assert.Equal(ec.ecToken.ToString(), ec.mdtrt_cert_no);
         }
     }
 }
