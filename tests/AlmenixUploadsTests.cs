@@ -153,6 +153,37 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void CardReaderGivesTheCardOnItOrSaysThereIsNone()
+        {
+            string lib = Path.Combine(Path.GetDirectoryName(typeof(Almenix.My医保卡.SSCardDriverClass).Assembly.Location), "libSSCardDriver.so");
+            if (!File.Exists(lib)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libSSCardDriver.so"), lib);
+            string card = Path.GetTempFileName();
+            File.WriteAllText(card, "110100|110101198001010022|C00012345|SN998877|赵六|\n");
+            Environment.SetEnvironmentVariable("SSCARD_CARD", card);
+            try
+            {
+                I1101CardecinfoModel model = Almenix.My医保卡.SSCardDriverClass.ReadCard();
+                Assert.Equal("110100", model.insuplc_admdvs);
+                Assert.Equal("110101198001010022", model.certno);
+                Assert.Equal("C00012345", model.cardno);
+                Assert.Equal("SN998877", model.card_sn);
+                Assert.Equal("赵六", model.psn_name);
+                Assert.Equal("03", model.mdtrt_cert_type);
+                Assert.Equal("C00012345", model.mdtrt_cert_no);
+
+                Environment.SetEnvironmentVariable("SSCARD_CARD", null);
+                I1101CardecinfoModel none = null;
+                Assert.Equal(new[] { "无卡" }, AnswerOk(() => none = Almenix.My医保卡.SSCardDriverClass.ReadCardBas()));
+                Assert.Null(none);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SSCARD_CARD", null);
+                File.Delete(card);
+            }
+        }
+
+        [Fact]
         public void EcQueryReadsTheVoucherShownToTheTerminal()
         {
             string card = Path.GetTempFileName();
