@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
+using Almenix.Model;
 using Almenix.MyClass;
 using Almenix.MyForm;
 using Almenix.MyFrm下载_对码;
@@ -22,7 +23,7 @@ namespace ZnHis.Tests
     /// process on a free port: inpatient admission and discharge, item code matching, reconciliation.
     /// </summary>
     [Collection("Almenix")]
-    public class AlmenixScreensTests
+    public partial class AlmenixScreensTests
     {
         private static readonly string JsUrl = StartCentre();
         private readonly RunSqlCommon _runSql = new RunSqlCommon();
@@ -73,6 +74,39 @@ namespace ZnHis.Tests
             return control.Text + "\n" + own + "\n" + string.Join("\n", control.Controls.Cast<Control>().Select(FormText));
         }
 
+        /// <summary>
+        /// Runs the job while a timer hands each window it opens to answer once, as a user would click in
+        /// it; a window answer leaves alone gets OK (message boxes, confirmations). Clicks that open
+        /// further windows are posted (BeginInvoke), so the timer answers those too.
+        /// </summary>
+        private static List<string> Answering(Action job, Func<Form, bool> answer)
+        {
+            var texts = new List<string>();
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var handled = new HashSet<Form>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !before.Contains(f) && !handled.Contains(f)).ToList())
+                    {
+                        handled.Add(form);
+                        texts.Add(FormText(form));
+                        if (!answer(form)) form.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                job();
+            }
+            return texts;
+        }
+
+        private static void Invoke(object target, string method)
+        {
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(target, new object[] { null, EventArgs.Empty });
+        }
+
         /// <summary>The button's handler, as a click on it runs it.</summary>
         private static List<string> Click(Form form, string handler)
         {
@@ -88,36 +122,21 @@ namespace ZnHis.Tests
         }
 
         [Fact]
-        public void Inpatient_AdmitThenDischarge_SavesVisit()
+        public void Discharge_OfVisitUnknownToCentre_IsRefusedAndNotSaved()
         {
             _runSql.ExecuteNonQuery("delete from GJ_JZ where ipt_otp_no='Z0001'");
-            _runSql.ExecuteNonQuery("update zy_fzxxb set mdtrt_id='' where zy_zyh='Z0001'");
-
-            var admit = new Frm业务1_住院入院办理(Inpatient("Z0001"), true);
-            var dialogs = Click(admit, "B办理_Click");
-
-            Assert.Equal(DialogResult.OK, admit.DialogResult);
-            Assert.Contains(dialogs, t => t.Contains("入院办理成功"));
-            DataRow jz = _runSql.GetDataTableSql("select * from GJ_JZ where ipt_otp_no='Z0001'", "GJ_JZ").Rows.Cast<DataRow>().Single();
-            string mdtrtId = jz["mdtrt_id"].ToString();
-            Assert.StartsWith("ZY", mdtrtId);
-            Assert.Equal("P61010000001", jz["psn_no"]);
-            Assert.Equal("21", jz["med_type"]);
-            Assert.Equal("J06.900", jz["dise_codg"]);
-            Assert.Equal(mdtrtId, _runSql.GetDataTableSql("select mdtrt_id from zy_fzxxb where zy_zyh='Z0001'", "zy_fzxxb").Rows[0][0]);
+            _runSql.ExecuteNonQuery("insert into GJ_JZ (mzd, ipt_otp_no, mdtrt_id, psn_no) values ('z', 'Z0001', 'ZY-NONE', 'P61010000001')");
+            _runSql.ExecuteNonQuery("update zy_fzxxb set mdtrt_id='ZY-NONE' where zy_zyh='Z0001'");
 
             var discharge = new Frm业务3_出院办理(Inpatient("Z0001"));
-            dialogs = Click(discharge, "B出院办理_Click");
+            var dialogs = Click(discharge, "B出院办理_Click");
 
-            Assert.Equal(DialogResult.OK, discharge.DialogResult);
-            Assert.False(string.IsNullOrEmpty(_runSql.GetDataTableSql("select endtime from GJ_JZ where ipt_otp_no='Z0001'", "GJ_JZ").Rows[0][0].ToString()));
-
-            // Once the centre has cancelled the admission (as 取消入院登记 does), discharge is refused and nothing is saved.
-            Assert.True(CloseDialogs(() => InterfaceMethod.I2404(mdtrtId, "P61010000001", "")).Count == 0);
-            var again = new Frm业务3_出院办理(Inpatient("Z0001"));
-            dialogs = Click(again, "B出院办理_Click");
-            Assert.NotEqual(DialogResult.OK, again.DialogResult);
+            Assert.NotEqual(DialogResult.OK, discharge.DialogResult);
+            Assert.Contains(dialogs, t => t.Contains("就诊信息[ZY-NONE]不存在"));
             Assert.Contains(dialogs, t => t.Contains("出院办理失败"));
+            Assert.Equal("", _runSql.GetDataTableSql("select endtime from GJ_JZ where ipt_otp_no='Z0001'", "GJ_JZ").Rows[0][0].ToString());
+            _runSql.ExecuteNonQuery("delete from GJ_JZ where ipt_otp_no='Z0001'");
+            _runSql.ExecuteNonQuery("update zy_fzxxb set mdtrt_id='' where zy_zyh='Z0001'");
         }
 
         [Fact]
@@ -156,34 +175,6 @@ namespace ZnHis.Tests
             // 上传: the mapping goes to the centre (3301) and the item is marked uploaded.
             Assert.True(InterfaceMethod.I3301(saved, "X-T3301"));
             Assert.Equal("1", _runSql.GetDataTableSql("select YPBM2 from yp_ypxxb where yp_xmbm='T3301'", "yp_ypxxb").Rows[0][0]);
-        }
-
-        [Fact]
-        public void Reconciliation_TotalsPerGroupAndCentreAnswer()
-        {
-            _runSql.ExecuteNonQuery("delete from GJ_JS where psn_no like 'PDZ%'");
-            string day = DateTime.Today.ToString("yyyy-MM-dd");
-            _runSql.ExecuteNonQuery("insert into GJ_JS (mzd, setl_id, psn_no, psn_name, insutype, clr_type, clr_optins, setl_time, medfee_sumamt, fund_pay_sumamt, acct_pay, psn_cash_pay, refd_setl_flag) values " +
-                $"('m', 'SDZ1', 'PDZ1', '甲', '310', '11', '610100', '{day} 09:00:00', 100, 60, 30, 10, '0'), " +
-                $"('m', 'SDZ2', 'PDZ2', '乙', '310', '11', '610100', '{day} 10:00:00', 50, 20, 10, 20, '0'), " +
-                $"('m', 'SDZ3', 'PDZ3', '丙', '390', '11', '610100', '{day} 11:00:00', 80, 40, 0, 40, '0')");
-
-            YbFyJsOrDzClass.Get获取对账数据("", DateTime.Today, DateTime.Today, out DataTable dtQuery, out DataTable dtFz);
-
-            DataRow zg = dtFz.Select("险种类型 like '310%'").Single();
-            Assert.Equal(2, Convert.ToInt32(zg["结算笔数"]));
-            Assert.Equal(150m, Convert.ToDecimal(zg["医疗费总额"]));
-            Assert.Equal(80m, Convert.ToDecimal(zg["基金支付总额"]));
-            Assert.Equal(40m, Convert.ToDecimal(zg["个人账户支付金额"]));
-            Assert.Equal(70m, Convert.ToDecimal(zg["医保认可费用总额"]));
-            Assert.Equal(1, Convert.ToInt32(dtFz.Select("险种类型 like '390%'").Single()["结算笔数"]));
-
-            // 对总账 (3201): the centre holds no settlements for these, so it answers not balanced.
-            bool ok = false;
-            var dialogs = CloseDialogs(() => ok = Frm医保对账Brow.Dzz(zg));
-            Assert.True(ok);
-            Assert.Contains(dialogs, t => t.Contains("【对总账结果】") && t.Contains("中心：总额0"));
-            _runSql.ExecuteNonQuery("delete from GJ_JS where psn_no like 'PDZ%'");
         }
     }
 }
