@@ -93,7 +93,6 @@ namespace ZnHis.Tests
                 "FROM zy_fzxxb a LEFT JOIN tb_blfzxx1 c ON a.zy_zyh = c.XX_ZYH LEFT JOIN GZ_YBMAIN b ON a.zy_zyh = b.ZY_ZYH WHERE a.zy_zyh = 'ZG020001'", "zy");
             foreach (DataColumn c in dt.Columns) c.ReadOnly = false;
             DataRow dr = dt.Rows[0];
-            dr["PRM_AAC001"] = dr["XX_YLZH"];
             var frm = new Frm6_1入院办理(dr, "21");
             Closing(frm.Save);
             Assert.Equal(DialogResult.OK, frm.DialogResult);

@@ -36,13 +36,14 @@ namespace ZnybIybSydeLiaSheng.MyFrm
                 panel.Controls.Add(new Label { Text = item.Item1, AutoSize = true, Anchor = AnchorStyles.Left });
                 panel.Controls.Add(item.Item2);
             }
-            var ok = new Button { Text = "办理" };
+            var ok = new Button { Text = "办理", AutoSize = true };
             ok.Click += (s, e) => Save();
             panel.Controls.Add(ok);
             Controls.Add(panel);
             _cmbAka130.Items.AddRange(new object[] { "21.普通住院", "22.转诊住院", "25.急诊转住院" });
             _txtAkc190.Text = jybh == "23" ? dr["prm_akc190"].ToStrTrim() : dr["zy_zyh"].ToStrTrim();
-            _txtAac001.Text = dr["prm_aac001"].ToStrTrim();
+            // 未登记的病人，个人编号取医疗证号
+            _txtAac001.Text = dr["prm_aac001"].ToStrTrim() != "" || !dr.Table.Columns.Contains("xx_ylzh") ? dr["prm_aac001"].ToStrTrim() : dr["xx_ylzh"].ToStrTrim();
             _cmbAka130.Text = dr["prm_aka130"].ToStrTrim() == "" ? "21.普通住院" : dr["prm_aka130"].ToStrTrim();
             _dtpAkc192.Value = dr["xx_ryrq"] is DateTime ryrq ? ryrq : DateTime.Now;
             _txtAkc193.Text = dr.Table.Columns.Contains("xx_mjzzd") ? dr["xx_mjzzd"].ToStrTrim() : "";

@@ -23,9 +23,9 @@ namespace ZnybIybSydeLiaSheng.MyFrm
             StartPosition = FormStartPosition.CenterScreen;
             var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, Padding = new Padding(10) };
             panel.Controls.Add(new Label { AutoSize = true, Text = $"住院号：{dr["zy_zyh"]}  姓名：{dr["xx_xm"]}  费用总额：{dr["zy_yyje"]}" });
-            var bYjs = new Button { Text = "预结算" };
+            var bYjs = new Button { Text = "预结算", AutoSize = true };
             bYjs.Click += (s, e) => Yjs();
-            var bJs = new Button { Text = "结算" };
+            var bJs = new Button { Text = "结算", AutoSize = true };
             bJs.Click += (s, e) => Js();
             panel.Controls.AddRange(new Control[] { bYjs, bJs });
             Controls.Add(panel);

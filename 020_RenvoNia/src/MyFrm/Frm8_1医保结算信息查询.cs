@@ -24,7 +24,7 @@ namespace ZnybIybSydeLiaSheng.MyFrm
             _jybh = jybh;
             Text = "医保结算信息查询" + jybh;
             var top = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
-            var bQuery = new Button { Text = "查询" };
+            var bQuery = new Button { Text = "查询", AutoSize = true };
             bQuery.Click += (s, e) => Query();
             top.Controls.AddRange(new Control[] { new Label { Text = "日期", AutoSize = true }, _dtpBegin, _dtpEnd, bQuery });
             Controls.Add(_grid);

@@ -20,7 +20,6 @@ namespace ZnybIybSydeLiaSheng.MyFrm
         private readonly RunSqlCommon _runsqlcommon = new RunSqlCommon();
         private readonly DateTimePicker _dtpBegin = new DateTimePicker { Format = DateTimePickerFormat.Short, Value = DateTime.Today.AddDays(-30) };
         private readonly DateTimePicker _dtpEnd = new DateTimePicker { Format = DateTimePickerFormat.Short };
-        private readonly BindingSource _bs = new BindingSource();
         private readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
 
         public FrmDip上传()
@@ -31,14 +30,13 @@ namespace ZnybIybSydeLiaSheng.MyFrm
             bRegist.Click += (s, e) => Regist();
             var bEdit = new Button { Text = "注册修改", AutoSize = true };
             bEdit.Click += (s, e) => DipClass.OrgRegistEdit();
-            var bQuery = new Button { Text = "查询" };
+            var bQuery = new Button { Text = "查询", AutoSize = true };
             bQuery.Click += (s, e) => Query();
-            var bUpload = new Button { Text = "上传" };
-            bUpload.Click += (s, e) => Upload(_bs.Current is DataRowView drv ? drv.Row : null);
-            var bCancel = new Button { Text = "撤销" };
+            var bUpload = new Button { Text = "上传", AutoSize = true };
+            bUpload.Click += (s, e) => Upload(_grid.CurrentRow?.DataBoundItem is DataRowView drv ? drv.Row : null);
+            var bCancel = new Button { Text = "撤销", AutoSize = true };
             bCancel.Click += (s, e) => Cancel();
             top.Controls.AddRange(new Control[] { bRegist, bEdit, new Label { Text = "出院结算日期", AutoSize = true }, _dtpBegin, _dtpEnd, bQuery, bUpload, bCancel });
-            _grid.DataSource = _bs;
             Controls.Add(_grid);
             Controls.Add(top);
             Load += (s, e) => Query();
@@ -62,7 +60,7 @@ namespace ZnybIybSydeLiaSheng.MyFrm
                 "select * from GZ_YBMAIN where MZ='z' and JS=1 and (isdelete is null or isdelete=0) and PRM_AAE036>=@begin and PRM_AAE036<@end order by ID desc",
                 "GZ_YBMAIN",
                 new Dictionary<string, object> { { "begin", _dtpBegin.Value.Date }, { "end", _dtpEnd.Value.Date.AddDays(1) } });
-            _bs.DataSource = dt;
+            _grid.DataSource = dt;
             return dt;
         }
 

@@ -24,7 +24,7 @@ namespace ZnybIybSydeLiaSheng.MyFrm
             _table = table;
             _download = download;
             var top = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
-            var bDown = new Button { Text = "下载" };
+            var bDown = new Button { Text = "下载", AutoSize = true };
             bDown.Click += (s, e) => Download();
             top.Controls.AddRange(new Control[] { bDown, _lblCount });
             Controls.Add(_grid);

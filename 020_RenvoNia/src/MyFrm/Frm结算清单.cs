@@ -22,7 +22,7 @@ namespace ZnybIybSydeLiaSheng.MyFrm
         {
             Text = "结算清单";
             var top = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
-            var bQuery = new Button { Text = "查询" };
+            var bQuery = new Button { Text = "查询", AutoSize = true };
             bQuery.Click += (s, e) => Query();
             top.Controls.AddRange(new Control[] { new Label { Text = "结算日期", AutoSize = true }, _dtpBegin, _dtpEnd, _chkNotUploaded, bQuery });
             Controls.Add(_grid);

@@ -20,7 +20,6 @@ namespace ZnybIybSydeLiaSheng.MyFrm
         private readonly bool _isMz;
         private readonly DateTimePicker _dtpBegin = new DateTimePicker { Format = DateTimePickerFormat.Short, Value = DateTime.Today.AddDays(-30) };
         private readonly DateTimePicker _dtpEnd = new DateTimePicker { Format = DateTimePickerFormat.Short };
-        private readonly BindingSource _bs = new BindingSource();
         private readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false };
 
         /// <param name="isMz">true 门诊结算，false 住院结算</param>
@@ -29,12 +28,11 @@ namespace ZnybIybSydeLiaSheng.MyFrm
             _isMz = isMz;
             Text = isMz ? "门诊医疗保障基金结算清单" : "医疗保障基金结算清单";
             var top = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
-            var bQuery = new Button { Text = "查询" };
+            var bQuery = new Button { Text = "查询", AutoSize = true };
             bQuery.Click += (s, e) => Query();
-            var bUpload = new Button { Text = "上传" };
-            bUpload.Click += (s, e) => Upload(_bs.Current is DataRowView drv ? drv.Row : null);
+            var bUpload = new Button { Text = "上传", AutoSize = true };
+            bUpload.Click += (s, e) => Upload(_grid.CurrentRow?.DataBoundItem is DataRowView drv ? drv.Row : null);
             top.Controls.AddRange(new Control[] { new Label { Text = "结算日期", AutoSize = true }, _dtpBegin, _dtpEnd, bQuery, bUpload });
-            _grid.DataSource = _bs;
             Controls.Add(_grid);
             Controls.Add(top);
             Load += (s, e) => Query();
@@ -46,7 +44,7 @@ namespace ZnybIybSydeLiaSheng.MyFrm
                 "select * from GZ_YBMAIN where MZ=@mz and JS=1 and (isdelete is null or isdelete=0) and PRM_AAE036>=@begin and PRM_AAE036<@end order by ID desc",
                 "GZ_YBMAIN",
                 new Dictionary<string, object> { { "mz", _isMz ? "m" : "z" }, { "begin", _dtpBegin.Value.Date }, { "end", _dtpEnd.Value.Date.AddDays(1) } });
-            _bs.DataSource = dt;
+            _grid.DataSource = dt;
             return dt;
         }
 
