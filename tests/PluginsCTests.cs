@@ -130,7 +130,8 @@ namespace ZnHis.Tests
                 DipClass._dipOrgName = "演示医院";
                 Assert.True(DipClass.OrgRegistCheck(out string appid));
                 Assert.StartsWith("APPH52010200001", appid);
-                // Before the APP_ID is kept the platform refuses the organisation's calls.
+                // Calls with another APP_ID than the one the platform gave are refused.
+                DipClass._dipAppid = appid + "X";
                 List<string> seen = Closing(() => Assert.Null(DipClass.QuerySettleQualityCheck(DateTime.Today, DateTime.Now)));
                 Assert.Contains(seen, t => t.Contains("请先注册"));
                 DipClass._dipAppid = appid;
