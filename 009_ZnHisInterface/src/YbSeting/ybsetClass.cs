@@ -236,6 +236,8 @@ namespace ZnHisInterface.YbSeting
                 new YbSetModel { InterfaceType = YbTypeEnums.ybBelsaNex, ShengShi = "ybBelsaNex" },
                 // end plug-ins 012-021
                 // plug-ins 022-030
+                new YbSetModel { InterfaceType = YbTypeEnums.ybHenanLuohe, ShengShi = "河南省漯河市" },
+                new YbSetModel { InterfaceType = YbTypeEnums.ybTorraLia, ShengShi = "ybTorraLia" },
                 // end plug-ins 022-030
             };
         #endregion
