@@ -184,6 +184,19 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void ClearingApplicationQueryRunsFromTheFirstClick()
+        {
+            // The agency list comes from the settlements on record.
+            _runSql._iFreeSql.Ado.ExecuteNonQuery("insert into gj_js (setl_id, clr_optins, clr_type, clr_way) select 'SETL-CLR-T1', '110100', '11', '1' from dual where not exists (select 1 from gj_js where setl_id='SETL-CLR-T1')");
+            using (var frm = new Almenix.My即时结算.Frm即时结算管理())
+            {
+                frm.Show();
+                // The centre has no application for the month: the query reaches it and says so.
+                Assert.Equal(new[] { "当前无明细记录!" }, AnswerOk(() => Click(frm, "B申请查询_Click")));
+            }
+        }
+
+        [Fact]
         public void EcQueryReadsTheVoucherShownToTheTerminal()
         {
             string card = Path.GetTempFileName();
