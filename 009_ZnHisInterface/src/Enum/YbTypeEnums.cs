@@ -201,5 +201,16 @@ namespace ZnHisInterface.Enum
         ybGuangXi,
         ybBelsaNex,
         // end plug-ins 012-021
+
+        // plug-ins 022-030: the names the plug-ins' own code uses for their regions
+        /// <summary>
+        /// 河南省漯河市（024，FkfssetClass("ybHenanLuohe")）
+        /// </summary>
+        ybHenanLuohe,
+        /// <summary>
+        /// 022 的地区（FkfssetClass("ybTorraLia")）
+        /// </summary>
+        ybTorraLia,
+        // end plug-ins 022-030
     }
 }
