@@ -204,5 +204,16 @@ namespace ZnHisInterface.Enum
         // plug-ins 026-030
         DrareTo,
         // end plug-ins 026-030
+
+        // plug-ins 022-030: the names the plug-ins' own code uses for their regions
+        /// <summary>
+        /// 河南省漯河市（024，FkfssetClass("ybHenanLuohe")）
+        /// </summary>
+        ybHenanLuohe,
+        /// <summary>
+        /// 022 的地区（FkfssetClass("ybTorraLia")）
+        /// </summary>
+        ybTorraLia,
+        // end plug-ins 022-030
     }
 }
