@@ -10,6 +10,9 @@ namespace znproc.MyClass
     /// <summary>Patient (member card) look-ups of the outpatient screens.</summary>
     public static class CfPublic
     {
+        /// <summary>Whether the hospital uses the insurance pre-review (智审) service.</summary>
+        public static bool _isZs;
+
         /// <summary>
         /// Finds the patient record (CF_HYXX) by visit-card number or ID number; null when none.
         /// The card read from the reader, when given, is looked up by its ID number.
