@@ -179,6 +179,18 @@ namespace ZnHis.Tests
         }
 
         #endregion
+        #region 015 贵州新农合 (ZnybInhSydeLia)
+
+        [Fact]
+        public void SydeLiaMenuIsLoadedIntoTheMainWindow()
+        {
+            List<string> items = MainWindowMenu("nhSydeLia");
+            Assert.Equal(new[] { "住院结算管理", "医保读卡", "药品及诊疗项目下载", "药品诊疗分类字典下载", "黔合疾病信息下载", "黔合补偿类别字典下载", "百合疾病信息下载",
+                "百合补偿类别字典下载", "治疗方式下载", "贵州新农合对码", "获取病人信息", "获取门诊个人补偿信息", "获取门诊汇总补偿信息", "获取住院汇总补偿信息" }, items);
+        }
+
+        #endregion
+
         #region 016 陕西新农合 (ZnybInhShanXiSheng, exchange tables VW_*)
 
         [Fact]

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Data;
 using Newtonsoft.Json;
 
 namespace SkqExtensions
@@ -27,6 +29,20 @@ namespace SkqExtensions
             if (obj == null) return default(T);
             if (obj is T t) return t;
             return ToModel<T>(obj is string s ? s : ToJson(obj));
+        }
+
+        /// <summary>A JSON array of objects as a table (one column per property); null when the text is no such array.</summary>
+        public static DataTable ToTable(this string json)
+        {
+            if (string.IsNullOrWhiteSpace(json) || !json.TrimStart().StartsWith("[")) return null;
+            try { return JsonConvert.DeserializeObject<DataTable>(json); }
+            catch (JsonException) { return null; }
+        }
+
+        /// <summary>A JSON array as a list of T.</summary>
+        public static List<T> ToList<T>(this string json)
+        {
+            return JsonConvert.DeserializeObject<List<T>>(json);
         }
     }
 }

@@ -211,7 +211,7 @@ namespace ZnybInhSydeLia.MyClass
         /// <returns></returns>
         public static string StringToBase64(string Message)
         {
-            Message = Message.GetValueString().Replace("|", "");
+            Message = ZnGeneral.GetValueString(Message).Replace("|", "");
             byte[] bytes = Encoding.Default.GetBytes(Message);
             return Convert.ToBase64String(bytes);
         }
@@ -223,7 +223,7 @@ namespace ZnybInhSydeLia.MyClass
         /// <returns></returns>
         public static string Base64ToString(string Message)
         {
-            Message = Message.GetValueString();
+            Message = ZnGeneral.GetValueString(Message);
             // Replies containing either of these markers are plain text rather than Base64, so
             // they are returned unchanged. Any other non-Base64 text makes
             // Convert.FromBase64String throw a FormatException, and the caller receives that
@@ -892,7 +892,7 @@ namespace ZnybInhSydeLia.MyClass
             // notes that this call already performs the reimbursement rather than only estimating
             // it.
             dict.Add("type", "2");
-            dict.Add("leaveDate", DateTime.Now.GetDateTimeToString(19));
+            dict.Add("leaveDate", ZnGeneral.GetDateTimeToString(DateTime.Now, 19));
             string runStr = HttpGet(GetStrUrl(strLb) + "clinicCalculate", dict);
             clinicCalculateModel model = runStr.ToModel<clinicCalculateModel>();
             return model;
