@@ -56,7 +56,7 @@ namespace ZnHis.Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f)).ToList())
                     {
-                        texts.Add(FormText(form));
+                        texts.Add(TestForms.FormText(form));
                         form.Close();
                     }
                 };
@@ -64,14 +64,6 @@ namespace ZnHis.Tests
                 action();
             }
             return texts;
-        }
-
-        private static string FormText(Control control)
-        {
-            // Mono's message box paints its text, kept in a private field, rather than using a label.
-            string own = string.Join("\n", control.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(control) as string).Where(t => !string.IsNullOrEmpty(t)));
-            return control.Text + "\n" + own + "\n" + string.Join("\n", control.Controls.Cast<Control>().Select(FormText));
         }
 
         /// <summary>
@@ -91,7 +83,7 @@ namespace ZnHis.Tests
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !before.Contains(f) && !handled.Contains(f)).ToList())
                     {
                         handled.Add(form);
-                        texts.Add(FormText(form));
+                        texts.Add(TestForms.FormText(form));
                         if (!answer(form)) form.DialogResult = DialogResult.OK;
                     }
                 };

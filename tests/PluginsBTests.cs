@@ -63,7 +63,7 @@ namespace ZnHis.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).ToList())
                 {
-                    string text = FormText(f);
+                    string text = TestForms.FormText(f);
                     if (answer(f)) seen.Add(text);
                 }
             };
@@ -71,14 +71,6 @@ namespace ZnHis.Tests
             try { job(); }
             finally { timer.Stop(); timer.Dispose(); }
             return seen;
-        }
-
-        private static string FormText(Control control)
-        {
-            // Mono's message box paints its text, kept in a private field, rather than using a label.
-            string own = string.Join("\n", control.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(control) as string).Where(t => !string.IsNullOrEmpty(t)));
-            return control.Text + "\n" + own + "\n" + string.Join("\n", control.Controls.Cast<Control>().Select(FormText));
         }
 
         private static bool Close(Form f)

@@ -51,7 +51,7 @@ namespace ZnHis.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).ToList())
                 {
-                    seen.Add(Texts(f));
+                    seen.Add(TestForms.FormText(f));
                     f.DialogResult = DialogResult.OK;
                     f.Close();
                 }
@@ -60,14 +60,6 @@ namespace ZnHis.Tests
             try { job(); }
             finally { timer.Stop(); timer.Dispose(); }
             return seen;
-        }
-
-        private static string Texts(Control control)
-        {
-            // Mono's message box paints its text, kept in a private field, rather than using a label.
-            string own = string.Join("\n", control.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(control) as string).Where(t => !string.IsNullOrEmpty(t)));
-            return control.Text + "\n" + own + "\n" + string.Join("\n", control.Controls.Cast<Control>().Select(Texts));
         }
 
         // 027 (Shandong, 参保人查询): read_card signs in through sei3 and reads the card on the reader;

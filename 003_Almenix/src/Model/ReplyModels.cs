@@ -248,45 +248,9 @@ namespace Almenix.Model
         public string over_fund_cap { get; set; }
     }
 
-    /// <summary>3604 预结算基金清单</summary>
-    public class I3604PresetlInvyEvtList
+    /// <summary>3604 预结算基金清单 (the same fields as the opinions)</summary>
+    public class I3604PresetlInvyEvtList : I3604AppyChkOpnnEvtList
     {
-        public string appy_chk_setl_list_opnn_id { get; set; }
-        public string appy_chk_setl_list_id { get; set; }
-        public string setl_id { get; set; }
-        public string psn_no { get; set; }
-        public string setl_list_sn { get; set; }
-        public string drg_dip_exit_opnn_type { get; set; }
-        public string opnn { get; set; }
-        public string opnn_time { get; set; }
-        public string opnn_exit_type { get; set; }
-        public string opnn_resper_name { get; set; }
-        public string opnn_resper_id { get; set; }
-        public string opnn_resper_optins_no { get; set; }
-        public string drg_admdvs { get; set; }
-        public string vali_flag { get; set; }
-        public string rid { get; set; }
-        public string crter_id { get; set; }
-        public string crter_name { get; set; }
-        public string updt_time { get; set; }
-        public string crte_optins_no { get; set; }
-        public string opter_id { get; set; }
-        public string opter_name { get; set; }
-        public string opt_time { get; set; }
-        public string optins_no { get; set; }
-        public string poolarea_no { get; set; }
-        public string crte_time { get; set; }
-        public string drg_pre_setl_invy_id { get; set; }
-        public string mdtrt_id { get; set; }
-        public string fund_pay_type { get; set; }
-        public string poolarea_fund_pay_name { get; set; }
-        public string fund_payamt { get; set; }
-        public string exit_fund_payamt { get; set; }
-        public string drg_fund_payamt { get; set; }
-        public string exit_type { get; set; }
-        public string exit_rea { get; set; }
-        public string fund_cap { get; set; }
-        public string over_fund_cap { get; set; }
     }
 
     /// <summary>4261 自费病人就诊信息</summary>
