@@ -6,8 +6,10 @@ using WeifenLuo.WinFormsUI.Docking;
 using SkqExtensions;
 using WeldeDor.EldeRex;
 using Ipublic.Iclass;
+using Almenix.MyFrm下载_对码;
 using Almenix.MyClass;
 using ZnybIybSydeLiaSheng.MyFrm;
+using Frm医保数据下载 = ZnybIybSydeLiaSheng.MyFrm.Frm医保数据下载;
 namespace ZnybIybSydeLiaSheng.MyClass
 {
     /// <summary>
@@ -76,6 +78,11 @@ namespace ZnybIybSydeLiaSheng.MyClass
             }
         }
 
+        private static void B下载医保目录信息_Click(object sender, EventArgs e)
+        {
+            LoadMenu.LoadDockForm(new Frm医保数据导入(), "Frm医保数据导入Excel");
+        }
+
         private static void B疾病ICD下载_Click(object sender, EventArgs e)
         {
             LoadMenu.LoadDockForm(new Frm医保数据下载("疾病ICD下载", "GZ_YBICD10", MyClass.GzGetYb61), "疾病ICD下载");
@@ -87,6 +94,11 @@ namespace ZnybIybSydeLiaSheng.MyClass
         }
         
         
+        private static void B医保药品对码_Click(object sender, EventArgs e)
+        {
+            LoadMenu.LoadDockForm(new Frm医保收费项目对码(false), "B医保药品对码");
+        }
+
         private static void B医保住院出院病人一览表_Click(object sender, EventArgs e)
         {
             LoadMenu.LoadDockForm(new Frm8_1医保结算信息查询("Q23A"), "Frm8_1医保结算信息查询Q23A");
