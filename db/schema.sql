@@ -438,3 +438,6 @@ ALTER TABLE zy_fzxxb ADD COLUMN IF NOT EXISTS JZKH varchar(50) NULL;
 ALTER TABLE tb_blfzxx1 ADD COLUMN IF NOT EXISTS QZZD_DM varchar(50) NULL;
 ALTER TABLE zy_cfq ADD COLUMN IF NOT EXISTS XY_DS varchar(50) NULL, ADD COLUMN IF NOT EXISTS XY_JX varchar(50) NULL;
 -- end plug-ins 022-030
+-- plug17 (issue 19): the inpatient fee line's way of administration, which 019/020's fee upload (31) sends as ykc141.
+ALTER TABLE zy_cfq ADD COLUMN IF NOT EXISTS zy_zxff varchar(100) NULL;
+-- end plug17

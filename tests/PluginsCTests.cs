@@ -146,5 +146,100 @@ namespace ZnHis.Tests
                 DipClass._dipUrl = DipClass._dipOrgCode = DipClass._dipOrgName = DipClass._dipAppid = "";
             }
         }
-    }
+    
+        #region plug17: 020's jobs against the vendor COM object's stand-in (stubs/YhInterface)
+
+        /// <summary>The stay as 住院结算管理 lists it (its grid row), read the way the form reads it.</summary>
+        private static DataRow StayRow(string zyh)
+        {
+            var frm = new Frm5_1住院医保结算管理();
+            typeof(Ipublic.Izy.Frm_public住院医保结算管理系统).GetMethod("B刷新_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(frm, new object[] { null, EventArgs.Empty });
+            var dt = (DataTable)typeof(Ipublic.Izy.Frm_public住院医保结算管理系统).GetField("_dtZyxx", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+            foreach (DataColumn c in dt.Columns) c.ReadOnly = false;
+            return dt.Select($"zy_zyh='{zyh}'")[0];
+        }
+
+        [Fact]
+        public void SydeLiaShengStayIsSettledReconciledAndCancelled()
+        {
+            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "贵州省毕节市", InterfaceType = YbTypeEnums.ybSydeLiaSheng };
+            WeldeDor.EldeRex.YhInterfac._yhType = typeof(YhInterface.YhInterfaceObject);
+            DataRow dr = StayRow("ZG020003");
+            var ry = new Frm6_1入院办理(dr, "21");
+            Closing(ry.Save);
+            ry.Dispose();
+            Assert.Equal("ZG020003", dr["PRM_AKC190"]);
+            // Settlement before any fee is uploaded: the insurer refuses it and nothing is recorded.
+            var js = new Frm6_7住院费用结算(dr);
+            Closing(js.Js);
+            Assert.NotEqual(DialogResult.OK, js.DialogResult);
+
+            // 费用上传 (31): the stay's two fee lines go up in one batch.
+            var up = new Frm6_3住院费用上传(dr);
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            List<string> seen = Closing(() =>
+            {
+                typeof(Frm6_3住院费用上传).GetMethod("Frm7_1住院费用上传_Load", flags).Invoke(up, new object[] { null, EventArgs.Empty });
+                typeof(Frm6_3住院费用上传).GetMethod("B未上传费用上传_Click", flags).Invoke(up, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Contains(seen, t => t.Contains("住院费用明细上传成功"));
+            up.Dispose();
+
+            // 结算 (41): 518.00 in fees, the fund pays 60% of what is above 300.00.
+            js = new Frm6_7住院费用结算(dr);
+            seen = Closing(js.Js);
+            Assert.Equal(DialogResult.OK, js.DialogResult);
+            DataRow fz = _runSql.GetDataTableSql("SELECT GZZFY, fhbzje FROM zy_fzxxb WHERE zy_zyh = 'ZG020003'", "zy_fzxxb").Rows[0];
+            Assert.Equal(518m, Convert.ToDecimal(fz["GZZFY"]));
+            Assert.Equal(130.80m, Convert.ToDecimal(fz["fhbzje"]));
+            DataRow main = _runSql.GetDataTableSql("SELECT * FROM GZ_YBMAIN WHERE ZY_ZYH = 'ZG020003'", "GZ_YBMAIN").Rows[0];
+            Assert.StartsWith("41", main["PRM_YKA103"].ToString());
+
+            // 医保对账 (46) lists the settlement; the settlement list's fee lines (45) come back from the insurer.
+            DataTable dz = new Frm8_1医保结算信息查询("46").Query();
+            DataRow dzRow = dz.Select("列21='ZG020003'")[0];
+            Assert.Equal("518.00", dzRow["列3"]);
+            Assert.Equal("130.80", dzRow["列8"]);
+            DataTable fy = SydeLiaUpload.GetFyxm(main);
+            Assert.Equal(518m, fy.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["amt"])));
+
+            // 取消结算 (42): the HIS amounts go back to zero and the reconciliation no longer lists it.
+            Closing(() => Assert.True(MyClass.GzGetYb42("z", "ZG020003", ref dr)));
+            fz = _runSql.GetDataTableSql("SELECT GZZFY, fhbzje FROM zy_fzxxb WHERE zy_zyh = 'ZG020003'", "zy_fzxxb").Rows[0];
+            Assert.Equal(0m, Convert.ToDecimal(fz["GZZFY"]));
+            Assert.Empty(new Frm8_1医保结算信息查询("46").Query().Select("列21='ZG020003'"));
+        }
+
+        [Fact]
+        public void SydeLiaShengIcdDownloadReplacesTheTable()
+        {
+            WeldeDor.EldeRex.YhInterfac._yhType = typeof(YhInterface.YhInterfaceObject);
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "yh_plug17");
+            System.IO.Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("YHINTERFACE_DIR", dir);
+            try
+            {
+                // The centre holds no ICD catalogue: the table keeps its rows.
+                System.IO.File.Delete(System.IO.Path.Combine(dir, "YhInterface_61.txt"));
+                long before = Convert.ToInt64(_runSql.ExecuteScalar("SELECT COUNT(*) FROM GZ_YBICD10"));
+                Closing(MyClass.GzGetYb61);
+                Assert.Equal(before, Convert.ToInt64(_runSql.ExecuteScalar("SELECT COUNT(*) FROM GZ_YBICD10")));
+                System.IO.File.WriteAllLines(System.IO.Path.Combine(dir, "YhInterface_61.txt"), new[]
+                {
+                    "YKE120\tYKE223\tYKE121\tYKA260\tYKA278\tAAE013", "J18.900\t1\t肺炎\tFY\t\t", "I10.x00\t1\t高血压\tGXY\t\t"
+                });
+                Closing(MyClass.GzGetYb61);
+                DataTable dt = _runSql.GetDataTableSql("SELECT YKE120, YKE121 FROM GZ_YBICD10 ORDER BY YKE120", "GZ_YBICD10");
+                Assert.Equal(new[] { "I10.x00", "J18.900" }, dt.Rows.Cast<DataRow>().Select(r => r["YKE120"].ToString()));
+                Assert.Equal("肺炎", dt.Rows[1]["YKE121"]);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("YHINTERFACE_DIR", null);
+            }
+        }
+
+        #endregion
+}
 }

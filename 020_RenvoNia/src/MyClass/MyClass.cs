@@ -360,6 +360,17 @@ namespace ZnybIybSydeLiaSheng.MyClass
         {
             DataTable dtInput = GetTable("GZ_YBDMB");
             _hisInterfac.GetYb57(ref dtInput, "57");
+            SaveDown(dtInput);
+        }
+
+        /// <summary>
+        /// The downloaded rows replace the catalogue table's rows; a download that brought none leaves the table as it was.
+        /// </summary>
+        private static void SaveDown(DataTable dtDown)
+        {
+            if (dtDown.Rows.Count == 0) return;
+            _runsqlcommon.RunDataDel(dtDown.TableName, null);
+            _runsqlcommon.RunDataAddAll(dtDown);
         }
 
         /// <summary>
@@ -374,6 +385,7 @@ namespace ZnybIybSydeLiaSheng.MyClass
             string[] colNameArray = new string[] { "YKE120", "YKE223", "YKE121", "YKA260", "YKA278", "AAE013" };
             DataTable dtInput = GetTable("GZ_YBICD10");
             _hisInterfac.GetYb61(hsInput, colNameArray, null, ref dtInput, "61");
+            SaveDown(dtInput);
         }
 
         /// <summary>
