@@ -218,6 +218,7 @@ namespace ZnHis.Tests
             string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "yh_plug17");
             System.IO.Directory.CreateDirectory(dir);
             Environment.SetEnvironmentVariable("YHINTERFACE_DIR", dir);
+            DataTable kept = _runSql.GetDataTableSql("SELECT * FROM GZ_YBICD10", "GZ_YBICD10");
             try
             {
                 // The centre holds no ICD catalogue: the table keeps its rows.
@@ -237,6 +238,9 @@ namespace ZnHis.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("YHINTERFACE_DIR", null);
+                // The other tests read the seed's list.
+                _runSql.RunDataDel("GZ_YBICD10", null);
+                _runSql.RunDataAddAll(kept);
             }
         }
 
