@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ZnCommon.MyControl;
 using ZnCommon.ZnClass;
 using ZnCommon;
-using ZnHisInterface.Interfaces;
 
 namespace ZnybInhBeiLiu.MyClass
 {
