@@ -96,7 +96,7 @@ namespace ZnybIybHebeisheng.MyClass
             string str = null;
             // The query URL is resolved by key, so a deployment without "localQrCodeQuery"
             // configured fails here and returns null.
-            if (!RunPost("", GetUrl("localQrCodeQuery"), SkqJson.ToJson(obj), "", ref str))
+            if (!RunPost("", GetUrl("localQrCodeQuery"), SkqJson.ToJson(obj), "", out str))
             {
                 return null;
             }

@@ -1,0 +1,26 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Resources;
+
+namespace ZnybIybHebeisheng.Properties
+{
+    /// <summary>
+    /// The toolbar images of FrmHengShui (Resources.resx; blank placeholders for the missing pictures).
+    /// </summary>
+    internal class Resources
+    {
+        private static ResourceManager _resourceManager;
+
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        internal static ResourceManager ResourceManager =>
+            _resourceManager ?? (_resourceManager = new ResourceManager("ZnybIybHebeisheng.Properties.Resources", typeof(Resources).Assembly));
+
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        internal static CultureInfo Culture { get; set; }
+
+        internal static Bitmap tool => (Bitmap)ResourceManager.GetObject("tool", Culture);
+
+        internal static Bitmap excel => (Bitmap)ResourceManager.GetObject("excel", Culture);
+    }
+}
