@@ -60,7 +60,7 @@ namespace ZnybIybShanXiSheng.MyClass
             if (!ShanXiShengCardInterface.ReadCardJbxx(out string sbkh)) return null;
             var cardecinfo = new I1101CardecinfoModel { mdtrt_cert_type = "03", mdtrt_cert_no = sbkh };
             I1101Model model = null;
-            if (!I1101(cardecinfo, ref model)) return null;
+            if (!I1101(cardecinfo, out model)) return null;
             if (model == null) return null;
             // cardecinfo is replaced with a fresh object holding only the type and number, so
             // fields filled in by I1101 are not kept on the returned model.
@@ -79,7 +79,7 @@ namespace ZnybIybShanXiSheng.MyClass
             var cardecinfo = new I1101CardecinfoModel { mdtrt_cert_type = "01", mdtrt_cert_no = sbkh };
             cardecinfo.psn_cert_type = "01";
             I1101Model model = null;
-            if (!I1101(cardecinfo, ref model)) return null;
+            if (!I1101(cardecinfo, out model)) return null;
             if (model == null) return null;
             model.cardecinfo = new I1101CardecinfoModel { mdtrt_cert_type = "01", mdtrt_cert_no = sbkh };
 

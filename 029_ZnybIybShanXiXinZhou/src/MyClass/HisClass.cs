@@ -74,7 +74,7 @@ namespace ZnybIybShanXiXinZhou.MyClass
         /// <param name="sfzh"></param>
         /// <param name="xm"></param>
         /// <returns></returns>
-        public Almenix.Model.I1101Model ReadInsuranceEVoucher(string sfzh, string xm)
+        public Almenix.Model.I1101Model ReadYbdzpz1162(string sfzh, string xm)
         {
             // "2" reads the electronic insurance voucher; any signtype other than "1" is tagged as
             // an electronic voucher.
@@ -100,7 +100,7 @@ namespace ZnybIybShanXiXinZhou.MyClass
         /// <param name="drCfmxbx"></param>
         /// <param name="dtCfq"></param>
         /// <returns></returns>
-        public decimal SettleOutpatientFees(DataRow drCfmxbx,DataTable dtCfq)
+        public decimal Imzjs(DataRow drCfmxbx,DataTable dtCfq)
         {
             decimal ye;
             // The balance comes back through ye; the person is looked up again through QueryRyxx

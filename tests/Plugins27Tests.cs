@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Almenix.Model;
+using Almenix.MyClass;
+using InsuranceCentre;
+using Xunit;
+using ZnDatabaseConnection;
+using ZnHisInterface;
+using ZnHisInterface.Enum;
+using ZnHisInterface.SfClass;
+using ZnHisInterface.YbSeting;
+using ZnHisInterface.ZsClass;
+
+namespace ZnHis.Tests
+{
+    /// <summary>
+    /// plug27 (issue 21): plug-ins 028 (ZnybIybShanXiSheng) and 029 (ZnybIybShanXiXinZhou) loaded as the program
+    /// loads them and run against the stand-ins of their hosts (stubs/ReadCard, stubs/InsuranceCentre,
+    /// stubs/YinHai, stubs/JxcService, stubs/ZhiShen).
+    /// </summary>
+    public class Plugins27Tests : IDisposable
+    {
+        private static readonly string CentreUrl = Start(url => new CentreServer(url).Start()) + "fsi/api/callService";
+        private static JxcService.JxcServer Jxc;
+        private static readonly string JxcUrl = Start(url => { Jxc = new JxcService.JxcServer(url); Jxc.Start(); });
+        private static readonly string ZhiShenUrl = Start(url => new ZhiShen.ZhiShenServer(url).Start());
+        private static readonly string[] Plugins = { "ZnybIybShanXiSheng.dll", "ZnybIybShanXiXinZhou.dll" };
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "plug27-" + Guid.NewGuid().ToString("N"));
+        private readonly RunSqlCommon _runSql = new RunSqlCommon();
+
+        /// <summary>A free loopback address; start runs the stand-in there.</summary>
+        private static string Start(Action<string> start)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            string url = "http://127.0.0.1:" + port + "/";
+            start(url);
+            return url;
+        }
+
+        public Plugins27Tests()
+        {
+            Directory.CreateDirectory(_dir);
+            // The program loads the plug-in from Application.StartupPath, the test host's folder here.
+            foreach (string plugin in Plugins)
+            {
+                string path = Path.Combine(Application.StartupPath, plugin);
+                if (!File.Exists(path)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, plugin), path);
+            }
+            AlmenixPublic._jsUrl = CentreUrl;
+            InterfaceMethod._runBase = AlmenixPublic.Run;
+            InterfaceMethod._verall = "0000";
+            IybPublic._yyBm = "H14090200001";
+        }
+
+        public void Dispose()
+        {
+            if (Path.GetFullPath(Application.StartupPath).TrimEnd('/') != Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd('/'))
+                foreach (string plugin in Plugins) File.Delete(Path.Combine(Application.StartupPath, plugin));
+            Environment.SetEnvironmentVariable("READCARD_DIR", null);
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "YinHaiCard.ini"));
+            YbSetClass._ybSetModel = null;
+            Directory.Delete(_dir, true);
+        }
+
+        /// <summary>
+        /// Runs the job while a timer on this thread answers each window the job opens with answer;
+        /// returns the texts of those windows.
+        /// </summary>
+        private static List<string> Answering(Action job, DialogResult answer = DialogResult.OK)
+        {
+            var seen = new List<string>();
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !before.Contains(f)).ToList())
+                {
+                    seen.Add(TestForms.FormText(f));
+                    f.DialogResult = answer;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { job(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        private static void NativeBeside(Type importer, string lib)
+        {
+            string path = Path.Combine(Path.GetDirectoryName(importer.Assembly.Location), lib);
+            if (!File.Exists(path)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, lib), path);
+        }
+
+        // 029 (山西省忻州市): the program finds HisClass in ZnybIybShanXiXinZhou.dll by the region's type; it settles
+        // outpatients itself (Imzjs), and its card read (ReadShbzk1161) asks the YinHai component for 1101.
+        [Fact]
+        public void XinZhouIsLoadedByItsRegionAndReadsTheCardHolder()
+        {
+            Assert.True(YbSetClass.GetYbSet("山西省忻州市"));
+            Assert.Equal(2, IhisClass.GetImzjslb());
+            I1101Model model = null;
+            List<string> shown = Answering(() => model = MzZyClass.ReflectionYbMethod("ReadShbzk1161", "", "") as I1101Model);
+            Assert.Null(model);
+            Assert.Contains(shown, s => s.Contains("未检测到卡片"));
+
+            File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "YinHaiCard.ini"), "certno=140902198505051236\npsn_name=王五\n");
+            model = MzZyClass.ReflectionYbMethod("ReadShbzk1161", "", "") as I1101Model;
+            Assert.Equal("王五", model.baseinfo.psn_name);
+            Assert.Equal("140902198505051236", model.baseinfo.certno);
+            Assert.Equal("03", model.cardecinfo.mdtrt_cert_type);
+        }
+
+        // 029 (医药机构基本信息上传): the form sends what was entered to the stock platform (ini jxcUrl); without the
+        // pick-up place nothing is sent.
+        [Fact]
+        public void XinZhouInstitutionInfoGoesToTheStockPlatform()
+        {
+            ZnybIybShanXiXinZhou.MyClass.HisClass._jxcUrl = JxcUrl.TrimEnd('/');
+            using (var frm = new ZnybIybShanXiXinZhou.MyFrm.Frm医疗机构信息())
+            {
+                frm.Show();
+                Button upload = (Button)frm.Controls.Find("B上传", true)[0];
+                int before = Jxc.Received.Count;
+                List<string> shown = Answering(upload.PerformClick);
+                Assert.Contains(shown, s => s.Contains("取药地点和取药电话不能为空"));
+                Assert.Equal(before, Jxc.Received.Count);
+
+                frm.Controls.Find("T取药地点", true)[0].Text = "忻州市一号楼药房";
+                frm.Controls.Find("T取药电话", true)[0].Text = "0350-1234567";
+                shown = Answering(upload.PerformClick);
+                Assert.Contains(shown, s => s.Contains("上传成功"));
+                var sent = Jxc.Received.Last();
+                Assert.Equal("JGJBXX", sent.Key);
+                Assert.Equal("忻州市一号楼药房", (string)sent.Value["phac_addr"]);
+            }
+        }
+
+        // 028 (陕西省安康市): HisClass of ZnybIybShanXiSheng.dll reads the social-security card through readcard.dll
+        // and asks the centre for the holder (1101).
+        [Fact]
+        public void ShanXiShengReadsTheSocialSecurityCardHolderFromTheCentre()
+        {
+            NativeBeside(typeof(ZnybIybShanXiSheng.MyClass.ShanXiShengCardInterface), "libreadcard.so");
+            Environment.SetEnvironmentVariable("READCARD_DIR", _dir);
+            File.WriteAllText(Path.Combine(_dir, "readcard.ini"), "certno=610902199001011234\n");
+            Assert.True(YbSetClass.GetYbSet("陕西省安康市"));
+            var model = MzZyClass.ReflectionYbMethod("ReadShbzk1161", "", "") as I1101Model;
+            Assert.Equal("610902199001011234", model.baseinfo.certno);
+            Assert.Equal("03", model.cardecinfo.mdtrt_cert_type);
+            Assert.Equal("610902199001011234", model.cardecinfo.mdtrt_cert_no);
+        }
+
+        private void ZhiShenCatalogue()
+        {
+            ZnybIybShanXiSheng.MyClass.InterfaceVerify._dtYpxxb = null;
+            if (_runSql.GetDataTableSql("select ID from YP_YPXXB where yp_xmbm='ZS028001'", "t").Rows.Count == 0)
+                _runSql.GetDataTableSql("insert into YP_YPXXB (yp_xmbm, yp_mc, YP_SY, YP_BXLB) values ('ZS028001', '阿莫西林胶囊', 1, '药品')", "t");
+        }
+
+        // 028 (门诊事前审核, 智审): the bill and its lines go to the review service; a line outside the catalogue comes
+        // back as a warning shown to the user, and the review passes. Without the service the user is asked.
+        [Fact]
+        public void ShanXiShengOutpatientReviewShowsTheServicesWarnings()
+        {
+            ZhiShenCatalogue();
+            Assert.True(YbSetClass.GetYbSet("陕西省安康市"));
+            string cfh = "MZ" + DateTime.Now.Ticks % 100000000;
+            var p = new Dictionary<string, object> { { "cfh", cfh } };
+            _runSql.GetDataTableSql("insert into CF_CFMXBX (CF_CFH, CF_XM, CF_KS, CF_YS, CF_CFRQ, SFSJ, CF_BAH, CF_CBZD) values (@cfh, '王五', '内科', '张医生', now(), now(), '1001', '感冒|J00')", "t", p);
+            _runSql.GetDataTableSql("insert into cf_cfqzx (CF_CFH, LX, XMBM, XY_YM, XY_FYM, XY_ZJL, XY_SJ, XY_SE) values (@cfh, '药品', 'ZS028001', '阿莫西林胶囊', '西药费', 1, 10, 10), (@cfh, '诊疗', 'ZS028999', '未对码项目', '治疗费', 1, 5, 5)", "t", p);
+
+            ZnybIybShanXiSheng.MyClass.InterfaceVerify._zsurl = ZhiShenUrl;
+            bool passed = false;
+            List<string> shown = Answering(() => passed = LoadZhiShen.LoadMz(cfh));
+            Assert.True(passed);
+            Assert.Contains(shown, s => s.Contains("收费项目表中没有找到项目编码：ZS028999"));
+            Assert.Contains(shown, s => s.Contains("审核提示"));
+
+            ZnybIybShanXiSheng.MyClass.InterfaceVerify._zsurl = Start(url => { });
+            shown = Answering(() => passed = LoadZhiShen.LoadMz(cfh), DialogResult.Cancel);
+            Assert.False(passed);
+            Assert.Contains(shown, s => s.Contains("继续提交吗"));
+        }
+
+        // 028 (住院事前审核, 智审): the stay, its diagnoses and orders go to the review service.
+        [Fact]
+        public void ShanXiShengInpatientReviewPasses()
+        {
+            ZhiShenCatalogue();
+            Assert.True(YbSetClass.GetYbSet("陕西省安康市"));
+            string zyh = "ZS" + DateTime.Now.Ticks % 100000000;
+            var p = new Dictionary<string, object> { { "zyh", zyh } };
+            _runSql.GetDataTableSql("insert into tb_blfzxx1 (XX_ZYH, XX_XM, XX_RYKB, xx_mzys, XX_RYRQ) values (@zyh, '王五', '内科', '张医生', now())", "t", p);
+            _runSql.GetDataTableSql("insert into tb_blfzxx2 (UPID, xx_cy11) values (@zyh, '肺炎\tJ18.9')", "t", p);
+            _runSql.GetDataTableSql("insert into zy_zyq (CF_CFH, LX, XMBM, XY_YM, XY_FYM, XY_ZJL, XY_SJ, XY_SE, ZY_LX) values (@zyh, '药品', 'ZS028001', '阿莫西林胶囊', '西药费', 2, 10, 20, '长期')", "t", p);
+
+            ZnybIybShanXiSheng.MyClass.InterfaceVerify._zsurl = ZhiShenUrl;
+            bool passed = false;
+            List<string> shown = Answering(() => passed = LoadZhiShen.LoadZy(zyh));
+            Assert.True(passed);
+            Assert.Empty(shown);
+        }
+    }
+}
