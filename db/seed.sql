@@ -204,3 +204,19 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_
 INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_YPBM) VALUES
   ('YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', '86900001000001'), ('ZL024002', '血常规', '次', '次', '250101001');
 -- end plug-ins 022-030
+-- plug18 (018_WelsaRo): payment type 广西医保 -> ybGuangXi, an insured inpatient
+-- discharged in HIS with two fee lines, an item mapped to the stand-in's catalogue, and a chronic-disease expert.
+INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('广西医保', 'ybGuangXi');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('GX018001', 'GX018001', '05', '广西医保', 800, '李明', 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_CYKB, XX_RYZD, XX_MJZZD, QZZD_MC, xx_mzys) VALUES
+  ('GX018001', '韦宁', '女', '450103198204040046', NOW() - INTERVAL 6 DAY, NOW() - INTERVAL 1 DAY, '内科', '内科', 'J18.900', '肺炎', '肺炎', '李明');
+INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, yp_sjx, YP_YPBM, YP_SCDW, YP_CD) VALUES
+  ('YP018001', '阿莫西林胶囊', '0.25g*24粒', '盒', 12.5, 'X-A01AA-Z001', '演示药厂', '广西');
+INSERT INTO zy_cfq (glid, CF_CFH, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'ZY202612100001', 'YP018001', '阿莫西林胶囊', '0.25g*24粒', 12.5, 40, 500, NOW() - INTERVAL 5 DAY FROM zy_fzxxb WHERE zy_zyh = 'GX018001';
+INSERT INTO zy_cfq (glid, CF_CFH, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'ZY202612110002', 'YP018001', '阿莫西林胶囊', '0.25g*24粒', 12.5, 24, 300, NOW() - INTERVAL 4 DAY FROM zy_fzxxb WHERE zy_zyh = 'GX018001';
+INSERT INTO GZ_YBXM (YKA001, YKA002, YKA003, YKA389, AKA070) VALUES ('1', 'X-A01AA-Z001', '阿莫西林胶囊', 'AMXLJN', '盒');
+INSERT INTO GX_MZMXBZJ (XM, ZJHM, XB, CSRQ, LXDH, KSMC, ZYFX, BZBM, BZMC) VALUES
+  ('黄专', '450103197001010011', '1', '1970-01-01', '07710000001', '内科', '心血管', 'I10.x00', '高血压');
+-- end plug18

@@ -15,7 +15,7 @@ using ZnHisInterface;
 
 #endregion
 
-namespace WelsaRo.MyClass {
+namespace ZnybIybGuangXi.MyClass {
     public class MedicalRecordUploader {
 
         /// <summary>

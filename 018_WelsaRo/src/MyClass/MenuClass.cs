@@ -6,14 +6,14 @@ using System.Data;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon.ZnClass;
-using WelsaRo.MyFrm;
-using ZnybInterface.MainClass.LoadMenu;
+using ZnybIybGuangXi.MyFrm;
+using ZnybInterface.MainClass;
 using ZnybInterface.MainFrm;
 using znproc.MyClass;
 
 #endregion
 
-namespace WelsaRo.MyClass
+namespace ZnybIybGuangXi.MyClass
 {
     public class MenuClass
     {
@@ -23,7 +23,7 @@ namespace WelsaRo.MyClass
         /// </summary>
         static readonly MyClass _myClass = new MyClass();
         static readonly HisClass _hisClass = new HisClass();
-        public static void OpenInpatientSettlement()
+        public static void InZy()
         {
 
             // Opens the inpatient settlement form docked under the key "InYb".

@@ -11,7 +11,7 @@ using ZnCommon.ZnClass;
 using ZnDatabaseConnection.ZnPub;
 using ZnDatabaseConnection.ZnProgressBar;
 
-namespace WelsaRo.MyClass
+namespace ZnybIybGuangXi.MyClass
 {
     public class MyClass
     {
@@ -885,7 +885,7 @@ namespace WelsaRo.MyClass
                 // selection or nothing is found, null is returned.
                 if (dt != null&&dt.Rows.Count>0)
                 {
-                    drOut = ZnGeneral.GridShow(dt, "", "");
+                    drOut = IpublicClass.GridShowSel(dt, 800, 600);
                 }
             }
             return drOut;
@@ -897,7 +897,7 @@ namespace WelsaRo.MyClass
         public string AddOutpatientDetails(Dictionary<string, string> dictSr, DataRow drCfmx, DataTable dtcfq,int ts, string mbddbm,string aae036)
         {
             string aaz217 = DataConversion.GetValueString(drCfmx["CF_CFH"]); //就诊编号
-            var xmlDoc = _xmlClass.CreateXmlDocument("GBK", "input");
+            var xmlDoc = _xmlClass.CreateXmlDocument("input", "GBK");
             _xmlClass.NewXmlNode(ref xmlDoc, dictSr);
             XmlNode djxxrows = _xmlClass.NewXmlNode(ref xmlDoc, "djxxrows", null);
             XmlNode djxxrow = _xmlClass.NewXmlNode(ref djxxrows, "djxxrow", null);
@@ -1165,7 +1165,7 @@ namespace WelsaRo.MyClass
                     ZnGeneral.GetServerTime(19)
                 }
             };
-            var xmlDoc = _xmlClass.CreateXmlDocument("GBK", "input");
+            var xmlDoc = _xmlClass.CreateXmlDocument("input", "GBK");
             _xmlClass.NewXmlNode(ref xmlDoc, dict_Main);
             string strCs;
             // dict_Main must contain both the sydybz and gsdybz keys, or the indexer throws. When
@@ -1284,7 +1284,7 @@ namespace WelsaRo.MyClass
             // Prescriptions already sent before that point stay uploaded.
             for (int index = 0; index < fenz; index++)
             {
-                var xmlDoc = _xmlClass.CreateXmlDocument("GBK", "input");
+                var xmlDoc = _xmlClass.CreateXmlDocument("input", "GBK");
                 _xmlClass.NewXmlNode(ref xmlDoc, dict);
                 XmlNode djxxrows = _xmlClass.NewXmlNode(ref xmlDoc, "djxxrows", null);
                 XmlNode djxxrow = _xmlClass.NewXmlNode(ref djxxrows, "djxxrow", null);
@@ -1493,7 +1493,7 @@ namespace WelsaRo.MyClass
                     ZnGeneral.GetServerTime(19)
                 }
             };
-            var xmlDoc = _xmlClass.CreateXmlDocument("GBK", "input");
+            var xmlDoc = _xmlClass.CreateXmlDocument("input", "GBK");
             _xmlClass.NewXmlNode(ref xmlDoc, dict_Main);
             string strCs;
             // This is the same block selection as admission: sydybz is checked first, then gsdybz,

@@ -4,14 +4,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using Ipublic.Bllc;
-using Ipublic.Class;
-using Ipublic.Dao;
-using Ipublic.表;
-using Ipublic.联;
 using Ipublic.Izy;
 
-namespace WelsaRo.MyFrm {
+namespace ZnybIybGuangXi.MyFrm {
     public class Frm6_3住院费用上传 : Frm_Public住院费用上传 {
         DataRow _drGrid;
         MyClass.MyClass _myClass = new MyClass.MyClass();
