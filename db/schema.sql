@@ -439,6 +439,14 @@ ALTER TABLE tb_blfzxx1 ADD COLUMN IF NOT EXISTS QZZD_DM varchar(50) NULL;
 ALTER TABLE zy_cfq ADD COLUMN IF NOT EXISTS XY_DS varchar(50) NULL, ADD COLUMN IF NOT EXISTS XY_JX varchar(50) NULL;
 -- end plug-ins 022-030
 
+-- plug13 (013 ZnybInhBeiLiu): the local record of a BeiLiu NCMS settlement (BlInterfacClass.UpLocaData), listed by 新农合结算查询.
+ALTER TABLE YB_CQJSMAIN ADD COLUMN IF NOT EXISTS BCJSZJE decimal(18,2) NULL, ADD COLUMN IF NOT EXISTS XJZF decimal(18,2) NULL, ADD COLUMN IF NOT EXISTS TCZF decimal(18,2) NULL,
+  ADD COLUMN IF NOT EXISTS MZ varchar(10) NULL, ADD COLUMN IF NOT EXISTS HISID varchar(50) NULL, ADD COLUMN IF NOT EXISTS XM varchar(50) NULL, ADD COLUMN IF NOT EXISTS XB varchar(10) NULL,
+  ADD COLUMN IF NOT EXISTS NL varchar(20) NULL, ADD COLUMN IF NOT EXISTS ZXJSSJ datetime NULL, ADD COLUMN IF NOT EXISTS YLLB varchar(50) NULL, ADD COLUMN IF NOT EXISTS GSRDBH varchar(50) NULL,
+  ADD COLUMN IF NOT EXISTS GSRDJBBM varchar(50) NULL, ADD COLUMN IF NOT EXISTS BAH varchar(50) NULL, ADD COLUMN IF NOT EXISTS SHBZSBH varchar(50) NULL, ADD COLUMN IF NOT EXISTS KSBM varchar(50) NULL,
+  ADD COLUMN IF NOT EXISTS YSBM varchar(50) NULL;
+-- end plug13
+
 -- plug18 (018_WelsaRo, issue 19): 018 (ybGuangXi, Guangxi) downloads the columns of its catalogues and ICD list
 -- (GZ_YBXM, GZ_YBICD10) and its disease treatment plans (GZ_YBYLFYFZ),
 -- uploads item mappings reading 每次用量/使用频次 of YP_YPXXB and inpatient fee lines, and files the chronic-disease experts of GX_MZMXBZJ.
