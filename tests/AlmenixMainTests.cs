@@ -157,10 +157,13 @@ namespace ZnHis.Tests
                 Assert.Equal("2025-04-30", kc["CLOSING_DATE"]);
                 Assert.Equal("2024-01-02", Dt("HIS_EQUIPMENT").Rows.Cast<DataRow>().Single(r => (string)r["EQUIPMENT_CODE"] == "SFJT-EQ")["EQUIPMENT_PURCHASE_DATE"]);
 
-                // Each grid shows its table with the captions of its dictionary.
+                // Each grid shows its table with the captions of its dictionary; generating again replaces both.
+                Class省飞检.Query(date, ref list);
                 Model省飞检 first = list[0];
                 Assert.Same(first.Dt, first.Bs.DataSource);
                 Assert.Equal("结算单据号", first.Grid.Cols["hisid"].Caption);
+                Assert.Equal(first.Dict.Count, first.Grid.Cols.Count - first.Grid.Cols.Fixed);
+                Assert.Single(Dt("SETTLE_ZY").Rows.Cast<DataRow>(), r => (string)r["hisid"] == "SFJT-S1");
             }
         }
     }

@@ -334,10 +334,11 @@ namespace Almenix.My省飞检
             }
         }
 
-        /// <summary>把表绑定到其表格，列标题取自字典</summary>
+        /// <summary>把表绑定到其表格（先清空原有列，再次生成时不重复），列标题取自字典</summary>
         private static void Bind(Model省飞检 item)
         {
             item.Bs.DataSource = item.Dt;
+            item.Grid.C1GridQueryCs();
             item.Grid.C1GridCs();
             foreach (var kv in item.Dict)
             {
