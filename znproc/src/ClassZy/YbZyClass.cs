@@ -12,14 +12,9 @@ namespace znproc.ClassZy
     public static partial class YbZyClass
     {
         /// <summary>
-        /// 上传结果、目录属性等列：明细表中没有时加上（空），上传界面按这些列显示
+        /// 医保编码、类别、流水号、医院审批列：明细表中没有时加上（空）；上传结果、目录属性等列由 GuoJiaMzZyClass.SetYbFymxCol 加上
         /// </summary>
-        private static readonly string[] YbMxCols =
-        {
-            "YPMC", "LX", "FEEDETL_SN", "YYSP", "PRIC_UPLMT_AMT", "SELFPAY_PROP", "FULAMT_OWNPAY_AMT", "OVERLMT_AMT", "PRESELFPAY_AMT",
-            "INSCP_SCP_AMT", "CHRGITM_LV", "MED_CHRGITM_TYPE", "BAS_MEDN_FLAG", "HI_NEGO_DRUG_FLAG", "CHLD_MEDC_FLAG",
-            "LIST_SP_ITEM_FLAG", "LMT_USED_FLAG", "DRT_REIM_FLAG", "MEMO"
-        };
+        private static readonly string[] YbMxCols = { "YPMC", "LX", "FEEDETL_SN", "YYSP" };
 
         /// <summary>
         /// 加上病人的自制费用（zy_zycfq，与 zy_cfq 同列，按明细的 glid 取未上传的行）
