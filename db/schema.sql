@@ -438,3 +438,10 @@ ALTER TABLE zy_fzxxb ADD COLUMN IF NOT EXISTS JZKH varchar(50) NULL;
 ALTER TABLE tb_blfzxx1 ADD COLUMN IF NOT EXISTS QZZD_DM varchar(50) NULL;
 ALTER TABLE zy_cfq ADD COLUMN IF NOT EXISTS XY_DS varchar(50) NULL, ADD COLUMN IF NOT EXISTS XY_JX varchar(50) NULL;
 -- end plug-ins 022-030
+
+-- plug14 (014 ZnybInhChongQing, issue 18): the old-insurance reconciliation reads the settling agency and clearing
+-- type of GZ_YBMAIN; the local catalogue import (三大目录) writes these GZ_YBXM / GZ_YBICD10 columns.
+ALTER TABLE GZ_YBMAIN ADD COLUMN IF NOT EXISTS PRM_YKB037 varchar(50) NULL, ADD COLUMN IF NOT EXISTS PRM_YKA316 varchar(50) NULL;
+ALTER TABLE GZ_YBXM ADD COLUMN IF NOT EXISTS AKA101 varchar(50) NULL, ADD COLUMN IF NOT EXISTS YKA606 varchar(50) NULL;
+ALTER TABLE GZ_YBICD10 ADD COLUMN IF NOT EXISTS AKA123 varchar(100) NULL;
+-- end plug14

@@ -204,3 +204,12 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_
 INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_YPBM) VALUES
   ('YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', '86900001000001'), ('ZL024002', '血常规', '次', '次', '250101001');
 -- end plug-ins 022-030
+-- plug14 (014 ZnybInhChongQing, issue 18): the certificate types the person dialog lists, the clearing types the
+-- old-insurance reconciliation offers, and two old-insurance outpatient settlements of 重庆 (one voided) to reconcile.
+INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES
+ ('PSN_CERT_TYPE', '人员证件类型', '01', '居民身份证(户口簿)'), ('CLR_TYPE', '清算类别', '11', '门诊'), ('CLR_TYPE', '清算类别', '21', '住院');
+INSERT INTO GZ_YBMAIN (ZY_ZYH, MZ, JS, isdelete, PRM_AAC001, PRM_AAC002, PRM_AAC003, PRM_AAC004, PRM_AKC190, PRM_YKA103, PRM_YKB065,
+  PRM_YKA316, PRM_YKB037, PRM_AAE036, PRM_YKA055, PRM_YKA248, PRM_YKA065, YKA063) VALUES
+ ('MZ140001', 'm', 1, 0, 'CQ500001', '500101198505050011', '陈渝', '男', 'JZ140001', 'JS140001', '310', '11', '500103', NOW(), 120, 70, 30, 20),
+ ('MZ140002', 'm', 1, 1, 'CQ500002', '500101199006060022', '何川', '女', 'JZ140002', 'JS140002', '310', '11', '500103', NOW(), 80, 50, 10, 20);
+-- end plug14

@@ -1,7 +1,6 @@
-using Almenix.Extension;
 using ZnHisInterface.Enum;
 
-namespace TorvaVia.Model
+namespace ZnybInhChongQing.Model
 {
     /// <summary>
     /// 入参

@@ -1,10 +1,9 @@
 using Almenix.Model;
 using System.Data;
 using System.Windows.Forms;
-using ZnDataAccessLayer;
 using ZnHisInterface.SfClass;
 
-namespace TorvaVia.MyClass
+namespace ZnybInhChongQing.MyClass
 {
     public class HisClass
     {

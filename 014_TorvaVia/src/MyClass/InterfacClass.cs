@@ -5,9 +5,9 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 using ZnHisInterface;
-using TorvaVia.Model;
+using ZnybInhChongQing.Model;
 
-namespace TorvaVia.MyClass
+namespace ZnybInhChongQing.MyClass
 {
     public class InterfacClass
     {

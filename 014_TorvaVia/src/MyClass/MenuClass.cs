@@ -1,15 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Almenix;
-using Almenix.Extension;
-using Almenix.Function;
-using Almenix.JgConfig;
 using System.Collections.Generic;
-using TorvaVia.MyFrm;
+using ZnybInhChongQing.MyFrm;
 using WeifenLuo.WinFormsUI.Docking;
-using TorvaVia.ZqsZdyPcjSjjk;
+using ZnybInhChongQing.ZqsZdyPcjSjjk;
 
-namespace TorvaVia.MyClass
+namespace ZnybInhChongQing.MyClass
 {
     /// <summary>
     /// Adds this module's entries to the host client's menus and toolbar, and opens each form as a

@@ -1,4 +1,4 @@
-namespace TorvaVia.MyFrm
+namespace ZnybInhChongQing.MyFrm
 {
     partial class FrmYpxmDown
     {
@@ -49,7 +49,7 @@ namespace TorvaVia.MyFrm
             // 
             // B更新EXCEL
             // 
-            this.B更新EXCEL.Image = global::TorvaVia.Properties.Resources.jb233;
+            this.B更新EXCEL.Image = global::ZnybInhChongQing.Properties.Resources.jb233;
             this.B更新EXCEL.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.B更新EXCEL.Name = "B更新EXCEL";
             this.B更新EXCEL.Size = new System.Drawing.Size(163, 35);
@@ -58,7 +58,7 @@ namespace TorvaVia.MyFrm
             // 
             // B导出EXCEL
             // 
-            this.B导出EXCEL.Image = global::TorvaVia.Properties.Resources.jb233;
+            this.B导出EXCEL.Image = global::ZnybInhChongQing.Properties.Resources.jb233;
             this.B导出EXCEL.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.B导出EXCEL.Name = "B导出EXCEL";
             this.B导出EXCEL.Size = new System.Drawing.Size(102, 35);
@@ -68,7 +68,7 @@ namespace TorvaVia.MyFrm
             // 
             // B更新Xml
             // 
-            this.B更新Xml.Image = global::TorvaVia.Properties.Resources.jb233;
+            this.B更新Xml.Image = global::ZnybInhChongQing.Properties.Resources.jb233;
             this.B更新Xml.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.B更新Xml.Margin = new System.Windows.Forms.Padding(5);
             this.B更新Xml.Name = "B更新Xml";
@@ -84,7 +84,7 @@ namespace TorvaVia.MyFrm
             // 
             // B获取病种
             // 
-            this.B获取病种.Image = global::TorvaVia.Properties.Resources.ajb121;
+            this.B获取病种.Image = global::ZnybInhChongQing.Properties.Resources.ajb121;
             this.B获取病种.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.B获取病种.Margin = new System.Windows.Forms.Padding(5);
             this.B获取病种.Name = "B获取病种";
@@ -95,7 +95,7 @@ namespace TorvaVia.MyFrm
             // 
             // B获取药品
             // 
-            this.B获取药品.Image = global::TorvaVia.Properties.Resources.ajb121;
+            this.B获取药品.Image = global::ZnybInhChongQing.Properties.Resources.ajb121;
             this.B获取药品.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.B获取药品.Margin = new System.Windows.Forms.Padding(5);
             this.B获取药品.Name = "B获取药品";
@@ -106,7 +106,7 @@ namespace TorvaVia.MyFrm
             // 
             // B获取诊疗
             // 
-            this.B获取诊疗.Image = global::TorvaVia.Properties.Resources.ajb121;
+            this.B获取诊疗.Image = global::ZnybInhChongQing.Properties.Resources.ajb121;
             this.B获取诊疗.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.B获取诊疗.Margin = new System.Windows.Forms.Padding(5);
             this.B获取诊疗.Name = "B获取诊疗";

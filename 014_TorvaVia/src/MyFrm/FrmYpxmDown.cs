@@ -9,9 +9,9 @@ using SkqExcel = SkqExtensions.SkqExcel;
 using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
-using TorvaVia.Properties;
+using ZnybInhChongQing.Properties;
 
-namespace TorvaVia.MyFrm
+namespace ZnybInhChongQing.MyFrm
 {
     public partial class FrmYpxmDown : DockContent
     {

@@ -1,4 +1,4 @@
-namespace TorvaVia.MyFrm
+namespace ZnybInhChongQing.MyFrm
 {
     partial class Frm重庆旧医保对账
     {

@@ -12,7 +12,7 @@ using ZnHisInterface;
 using C1.Win.C1FlexGrid;
 using WeifenLuo.WinFormsUI.Docking;
 
-namespace TorvaVia.MyFrm
+namespace ZnybInhChongQing.MyFrm
 {
     public partial class Frm重庆旧医保对账 : DockContent
     {
