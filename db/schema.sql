@@ -438,6 +438,17 @@ ALTER TABLE zy_fzxxb ADD COLUMN IF NOT EXISTS JZKH varchar(50) NULL;
 ALTER TABLE tb_blfzxx1 ADD COLUMN IF NOT EXISTS QZZD_DM varchar(50) NULL;
 ALTER TABLE zy_cfq ADD COLUMN IF NOT EXISTS XY_DS varchar(50) NULL, ADD COLUMN IF NOT EXISTS XY_JX varchar(50) NULL;
 -- end plug-ins 022-030
+-- plug17 (issue 19): the inpatient fee line's way of administration, which 019/020's fee upload (31) sends as ykc141.
+ALTER TABLE zy_cfq ADD COLUMN IF NOT EXISTS zy_zxff varchar(100) NULL;
+-- end plug17
+
+-- plug13 (013 ZnybInhBeiLiu): the local record of a BeiLiu NCMS settlement (BlInterfacClass.UpLocaData), listed by 新农合结算查询.
+ALTER TABLE YB_CQJSMAIN ADD COLUMN IF NOT EXISTS BCJSZJE decimal(18,2) NULL, ADD COLUMN IF NOT EXISTS XJZF decimal(18,2) NULL, ADD COLUMN IF NOT EXISTS TCZF decimal(18,2) NULL,
+  ADD COLUMN IF NOT EXISTS MZ varchar(10) NULL, ADD COLUMN IF NOT EXISTS HISID varchar(50) NULL, ADD COLUMN IF NOT EXISTS XM varchar(50) NULL, ADD COLUMN IF NOT EXISTS XB varchar(10) NULL,
+  ADD COLUMN IF NOT EXISTS NL varchar(20) NULL, ADD COLUMN IF NOT EXISTS ZXJSSJ datetime NULL, ADD COLUMN IF NOT EXISTS YLLB varchar(50) NULL, ADD COLUMN IF NOT EXISTS GSRDBH varchar(50) NULL,
+  ADD COLUMN IF NOT EXISTS GSRDJBBM varchar(50) NULL, ADD COLUMN IF NOT EXISTS BAH varchar(50) NULL, ADD COLUMN IF NOT EXISTS SHBZSBH varchar(50) NULL, ADD COLUMN IF NOT EXISTS KSBM varchar(50) NULL,
+  ADD COLUMN IF NOT EXISTS YSBM varchar(50) NULL;
+-- end plug13
 
 -- plug14 (014 ZnybInhChongQing, issue 18): the old-insurance reconciliation reads the settling agency and clearing
 -- type of GZ_YBMAIN; the local catalogue import (三大目录) writes these GZ_YBXM / GZ_YBICD10 columns.
