@@ -87,6 +87,124 @@ namespace ZnHis.Tests
             Assert.False(string.IsNullOrEmpty(grxx.ylzh));
         }
 
+        // Admission, fee upload, settlement and its cancellation: the inpatient settlement screen's jobs,
+        // sent through 014's InterfacClass (Run, and RunJs for the settlement).
+        [Fact]
+        public void Chongqing_InpatientAdmittedFeesUploadedSettledAndCancelled()
+        {
+            _runSql.ExecuteNonQuery("delete from zy_fzxxb where zy_zyh='ZCQ01'");
+            _runSql.ExecuteNonQuery("delete from tb_blfzxx1 where XX_ZYH='ZCQ01'");
+            _runSql.ExecuteNonQuery("delete from tb_blfzxx2 where UPID='ZCQ01'");
+            _runSql.ExecuteNonQuery("delete from GJ_JZ where ipt_otp_no='ZCQ01'");
+            _runSql.ExecuteNonQuery("delete from GJ_JS where ipt_otp_no='ZCQ01'");
+            _runSql.ExecuteNonQuery("insert into zy_fzxxb (zy_zyh, XX_YLZH, ZY_YYJE, XX_CYRQ, ybbs) values ('ZCQ01', 'P50010000001', 150, NOW(), 0)");
+            _runSql.ExecuteNonQuery("insert into tb_blfzxx1 (XX_ZYH, XX_XM, XX_SFZ, XX_RYKB, XX_RYZD, XX_MJZZD) values ('ZCQ01', '陈渝', '500101198505050011', '内科', 'J06.900', '急性上呼吸道感染')");
+            _runSql.ExecuteNonQuery("insert into tb_blfzxx2 (UPID, xx_cy11) values ('ZCQ01', '急性上呼吸道感染\tJ06.900\t1')");
+            Chongqing(() =>
+            {
+                var screen = new Frm国家医保住院结算管理();
+                Invoke(screen, "B刷新_Click");
+                var bs = Field<BindingSource>(screen, "_bsZyxx");
+                bs.Position = bs.Find("zy_zyh", "ZCQ01");
+                var row = ((DataRowView)bs.Current).Row;
+
+                var shown = Answering(() => Invoke(screen, "B入院办理_Click"), f =>
+                {
+                    if (!(f is Frm业务1_住院入院办理)) return false;
+                    f.BeginInvoke(new Action(() => Invoke(f, "B办理_Click")));
+                    return true;
+                });
+                Assert.Contains(shown, t => t.Contains("入院办理成功"));
+                string mdtrtId = row["mdtrt_id"].ToString();
+                Assert.StartsWith("ZY", mdtrtId);
+
+                var fees = new List<object>
+                {
+                    new { feedetl_sn = "ZCQ01-1", mdtrt_id = mdtrtId, psn_no = "P50010000001", det_item_fee_sumamt = 150m, cnt = 3m, pric = 50m, fulamt_ownpay_amt = 0m },
+                };
+                Assert.Single(InterfaceMethod.I2301(fees, ""));
+
+                shown = Answering(() => Invoke(screen, "B出院办理_Click"), f =>
+                {
+                    if (!(f is Frm业务3_出院办理)) return false;
+                    f.BeginInvoke(new Action(() => Invoke(f, "B出院办理_Click")));
+                    return true;
+                });
+                Assert.Contains(shown, t => t.Contains("出院办理成功"));
+
+                shown = Answering(() => Invoke(screen, "B补偿结算_Click"), f =>
+                {
+                    if (!(f is Frm业务4_住院费用结算)) return false;
+                    f.BeginInvoke(new Action(() => { Invoke(f, "B预结算_Click"); Invoke(f, "B正式结算_Click"); f.Close(); }));
+                    return true;
+                });
+                Assert.Contains(shown, t => t.Contains("住院正式结算成功"));
+                DataRow js = _runSql.GetDataTableSql("select * from GJ_JS where ipt_otp_no='ZCQ01'", "GJ_JS").Rows.Cast<DataRow>().Single();
+                Assert.Equal(150m, Convert.ToDecimal(js["medfee_sumamt"]));
+
+                shown = Answering(() => Invoke(screen, "B取消补偿结算_Click"), f => false);
+                Assert.Contains(shown, t => t.Contains("住院结算撤销成功"));
+                Assert.Equal("", row["setl_id"].ToString());
+                screen.Dispose();
+            });
+        }
+
+        // 本地三大目录下载 (FrmYpxmDown): 导出 writes the catalogues as XML, 更新Xml reads each back into its
+        // table, the drugs and the treatments side by side in GZ_YBXM.
+        [Fact]
+        public void Chongqing_CatalogueFilesReadBackIntoTheirTables()
+        {
+            DataTable icd = _runSql.GetDataTableSql("select * from GZ_YBICD10", "GZ_YBICD10");
+            DataTable xm = _runSql.GetDataTableSql("select * from GZ_YBXM", "GZ_YBXM");
+            string dir = Path.Combine(Path.GetTempPath(), "plug14-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                _runSql.ExecuteNonQuery("insert into GZ_YBICD10 (YKE120, YKE121, AAE013) values ('J18.900', '肺炎', '1')");
+                _runSql.ExecuteNonQuery("insert into GZ_YBXM (YKD110, YKA002, YKA003) values ('药品', 'XCQ0001', '阿莫西林胶囊'), ('诊疗', 'ZCQ0001', '血常规')");
+                var form = new FrmYpxmDown();
+                foreach (string file in new[] { "_fileBzXml", "_fileYpXml", "_fileZlXml" })
+                    typeof(FrmYpxmDown).GetField(file, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, Path.Combine(dir, file + ".xml"));
+                Assert.Contains(Answering(() => Invoke(form, "B导出EXCEL_Click"), f => false), t => t.Contains("导出成功"));
+                _runSql.ExecuteNonQuery("delete from GZ_YBXM");
+                _runSql.ExecuteNonQuery("delete from GZ_YBICD10");
+
+                Assert.Contains(Answering(() => Invoke(form, "B更新Xml_Click"), f => false), t => t.Contains("更新成功"));
+                Assert.Equal("J18.900", _runSql.GetDataTableSql("select YKE120 from GZ_YBICD10", "GZ_YBICD10").Rows.Cast<DataRow>().Single()[0]);
+                Assert.Equal(new[] { "药品 XCQ0001", "诊疗 ZCQ0001" }, _runSql.GetDataTableSql("select YKD110, YKA002 from GZ_YBXM order by YKD110", "GZ_YBXM")
+                    .Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).ToArray());
+                form.Dispose();
+            }
+            finally
+            {
+                _runSql.ExecuteNonQuery("delete from GZ_YBXM");
+                _runSql.ExecuteNonQuery("delete from GZ_YBICD10");
+                _runSql.RunDataAddAll(icd);
+                _runSql.RunDataAddAll(xm);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        // 旧医保对账查询2 (Frm重庆旧医保对账): the old settlements of the day are listed, the voided one is left
+        // out of the totals, and the totals go to the centre (3201) through 014's InterfacClass.
+        [Fact]
+        public void Chongqing_OldInsuranceReconciliationSendsTheLiveTotals()
+        {
+            Chongqing(() =>
+            {
+                var form = new Frm重庆旧医保对账();
+                form.Show();
+                Field<ComboBox>(form, "C险种").Text = "310.职工基本医疗保险";
+                Field<ComboBox>(form, "C清算类别").Text = "11.门诊";
+                Assert.Contains(Answering(() => Invoke(form, "B开始查询_Click_1"), f => false), t => t.Contains("数据查询成功"));
+                Assert.StartsWith("结算合计：笔数：2　费用总额：120", Field<Label>(form, "Lts").Text);
+
+                var shown = Answering(() => Invoke(form, "B医保结算对账_Click"), f => false);
+                Assert.Contains(shown, t => t.Contains("【经办机构】：500103") && t.Contains("【对总账结果】"));
+                form.Close();
+            });
+        }
+
         // A centre that cannot be reached: the library answers infcode -1, InterfacClass shows the
         // message and the job reports failure.
         [Fact]

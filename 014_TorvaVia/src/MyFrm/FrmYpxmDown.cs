@@ -58,13 +58,13 @@ namespace ZnybInhChongQing.MyFrm
             if (flag)
             {
                 //上传诊疗项目
-                flag = UpXml("GZ_YBXM", @"YKD110 is null or YKD110<>'诊疗'", _fileZlXml);
+                flag = UpXml("GZ_YBXM", @"YKD110 is null or YKD110='诊疗'", _fileZlXml);
                 toolStripProgressBar1.ProgressBar.Value = 70;
             }
             if (flag)
             {
                 //上传药品目录
-                flag = UpXml("GZ_YBXM", @"YKD110 is null or YKD110<>'药品'", _fileYpXml);
+                flag = UpXml("GZ_YBXM", @"YKD110 is null or YKD110='药品'", _fileYpXml);
             }
             toolStripProgressBar1.ProgressBar.Value = 100;
             if (flag)
