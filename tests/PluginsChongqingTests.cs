@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
+using Almenix;
 using Almenix.Model;
 using Almenix.MyClass;
 using Almenix.MyForm;
@@ -57,9 +58,38 @@ namespace ZnHis.Tests
             }
         }
 
-        private static T Field<T>(object target, string name)
+        // Loading: Almenix's main window loads ZnybInhChongQing.dll for 重庆市 and calls its MenuClass.Init,
+        // which adds its items to the 下载对码 and 医保查询 menus and its button to the toolbar.
+        [Fact]
+        public void Chongqing_MainWindowLoadsThePluginsMenus()
         {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+            string started = Path.Combine(Application.StartupPath, "ZnybInhChongQing.dll");
+            bool copied = !File.Exists(started);
+            if (copied) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZnybInhChongQing.dll"), started);
+            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "重庆市", InterfaceType = YbTypeEnums.nhChongQing };
+            try
+            {
+                using (var main = new FrmIGjMain())
+                {
+                    main.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), main, "FrmIgzMain_FormClosing");
+                    main.Show();
+                    Assert.Contains("本地三大目录下载", main.B下载对码.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                    var queries = main.B医保查询.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToList();
+                    Assert.Contains("旧医保对账查询1", queries);
+                    Assert.Contains("旧医保对账查询2", queries);
+                    Assert.Equal("集采生物制品管理", main.ToolMain.Items[3].Text);
+                    // 本地三大目录下载 docks the catalogue screen.
+                    main.B下载对码.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "本地三大目录下载").PerformClick();
+                    Assert.Contains(main.dockPanel1.Contents.Cast<object>(), c => c.GetType().Name == "FrmYpxmDown");
+                    main.Close();
+                }
+            }
+            finally
+            {
+                YbSetClass._ybSetModel = null;
+                FrmIGjMainClass._frmIGjMain = null;
+                if (copied) File.Delete(started);
+            }
         }
 
         // Person query (HisClass.QueryGrxx, as IhisClass calls it): the person dialog queries 1101 by
