@@ -59,7 +59,8 @@ namespace ZnHis.Tests
         }
 
         // Loading: Almenix's main window loads ZnybInhChongQing.dll for 重庆市 and calls its MenuClass.Init,
-        // which adds its items to the 下载对码 and 医保查询 menus and its button to the toolbar.
+        // which adds its items to the 下载对码 and 医保查询 menus and its button to the toolbar; the HIS
+        // finds its HisClass by the same name.
         [Fact]
         public void Chongqing_MainWindowLoadsThePluginsMenus()
         {
@@ -83,6 +84,8 @@ namespace ZnHis.Tests
                     Assert.Contains(main.dockPanel1.Contents.Cast<object>(), c => c.GetType().Name == "FrmYpxmDown");
                     main.Close();
                 }
+                // The HIS's outpatient billing finds the plug-in's own settlement (HisClass.Imzjs).
+                Assert.Equal(2, IhisClass.GetImzjslb());
             }
             finally
             {

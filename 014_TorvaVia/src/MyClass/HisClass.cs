@@ -39,7 +39,7 @@ namespace ZnybInhChongQing.MyClass
         {
             return _guoJiaHisInterface.QueryGrxx(QueryRyxx());
         }
-        public decimal SettleOutpatient(DataRow drCfmxbx, DataTable dtCfq)
+        public decimal Imzjs(DataRow drCfmxbx, DataTable dtCfq)
         {
             // QueryRyxx is passed as a callback so settlement can look the person up again when it
             // needs to.
