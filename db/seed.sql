@@ -204,3 +204,15 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_
 INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_YPBM) VALUES
   ('YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', '86900001000001'), ('ZL024002', '血常规', '次', '次', '250101001');
 -- end plug-ins 022-030
+
+-- plug13 (013 ZnybInhBeiLiu): an inpatient paying by BeiLiu NCMS (insured 梁农 of stubs/BeiLiuService.txt) with two fee lines, a drug to match.
+INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('北流农合', 'nhBeiLiu');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('ZB013001', 'BL450981001', '8', '北流农合', 1400, '黄医生', 0, '2026-12-08 10:00:00');
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_LXRDH, XX_CYRQ, QZZD_MC) VALUES
+  ('ZB013001', '梁农', '男', '450981197001010011', '2026-12-01 09:00:00', '内科', '肺炎', '13900000013', '2026-12-08 10:00:00', '肺炎');
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'YP013001', '头孢呋辛酯片', '0.25g*12', '盒', 30, 20, 600, '2026-12-02 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZB013001';
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'ZL013001', '床位费', '日', '日', 100, 8, 800, '2026-12-02 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZB013001';
+INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx) VALUES ('YP013001', '头孢呋辛酯片', '0.25g*12', '盒'), ('ZL013001', '床位费', '日', '日');
+-- end plug13
