@@ -241,4 +241,14 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZX
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
   SELECT ID, 'ZL013001', '床位费', '日', '日', 100, 8, 800, '2026-12-02 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZB013001';
 INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx) VALUES ('YP013001', '头孢呋辛酯片', '0.25g*12', '盒'), ('ZL013001', '床位费', '日', '日');
+-- plug13 (015 ZnybInhSydeLia): an inpatient paying by Guizhou NCMS (insured 吴农 of stubs/SydeLiaService.txt) with two fee lines.
+INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('贵州农合', 'nhSydeLia');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('ZG015001', 'BK5201001', '5', '贵州农合', 1200, '王医生', 0, '2026-12-09 10:00:00');
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_LXRDH, XX_CYRQ, QZZD_MC) VALUES
+  ('ZG015001', '吴农', '男', '520102196801010013', '2026-12-02 09:00:00', '内科', 'J18.900', '13900000015', '2026-12-09 10:00:00', 'J18.900');
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'YP015001', '阿莫西林胶囊', '0.25g*24', '盒', 25, 16, 400, '2026-12-03 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZG015001';
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'ZL015001', '床位费', '日', '日', 80, 10, 800, '2026-12-03 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZG015001';
+INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_YPBM) VALUES ('YP015001', '阿莫西林胶囊', '0.25g*24', '盒', 'QH0002'), ('ZL015001', '床位费', '日', '日', 'QH1001');
 -- end plug13

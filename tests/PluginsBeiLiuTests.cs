@@ -16,6 +16,8 @@ using ZnHisInterface.Enum;
 using ZnHisInterface.YbSeting;
 using ZnybInhBeiLiu.MyClass;
 using ZnybInhBeiLiu.MyFrm;
+using ZnybInhSydeLia.MyClass;
+using Frm贵州农合结算管理 = ZnybInhSydeLia.MyFrm.Frm贵州农合结算管理;
 using ZnybInterface.MainClass;
 
 namespace ZnHis.Tests
@@ -41,6 +43,12 @@ namespace ZnHis.Tests
             new BeiLiuService.BeiLiuServer(prefix, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BeiLiuService.txt")).Start();
             return prefix + "n_webservice";
         });
+        private static readonly Lazy<string> SydeLiaUrl = new Lazy<string>(() =>
+        {
+            string prefix = $"http://127.0.0.1:{FreePort()}/";
+            new SydeLiaService.SydeLiaServer(prefix, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SydeLiaService.txt")).Start();
+            return prefix;
+        });
         private readonly RunSqlCommon _runSql = new RunSqlCommon();
         private readonly List<string> _messages = new List<string>();
         private readonly Func<string, MessageBoxButtons, DialogResult> _messageBoxShow = ZnGeneral.MessageBoxShow;
@@ -52,7 +60,8 @@ namespace ZnHis.Tests
             // The management and institution codes stand DES-encrypted in the ini, with the key the plug-in holds.
             string key = DataPublic.GetMess("ShhYhfAlK3VqmHPv5YHX9g==");
             foreach (string folder in Folders)
-                File.WriteAllLines(Path.Combine(folder, "ZnIgdjm.ini"), new[] { "n_webservice=" + BeiLiuUrl.Value, "gldm=" + "GL4509".EncryptDes(key, key), "UserUnit=" + "4509810001".EncryptDes(key, key) });
+                File.WriteAllLines(Path.Combine(folder, "ZnIgdjm.ini"), new[] { "n_webservice=" + BeiLiuUrl.Value, "gldm=" + "GL4509".EncryptDes(key, key), "UserUnit=" + "4509810001".EncryptDes(key, key),
+                    "XnhWebService=" + SydeLiaUrl.Value, "XnhUserName=his520001", "XnhUserPwd=pw520001", "XnhCenterNo=5201", "XnhHospCode=H520001" });
         }
 
         public void Dispose()
@@ -246,6 +255,82 @@ namespace ZnHis.Tests
                 Assert.Equal(1, Convert.ToInt32(_runSql.ExecuteScalar("SELECT CZ FROM YB_CQJSMAIN WHERE JYLSH = '" + bcid + "'")));
                 Assert.False(Frm医保本地查询.Cancel(row));
             }
+        }
+
+        #endregion
+
+        #region 015 贵州省新农合 (ZnybInhSydeLia, HTTP GET/POST with Base64 values)
+
+        private static Dictionary<string, string> Book(string bookno) => new Dictionary<string, string> { { "bookno", bookno }, { "idcardno", "" }, { "guardianCardno", "" } };
+
+        [Fact]
+        public void SydeLiaPersonQueryAndItsOperatorCheck()
+        {
+            DataTable dt = GzXnhClass.getPersonInfo(Book("BK5201001"), "黔合", "");
+            Assert.Equal(new[] { "吴农", "杨秀" }, dt.Rows.Cast<DataRow>().Select(r => r["姓名"].ToString()));
+            Assert.Equal("M5201001", dt.Rows[0]["成员编码"]);
+            Assert.Equal("男", dt.Rows[0]["性别"]);
+            Assert.Equal("F5201001", dt.Rows[1]["家庭编码"]);
+            // The centre refuses an operator whose password the ini does not hold.
+            foreach (string ini in Folders.Select(f => Path.Combine(f, "ZnIgdjm.ini")))
+                File.WriteAllLines(ini, File.ReadAllLines(ini).Select(l => l.StartsWith("XnhUserPwd=") ? "XnhUserPwd=wrong" : l));
+            List<string> seen = Answering(() => dt = GzXnhClass.getPersonInfo(Book("BK5201001"), "黔合", ""));
+            Assert.Null(dt);
+            Assert.Contains(seen, t => t.Contains("400"));
+        }
+
+        [Fact]
+        public void SydeLiaAdmissionUploadCompensationAndCancellation()
+        {
+            DataRow dr = ZyRow("ZG015001");
+            DataRow person = GzXnhClass.getPersonInfo(Book("BK5201001"), "黔合", "").Rows[0];
+            string sn = Frm贵州农合结算管理.Register(dr, person, "黔合", "");
+            Assert.StartsWith("ZY52", sn);
+            Assert.Equal(sn, _runSql.ExecuteScalar("SELECT PRM_AKC190 FROM GZ_YBMAIN WHERE ZY_ZYH = 'ZG015001' AND (isdelete IS NULL OR isdelete = 0)"));
+
+            // The fee lines go up with the NCMS codes matched to the HIS items; one code the centre lacks refuses the list.
+            DataTable cfq = Frm贵州农合结算管理.GetZyCfq(dr);
+            Assert.Equal(new[] { "QH0002", "QH1001" }, cfq.Rows.Cast<DataRow>().Select(r => r["YPMC"].ToString()));
+            DataTable bad = cfq.Copy();
+            bad.Rows[1]["YPMC"] = "QH9999";
+            Answering(() => Assert.False(GzXnhClass.uploadInpatientDetails(Frm贵州农合结算管理.UploadMain(dr), bad, "黔合", "")));
+            Assert.Contains(_messages, m => m.Contains("明细上传失败"));
+            Assert.True(GzXnhClass.uploadInpatientDetails(Frm贵州农合结算管理.UploadMain(dr), cfq, "黔合", ""));
+
+            // The compensation waits for the discharge: 1200.00 in all, 1120.00 within the scheme, 75% above 500.00 = 465.00.
+            List<string> seen = Answering(() => Assert.Null(GzXnhClass.inpatientCalculate(new Dictionary<string, string> { { "inpatientSn", sn } }, "黔合", "")));
+            Assert.Contains(seen, t => t.Contains("400"));
+            Assert.True(GzXnhClass.leaveInpatientRegister(new Dictionary<string, string> { { "inpatientSn", sn }, { "outDate", "2026-12-09 10:00:00" }, { "outIcdNo", "J18.900" } }, "黔合", ""));
+            var model = GzXnhClass.inpatientCalculate(new Dictionary<string, string> { { "inpatientSn", sn } }, "黔合", "");
+            Assert.Equal("1200.00", model.totalCosts);
+            Assert.Equal("1120.00", model.enableMoney);
+            Assert.Equal("465.00", model.calculateMoney);
+            Assert.Equal("75", model.gradeList[0].ratio);
+
+            // A compensated stay keeps its registration until each step is cancelled in turn.
+            Assert.False(GzXnhClass.cancelInpatientRegister(sn, "取消入院", "黔合", ""));
+            Assert.True(GzXnhClass.cancelInpatientRedeem(sn, "黔合", ""));
+            Assert.True(GzXnhClass.cancelLeaveInpatientRegister(sn, "取消出院", "黔合", ""));
+            Assert.True(GzXnhClass.inpCancelFee(sn, "黔合", ""));
+            Assert.True(GzXnhClass.cancelInpatientRegister(sn, "取消入院", "黔合", ""));
+            Ipublic.Iclass.UpLocaData.DelGzYbmainRow("ZG015001");
+        }
+
+        [Fact]
+        public void SydeLiaCatalogueDownloadsFillTheirTables()
+        {
+            DataTable dt = _runSql.GetDataTableSql("SELECT * FROM GZ_DICTNHMLXX WHERE 1 = 2", "GZ_DICTNHMLXX");
+            GzXnhClass.updateLeechdom(ref dt, "黔合");
+            DataRow amx = dt.Rows.Cast<DataRow>().Single(r => r["BM"].ToString() == "QH0002");
+            Assert.Equal("阿莫西林胶囊", amx["MC"]);
+            Assert.Equal("80", amx["BBBL"]);
+            DataTable dict = _runSql.GetDataTableSql("SELECT * FROM GZ_NHDICT WHERE 1 = 2", "GZ_NHDICT");
+            GzXnhClass.treatmentModeUpdate(ref dict, "黔合");
+            Assert.Equal("T01A\tJ18.900\t肺炎", dict.Rows[0]["HISMC"]);
+            Assert.Equal("治疗方式", dict.Rows[0]["LB"]);
+            GzXnhClass.redeemTypeDownLoad(ref dict, "黔合");
+            Assert.Equal(new[] { "普通门诊", "普通住院", "单病种住院" }, dict.Rows.Cast<DataRow>().Select(r => r["NHMC"].ToString()));
+            Assert.All(dict.Rows.Cast<DataRow>(), r => Assert.Equal("补偿类别", r["LB"]));
         }
 
         #endregion

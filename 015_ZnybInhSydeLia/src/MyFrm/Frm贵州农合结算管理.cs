@@ -108,11 +108,12 @@ namespace ZnybInhSydeLia.MyFrm
         }
 
         /// <summary>
-        /// 病人的住院处方明细（zy_cfq.glid 是 zy_fzxxb 的 ID）
+        /// 病人的住院处方明细（zy_cfq.glid 是 zy_fzxxb 的 ID）；YPMC 为 HIS 项目对上的农合编码（YP_YPXXB 中本接口的医保编码列）
         /// </summary>
         public static DataTable GetZyCfq(DataRow dr)
         {
-            return _runsqlcommon.GetDataTableSql("SELECT ID, XMBM, XY_YM AS YPMC, XY_YM, XY_GG, '' AS XY_JX, XY_DW, XY_SJ, XY_ZJL, ZY_ZXSJ FROM zy_cfq WHERE glid=@id", "zy_cfq",
+            return _runsqlcommon.GetDataTableSql(string.Format("SELECT c.ID, c.XMBM, y.{0} AS YPMC, c.XY_YM, c.XY_GG, '' AS XY_JX, c.XY_DW, c.XY_SJ, c.XY_ZJL, c.ZY_ZXSJ " +
+                "FROM zy_cfq c LEFT JOIN YP_YPXXB y ON y.yp_xmbm = c.XMBM WHERE c.glid=@id ORDER BY c.ID", new znproc.MyClass.FkfssetClass("nhSydeLia")._ybbmFielName), "zy_cfq",
                 new Dictionary<string, object> { { "@id", dr["ID"] } });
         }
 
