@@ -239,6 +239,11 @@ namespace InsuranceCentre
                 case "3508": case "3509": case "3510": case "3511": case "3512": case "3513":
                     output = GoodsQuery(code, req, data);
                     return null;
+                // almself: self-pay patients (4201/4201A fee lines, 4202 stay and diagnoses, 4203 upload complete) and filings (2501-2506)
+                case "4201": case "4202": case "4203":
+                    return OwnpayPatient(code, input, data, out output);
+                case "2501": case "2502": case "2503": case "2504": case "2505": case "2506":
+                    return Filing(code, data, out output);
                 default:
                     // Uploads and queries this stand-in keeps no data for: accepted and echoed.
                     output = new JObject { ["retRslt"] = "1", ["msgRslt"] = "成功", ["infno"] = infno, ["data"] = new JArray() };
@@ -806,6 +811,99 @@ namespace InsuranceCentre
                 result.Add(row);
             }
             return result;
+        }
+        #endregion
+
+        #region almself: self-pay patients (42xx), filings (25xx)
+        private readonly Dictionary<string, JObject> _ownpayStays = new Dictionary<string, JObject>();
+        private readonly Dictionary<string, Dictionary<string, JObject>> _ownpayFees = new Dictionary<string, Dictionary<string, JObject>>();
+        private readonly Dictionary<string, JObject> _filings = new Dictionary<string, JObject>();
+
+        /// <summary>
+        /// 4201/4201A keep the fee lines of a self-pay stay by bookkeeping number (one line or a list), 4202 keeps the stay
+        /// and its diagnoses, 4203 closes the stay once both are in; a closed stay takes no more lines.
+        /// </summary>
+        private string OwnpayPatient(string code, JObject input, JObject data, out JToken output)
+        {
+            output = null;
+            switch (code)
+            {
+                case "4201":
+                    {
+                        JToken node = input["fsiOwnpayPatnFeeListDDTO"];
+                        var lines = node is JArray ? node.OfType<JObject>().ToList() : node is JObject ? new List<JObject> { (JObject)node } : new List<JObject>();
+                        if (lines.Count == 0) return "自费病人费用明细[fsiOwnpayPatnFeeListDDTO]不能为空";
+                        foreach (var line in lines)
+                        {
+                            string id = Str(line, "fixmedins_mdtrt_id"), sn = Str(line, "bkkp_sn");
+                            if (id == "" || sn == "") return "就诊ID[fixmedins_mdtrt_id]和记账流水号[bkkp_sn]不能为空";
+                            if (Str(_ownpayStays.ContainsKey(id) ? _ownpayStays[id] : null, "cplt_flag") == "1") return "就诊[" + id + "]已上传完成，不能再上传费用明细";
+                            if (Math.Abs(Dec(line, "cnt") * Dec(line, "pric") - Dec(line, "det_item_fee_sumamt")) > 0.01m)
+                                return "记账流水号[" + sn + "]明细项目费用总额与数量、单价不符";
+                        }
+                        foreach (var line in lines)
+                        {
+                            string id = Str(line, "fixmedins_mdtrt_id");
+                            if (!_ownpayFees.ContainsKey(id)) _ownpayFees[id] = new Dictionary<string, JObject>();
+                            _ownpayFees[id][Str(line, "bkkp_sn")] = (JObject)line.DeepClone();
+                        }
+                        output = new JObject { ["data"] = new JArray(lines.Select(l => new JObject { ["fixmedins_mdtrt_id"] = Str(l, "fixmedins_mdtrt_id"), ["bkkp_sn"] = Str(l, "bkkp_sn") })) };
+                        return null;
+                    }
+                case "4202":
+                    {
+                        var stay = input["fsiOwnpayPatnMdtrtD"] as JObject;
+                        string id = Str(stay, "fixmedins_mdtrt_id");
+                        if (id == "") return "就诊ID[fixmedins_mdtrt_id]不能为空";
+                        if (Str(stay, "certno") == "" || Str(stay, "psn_name") == "") return "就诊[" + id + "]证件号码[certno]和人员姓名[psn_name]不能为空";
+                        if (Str(_ownpayStays.ContainsKey(id) ? _ownpayStays[id] : null, "cplt_flag") == "1") return "就诊[" + id + "]已上传完成";
+                        var kept = (JObject)stay.DeepClone();
+                        kept["diseinfo"] = new JArray((input["fsiOwnpayPatnDiseListDDTO"] as JArray ?? new JArray()).Select(d => d.DeepClone()));
+                        _ownpayStays[id] = kept;
+                        output = new JObject { ["fixmedins_mdtrt_id"] = id, ["dise_cnt"] = ((JArray)kept["diseinfo"]).Count };
+                        return null;
+                    }
+                default:
+                    {
+                        string id = Str(data, "fixmedins_mdtrt_id");
+                        JObject stay;
+                        if (!_ownpayStays.TryGetValue(id, out stay)) return "就诊[" + id + "]的就诊信息未上传";
+                        Dictionary<string, JObject> fees;
+                        if (!_ownpayFees.TryGetValue(id, out fees) || fees.Count == 0) return "就诊[" + id + "]的费用明细未上传";
+                        stay["cplt_flag"] = Str(data, "cplt_flag");
+                        output = new JObject
+                        {
+                            ["fixmedins_mdtrt_id"] = id, ["cplt_flag"] = Str(data, "cplt_flag"), ["fee_cnt"] = fees.Count,
+                            ["medfee_sumamt"] = fees.Values.Sum(f => Dec(f, "det_item_fee_sumamt")).ToString(CultureInfo.InvariantCulture)
+                        };
+                        return null;
+                    }
+            }
+        }
+
+        /// <summary>2501/2503/2505 file a transfer, chronic-disease or designated-institution record and give its serial number; 2502/2504/2506 revoke one of that kind.</summary>
+        private string Filing(string code, JObject data, out JToken output)
+        {
+            output = null;
+            string psnNo = Str(data, "psn_no");
+            if (psnNo == "") return "人员编号[psn_no]不能为空";
+            int kind = int.Parse(code) % 2 == 1 ? int.Parse(code) : int.Parse(code) - 1;
+            if (int.Parse(code) % 2 == 1)
+            {
+                string sn = kind + Digits(psnNo, 10) + Digits(Str(data, "begndate"), 8) + (++_seq).ToString("D4");
+                var filing = (JObject)data.DeepClone();
+                filing["kind"] = kind.ToString();
+                filing["trt_dcla_detl_sn"] = sn;
+                _filings[sn] = filing;
+                output = new JObject { ["result"] = new JObject { ["trt_dcla_detl_sn"] = sn } };
+                return null;
+            }
+            JObject kept;
+            string detlSn = Str(data, "trt_dcla_detl_sn");
+            if (!_filings.TryGetValue(detlSn, out kept) || Str(kept, "kind") != kind.ToString() || Str(kept, "psn_no") != psnNo)
+                return "人员[" + psnNo + "]没有待遇申报流水号为[" + detlSn + "]的备案";
+            _filings.Remove(detlSn);
+            return null;
         }
         #endregion
 
