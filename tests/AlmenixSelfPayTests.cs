@@ -21,8 +21,10 @@ namespace ZnHis.Tests
         /// <summary>Opens the screen under the given region, runs its upload button and gives back what it showed.</summary>
         private static List<string> UploadSelfPay(YbTypeEnums region, string zyh = null)
         {
-            var saved = YbSetClass._ybSetModel;
-            YbSetClass._ybSetModel = new YbSetModel { ShengShi = saved?.ShengShi, InterfaceType = region };
+            // The region as it stands (unread stays unread), put back afterwards: other screens list by it.
+            FieldInfo setting = typeof(YbSetClass).GetField("ybSetModel", BindingFlags.Static | BindingFlags.NonPublic);
+            object saved = setting.GetValue(null);
+            YbSetClass._ybSetModel = new YbSetModel { InterfaceType = region };
             // Wired as the plug-ins' HisClass wires Almenix.
             InterfaceMethod._runUpload = InterfaceMethod.AlmeNixUpload;
             try
@@ -40,7 +42,7 @@ namespace ZnHis.Tests
             }
             finally
             {
-                YbSetClass._ybSetModel = saved;
+                setting.SetValue(null, saved);
             }
         }
 
