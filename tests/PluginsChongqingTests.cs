@@ -11,6 +11,7 @@ using Almenix;
 using Almenix.Model;
 using Almenix.MyClass;
 using Almenix.MyForm;
+using Almenix.MyFrm下载_对码;
 using Xunit;
 using ZnDatabaseConnection;
 using ZnHisInterface;
@@ -235,6 +236,26 @@ namespace ZnHis.Tests
                 var shown = Answering(() => Invoke(form, "B医保结算对账_Click"), f => false);
                 Assert.Contains(shown, t => t.Contains("【经办机构】：500103") && t.Contains("【对总账结果】"));
                 form.Close();
+            });
+        }
+
+        // Code matching: a HIS drug is matched to a catalogue row of GZ_YBXM and the match goes to the centre
+        // (3301) through 014's InterfacClass; the item is marked uploaded.
+        [Fact]
+        public void Chongqing_CodeMatchUploadedThroughThePlugin()
+        {
+            _runSql.ExecuteNonQuery("delete from yp_ypxxb where yp_xmbm='TCQ01'");
+            _runSql.ExecuteNonQuery("delete from GZ_YBXM where YKA002='XCQ3301'");
+            _runSql.ExecuteNonQuery("insert into yp_ypxxb (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_SY) values ('TCQ01', '复方甘草片', '100片', '瓶', 1)");
+            _runSql.ExecuteNonQuery("insert into GZ_YBXM (YKA001, YKD110, YKA002, YKA003, AKA070, YKA751) values ('西药中成药', '药品', 'XCQ3301', '复方甘草片|', '片剂', '甲类')");
+            Chongqing(() =>
+            {
+                DataRow drYpxxb = _runSql.GetDataTableSql("select * from yp_ypxxb where yp_xmbm='TCQ01'", "yp_ypxxb").Rows[0];
+                Click(new Frm医保收费项目对码Edit(drYpxxb, InterfaceMethod.GetDrYb("XCQ3301")), "B对码_Click");
+                DataRow saved = _runSql.GetDataTableSql("select * from yp_ypxxb where yp_xmbm='TCQ01'", "yp_ypxxb").Rows[0];
+                Assert.Equal("XCQ3301", saved["yp_ypbm"]);
+                Assert.True(InterfaceMethod.I3301(saved, "XCQ3301"));
+                Assert.Equal("1", _runSql.GetDataTableSql("select YPBM2 from yp_ypxxb where yp_xmbm='TCQ01'", "yp_ypxxb").Rows[0][0]);
             });
         }
 
