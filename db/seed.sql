@@ -204,3 +204,15 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_
 INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_YPBM) VALUES
   ('YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', '86900001000001'), ('ZL024002', '血常规', '次', '次', '250101001');
 -- end plug-ins 022-030
+-- plug23: an inpatient of the Hebei plug-in (023) settled through the national client, for the DIP exports
+-- (front page tb_blfzxx1/2/3, settlement GJ_JS, uploaded fee row gj_fymxZy)
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_CSRQ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_CYKB, XX_ZYTS, XX_RYZD, XX_MJZZD, XX_BAH, XX_ZYCS, XX_ZY, XX_LXRXM, XX_LXRGX) VALUES
+  ('ZH023001', '冯衡', '男', '131102198001011237', '1980-01-01', '2026-11-20 08:30:00', '2026-11-25 10:00:00', '内科', '内科', '5', 'J18.900', '肺炎', 'BA023001', 1, '工人', '冯妻', '配偶');
+INSERT INTO tb_blfzxx2 (UPID, XX_XX, XX_RH, XX_KZR, BAZZYS, BAZYYS) VALUES ('ZH023001', 'A型', '阴', '李明', '张医生', '王医生');
+INSERT INTO tb_blfzxx3 (UPID, xx_ss01, xx_f_hj) VALUES
+  ('ZH023001', CONCAT('33.2400', CHAR(9), '2026-11-21 09:00:00', CHAR(9), '2', CHAR(9), '支气管镜检查', CHAR(9), '张医生', CHAR(9), '王医生', CHAR(9), '-', CHAR(9), 'Ⅰ/甲', CHAR(9), '-', CHAR(9), '赵麻醉'), CONCAT('1000.00', CHAR(9), '200.00'));
+INSERT INTO GJ_JS (mzd, ipt_otp_no, mdtrt_id, setl_id, psn_no, psn_name, certno, gend, insutype, psn_type, setl_time, mdtrt_cert_type, mdtrt_cert_no, med_type, insuplc_admdvs, refd_setl_flag, opter_name, medfee_sumamt, fulamt_ownpay_amt, hifp_pay, acct_pay, psn_cash_pay) VALUES
+  ('z', 'ZH023001', 'MD023001', 'ST023001', 'P13110201011237', '冯衡', '131102198001011237', '1', '310', '11', '2026-11-25 10:30:00', '02', '131102198001011237', '21', '131102', '0', '管理员', 1000.00, 200.00, 560.00, 100.00, 140.00);
+INSERT INTO gj_fymxZy (mdtrt_id, FEEDETL_SN, hilist_code, medins_list_codg, medins_list_name, fee_ocur_time, MED_CHRGITM_TYPE, CHRGITM_LV, PRIC, CNT, DET_ITEM_FEE_SUMAMT) VALUES
+  ('MD023001', 'FY023001', 'XJ01CAA040A001010100001', 'YP023001', '阿莫西林胶囊', '2026-11-21 10:00:00', '09', '01', 12.50, 4, 50.00);
+-- end plug23

@@ -74,31 +74,35 @@ namespace ZnHis.Tests
             if (!File.Exists(path)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, lib), path);
         }
 
-        /// <summary>Runs the job while a timer hands each window it opens to answer; returns their texts.</summary>
+        /// <summary>
+        /// Runs the job while a timer hands each window it opens (once) to answer, as a user would click;
+        /// an answer that opens a further dialog clicks through BeginInvoke, so the timer goes on answering.
+        /// Returns the texts of the windows answered.
+        /// </summary>
         private static List<string> Answering(Action job, Func<Form, bool> answer)
         {
             var seen = new List<string>();
-            var before = Application.OpenForms.Cast<Form>().ToList();
-            bool busy = false;
+            var done = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                if (busy) return;
-                busy = true;
-                try
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !done.Contains(f)).ToList())
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f) && !seen.Contains(TestForms.FormText(f))).ToList())
-                    {
-                        string text = TestForms.FormText(f);
-                        if (answer(f)) seen.Add(text);
-                    }
+                    string text = TestForms.FormText(f);
+                    if (!answer(f)) continue;
+                    done.Add(f);
+                    seen.Add(text);
                 }
-                finally { busy = false; }
             };
             timer.Start();
             try { job(); }
             finally { timer.Stop(); timer.Dispose(); }
             return seen;
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
         // The start (MelmeTia Program, and FrmIGjMain's Load) calls ZnybI<InterfaceType>.MyClass.MenuClass.Init from
@@ -128,6 +132,127 @@ namespace ZnHis.Tests
             Assert.Equal("F001", InterfaceMethod._ver1305);
             Assert.Equal("RchangePIN", InterfaceMethod._func_EditYbPass.Method.Name);
             Assert.Null(InterfaceMethod._runDip);
+        }
+    
+        // 025: the social security card on the HeaSecReadInfo reader (initialised with the centre's address from
+        // JsUrl) is read and the holder asked from the centre (1101); 修改医保密码 (the host's button) changes the
+        // card's password on the reader, which shows the reader's message when no card is there.
+        [Fact]
+        public void LiaoNingCardHolderAndPasswordChange()
+        {
+            NativeBeside(typeof(ZnybIybLiaoNingSheng.MyClass.HeaSecReadInfoClass), "libHeaSecReadInfo.so");
+            Environment.SetEnvironmentVariable("HEASEC_DIR", _dir);
+            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "辽宁省鞍山市", InterfaceType = YbTypeEnums.ybLiaoNingSheng, JsUrl = Centre, EcUrl = "" };
+            InterfaceMethod._runBase = null;
+            var his = new ZnybIybLiaoNingSheng.MyClass.HisClass();
+            Assert.Contains(Answering(() => InterfaceMethod._func_EditYbPass(), f => { f.Close(); return true; }), t => t.Contains("未检测到卡片"));
+
+            File.WriteAllText(Path.Combine(_dir, "HeaSecReadInfo.ini"), "certno=210302199001011236\npsn_name=周七\ninsuplc_admdvs=210300\n");
+            I1101Model model = his.ReadShbzk1161("", "");
+            Assert.Equal("周七", model.baseinfo.psn_name);
+            Assert.Equal("P21030201011236", model.baseinfo.psn_no);
+            Assert.Equal("03", model.cardecinfo.mdtrt_cert_type);
+            Assert.Empty(Answering(() => Assert.Equal(true, InterfaceMethod._func_EditYbPass()), f => { f.Close(); return true; }));
+        }
+
+        // 023: the card on the SSCardDriver reader is read and its holder asked from the centre (1101).
+        [Fact]
+        public void HebeiCardHolderFromTheReader()
+        {
+            NativeBeside(typeof(Almenix.My医保卡.SSCardDriverClass), "libSSCardDriver.so");
+            string card = Path.Combine(_dir, "card.txt");
+            File.WriteAllText(card, "131102|131102198001011237|C13110201|S0001|冯衡|\n");
+            Environment.SetEnvironmentVariable("SSCARD_CARD", card);
+            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "河北省衡水市", InterfaceType = YbTypeEnums.ybHebeisheng, JsUrl = Centre };
+            InterfaceMethod._runBase = null;
+            I1101Model model = new ZnybIybHebeisheng.MyClass.HisClass().ReadShbzk1161("", "");
+            Assert.Equal("冯衡", model.baseinfo.psn_name);
+            Assert.Equal("131102198001011237", model.baseinfo.certno);
+        }
+
+        // 023: before a settlement (_funcAuthentication) a card or voucher asks the holder's password in FrmYbPass;
+        // cancelling stops the settlement; face/scan certificates (04/05) need none.
+        [Fact]
+        public void HebeiSettlementAsksTheCertificatePassword()
+        {
+            var his = new ZnybIybHebeisheng.MyClass.HisClass();
+            var inModel = new RunInModel { input = new InputMzjsModel { mdtrt_cert_type = "03", mdtrt_cert_no = "C13110201" } };
+            Assert.Single(Answering(() => Assert.True(his.VerifyYBPZPass(ref inModel)), f =>
+            {
+                Field<TextBox>(f, "TxtPass").Text = "123456";
+                Field<Button>(f, "BOk").PerformClick();
+                return true;
+            }));
+            Assert.Equal(SigntypeEnums.社保卡, inModel.signtype);
+            Assert.Equal("123456", inModel.password);
+
+            inModel = new RunInModel { input = new InputMzjsModel { mdtrt_cert_type = "01", mdtrt_cert_no = "EC0001" } };
+            Assert.Single(Answering(() => Assert.False(his.VerifyYBPZPass(ref inModel)), f => { f.Close(); return true; }));
+
+            inModel = new RunInModel { input = new InputMzjsModel { mdtrt_cert_type = "05", mdtrt_cert_no = "EC0001" } };
+            Assert.Empty(Answering(() => Assert.True(his.VerifyYBPZPass(ref inModel)), f => { f.Close(); return true; }));
+            Assert.Equal(SigntypeEnums.SM_BIO, inModel.signtype);
+        }
+
+        /// <summary>
+        /// DIP导出 (the host's button runs _runDip): in the window the DIP setting names, the period of the seeded
+        /// settlement is chosen and the button pressed; the report is confirmed and the save dialog closed. Returns
+        /// the rows the grid showed.
+        /// </summary>
+        private static System.Data.DataTable RunDip(string region, string button)
+        {
+            IybPublic._dip = new[] { IybPublic._yyBm, region };
+            System.Data.DataTable shown = null;
+            Form host = null;
+            Answering(() => new ZnybIybHebeisheng.MyClass.HisClass().DipData(), f =>
+            {
+                if (f.Name == "FrmHengShui" || f.Name == "FrmXingTai")
+                {
+                    host = f;
+                    Field<ZnCommon.MyControl.MyDateTime10>(f, "myDateTime101").Value = "2026-11-01～2026-11-30";
+                    f.BeginInvoke(new Action(() => Field<ToolStripButton>(f, button).PerformClick()));
+                    return true;
+                }
+                if (f.Text == "数据处理中，请稍候...") return false;
+                if (TestForms.FormText(f).Contains("现在生成报表吗")) { f.DialogResult = DialogResult.OK; return true; }
+                shown = (System.Data.DataTable)Field<ZnCommon.MyControl.MyC1FlexGrid>(host, "C1gridDip").DataSource;
+                f.Close();
+                host.BeginInvoke(new Action(host.Close));
+                return true;
+            });
+            return shown;
+        }
+
+        // 023 (河北衡水): the DIP case export maps the front pages of the inpatients settled in the period (seed: 冯衡)
+        // to the province's columns; KC24 lists their settlements.
+        [Fact]
+        public void HengShuiDipExportOfTheSettledInpatients()
+        {
+            System.Data.DataRow row = RunDip("河北衡水", "toolStripButton1").Rows.Cast<System.Data.DataRow>().Single(r => (string)r["AKC190"] == "ZH023001");
+            Assert.Equal("冯衡", row["XM"]);
+            Assert.Equal("1", row["XB"]);
+            Assert.Equal("46", row["NL"]);
+            Assert.Equal("BA023001", row["BAH"]);
+            Assert.Equal("支气管镜检查", row["SSJCZMC1"]);
+            Assert.Equal("赵麻醉", row["MZYS1"]);
+            Assert.Equal("1000.00", row["ZFY"]);
+            Assert.Equal("1", row["GX"]);
+
+            row = RunDip("河北衡水", "BKC24导出").Rows.Cast<System.Data.DataRow>().Single(r => (string)r["akc190"] == "ZH023001");
+            Assert.Equal("ST023001", row["aae072"]);
+            Assert.Equal("560.00", row["ake039"]);
+        }
+
+        // 023 (河北邢台, any other DIP setting): the settlement list and the fee details (实发明细) of the period.
+        [Fact]
+        public void XingTaiDipExportOfTheSettledInpatients()
+        {
+            System.Data.DataRow row = RunDip("河北邢台", "B结算清单导出").Rows.Cast<System.Data.DataRow>().Single(r => (string)r["hospitalized_no"] == "ZH023001");
+            Assert.Equal("MD023001", row["admission_no"]);
+            Assert.Equal("ST023001", row["bill_no"]);
+            row = RunDip("河北邢台", "B实发明细导出").Rows.Cast<System.Data.DataRow>().Single(r => (string)r["hospitalized_no"] == "ZH023001");
+            Assert.Equal("阿莫西林胶囊", row["item_name"]);
+            Assert.Equal("50.00", row["costs"]);
         }
     }
 }

@@ -30,7 +30,7 @@ namespace ZnybIybHebeisheng.DipDataExport
         public static DataTable GetSqlMain(string city, MyDateTime10 dateTime, string filter)
         {
             string sql = "select a.*, b.*, c.*, g.PRM_YKB065 as prm_ykb065, j.setl_time, j.setl_id, j.mdtrt_id from tb_blfzxx1 a"
-                + " inner join tb_blfzxx2 b on b.xx_zyh = a.xx_zyh inner join tb_blfzxx3 c on c.xx_zyh = a.xx_zyh"
+                + " left join tb_blfzxx2 b on b.upid = a.xx_zyh left join tb_blfzxx3 c on c.upid = a.xx_zyh"
                 + " left join GZ_YBMAIN g on g.ZY_ZYH = a.xx_zyh"
                 + " left join GJ_JS j on j.ipt_otp_no = a.xx_zyh and j.mzd = 'z' and coalesce(j.refd_setl_flag, '0') = '0'"
                 + " where (j.setl_time >= @d1 and j.setl_time < @d2)"
