@@ -24,7 +24,9 @@ namespace ZnHis.Tests
             _runSql.ExecuteNonQuery("delete from tb_blfzxx1 where XX_ZYH='Z0002'");
             _runSql.ExecuteNonQuery("delete from GJ_JZ where ipt_otp_no='Z0002'");
             _runSql.ExecuteNonQuery("delete from GJ_JS where ipt_otp_no='Z0002'");
-            _runSql.ExecuteNonQuery("insert into zy_fzxxb (zy_zyh, XX_YLZH, ZY_YYJE, XX_CYRQ, ybbs) values ('Z0002', 'P61010000002', 200, NOW(), 0)");
+            // The screen lists the inpatients of the payment kinds set for the configured interface (CF_FKFSSET).
+            DataTable fkfs = _runSql.GetDataTableSql("select MC from CF_FKFSSET where YBJK='" + ZnHisInterface.YbSeting.YbSetClass._ybSetModel.InterfaceType + "'", "CF_FKFSSET");
+            _runSql.ExecuteNonQuery("insert into zy_fzxxb (zy_zyh, XX_YLZH, ZY_YYJE, XX_CYRQ, ybbs, cf_fkfs) values ('Z0002', 'P61010000002', 200, NOW(), 0, '" + (fkfs.Rows.Count > 0 ? fkfs.Rows[0][0] : "") + "')");
             _runSql.ExecuteNonQuery("insert into tb_blfzxx1 (XX_ZYH, XX_XM, XX_SFZ, XX_RYKB, XX_RYZD, XX_MJZZD) values ('Z0002', '李四', '610102198002020022', '内科', 'I10.x00', '原发性高血压')");
             _runSql.ExecuteNonQuery("delete from tb_blfzxx2 where UPID='Z0002'");
             _runSql.ExecuteNonQuery("insert into tb_blfzxx2 (UPID, xx_cy11) values ('Z0002', '原发性高血压\tI10.x00\t1')");
@@ -32,6 +34,7 @@ namespace ZnHis.Tests
             var screen = new Frm国家医保住院结算管理();
             Invoke(screen, "B刷新_Click");
             var bs = (BindingSource)typeof(Frm国家医保住院结算管理).GetField("_bsZyxx", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+            Assert.NotEqual(-1, bs.Find("zy_zyh", "Z0002"));
             bs.Position = bs.Find("zy_zyh", "Z0002");
             var row = ((DataRowView)bs.Current).Row;
 

@@ -206,6 +206,9 @@ namespace ZnHis.Tests
         {
             // A configured insurance interface picks from the insurance list GZ_YBICD10.
             YbSetClass._ybSetModel = new YbSetModel { ShengShi = "陕西省安康市", InterfaceType = YbTypeEnums.ybShanXiSheng };
+            // The seed's row, which a catalogue download (another test) replaces.
+            _runSql.ExecuteNonQuery("delete from GZ_YBICD10 where YKE120='I10.x00'");
+            _runSql.ExecuteNonQuery("insert into GZ_YBICD10 (YKE120, YKE121, YKA260, AAE013) values ('I10.x00', '原发性高血压', 'YFXGXY', '西医')");
             string[] picked = null;
             List<string> shown = Answering(() => picked = IcdClass.GetIcd10("西医"), f => Choose(f, "I10.x00"));
             Assert.Equal(new[] { "Frm调数据分页:诊断调入" }, shown);
