@@ -440,9 +440,9 @@ ALTER TABLE zy_cfq ADD COLUMN IF NOT EXISTS XY_DS varchar(50) NULL, ADD COLUMN I
 -- end plug-ins 022-030
 -- plug27 (issue 21): what 028's 智审 (InterfaceVerify MzSh/ZySh) reads: the outpatient bill's patient fields, its
 -- prescription lines (cf_cfqzx for MZ/XC/ZC numbers, else cf_cfqj), the package details (zy_TcMx), the inpatient
--- orders (zy_zyq) and the insurance kind of a charge item (yp_ypxxb.yp_bxlb).
+-- orders (zy_zyq) and the insurance kind of a charge item (yp_ypxxb.yp_bxlb); 027's fee upload reads its self-pay share (yp_bxbl).
 ALTER TABLE CF_CFMXBX ADD COLUMN IF NOT EXISTS CF_BAH varchar(50) NULL, ADD COLUMN IF NOT EXISTS SFSJ datetime NULL, ADD COLUMN IF NOT EXISTS CF_SFZ varchar(50) NULL, ADD COLUMN IF NOT EXISTS CF_SG varchar(20) NULL, ADD COLUMN IF NOT EXISTS CF_TZ varchar(20) NULL;
-ALTER TABLE YP_YPXXB ADD COLUMN IF NOT EXISTS YP_BXLB varchar(50) NULL;
+ALTER TABLE YP_YPXXB ADD COLUMN IF NOT EXISTS YP_BXLB varchar(50) NULL, ADD COLUMN IF NOT EXISTS YP_BXBL decimal(18,4) NULL;
 CREATE TABLE IF NOT EXISTS cf_cfqzx (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY);
 CREATE TABLE IF NOT EXISTS cf_cfqj (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY);
 CREATE TABLE IF NOT EXISTS zy_TcMx (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY);

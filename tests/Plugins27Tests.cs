@@ -16,6 +16,7 @@ using ZnHisInterface.Enum;
 using ZnHisInterface.SfClass;
 using ZnHisInterface.YbSeting;
 using ZnHisInterface.ZsClass;
+using ZnybIybShanDongSheng.MyClass;
 
 namespace ZnHis.Tests
 {
@@ -30,7 +31,7 @@ namespace ZnHis.Tests
         private static JxcService.JxcServer Jxc;
         private static readonly string JxcUrl = Start(url => { Jxc = new JxcService.JxcServer(url); Jxc.Start(); });
         private static readonly string ZhiShenUrl = Start(url => new ZhiShen.ZhiShenServer(url).Start());
-        private static readonly string[] Plugins = { "ZnybIybShanXiSheng.dll", "ZnybIybShanXiXinZhou.dll" };
+        private static readonly string[] Plugins = { "ZnybIybShanDongSheng.dll", "ZnybIybShanXiSheng.dll", "ZnybIybShanXiXinZhou.dll" };
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "plug27-" + Guid.NewGuid().ToString("N"));
         private readonly RunSqlCommon _runSql = new RunSqlCommon();
 
@@ -53,7 +54,7 @@ namespace ZnHis.Tests
             foreach (string plugin in Plugins)
             {
                 string path = Path.Combine(Application.StartupPath, plugin);
-                if (!File.Exists(path)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, plugin), path);
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, plugin), path, true);
             }
             AlmenixPublic._jsUrl = CentreUrl;
             InterfaceMethod._runBase = AlmenixPublic.Run;
@@ -66,6 +67,7 @@ namespace ZnHis.Tests
             if (Path.GetFullPath(Application.StartupPath).TrimEnd('/') != Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd('/'))
                 foreach (string plugin in Plugins) File.Delete(Path.Combine(Application.StartupPath, plugin));
             Environment.SetEnvironmentVariable("READCARD_DIR", null);
+            Environment.SetEnvironmentVariable("SEI3_DIR", null);
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "YinHaiCard.ini"));
             YbSetClass._ybSetModel = null;
             Directory.Delete(_dir, true);
@@ -145,6 +147,51 @@ namespace ZnHis.Tests
             }
         }
 
+        // 027 (山东省滨州市): without Imzjs the program settles in the plug-in's Frm门诊前台结算: card read, then
+        // init_mz, diagnoses, fee lines and settle_mz through sei3; the fund's and the account's shares are what
+        // insurance pays. A fee line without its insurance code fails the upload and the visit is deleted.
+        [Fact]
+        public void ShanDongOutpatientSettlesThroughSei3()
+        {
+            Environment.SetEnvironmentVariable("SEI3_DIR", _dir);
+            SdsInterfacClass._bzYyBm = "H37160200001";
+            SdsInterfacClass._bzJgBm = "371600";
+            SdsInterfacClass._sdsJbrBm = "0001";
+            SdsInterfacClass._jbrPass = "1";
+            File.WriteAllText(Path.Combine(_dir, "sei3card.ini"), "xm=张三\nsfzhm=371602199001011234\ngrbh=37160000001\nkh=K001\nye=2\n");
+            if (_runSql.GetDataTableSql("select ID from YP_YPXXB where yp_xmbm='SD027001'", "t").Rows.Count == 0)
+                _runSql.GetDataTableSql("insert into YP_YPXXB (yp_xmbm, yp_mc, yp_dwx, yp_dwz, YP_BXBL) values ('SD027001', '阿莫西林胶囊', '粒', '盒', 0)", "t");
+            Assert.True(YbSetClass.GetYbSet("山东省滨州市"));
+            Assert.Equal(1, IhisClass.GetImzjslb());
+
+            var main = new DataTable("cf_cfmxbx");
+            foreach (string c in new[] { "CF_CFH", "CF_KS", "CF_YS", "CF_CFRQ", "CF_SFY", "CF_CBZD", "CF_SFZ" }) main.Columns.Add(c);
+            DataRow dr = main.Rows.Add("MZ027001", "内科", "张医生", "2026-12-15 08:00:00", "收费员", "J00|感冒", "371602199001011234");
+            var lines = new DataTable("cf_cfqzx");
+            foreach (string c in new[] { "xmbm", "YPMC", "XY_YM", "XY_GG", "xy_dw", "ypzsm" }) lines.Columns.Add(c);
+            foreach (string c in new[] { "XY_SJ", "XY_ZJL", "XY_SE" }) lines.Columns.Add(c, typeof(decimal));
+            lines.Rows.Add("SD027001", "", "阿莫西林胶囊", "0.25g", "盒", "", 5m, 3m, 15m);
+
+            Action<Form, string> click = (f, text) => f.Controls.OfType<Button>().First(b => b.Text == text).PerformClick();
+            using (var frm = new ZnybIybShanDongSheng.MyFrm.Frm门诊前台结算(dr, lines))
+            {
+                frm.Show();
+                List<string> shown = Answering(() => { click(frm, "读卡"); click(frm, "结算"); });
+                Assert.Contains(shown, s => s.Contains("医药机构收费项目编号为空"));
+                Assert.False(frm._isJs);
+            }
+            lines.Rows[0]["YPMC"] = "X-J01CA04";
+            using (var frm = new ZnybIybShanDongSheng.MyFrm.Frm门诊前台结算(dr, lines))
+            {
+                frm.Show();
+                List<string> shown = Answering(() => { click(frm, "读卡"); click(frm, "结算"); });
+                Assert.Contains(shown, s => s.Contains("结算成功"));
+                Assert.True(frm._isJs);
+                // The fund pays 70% of 15.00, the account its balance 2.00 of the rest: 12.50 by insurance.
+                Assert.Equal(12.5m, frm._decYbjz);
+            }
+        }
+
         // 028 (陕西省安康市): HisClass of ZnybIybShanXiSheng.dll reads the social-security card through readcard.dll
         // and asks the centre for the holder (1101).
         [Fact]
@@ -158,6 +205,25 @@ namespace ZnHis.Tests
             Assert.Equal("610902199001011234", model.baseinfo.certno);
             Assert.Equal("03", model.cardecinfo.mdtrt_cert_type);
             Assert.Equal("610902199001011234", model.cardecinfo.mdtrt_cert_no);
+        }
+
+        // 028: before an outpatient settlement (2207) is sent, the ID card it names is authenticated through
+        // readcard.dll and the number the reader gives replaces the request's; without a name it is refused.
+        [Fact]
+        public void ShanXiShengSettlementAuthenticatesTheIdCardFirst()
+        {
+            NativeBeside(typeof(ZnybIybShanXiSheng.MyClass.ShanXiShengCardInterface), "libreadcard.so");
+            var his = new ZnybIybShanXiSheng.MyClass.HisClass();
+            var input = new InputMzjsModel { mdtrt_cert_type = "02", psn_name = "张三", mdtrt_cert_no = "610902199001011234" };
+            var run = new RunInModel("2207", "610900", "", input);
+            Assert.True(his.VerifyYBPZPass(ref run));
+            Assert.False(string.IsNullOrEmpty(((InputMzjsModel)run.input).mdtrt_cert_no));
+
+            run = new RunInModel("2207", "610900", "", new InputMzjsModel { mdtrt_cert_type = "02", mdtrt_cert_no = "610902199001011234" });
+            bool passed = true;
+            List<string> shown = Answering(() => passed = his.VerifyYBPZPass(ref run));
+            Assert.False(passed);
+            Assert.Contains(shown, s => s.Contains("身份证号或姓名不能为空"));
         }
 
         private void ZhiShenCatalogue()

@@ -4,6 +4,8 @@
 // SdsInterfacClass finds it in StartupPath\sei3.dll. It is no insurer: a service answers from the
 // variables put before it, the card laid on the reader (SEI3_DIR\sei3card.ini, key=value lines) and the
 // centre's catalogue files (SEI3_DIR\sei3_<service>.txt); SEI3_DIR defaults to the folder of this DLL.
+// The outpatient chain (init_mz, put_mzdzd, put_fymx, settle_mz, destroy_mz) keeps one open visit in the object:
+// the fund pays 70% of the fees put, the card's account (ye of the card read last) pays what it can of the rest.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -22,6 +24,11 @@ namespace Sei3
         private readonly Dictionary<string, string> _out = new Dictionary<string, string>();
         private string _err = "";
         private bool _inited;
+        private decimal _ye;
+        private int _serial;
+        private string _jshid;
+        private int _diagnoses;
+        private decimal _zje;
 
         private static string Dir => Environment.GetEnvironmentVariable("SEI3_DIR")
             ?? Path.GetDirectoryName(typeof(Sei3Object).Assembly.Location);
@@ -78,6 +85,33 @@ namespace Sei3
                 case "read_card":
                 case "change_pin":
                     return ReadCard();
+                case "init_mz":
+                    if (In("grbh") == "" || In("jbbm") == "") return Fail("个人编号或疾病编码为空");
+                    _jshid = "JS" + DateTime.Now.ToString("yyMMddHHmmss") + (++_serial).ToString("D3");
+                    _diagnoses = 0;
+                    _zje = 0;
+                    _out["zylsh"] = "MZ" + _jshid.Substring(2);
+                    _out["jshid"] = _jshid;
+                    _out["fyid"] = _jshid;
+                    _out["jbbm"] = In("jbbm");
+                    return 0;
+                case "put_mzdzd":
+                    if (_jshid == null) return Fail("没有门诊就诊");
+                    if (In("jbbm") == "") return Fail("疾病编码为空");
+                    _diagnoses++;
+                    return 0;
+                case "put_fymx":
+                    if (_jshid == null) return Fail("没有门诊就诊");
+                    if (In("yyxmbm") == "") return Fail("医药机构收费项目编号为空");
+                    _zje += decimal.Parse(In("zje") == "" ? "0" : In("zje"), CultureInfo.InvariantCulture);
+                    return 0;
+                case "settle_mz":
+                    if (_jshid == null || _diagnoses == 0 || _zje == 0) return Fail("没有门诊诊断或费用明细，不能结算");
+                    return SettleMz();
+                case "destroy_mz":
+                    if (_jshid == null || In("jshid") != _jshid) return Fail("无此就诊：" + In("jshid"));
+                    _jshid = null;
+                    return 0;
                 case "query_person_info":
                     foreach (var kv in _in) _out[kv.Key] = kv.Value;
                     return 0;
@@ -85,6 +119,19 @@ namespace Sei3
                     if (service.StartsWith("down_")) return Download(service);
                     return Fail("服务不存在：" + service);
             }
+        }
+
+        private int SettleMz()
+        {
+            decimal ybfdje = Math.Round(_zje * 0.7m, 2), brfdje = _zje - ybfdje, grzhzf = Math.Min(_ye, brfdje);
+            _ye -= grzhzf;
+            _out["jshid"] = _jshid;
+            _out["zje"] = _zje.ToString(CultureInfo.InvariantCulture);
+            _out["ybfdje"] = _out["tczf"] = ybfdje.ToString(CultureInfo.InvariantCulture);
+            _out["brfdje"] = brfdje.ToString(CultureInfo.InvariantCulture);
+            _out["grzhzf"] = _out["zhzf"] = grzhzf.ToString(CultureInfo.InvariantCulture);
+            _out["zhye"] = _ye.ToString(CultureInfo.InvariantCulture);
+            return 0;
         }
 
         /// <summary>The card on the reader; an identity number asked for must be the card's.</summary>
@@ -98,6 +145,7 @@ namespace Sei3
                 _out[line.Substring(0, i).Trim()] = line.Substring(i + 1).Trim();
             }
             if (In("sfzhm") != "" && _out.TryGetValue("sfzhm", out string sfz) && sfz != In("sfzhm")) return Fail("身份证号与卡不符");
+            _ye = getvardec("ye");
             return 0;
         }
 

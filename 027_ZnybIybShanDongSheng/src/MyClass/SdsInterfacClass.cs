@@ -370,7 +370,8 @@ namespace ZnybIybShanDongSheng.MyClass
                 {"jzrylbmc",""},//就诊人员类别名称
                 {"ewm",""},//二维编码
                 {"dzsbkpt",""},//电子社保卡平台
-                {"channelno",""} //大厅会话ID
+                {"channelno",""}, //大厅会话ID
+                {"yltclbmx",""} //医疗统筹类别明细（init_mz 读）
             };
             // Returns null on failure. It can also return null when Run succeeded but a field
             // failed to read.

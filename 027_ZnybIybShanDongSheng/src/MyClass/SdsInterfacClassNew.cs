@@ -176,6 +176,15 @@ namespace ZnybIybShanDongSheng.MyClass
             }
         }
 
+        /// <summary>
+        /// The plug-in's own download or import writes the table and reports by itself; the download form then
+        /// only reloads the table.
+        /// </summary>
+        private static InterfaceMethod.Func_DownLoad Down(Action run)
+        {
+            return (string ver, out List<string[]> rows) => { run(); rows = null; return false; };
+        }
+
         private static void B医保支付资格及考核查询_Click(object sender, EventArgs e)
         {
             InterfaceMethod.I9225();
@@ -185,23 +194,23 @@ namespace ZnybIybShanDongSheng.MyClass
         {
             // The dictionary maps the result column codes to the captions shown in the download
             // grid.
-            FrmIGjMainClass.LoadDockForm(new Almenix.MyFrm下载_对码.Frm医保数据下载("疾病目录下传", "GZ_YBICD10", SdsInterfacClass.down_jbml, new Dictionary<string, string> { { "YKE120", "诊断代码" }, { "YKE121", "诊断名称" }, { "YKA260", "拼音码" } }), "疾病目录下传");
+            FrmIGjMainClass.LoadDockForm(new Almenix.MyFrm下载_对码.Frm医保数据下载("疾病目录下传", "GZ_YBICD10", Down(SdsInterfacClass.down_jbml), new Dictionary<string, string> { { "YKE120", "诊断代码" }, { "YKE121", "诊断名称" }, { "YKA260", "拼音码" } }), "疾病目录下传");
         }
 
         private static void B药品项目导入_Click(object sender, EventArgs e)
         {
-            FrmIGjMainClass.LoadDockForm(new Almenix.MyFrm下载_对码.Frm医保数据下载("药品项目导入", "GZ_YBXM", "YKA001", "药品", SdsInterfacClass.import_yp, Almenix.Model.ImportData.GetImportFiels("西药中成药")), "药品项目导入");
+            FrmIGjMainClass.LoadDockForm(new Almenix.MyFrm下载_对码.Frm医保数据下载("药品项目导入", "GZ_YBXM", "YKA001", "药品", Down(SdsInterfacClass.import_yp), Almenix.Model.ImportData.GetImportFiels("西药中成药")), "药品项目导入");
         }
 
         private static void B医疗服务项目导入_Click(object sender, EventArgs e)
         {
-            FrmIGjMainClass.LoadDockForm(new Almenix.MyFrm下载_对码.Frm医保数据下载("医疗服务项目导入", "GZ_YBXM", "YKA001", "医疗服务", SdsInterfacClass.import_ylfw, Almenix.Model.ImportData.GetImportFiels("医疗服务项目")), "医疗服务项目导入");
+            FrmIGjMainClass.LoadDockForm(new Almenix.MyFrm下载_对码.Frm医保数据下载("医疗服务项目导入", "GZ_YBXM", "YKA001", "医疗服务", Down(SdsInterfacClass.import_ylfw), Almenix.Model.ImportData.GetImportFiels("医疗服务项目")), "医疗服务项目导入");
         }
 
         private static void B耗材项目导入_Click(object sender, EventArgs e)
         {
             // The tab title "医用耗材项目导入" differs from the button text "耗材项目导入".
-            FrmIGjMainClass.LoadDockForm(new Almenix.MyFrm下载_对码.Frm医保数据下载("耗材项目导入", "GZ_YBXM", "YKA001", "耗材", SdsInterfacClass.import_yyhc, Almenix.Model.ImportData.GetImportFiels("医用耗材")), "医用耗材项目导入");
+            FrmIGjMainClass.LoadDockForm(new Almenix.MyFrm下载_对码.Frm医保数据下载("耗材项目导入", "GZ_YBXM", "YKA001", "耗材", Down(SdsInterfacClass.import_yyhc), Almenix.Model.ImportData.GetImportFiels("医用耗材")), "医用耗材项目导入");
         }
 
         private static void B医保收费项目对码_Click(object sender, EventArgs e)
