@@ -103,6 +103,67 @@ namespace ZnHis.Tests
             if (!File.Exists(path)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, lib), path);
         }
 
+        /// <summary>
+        /// Opens Almenix's main window for the region, which calls the plug-in's MenuClass.Init, runs the action on it
+        /// and closes it without the exit question.
+        /// </summary>
+        private static void WithMainWindow(string region, Action<Almenix.FrmIGjMain> action)
+        {
+            Assert.True(YbSetClass.GetYbSet(region));
+            try
+            {
+                using (var main = new Almenix.FrmIGjMain())
+                {
+                    main.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), main, "FrmIgzMain_FormClosing");
+                    main.Show();
+                    action(main);
+                    main.Close();
+                }
+            }
+            finally { Almenix.FrmIGjMainClass._frmIGjMain = null; }
+        }
+
+        // Each region's plug-in puts its items on the main window: 027 下载对码 and 辅助功能 (its 疾病目录下传 downloads
+        // the centre's diseases into GZ_YBICD10 through sei3), 028 DRG付费 (docks the DRG screen), 029 医药机构基本信息上传
+        // under 商品进销存上传.
+        [Fact]
+        public void EachRegionsPluginMenuAppearsInTheMainWindow()
+        {
+            WithMainWindow("山东省滨州市", main =>
+            {
+                Assert.Equal("下载对码", main.ToolMain.Items[5].Text);
+                Assert.Equal("辅助功能", main.ToolMain.Items[6].Text);
+                var down = (ToolStripDropDownButton)main.ToolMain.Items[5];
+                Assert.Equal(new[] { "疾病目录下传", "药品项目导入", "医疗服务项目导入", "耗材项目导入", "医保收费项目对码" },
+                    down.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).Where(t => t != "").ToArray());
+
+                // The plug-in as the window loaded it signs in with the ini's operator.
+                Environment.SetEnvironmentVariable("SEI3_DIR", _dir);
+                foreach (Type t in AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetName().Name == "ZnybIybShanDongSheng")
+                             .Select(a => a.GetType("ZnybIybShanDongSheng.MyClass.SdsInterfacClass")))
+                {
+                    foreach (var kv in new Dictionary<string, string> { { "_bzYyBm", "H37160200001" }, { "_bzJgBm", "371600" }, { "_sdsJbrBm", "0001" }, { "_jbrPass", "1" } })
+                        t.GetProperty(kv.Key).SetValue(null, kv.Value);
+                }
+                string code = "D" + DateTime.Now.Ticks % 100000000;
+                File.WriteAllText(Path.Combine(_dir, "sei3_down_jbml.txt"), "jbbm\tjbmc\tpy\n" + code + "\t测试病\tCSB\n", System.Text.Encoding.Default);
+                down.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "疾病目录下传").PerformClick();
+                var frm = main.dockPanel1.Contents.OfType<Almenix.MyFrm下载_对码.Frm医保数据下载>().Single(f => (string)f.Tag == "疾病目录下传");
+                List<string> shown = Answering(() => frm.Download());
+                Assert.Contains(shown, s => s.Contains("本次下载数据【1】条"));
+                Assert.Equal("测试病", _runSql.GetDataTableSql("select YKE121 from GZ_YBICD10 where YKE120=@code", "t",
+                    new Dictionary<string, object> { { "code", code } }).Rows[0][0]);
+            });
+            WithMainWindow("陕西省安康市", main =>
+            {
+                Assert.Equal("DRG付费", main.ToolMain.Items[3].Text);
+                Answering(main.ToolMain.Items[3].PerformClick);
+                Assert.Single(main.dockPanel1.Contents.OfType<Almenix.MyDrg分组付费.FrmDrg分组付费管理>(), f => (string)f.Tag == "FrmDrg分组付费管理");
+            });
+            WithMainWindow("山西省忻州市", main =>
+                Assert.Contains("医药机构基本信息上传", main.B商品进销存上传.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text)));
+        }
+
         // 029 (山西省忻州市): the program finds HisClass in ZnybIybShanXiXinZhou.dll by the region's type; it settles
         // outpatients itself (Imzjs), and its card read (ReadShbzk1161) asks the YinHai component for 1101.
         [Fact]
