@@ -204,6 +204,19 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_
 INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_YPBM) VALUES
   ('YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', '86900001000001'), ('ZL024002', '血常规', '次', '次', '250101001');
 -- end plug-ins 022-030
+-- plug23: an inpatient of the Hebei plug-in (023) settled through the national client, for the DIP exports
+-- (front page tb_blfzxx1/2/3, settlement GJ_JS, uploaded fee row gj_fymxZy)
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_CSRQ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_CYKB, XX_ZYTS, XX_RYZD, XX_MJZZD, XX_BAH, XX_ZYCS, XX_ZY, XX_LXRXM, XX_LXRGX) VALUES
+  ('ZH023001', '冯衡', '男', '131102198001011237', '1980-01-01', '2026-11-20 08:30:00', '2026-11-25 10:00:00', '内科', '内科', '5', 'J18.900', '肺炎', 'BA023001', 1, '工人', '冯妻', '配偶');
+INSERT INTO tb_blfzxx2 (UPID, XX_XX, XX_RH, XX_KZR, BAZZYS, BAZYYS) VALUES ('ZH023001', 'A型', '阴', '李明', '张医生', '王医生');
+INSERT INTO tb_blfzxx3 (UPID, xx_ss01, xx_f_hj) VALUES
+  ('ZH023001', CONCAT('33.2400', CHAR(9), '2026-11-21 09:00:00', CHAR(9), '2', CHAR(9), '支气管镜检查', CHAR(9), '张医生', CHAR(9), '王医生', CHAR(9), '-', CHAR(9), 'Ⅰ/甲', CHAR(9), '-', CHAR(9), '赵麻醉'), CONCAT('1000.00', CHAR(9), '200.00'));
+INSERT INTO GJ_JS (mzd, ipt_otp_no, mdtrt_id, setl_id, psn_no, psn_name, certno, gend, insutype, psn_type, setl_time, mdtrt_cert_type, mdtrt_cert_no, med_type, insuplc_admdvs, refd_setl_flag, opter_name, medfee_sumamt, fulamt_ownpay_amt, hifp_pay, acct_pay, psn_cash_pay) VALUES
+  ('z', 'ZH023001', 'MD023001', 'ST023001', 'P13110201011237', '冯衡', '131102198001011237', '1', '310', '11', '2026-11-25 10:30:00', '02', '131102198001011237', '21', '131102', '0', '管理员', 1000.00, 200.00, 560.00, 100.00, 140.00);
+INSERT INTO gj_fymxZy (mdtrt_id, FEEDETL_SN, hilist_code, medins_list_codg, medins_list_name, fee_ocur_time, MED_CHRGITM_TYPE, CHRGITM_LV, PRIC, CNT, DET_ITEM_FEE_SUMAMT) VALUES
+  ('MD023001', 'FY023001', 'XJ01CAA040A001010100001', 'YP023001', '阿莫西林胶囊', '2026-11-21 10:00:00', '09', '01', 12.50, 4, 50.00);
+-- end plug23
+
 -- plug17 (issue 19): an inpatient of 020 (Guizhou) with two fee lines whose items carry insurance codes, for admission,
 -- fee upload, settlement, reconciliation and its cancellation against the vendor COM object's stand-in.
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('ZG020003', 'YB520003', '06', '贵州医保', 518, '李明', 0);
@@ -230,3 +243,34 @@ INSERT INTO GZ_YBXM (YKA001, YKA002, YKA003, YKA389, AKA070) VALUES ('1', 'X-A01
 INSERT INTO GX_MZMXBZJ (XM, ZJHM, XB, CSRQ, LXDH, KSMC, ZYFX, BZBM, BZMC) VALUES
   ('黄专', '450103197001010011', '1', '1970-01-01', '07710000001', '内科', '心血管', 'I10.x00', '高血压');
 -- end plug18
+
+-- plug13 (013 ZnybInhBeiLiu): an inpatient paying by BeiLiu NCMS (insured 梁农 of stubs/BeiLiuService.txt) with two fee lines, a drug to match.
+INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('北流农合', 'nhBeiLiu');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('ZB013001', 'BL450981001', '8', '北流农合', 1400, '黄医生', 0, '2026-12-08 10:00:00');
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_LXRDH, XX_CYRQ, QZZD_MC) VALUES
+  ('ZB013001', '梁农', '男', '450981197001010011', '2026-12-01 09:00:00', '内科', '肺炎', '13900000013', '2026-12-08 10:00:00', '肺炎');
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'YP013001', '头孢呋辛酯片', '0.25g*12', '盒', 30, 20, 600, '2026-12-02 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZB013001';
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'ZL013001', '床位费', '日', '日', 100, 8, 800, '2026-12-02 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZB013001';
+INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx) VALUES ('YP013001', '头孢呋辛酯片', '0.25g*12', '盒'), ('ZL013001', '床位费', '日', '日');
+-- plug13 (015 ZnybInhSydeLia): an inpatient paying by Guizhou NCMS (insured 吴农 of stubs/SydeLiaService.txt) with two fee lines.
+INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('贵州农合', 'nhSydeLia');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('ZG015001', 'BK5201001', '5', '贵州农合', 1200, '王医生', 0, '2026-12-09 10:00:00');
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_LXRDH, XX_CYRQ, QZZD_MC) VALUES
+  ('ZG015001', '吴农', '男', '520102196801010013', '2026-12-02 09:00:00', '内科', 'J18.900', '13900000015', '2026-12-09 10:00:00', 'J18.900');
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'YP015001', '阿莫西林胶囊', '0.25g*24', '盒', 25, 16, 400, '2026-12-03 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZG015001';
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'ZL015001', '床位费', '日', '日', 80, 10, 800, '2026-12-03 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZG015001';
+INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_YPBM) VALUES ('YP015001', '阿莫西林胶囊', '0.25g*24', '盒', 'QH0002'), ('ZL015001', '床位费', '日', '日', 'QH1001');
+-- end plug13
+-- plug14 (014 ZnybInhChongQing, issue 18): the certificate types the person dialog lists, the clearing types the
+-- old-insurance reconciliation offers, and two old-insurance outpatient settlements of 重庆 (one voided) to reconcile.
+INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES
+ ('PSN_CERT_TYPE', '人员证件类型', '01', '居民身份证(户口簿)'), ('CLR_TYPE', '清算类别', '11', '门诊'), ('CLR_TYPE', '清算类别', '21', '住院');
+INSERT INTO GZ_YBMAIN (ZY_ZYH, MZ, JS, isdelete, PRM_AAC001, PRM_AAC002, PRM_AAC003, PRM_AAC004, PRM_AKC190, PRM_YKA103, PRM_YKB065,
+  PRM_YKA316, PRM_YKB037, PRM_AAE036, PRM_YKA055, PRM_YKA248, PRM_YKA065, YKA063) VALUES
+ ('MZ140001', 'm', 1, 0, 'CQ500001', '500101198505050011', '陈渝', '男', 'JZ140001', 'JS140001', '310', '11', '500103', NOW(), 120, 70, 30, 20),
+ ('MZ140002', 'm', 1, 1, 'CQ500002', '500101199006060022', '何川', '女', 'JZ140002', 'JS140002', '310', '11', '500103', NOW(), 80, 50, 10, 20);
+-- end plug14

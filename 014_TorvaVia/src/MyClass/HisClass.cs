@@ -1,10 +1,9 @@
 using Almenix.Model;
 using System.Data;
 using System.Windows.Forms;
-using ZnDataAccessLayer;
 using ZnHisInterface.SfClass;
 
-namespace TorvaVia.MyClass
+namespace ZnybInhChongQing.MyClass
 {
     public class HisClass
     {
@@ -40,7 +39,7 @@ namespace TorvaVia.MyClass
         {
             return _guoJiaHisInterface.QueryGrxx(QueryRyxx());
         }
-        public decimal SettleOutpatient(DataRow drCfmxbx, DataTable dtCfq)
+        public decimal Imzjs(DataRow drCfmxbx, DataTable dtCfq)
         {
             // QueryRyxx is passed as a callback so settlement can look the person up again when it
             // needs to.
