@@ -34,6 +34,8 @@ namespace ZnHis.Tests
         private static readonly string[] Plugins = { "ZnybIybShanDongSheng.dll", "ZnybIybShanXiSheng.dll", "ZnybIybShanXiXinZhou.dll" };
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "plug27-" + Guid.NewGuid().ToString("N"));
         private readonly RunSqlCommon _runSql = new RunSqlCommon();
+        // What a test wrote into the shared database, removed afterwards so other tests' lists stay as seeded.
+        private readonly Dictionary<string, object> _written = new Dictionary<string, object> { { "zyh", "" }, { "cfh", "" }, { "icd", "" } };
 
         /// <summary>A free loopback address; start runs the stand-in there.</summary>
         private static string Start(Action<string> start)
@@ -64,6 +66,10 @@ namespace ZnHis.Tests
 
         public void Dispose()
         {
+            foreach (string sql in new[] { "delete from tb_blfzxx1 where XX_ZYH=@zyh", "delete from tb_blfzxx2 where UPID=@zyh", "delete from zy_zyq where CF_CFH=@zyh",
+                         "delete from CF_CFMXBX where CF_CFH=@cfh", "delete from cf_cfqzx where CF_CFH=@cfh", "delete from GZ_YBICD10 where YKE120=@icd",
+                         "delete from YP_YPXXB where yp_xmbm in ('ZS028001', 'SD027001')" })
+                _runSql._iFreeSql.Ado.ExecuteNonQuery(sql, _written);
             if (Path.GetFullPath(Application.StartupPath).TrimEnd('/') != Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd('/'))
                 foreach (string plugin in Plugins) File.Delete(Path.Combine(Application.StartupPath, plugin));
             Environment.SetEnvironmentVariable("READCARD_DIR", null);
@@ -146,6 +152,7 @@ namespace ZnHis.Tests
                         t.GetProperty(kv.Key).SetValue(null, kv.Value);
                 }
                 string code = "D" + DateTime.Now.Ticks % 100000000;
+                _written["icd"] = code;
                 File.WriteAllText(Path.Combine(_dir, "sei3_down_jbml.txt"), "jbbm\tjbmc\tpy\n" + code + "\t测试病\tCSB\n", System.Text.Encoding.Default);
                 down.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "疾病目录下传").PerformClick();
                 var frm = main.dockPanel1.Contents.OfType<Almenix.MyFrm下载_对码.Frm医保数据下载>().Single(f => (string)f.Tag == "疾病目录下传");
@@ -302,6 +309,7 @@ namespace ZnHis.Tests
             ZhiShenCatalogue();
             Assert.True(YbSetClass.GetYbSet("陕西省安康市"));
             string cfh = "MZ" + DateTime.Now.Ticks % 100000000;
+            _written["cfh"] = cfh;
             var p = new Dictionary<string, object> { { "cfh", cfh } };
             _runSql.GetDataTableSql("insert into CF_CFMXBX (CF_CFH, CF_XM, CF_KS, CF_YS, CF_CFRQ, SFSJ, CF_BAH, CF_CBZD) values (@cfh, '王五', '内科', '张医生', now(), now(), '1001', '感冒|J00')", "t", p);
             _runSql.GetDataTableSql("insert into cf_cfqzx (CF_CFH, LX, XMBM, XY_YM, XY_FYM, XY_ZJL, XY_SJ, XY_SE) values (@cfh, '药品', 'ZS028001', '阿莫西林胶囊', '西药费', 1, 10, 10), (@cfh, '诊疗', 'ZS028999', '未对码项目', '治疗费', 1, 5, 5)", "t", p);
@@ -326,6 +334,7 @@ namespace ZnHis.Tests
             ZhiShenCatalogue();
             Assert.True(YbSetClass.GetYbSet("陕西省安康市"));
             string zyh = "ZS" + DateTime.Now.Ticks % 100000000;
+            _written["zyh"] = zyh;
             var p = new Dictionary<string, object> { { "zyh", zyh } };
             _runSql.GetDataTableSql("insert into tb_blfzxx1 (XX_ZYH, XX_XM, XX_RYKB, xx_mzys, XX_RYRQ) values (@zyh, '王五', '内科', '张医生', now())", "t", p);
             _runSql.GetDataTableSql("insert into tb_blfzxx2 (UPID, xx_cy11) values (@zyh, '肺炎\tJ18.9')", "t", p);
