@@ -28,9 +28,9 @@ INSERT INTO cf_dictmx (dicttype, dictname, dictbm, DICTREAD, dictXh) VALUES ('�
 INSERT INTO YY_DWRYB (US_BH, YY_XM, YY_DH, SFZH, ZSBM, yy_zc, yy_ks, YSZYZH) VALUES
  ('0101', '李明', '13800000001', '610102198001010011', 'D610100000101', '主治医师', '内科', '110610100000101');
 -- end 009_ZnHisInterface
--- 003_Almenix part 1 (issue 10): the region. Almenix's own (山西省忻州市, plug-in 029) waits for FrmIGjMain,
--- which 029's MenuClass needs; until then the seed holds 安徽省 (012), a plug-in in the build.
-UPDATE sy_set SET STRVALUE1 = '安徽省' WHERE ITEMNAME = '医保设置';
+-- 003_Almenix part 1 (issue 10): the region, Almenix's own (山西省忻州市, plug-in 029, whose HisClass registers
+-- the transaction delegates the main window's downloads and queries use).
+UPDATE sy_set SET STRVALUE1 = '山西省忻州市' WHERE ITEMNAME = '医保设置';
 INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES ('xzqh', '140902', '忻府区', 'XFQ');
 -- end 003_Almenix part 1
 
