@@ -217,7 +217,7 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_
 -- plug18 (018_WelsaRo): payment type 广西医保 -> ybGuangXi, an insured inpatient
 -- discharged in HIS with two fee lines, an item mapped to the stand-in's catalogue, and a chronic-disease expert.
 INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('广西医保', 'ybGuangXi');
-INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('GX018001', 'GX018001', '05', '广西医保', 800, '李明', 0);
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('GX018001', 'GX018001', '05', '广西医保', 800, '李明', 0, NOW() - INTERVAL 1 DAY);
 INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_CYKB, XX_RYZD, XX_MJZZD, QZZD_MC, xx_mzys) VALUES
   ('GX018001', '韦宁', '女', '450103198204040046', NOW() - INTERVAL 6 DAY, NOW() - INTERVAL 1 DAY, '内科', '内科', 'J18.900', '肺炎', '肺炎', '李明');
 INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, yp_sjx, YP_YPBM, YP_SCDW, YP_CD) VALUES

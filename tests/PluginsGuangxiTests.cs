@@ -176,6 +176,24 @@ namespace ZnHis.Tests
             Assert.Equal(400m, Convert.ToDecimal(fzxx["cf_ybjz"]));
             Assert.Equal(400m, Convert.ToDecimal(fzxx["CF_GRJF"]));
             Assert.StartsWith("JS", Main()["PRM_YKA103"].ToString());
+            // 医保结算信息查询 lists it with its total.
+            DataRow listed = new Frm8_3医保结算信息查询("j").Query().Select($"人员医疗结算事件id = '{Main()["PRM_YKA103"]}'").Single();
+            Assert.Equal("800.00", listed["医疗费总额"]);
+            frm.Dispose();
+        }
+
+        [Fact]
+        public void GuangxiDoctorsAreUploadedAndRevoked()
+        {
+            var frm = new Frm科室医生上传("y");
+            Assert.True(frm.Upload());
+            DataTable dt = frm.Query();
+            Assert.Contains(dt.Rows.Cast<DataRow>(), r => (string)r["姓名"] == "李明");
+            var myClass = new MyClass();
+            Assert.True(myClass.RevokeDoctors(dt));
+            Assert.Empty(frm.Query().Rows);
+            // A doctor the insurer no longer holds cannot be revoked again.
+            Assert.False(myClass.RevokeDoctors(dt));
             frm.Dispose();
         }
 

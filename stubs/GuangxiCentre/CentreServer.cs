@@ -21,8 +21,10 @@ namespace GuangxiCentre
     {
         private class Visit
         {
-            public string Aaz217, Aac001, Aac002, Aac003, Ykb065, Ykc010, Aaz216;
+            public string Aaz217, Aac001, Aac002, Aac003, Ykb065, Ykc010, Aaz216, Akb020;
             public bool Discharged;
+            public DateTime Admitted, Settled;
+            public decimal Total, Fund;
             public readonly List<Dictionary<string, string>> Fees = new List<Dictionary<string, string>>();
         }
 
@@ -81,7 +83,9 @@ namespace GuangxiCentre
             {
                 var input = new XmlDocument();
                 input.LoadXml(form["jysr"] ?? "<input/>");
-                lock (_lock) Handle(form["jybh"] ?? "", input.DocumentElement, root);
+                var control = new XmlDocument();
+                control.LoadXml(form["jyctl"] ?? "<control/>");
+                lock (_lock) Handle(form["jybh"] ?? "", control.DocumentElement, input.DocumentElement, root);
             }
             catch (Exception ex)
             {
@@ -154,7 +158,7 @@ namespace GuangxiCentre
             return visit;
         }
 
-        private void Handle(string jybh, XmlElement input, XmlElement output)
+        private void Handle(string jybh, XmlElement control, XmlElement input, XmlElement output)
         {
             switch (jybh)
             {
@@ -256,8 +260,23 @@ namespace GuangxiCentre
                 case "U0052":
                     if (!_experts.Remove(Get(input, "rows/row/aaz334"))) throw new Exception("备案" + Get(input, "rows/row/aaz334") + "不存在");
                     break;
+                case "D0018":
+                    List(output, Visits(input, v => v.Admitted).Select(v => new[]
+                    {
+                        v.Aaz217, v.Aac001, v.Aac002, v.Aac003, "450100", "1", "21", "", v.Akb020, "", v.Ykc010
+                    }));
+                    break;
+                case "D0017DS":
+                    List(output, Visits(input, v => v.Settled).Where(v => v.Aaz216 != null).Select(v =>
+                    {
+                        var row = new string[45];
+                        row[0] = v.Aaz217; row[1] = v.Aaz216; row[4] = v.Akb020; row[12] = v.Aac001; row[13] = v.Aac003; row[14] = v.Aac002;
+                        row[31] = "21"; row[35] = Money(v.Total); row[41] = "300.00"; row[44] = Money(v.Fund);
+                        return row.Select(f => f ?? "").ToArray();
+                    }));
+                    break;
                 case "C0002":
-                    Admit(input, output);
+                    Admit(Get(control, "akb020"), input, output);
                     break;
                 case "C0003":
                     {
@@ -325,7 +344,16 @@ namespace GuangxiCentre
                 .Select(l => l.Split('\t').Skip(1).ToArray());
         }
 
-        private void Admit(XmlElement input, XmlElement output)
+        /// <summary>The visits whose date (admission or settlement) lies within aae030..aae031, of the insurance scheme ykb065 when given.</summary>
+        private IEnumerable<Visit> Visits(XmlElement input, Func<Visit, DateTime> date)
+        {
+            DateTime from = DateTime.Parse(Get(input, "aae030"), CultureInfo.InvariantCulture).Date;
+            DateTime to = DateTime.Parse(Get(input, "aae031"), CultureInfo.InvariantCulture).Date.AddDays(1);
+            string ykb065 = Get(input, "ykb065");
+            return _visits.Values.Where(v => date(v) >= from && date(v) < to && (ykb065 == "" || v.Ykb065 == ykb065));
+        }
+
+        private void Admit(string akb020, XmlElement input, XmlElement output)
         {
             string aac001 = Get(input, "aac001"), ykc010 = Get(input, "ykc010");
             if (aac001 == "" || ykc010 == "") throw new Exception("人员ID与住院号不能为空");
@@ -333,7 +361,7 @@ namespace GuangxiCentre
             var visit = new Visit
             {
                 Aaz217 = Serial("ZY"), Aac001 = aac001, Aac002 = Get(input, "aac002"), Aac003 = Get(input, "aac003"),
-                Ykb065 = Get(input, "ykb065"), Ykc010 = ykc010
+                Ykb065 = Get(input, "ykb065"), Ykc010 = ykc010, Akb020 = akb020, Admitted = DateTime.Now
             };
             _visits[visit.Aaz217] = visit;
             Add(output, "aaz217", visit.Aaz217);
@@ -370,7 +398,13 @@ namespace GuangxiCentre
             decimal total = visit.Fees.Sum(f => decimal.Parse(Val(f, "yka315", "0"), CultureInfo.InvariantCulture));
             decimal fund = Math.Round(Math.Max(0, total - 300m) * 0.8m, 2);
             string aaz216 = Serial("JS");
-            if (Get(input, "zsjsbz") == "1") visit.Aaz216 = aaz216;
+            if (Get(input, "zsjsbz") == "1")
+            {
+                visit.Aaz216 = aaz216;
+                visit.Settled = DateTime.Now;
+                visit.Total = total;
+                visit.Fund = fund;
+            }
             Add(output, "aaz217", visit.Aaz217);
             Add(output, "aac001", visit.Aac001);
             Add(output, "aac002", visit.Aac002);
