@@ -34,6 +34,9 @@ namespace ZnHis.Tests
         private readonly string _card = Path.GetTempFileName();
         private readonly List<string> _messages = new List<string>();
         private readonly Func<string, MessageBoxButtons, DialogResult> _messageBoxShow = ZnGeneral.MessageBoxShow;
+        /// <summary>The region the tests before these left (read without loading it), put back afterwards.</summary>
+        private static readonly FieldInfo YbSetField = typeof(YbSetClass).GetField("ybSetModel", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly object _ybSetModel = YbSetField.GetValue(null);
 
         public PluginsGuangxiTests()
         {
@@ -56,7 +59,7 @@ namespace ZnHis.Tests
             _centre.Stop();
             HisClass._url = null;
             ZnGeneral.MessageBoxShow = _messageBoxShow;
-            YbSetClass._ybSetModel = null;
+            YbSetField.SetValue(null, _ybSetModel);
             File.Delete(_card);
         }
 
