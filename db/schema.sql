@@ -438,6 +438,12 @@ ALTER TABLE zy_fzxxb ADD COLUMN IF NOT EXISTS JZKH varchar(50) NULL;
 ALTER TABLE tb_blfzxx1 ADD COLUMN IF NOT EXISTS QZZD_DM varchar(50) NULL;
 ALTER TABLE zy_cfq ADD COLUMN IF NOT EXISTS XY_DS varchar(50) NULL, ADD COLUMN IF NOT EXISTS XY_JX varchar(50) NULL;
 -- end plug-ins 022-030
+-- lead (issue 11): the visit fields the outpatient settlement screen saves (GuoJiaSaveClass.SaverGjJz)
+ALTER TABLE GJ_JZ ADD COLUMN IF NOT EXISTS coner_name VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS tel VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS chfpdr_name VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS adm_diag_dscr VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS adm_dept_codg VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS adm_dept_name VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS main_cond_dscr VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS opsp_dise_cod VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS birctrl_type VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS birctrl_matn_date VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS trumFlag VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS relTtpFlag VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS iptType VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS psn_cert_type VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS diag_type VARCHAR(100) NULL;
+-- the unit and quantity of each uploaded fee line (GuoJiaMzZyClass.SetYbFymxValue)
+ALTER TABLE gj_fymxZy ADD COLUMN IF NOT EXISTS xy_dw VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS xy_zjl VARCHAR(100) NULL;
+ALTER TABLE gj_fymxMz ADD COLUMN IF NOT EXISTS xy_dw VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS xy_zjl VARCHAR(100) NULL;
+-- end lead
 
 -- almmain (003 Almenix, issues 10/12): the drug store's stock-in and stock-out notes that 省飞检数据采集 (Class省飞检)
 -- and the 进销存 upload screens read (YP_RKMAIN/YP_RKSCHEDULE in, yp_ckmain/yp_ckschedule out).
