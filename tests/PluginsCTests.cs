@@ -244,6 +244,50 @@ namespace ZnHis.Tests
             }
         }
 
+        [Fact]
+        public void BelsaNexOneStopRecordIsKeptAndFound()
+        {
+            // 019's one-stop settlement service (BasWebService) answered by its stand-in on this machine.
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var server = new OneStopService.OneStopServer($"http://127.0.0.1:{port}/");
+            server.Start();
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "onestop_plug17");
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(dir, "OneStopUnits.txt"), new[] { "520100001|毕节演示医院|520500|毕节市" });
+            Environment.SetEnvironmentVariable("ONESTOP_DIR", dir);
+            try
+            {
+                var yz = new ZnybIybBelsaNex.Yzsjs.Class.YzsjsHisClass { _unitcode = "520100001", _actionUnitcode = "520100001", _actionUsercode = "001" };
+                yz._webserver.Url = $"http://127.0.0.1:{port}/";
+                List<string> seen = Closing(yz.HisOnestopUnitmess);
+                Assert.Contains(seen, t => t.Contains("毕节演示医院"));
+
+                var record = new ZnybIybBelsaNex.Yzsjs.Class.StopModelR
+                {
+                    UNIT_CODE = "520100001", ID_NO = "520102198003030044", NAME = "罗筑", INVOICE_NO = "FP0001",
+                    COST_TOTAL = "2300", COST_XNH = "1500", HOSPITALDATE_END = "2026-12-10"
+                };
+                Closing(() => Assert.True(yz.HisOneStopInter(record)));
+                ZnybIybBelsaNex.Yzsjs.Class.SettlementModelC found = null;
+                Closing(() => found = yz.HisOnestopSettlementIntf("罗筑", new DateTime(2026, 12, 10), "520102198003030044", ""));
+                Assert.Equal("2300", found.COST_TOTAL);
+                Assert.Equal("毕节演示医院", found.CREATE_UNITNAME);
+
+                // A record without the person's ID number is refused with the field named.
+                record.ID_NO = "";
+                seen = Closing(() => Assert.False(yz.HisOneStopInter(record)));
+                Assert.Contains(seen, t => t.Contains("ID_NO"));
+            }
+            finally
+            {
+                server.Stop();
+                Environment.SetEnvironmentVariable("ONESTOP_DIR", null);
+            }
+        }
+
         #endregion
-}
+    }
 }

@@ -8,7 +8,7 @@
 // A call that names an output file (prm_outputfile/outputfile) gets its rows there, tab separated:
 // 45 the stay's fee rows, 46 the settlements of the date range, any other the centre's catalogue
 // YhInterface_<code>.txt (tab separated, first line the field names) from $YHINTERFACE_DIR, else beside
-// this DLL; 57 answers that catalogue as output/sqldata/row.
+// this DLL; 57 and 62 answer that catalogue as output/sqldata/row, 61a as the text of sqldata ('^' rows, '|' fields).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -125,9 +125,14 @@ namespace YhInterface
                     foreach (XmlElement row in input.SelectNodes("dataset/row"))
                     {
                         Dictionary<string, string> fee = Params(row);
+                        // The line's number, item code and amount: yka105/yka002/yka315 (020), ykc120/ake005/aae019 (019).
+                        string id = fee.ContainsKey("yka105") ? "yka105" : "ykc120";
+                        if (!fee.ContainsKey("yka002")) fee["yka002"] = Get(fee, "ake005");
+                        if (!fee.ContainsKey("yka315")) fee["yka315"] = Get(fee, "aae019");
+                        if (!fee.ContainsKey("yka105")) fee["yka105"] = Get(fee, "ykc120");
                         XmlElement answer = output.CreateElement("row");
                         sqldata.AppendChild(answer);
-                        AddText(output, answer, "yka105", Get(fee, "yka105"));
+                        AddText(output, answer, id, Get(fee, id));
                         string message = Get(fee, "yka002") == "" ? "项目编码为空" : "";
                         AddText(output, answer, "message", message);
                         if (message == "") stay.Fees.Add(fee);
@@ -157,7 +162,14 @@ namespace YhInterface
                 if (Path.DirectorySeparatorChar != '\\') file = file.Replace('\\', Path.DirectorySeparatorChar);
                 File.WriteAllLines(file, lines, new UTF8Encoding(false));
             }
-            else if (jybh == "57")
+            else if (jybh == "61a")
+            {
+                // Its rows as the text of sqldata: rows split by '^', fields by '|'.
+                XmlElement sqldata = output.CreateElement("sqldata");
+                root.AppendChild(sqldata);
+                sqldata.InnerText = string.Join("^", Catalogue(jybh).Skip(1).Select(l => l.Replace('\t', '|')));
+            }
+            else if (jybh == "57" || jybh == "62")
             {
                 List<string> lines = Catalogue(jybh);
                 XmlElement sqldata = output.CreateElement("sqldata");

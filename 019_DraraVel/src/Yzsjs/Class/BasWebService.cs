@@ -15,7 +15,9 @@ namespace EnterpriseServerBase.WebService.DynamicWebCalling
 
         public BasWebService()
         {
-            Url = DataPublic._znrw.IniReadN("ZnIgdjm.ini", "BasWebService", "");
+            // An empty address is no URI: the call then fails with the client's own message.
+            string url = DataPublic._znrw.IniReadN("ZnIgdjm.ini", "BasWebService", "");
+            if (url != "") Url = url;
         }
 
         [SoapHeader("MySoapHeaderValue")]
