@@ -213,6 +213,8 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_
   SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', 250, 2, 500, '2026-12-09 08:00:00', '药品' FROM zy_fzxxb WHERE zy_zyh = 'ZG020003';
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
   SELECT ID, 'ZL024002', '血常规', '次', 18, 1, 18, '2026-12-09 09:00:00', '诊疗' FROM zy_fzxxb WHERE zy_zyh = 'ZG020003';
+-- 017's outpatient detail upload sends the dosage form as the centre's code (HisClass.GetYbdmbm: GZ_YBDMB AKA070).
+INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES ('AKA070', '剂型编码', '01', '胶囊'), ('AKA070', '剂型编码', '99', '其他');
 -- end plug17
 -- plug18 (018_WelsaRo): payment type 广西医保 -> ybGuangXi, an insured inpatient
 -- discharged in HIS with two fee lines, an item mapped to the stand-in's catalogue, and a chronic-disease expert.

@@ -288,6 +288,160 @@ namespace ZnHis.Tests
             }
         }
 
+        /// <summary>
+        /// Runs a 017 job with ZnIgdjm.ini (its centre connection 1 and the upload platform) and the stand-ins' files
+        /// (FJYBJK_DIR: the institution's account, the card on the reader, the catalogues); the ini as it was is put back.
+        /// </summary>
+        private static void WithFujian(Action<string> job, bool card = true, string uploadUrl = "")
+        {
+            // Mono looks for the native stand-ins beside the plug-in, which the test host may have copied elsewhere.
+            foreach (string lib in new[] { "libfjybjk.so", "libfjinterface.so", "libfzyktclient.so" })
+            {
+                string target = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(ZnybIybIxdaFen.MyClass.HisClass).Assembly.Location), lib);
+                if (!System.IO.File.Exists(target)) System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, lib), target);
+            }
+            string ini = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZnIgdjm.ini");
+            byte[] kept = System.IO.File.Exists(ini) ? System.IO.File.ReadAllBytes(ini) : null;
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fjybjk_plug17");
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllLines(ini, new[] { "addr1=127.0.0.1", "port1=7001", "servletEntry1=/fjyb", "sysCode1=HIS", "usr1=fz001", "pwd1=123",
+                "isylfwsjsc=1", "ylfwsjscUrl=" + uploadUrl, "username=fzyy", "password=456" });
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(dir, "fjybjk.ini"), new[] { "usr=fz001", "pwd=123", "akb020=H35010200001", "akb021=福州演示医院" });
+            string cardFile = System.IO.Path.Combine(dir, "fjcard.ini");
+            if (card) System.IO.File.WriteAllLines(cardFile, new[] { "cardno=A35010001", "aac002=350102198001010011", "aac003=林闽", "aac004_mc=男", "akc087=320.00", "aae140_mc=职工医保" });
+            else System.IO.File.Delete(cardFile);
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(dir, "fjybjk_datalist.txt"), new[] { "aaa100\taaa101\taaa102\taaa103", "AAC004\t性别\t1\t男", "AAC004\t性别\t2\t女", "AKA130\t医疗类别\t11\t普通门诊" });
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(dir, "fjybjk_bmlist.txt"), new[] { "bke045\tbke046\taka074\taka070\taka067\taka069", "86900001000001\t阿莫西林胶囊\t0.25g*24粒\t胶囊\t盒\t0", "250101001\t血常规\t次\t\t次\t0.1" });
+            Environment.SetEnvironmentVariable("FJYBJK_DIR", dir);
+            try { job(dir); }
+            finally
+            {
+                Environment.SetEnvironmentVariable("FJYBJK_DIR", null);
+                if (kept != null) System.IO.File.WriteAllBytes(ini, kept); else System.IO.File.Delete(ini);
+            }
+        }
+
+        [Fact]
+        public void IxdaFenCardIsReadAndItsPersonQueried()
+        {
+            WithFujian(dir =>
+            {
+                var his = new ZnybIybIxdaFen.MyClass.HisClass(1);
+                Assert.Equal("H35010200001", his._akb020);
+                string[] card = his.ReadCar();
+                Assert.Equal("A35010001", card[0]);
+                Dictionary<string, object> grxx = his.QueryGrxx(card[0], "");
+                Assert.Equal("林闽", grxx["aac003"]);
+                Assert.Equal("职工医保", ((DataTable)grxx["cbxzlist"]).Rows[0]["aae140_mc"]);
+                // Another card number is no insured person of the centre.
+                List<string> seen = Closing(() => Assert.Null(his.QueryGrxx("A35019999", "")));
+                Assert.Contains(seen, t => t.Contains("未查询到参保人信息"));
+            });
+            // With no card on the reader the read says so and gives no number.
+            WithFujian(dir =>
+            {
+                string[] card = null;
+                List<string> seen = Closing(() => card = new ZnybIybIxdaFen.MyClass.HisClass(1).ReadCar());
+                Assert.Equal("", card[0]);
+                Assert.Contains(seen, t => t.Contains("没有卡"));
+            }, false);
+        }
+
+        [Fact]
+        public void IxdaFenCataloguesAreDownloaded()
+        {
+            DataTable kept = _runSql.GetDataTableSql("SELECT * FROM GZ_YBXM", "GZ_YBXM");
+            try
+            {
+                WithFujian(dir =>
+                {
+                    // 医保项目下载: the menu's download method in ZnybInterface's download screen, as its 下载 button runs it.
+                    var frm = new ZnybInterface.MainFrm.Frm医保信息下载("医保项目下载", "GZ_YBXM", "1=1", ZnybIybIxdaFen.MyClass.MenuClass.DownYbxm, "");
+                    var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    typeof(ZnybInterface.MainFrm.Frm医保信息下载).GetMethod("Frm医保信息下载_Load", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    Closing(() => typeof(ZnybInterface.MainFrm.Frm医保信息下载).GetMethod("B下载_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty }));
+                    frm.Dispose();
+                    DataTable dt = _runSql.GetDataTableSql("SELECT YKA002, YKA003, YKA096 FROM GZ_YBXM ORDER BY YKA002", "GZ_YBXM");
+                    Assert.Equal(new[] { "250101001", "86900001000001" }, dt.Rows.Cast<DataRow>().Select(r => r["YKA002"].ToString()));
+                    Assert.Equal("0.1", dt.Rows[0]["YKA096"]);
+
+                    // 医保代码下载: the code table, one call per code type.
+                    DataTable dm = _runSql.GetDataTableSql("SELECT * FROM GZ_YBDMB WHERE 1=2", "GZ_YBDMB");
+                    new ZnybIybIxdaFen.MyClass.HisClass(1).DownDm(ref dm);
+                    Assert.Equal(new[] { "1 男", "2 女", "11 普通门诊" }, dm.Rows.Cast<DataRow>().Select(r => r["AAA102"] + " " + r["AAA103"]));
+                });
+            }
+            finally
+            {
+                _runSql.RunDataDel("GZ_YBXM", null);
+                _runSql.RunDataAddAll(kept);
+            }
+        }
+
+        [Fact]
+        public void IxdaFenSettlementIsReconciledAndCancelled()
+        {
+            WithFujian(dir =>
+            {
+                var his = new ZnybIybIxdaFen.MyClass.HisClass(1);
+                ZnybIybIxdaFen.MyClass.HisClass._dtGZ_YBDMB = null;
+                DataTable cf = new DataTable();
+                foreach (string c in new[] { "CF_CFH", "CF_XM", "CF_XB", "CF_KS", "CF_YS", "CF_CFRQ" }) cf.Columns.Add(c);
+                DataRow drGrid = cf.Rows.Add("FJ017001", "林闽", "男", "内科", "李明", DateTime.Today.ToString("yyyy-MM-dd"));
+                DataTable mx = new DataTable();
+                foreach (string c in new[] { "YPMC", "XY_YM", "XY_GG", "XY_JX", "XY_DW", "XY_SJ", "XY_ZJL", "XY_SE", "XY_DJL", "ZY_CS", "ZY_LX", "XY_TS" }) mx.Columns.Add(c);
+                mx.Rows.Add("86900001000001", "阿莫西林胶囊", "0.25g*24粒", "胶囊", "盒", "250", "2", "500", "1", "3", "", "1");
+                Dictionary<string, object> js = null;
+                Closing(() => js = his.Ybjs("350102198001010011", "A35010001", "11", "1", "1", "J18.900", "肺炎", "", "", "1", "0001", drGrid, mx));
+                Assert.Equal("500.00", js["akc227"]);
+                Assert.Equal("120.00", js["bkc102"]);
+
+                // 对账: the centre's settlements of the day with the local record beside them.
+                var main = new ZnybIybIxdaFen.FrmMain();
+                main.Query();
+                var dz = (DataTable)main.Controls.OfType<DataGridView>().Single().DataSource;
+                DataRow row = dz.Select("ZY_ZYH='FJ017001'").Single();
+                Assert.Equal(500m, Convert.ToDecimal(row["PRM_YKA055"]));
+
+                // 撤销结算: the settlement, then the registration; the local record goes.
+                Closing(() => Assert.True(his.YbjsQx("FJ017001")));
+                Assert.Equal(0, _runSql.GetDataTableSql("SELECT * FROM GZ_YBMAIN WHERE ZY_ZYH = 'FJ017001'", "GZ_YBMAIN").Rows.Count);
+                main.Query();
+                Assert.Empty(((DataTable)main.Controls.OfType<DataGridView>().Single().DataSource).Select("ZY_ZYH='FJ017001'"));
+                main.Dispose();
+            });
+        }
+
+        [Fact]
+        public void IxdaFenServiceUploadIsKeptAndWithdrawn()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var server = new YlfwUpload.UploadServer($"http://127.0.0.1:{port}/");
+            server.Start();
+            try
+            {
+                WithFujian(dir =>
+                {
+                    ZnybIybIxdaFen.Ylfwsjsc.Iylfwsjsc._dictHeader = null;
+                    DataRow gh = _runSql.GetDataTableSql("SELECT * FROM YY_GHB", "YY_GHB").Rows[0];
+                    ZnybIybIxdaFen.Ylfwsjsc.Iylfwsjsc.JkMzGhSave(gh);
+                    DataRow sc = _runSql.GetDataTableSql($"SELECT * FROM FJ_YLFWSJSC WHERE LB = 1 AND HISID = {gh["ID"]}", "FJ_YLFWSJSC").Rows[0];
+                    Assert.StartsWith("P", sc["PID"].ToString());
+                    // 上传作废: the platform withdraws it once; a second time it no longer holds it.
+                    Assert.DoesNotContain(Closing(() => ZnybIybIxdaFen.Ylfwsjsc.Iylfwsjsc.JkCancel(sc)), t => t.Contains("404"));
+                    Assert.Contains(Closing(() => ZnybIybIxdaFen.Ylfwsjsc.Iylfwsjsc.JkCancel(sc)), t => t.Contains("404"));
+                }, uploadUrl: $"http://127.0.0.1:{port}");
+            }
+            finally
+            {
+                server.Stop();
+                ZnybIybIxdaFen.Ylfwsjsc.Iylfwsjsc._dictHeader = null;
+            }
+        }
+
         #endregion
     }
 }

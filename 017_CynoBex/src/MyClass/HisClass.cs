@@ -541,7 +541,8 @@ namespace ZnybIybIxdaFen.MyClass
                     {"PRM_AAB004",dictPara["akf002"]},
                     {"PRM_HISBH",dictPara["akc069"]},
                     {"PRM_YKD519",dictPara["akc066"]},
-                    {"PRM_AAE036",dictPara["akc192"]},
+                    // The centre takes the date as 8 digits (akc192); GZ_YBMAIN keeps it as a date and time.
+                    {"PRM_AAE036",ZnGeneral.GetDateTimeToString(ZnPub.DataConversion.GetValueDateTime(drGrid["CF_CFRQ"]),19)},
                     { "PRM_AAC004", drGrid["CF_XB"].ToString().Trim()}
                 };
                     // The registration is saved locally under the prescription number CF_CFH,
