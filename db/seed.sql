@@ -213,6 +213,14 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_
   SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', 250, 2, 500, '2026-12-09 08:00:00', '药品' FROM zy_fzxxb WHERE zy_zyh = 'ZG020003';
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
   SELECT ID, 'ZL024002', '血常规', '次', 18, 1, 18, '2026-12-09 09:00:00', '诊疗' FROM zy_fzxxb WHERE zy_zyh = 'ZG020003';
+-- 019 (ybBelsaNex): an inpatient with two fee lines for the fee upload (31 through HisInterfac.ZymxSc), settlement and its cancel.
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('ZB019002', 'YB450002', '04', '一站式医保', 518, '李明', 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD) VALUES
+  ('ZB019002', '韦二', '男', '450102198303030033', '2026-12-07 10:00:00', '内科', '肺炎', '肺炎');
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
+  SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', 250, 2, 500, '2026-12-08 08:00:00', '药品' FROM zy_fzxxb WHERE zy_zyh = 'ZB019002';
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
+  SELECT ID, 'ZL024002', '血常规', '次', 18, 1, 18, '2026-12-08 09:00:00', '诊疗' FROM zy_fzxxb WHERE zy_zyh = 'ZB019002';
 -- 017's outpatient detail upload sends the dosage form as the centre's code (HisClass.GetYbdmbm: GZ_YBDMB AKA070).
 INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES ('AKA070', '剂型编码', '01', '胶囊'), ('AKA070', '剂型编码', '99', '其他');
 -- end plug17

@@ -442,6 +442,77 @@ namespace ZnHis.Tests
             }
         }
 
+        [Fact]
+        public void BelsaNexStayIsSettledAndCancelled()
+        {
+            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "", InterfaceType = YbTypeEnums.ybBelsaNex };
+            WeldeDor.EldeRex.YhInterfac._yhType = typeof(YhInterface.YhInterfaceObject);
+            var list = new ZnybIybBelsaNex.MyFrm.Frm5_1住院医保结算管理();
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            typeof(Ipublic.Izy.Frm_public住院医保结算管理系统).GetMethod("B刷新_Click", flags).Invoke(list, new object[] { null, EventArgs.Empty });
+            Func<DataRow> row = () =>
+            {
+                var dt = (DataTable)typeof(Ipublic.Izy.Frm_public住院医保结算管理系统).GetField("_dtZyxx", flags).GetValue(list);
+                foreach (DataColumn c in dt.Columns) c.ReadOnly = false;
+                return dt.Select("zy_zyh='ZB019002'")[0];
+            };
+            DataRow dr = row();
+            var ry = new ZnybIybBelsaNex.MyFrm.Frm6_1入院办理(dr, "21");
+            Closing(ry.Save);
+            ry.Dispose();
+            Assert.Equal("ZB019002", dr["PRM_AKC190"]);
+
+            // 费用上传 (31 through HisInterfac.ZymxSc, 50 lines a call).
+            var up = new ZnybIybBelsaNex.MyFrm.Frm6_3住院费用上传(dr);
+            List<string> seen = Closing(() =>
+            {
+                typeof(ZnybIybBelsaNex.MyFrm.Frm6_3住院费用上传).GetMethod("Frm7_1住院费用上传_Load", flags).Invoke(up, new object[] { null, EventArgs.Empty });
+                typeof(ZnybIybBelsaNex.MyFrm.Frm6_3住院费用上传).GetMethod("B未上传费用上传_Click", flags).Invoke(up, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Contains(seen, t => t.Contains("住院费用明细上传成功"));
+            up.Dispose();
+
+            // 结算 (41): 518.00, the fund pays 130.80.
+            var js = new ZnybIybBelsaNex.MyFrm.Frm6_7住院费用结算(dr);
+            Closing(js.Js);
+            Assert.Equal(DialogResult.OK, js.DialogResult);
+            DataRow fz = _runSql.GetDataTableSql("SELECT GZZFY, fhbzje FROM zy_fzxxb WHERE zy_zyh = 'ZB019002'", "zy_fzxxb").Rows[0];
+            Assert.Equal(518m, Convert.ToDecimal(fz["GZZFY"]));
+            Assert.Equal(130.80m, Convert.ToDecimal(fz["fhbzje"]));
+
+            // 取消结算 (42): the HIS amounts go back to zero.
+            Closing(() => Assert.True(ZnybIybBelsaNex.MyClass.MyClass.GzGetYb42("z", "ZB019002", ref dr)));
+            Assert.Equal(0m, Convert.ToDecimal(_runSql.ExecuteScalar("SELECT GZZFY FROM zy_fzxxb WHERE zy_zyh = 'ZB019002'")));
+            list.Dispose();
+        }
+
+        [Fact]
+        public void BelsaNexPersonIsReadFromTheCard()
+        {
+            WeldeDor.EldeRex.YhInterfac._yhType = typeof(YhInterface.YhInterfaceObject);
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "yhcard_plug17");
+            System.IO.Directory.CreateDirectory(dir);
+            string card = System.IO.Path.Combine(dir, "YhInterfaceCard.ini");
+            Environment.SetEnvironmentVariable("YHINTERFACE_DIR", dir);
+            try
+            {
+                // 参保人员信息查询 (03) as the program's insured-person query calls it.
+                System.IO.File.WriteAllLines(card, new[] { "aac001=YB450003", "aac002=450102199101010011", "aac003=韦三", "aac004=1", "aac006=1991-01-01", "yke112=35", "aab003=南宁演示公司", "aac012=在职" });
+                ZnHisInterface.SfClass.GrxxModel grxx = null;
+                Closing(() => grxx = new ZnybIybBelsaNex.MyClass.HisClass().QueryGrxx());
+                Assert.Equal("韦三", grxx.xm);
+                Assert.Equal("YB450003", grxx.ylzh);
+                // No card on the reader: no person.
+                System.IO.File.Delete(card);
+                Closing(() => grxx = new ZnybIybBelsaNex.MyClass.HisClass().QueryGrxx());
+                Assert.Null(grxx);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("YHINTERFACE_DIR", null);
+            }
+        }
+
         #endregion
     }
 }

@@ -3,7 +3,8 @@
 // here: this managed class carries the ProgId, and YhInterfac finds it by that name. It is no insurer:
 // each call is answered from its own input XML (the <input> parameters come back in <output>), every call
 // gets a serial number and a check code, and a call stays "uncertain" until it is confirmed or cancelled.
-// It keeps the stays it is told of in the process: admission (21, cancelled by 22), fee rows (31, deleted
+// The card on the reader (03) is YhInterfaceCard.ini (key=value, each field also answered under its prm_ name);
+// a settlement list (44a) gets a list number. It keeps the stays it is told of in the process: admission (21, cancelled by 22), fee rows (31, deleted
 // by 33), settlement (43 trial, 41, cancelled by 42: the fund pays 60% above 300.00, the person the rest).
 // A call that names an output file (prm_outputfile/outputfile) gets its rows there, tab separated:
 // 45 the stay's fee rows, 46 the settlements of the date range, any other the centre's catalogue
@@ -105,6 +106,19 @@ namespace YhInterface
             _stays.TryGetValue(akc190, out stay);
             switch (jybh)
             {
+                case "03":
+                    Dictionary<string, string> card = Card();
+                    if (card == null) return "读卡失败:读卡器上没有卡";
+                    foreach (KeyValuePair<string, string> item in card)
+                    {
+                        SetText(output, root, item.Key, item.Value);
+                        if (!item.Key.StartsWith("prm_")) SetText(output, root, "prm_" + item.Key, item.Value);
+                    }
+                    return null;
+                case "44a":
+                    // The settlement list is taken: its list number.
+                    SetText(output, root, "setl_list_id", "QD" + jylsh);
+                    return null;
                 case "21":
                     if (akc190 == "") return "住院号(akc190)为空";
                     if (stay != null) return "该住院号已登记:" + akc190;
@@ -188,7 +202,8 @@ namespace YhInterface
 
         /// <summary>
         /// The settlement of a stay from its fee rows (yka315 each): the fund (yka248) pays 60% of what is above
-        /// 300.00, the person the rest in cash; no personal account is kept here (yka065 = 0).
+        /// 300.00, the person the rest in cash; no personal account is kept here (yka065 = 0). JsBxje reads the
+        /// prm_ names and psn_cash_pay; each plug-in's own map (hsGZ_YBMAIN) reads 020's prm_ or 019's names.
         /// </summary>
         private static Dictionary<string, string> Settle(Stay stay, string jylsh, Dictionary<string, string> prm)
         {
@@ -203,7 +218,12 @@ namespace YhInterface
                 { "prm_yka103", jylsh },
                 { "prm_aac001", Get(stay.Registration, "aac001") },
                 { "prm_aae036", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") },
-                { "prm_aae011", Get(prm, "aae011") }
+                { "prm_aae011", Get(prm, "aae011") },
+                // The same amounts by the names the other region's component answers them (019: total, account, fund, number).
+                { "akc264", total.ToString("0.00", CultureInfo.InvariantCulture) },
+                { "ake034", "0.00" },
+                { "ake039", fund.ToString("0.00", CultureInfo.InvariantCulture) },
+                { "aaz216", jylsh }
             };
         }
 
@@ -254,12 +274,31 @@ namespace YhInterface
             return lines;
         }
 
+        /// <summary>The card on the reader: the key=value lines of YhInterfaceCard.ini, null when it is absent.</summary>
+        private static Dictionary<string, string> Card()
+        {
+            string path = Path.Combine(Folder(), "YhInterfaceCard.ini");
+            if (!File.Exists(path)) return null;
+            var card = new Dictionary<string, string>();
+            foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
+            {
+                int eq = line.IndexOf('=');
+                if (eq > 0) card[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Trim();
+            }
+            return card;
+        }
+
+        /// <summary>Where the card and the catalogues stand: $YHINTERFACE_DIR, else beside this DLL.</summary>
+        private static string Folder()
+        {
+            string dir = Environment.GetEnvironmentVariable("YHINTERFACE_DIR");
+            return string.IsNullOrEmpty(dir) ? Path.GetDirectoryName(typeof(YhInterfaceObject).Assembly.Location) : dir;
+        }
+
         /// <summary>The centre's catalogue of that transaction: the lines of YhInterface_&lt;code&gt;.txt, none when it is absent.</summary>
         private static List<string> Catalogue(string jybh)
         {
-            string dir = Environment.GetEnvironmentVariable("YHINTERFACE_DIR");
-            if (string.IsNullOrEmpty(dir)) dir = Path.GetDirectoryName(typeof(YhInterfaceObject).Assembly.Location);
-            string path = Path.Combine(dir, "YhInterface_" + jybh + ".txt");
+            string path = Path.Combine(Folder(), "YhInterface_" + jybh + ".txt");
             return File.Exists(path) ? File.ReadAllLines(path, Encoding.UTF8).Where(l => l.Trim() != "").ToList() : new List<string>();
         }
 
