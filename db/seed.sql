@@ -207,8 +207,10 @@ INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_YPBM) VALUES
 -- plug17 (issue 19): an inpatient of 020 (Guizhou) with two fee lines whose items carry insurance codes, for admission,
 -- fee upload, settlement, reconciliation and its cancellation against the vendor COM object's stand-in.
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('ZG020003', 'YB520003', '06', '贵州医保', 518, '李明', 0);
-INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD) VALUES
-  ('ZG020003', '黔北', '女', '520102199001010022', '2026-12-08 09:00:00', '内科', '肺炎', '肺炎');
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_RYZD, XX_MJZZD) VALUES
+  ('ZG020003', '黔北', '女', '520102199001010022', '2026-12-08 09:00:00', '2026-12-12 09:00:00', '内科', 'J18.900', '肺炎');
+INSERT INTO tb_blfzxx2 (UPID, xx_cy11) VALUES ('ZG020003', '肺炎\tJ18.900\t1');
+INSERT INTO tb_blfzxx3 (UPID, XX_LRFS) VALUES ('ZG020003', '1');
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
   SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', 250, 2, 500, '2026-12-09 08:00:00', '药品' FROM zy_fzxxb WHERE zy_zyh = 'ZG020003';
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)

@@ -204,6 +204,30 @@ namespace ZnHis.Tests
             DataTable fy = SydeLiaUpload.GetFyxm(main);
             Assert.Equal(518m, fy.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["amt"])));
 
+            // DIP上传: the settlement list (with those fee lines) goes to the DIP platform, which numbers it.
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var dip = new DipPlatform.DipServer($"http://127.0.0.1:{port}/");
+            dip.Start();
+            try
+            {
+                DipClass._dipUrl = $"http://127.0.0.1:{port}";
+                DipClass._dipOrgCode = "H52010200001";
+                DipClass._dipOrgName = "演示医院";
+                Assert.True(DipClass.OrgRegistCheck(out string appid));
+                DipClass._dipAppid = appid;
+                string qdlsh = null;
+                Closing(() => Assert.True(DipClass.SubmitSettleList(main, out qdlsh)));
+                Assert.False(string.IsNullOrEmpty(qdlsh));
+            }
+            finally
+            {
+                dip.Stop();
+                DipClass._dipUrl = DipClass._dipOrgCode = DipClass._dipOrgName = DipClass._dipAppid = "";
+            }
+
             // 取消结算 (42): the HIS amounts go back to zero and the reconciliation no longer lists it.
             Closing(() => Assert.True(MyClass.GzGetYb42("z", "ZG020003", ref dr)));
             fz = _runSql.GetDataTableSql("SELECT GZZFY, fhbzje FROM zy_fzxxb WHERE zy_zyh = 'ZG020003'", "zy_fzxxb").Rows[0];
