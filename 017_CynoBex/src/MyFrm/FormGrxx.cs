@@ -13,8 +13,9 @@ namespace ZnybIybIxdaFen.MyFrm
     /// </summary>
     public class FormGrxx : Form
     {
-        private readonly TextBox _txtKh = new TextBox { Width = 150 };
-        private readonly TextBox _txtSfzh = new TextBox { Width = 160 };
+        // Text boxes of the tool strip itself: Mono draws a TextBox in a ToolStripControlHost with no width.
+        private readonly ToolStripTextBox _txtKh = new ToolStripTextBox { Width = 150 };
+        private readonly ToolStripTextBox _txtSfzh = new ToolStripTextBox { Width = 160 };
         private readonly DataGridView _gridGrxx = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
         private readonly DataGridView _gridList = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
         private readonly ComboBox _cmbList = new ComboBox { Width = 120, DropDownStyle = ComboBoxStyle.DropDownList };
@@ -28,9 +29,9 @@ namespace ZnybIybIxdaFen.MyFrm
             StartPosition = FormStartPosition.CenterScreen;
             ToolStrip tool = new ToolStrip();
             tool.Items.Add(new ToolStripLabel("社保卡号："));
-            tool.Items.Add(new ToolStripControlHost(_txtKh));
+            tool.Items.Add(_txtKh);
             tool.Items.Add(new ToolStripLabel("身份证号："));
-            tool.Items.Add(new ToolStripControlHost(_txtSfzh));
+            tool.Items.Add(_txtSfzh);
             tool.Items.Add("读卡", null, (s, e) => ReadCard());
             tool.Items.Add("查询", null, (s, e) => Query());
             tool.Items.Add(new ToolStripControlHost(_cmbList));
