@@ -452,9 +452,9 @@ ALTER TABLE yp_ckschedule ADD COLUMN IF NOT EXISTS cz_rkdh VARCHAR(50) NULL, ADD
 -- end almmain
 -- plug27 (issue 21): what 028's 智审 (InterfaceVerify MzSh/ZySh) reads: the outpatient bill's patient fields, its
 -- prescription lines (cf_cfqzx for MZ/XC/ZC numbers, else cf_cfqj), the package details (zy_TcMx), the inpatient
--- orders (zy_zyq) and the insurance kind of a charge item (yp_ypxxb.yp_bxlb).
+-- orders (zy_zyq) and the insurance kind of a charge item (yp_ypxxb.yp_bxlb); 027's fee upload reads its self-pay share (yp_bxbl).
 ALTER TABLE CF_CFMXBX ADD COLUMN IF NOT EXISTS CF_BAH varchar(50) NULL, ADD COLUMN IF NOT EXISTS SFSJ datetime NULL, ADD COLUMN IF NOT EXISTS CF_SFZ varchar(50) NULL, ADD COLUMN IF NOT EXISTS CF_SG varchar(20) NULL, ADD COLUMN IF NOT EXISTS CF_TZ varchar(20) NULL;
-ALTER TABLE YP_YPXXB ADD COLUMN IF NOT EXISTS YP_BXLB varchar(50) NULL;
+ALTER TABLE YP_YPXXB ADD COLUMN IF NOT EXISTS YP_BXLB varchar(50) NULL, ADD COLUMN IF NOT EXISTS YP_BXBL decimal(18,4) NULL;
 CREATE TABLE IF NOT EXISTS cf_cfqzx (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY);
 CREATE TABLE IF NOT EXISTS cf_cfqj (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY);
 CREATE TABLE IF NOT EXISTS zy_TcMx (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY);
@@ -474,6 +474,11 @@ ALTER TABLE YB_CQJSMAIN ADD COLUMN IF NOT EXISTS BCJSZJE decimal(18,2) NULL, ADD
   ADD COLUMN IF NOT EXISTS NL varchar(20) NULL, ADD COLUMN IF NOT EXISTS ZXJSSJ datetime NULL, ADD COLUMN IF NOT EXISTS YLLB varchar(50) NULL, ADD COLUMN IF NOT EXISTS GSRDBH varchar(50) NULL,
   ADD COLUMN IF NOT EXISTS GSRDJBBM varchar(50) NULL, ADD COLUMN IF NOT EXISTS BAH varchar(50) NULL, ADD COLUMN IF NOT EXISTS SHBZSBH varchar(50) NULL, ADD COLUMN IF NOT EXISTS KSBM varchar(50) NULL,
   ADD COLUMN IF NOT EXISTS YSBM varchar(50) NULL;
+-- plug13 (015 ZnybInhSydeLia): the Guizhou NCMS catalogues its downloads fill (GzXnhClass update*/feeClassDown/redeemTypeDownLoad/treatmentModeUpdate).
+CREATE TABLE IF NOT EXISTS GZ_DICTNHMLXX (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY, BM varchar(50) NULL, MC varchar(200) NULL, GG varchar(100) NULL, JX varchar(50) NULL,
+  DW varchar(20) NULL, PY varchar(100) NULL, ISJY varchar(10) NULL, BBBL varchar(20) NULL, DJXJ varchar(20) NULL);
+CREATE TABLE IF NOT EXISTS GZ_NHDICT (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY, LB varchar(50) NULL, BM varchar(50) NULL, NHMC varchar(200) NULL, HISMC varchar(500) NULL);
+CREATE TABLE IF NOT EXISTS GZ_DIICTJBXX (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY, BM varchar(50) NULL, MC varchar(200) NULL, PY varchar(100) NULL);
 -- end plug13
 
 -- plug18 (018_WelsaRo, issue 19): 018 (ybGuangXi, Guangxi) downloads the columns of its catalogues and ICD list
@@ -500,3 +505,18 @@ ALTER TABLE GZ_YBXM ADD COLUMN IF NOT EXISTS YKA459_TJ TEXT NULL;
 -- 017's outpatient registration and settlement (HisClass.MzDj, Sf) keep these in GZ_YBMAIN under their PRM_ names.
 ALTER TABLE GZ_YBMAIN ADD COLUMN IF NOT EXISTS PRM_YKC280 varchar(100) NULL, ADD COLUMN IF NOT EXISTS PRM_AAB004 varchar(100) NULL, ADD COLUMN IF NOT EXISTS PRM_YKC281 varchar(100) NULL, ADD COLUMN IF NOT EXISTS PRM_YKC120 varchar(100) NULL, ADD COLUMN IF NOT EXISTS PRM_YAB139 varchar(100) NULL, ADD COLUMN IF NOT EXISTS PRM_YKA058 varchar(100) NULL, ADD COLUMN IF NOT EXISTS PRM_YKA110 varchar(100) NULL, ADD COLUMN IF NOT EXISTS PRM_AAE011 varchar(100) NULL, ADD COLUMN IF NOT EXISTS PRM_AKC087 varchar(100) NULL, ADD COLUMN IF NOT EXISTS PRM_002 varchar(100) NULL, ADD COLUMN IF NOT EXISTS PRM_003 varchar(100) NULL, ADD COLUMN IF NOT EXISTS PRM_004 varchar(100) NULL, ADD COLUMN IF NOT EXISTS PRM_006 varchar(100) NULL, ADD COLUMN IF NOT EXISTS PRM_AKC023 varchar(100) NULL;
 -- end plug17
+-- almself, 003 Almenix part 3 (issue 12): 自费病人上传. Outpatient prescription lines (cf_cfqzx, joined to CF_CFMXBX
+-- by cf_cfh) flagged yp_upload2 once sent in 4201 (济南); discharged self-pay stays flagged in tb_blfzxx1 (zfbrsc,
+-- zfbrje) once 4201A/4202/4203 (or 4261/4262) went through; the dose and days of their zy_cfq fee lines.
+CREATE TABLE IF NOT EXISTS cf_cfqzx (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY);
+ALTER TABLE cf_cfqzx ADD COLUMN IF NOT EXISTS CF_CFH varchar(50) NULL, ADD COLUMN IF NOT EXISTS XMBM varchar(50) NULL, ADD COLUMN IF NOT EXISTS YPMC varchar(100) NULL, ADD COLUMN IF NOT EXISTS XY_YM varchar(200) NULL, ADD COLUMN IF NOT EXISTS XY_FYM varchar(50) NULL, ADD COLUMN IF NOT EXISTS XY_GG varchar(100) NULL, ADD COLUMN IF NOT EXISTS XY_DW varchar(20) NULL, ADD COLUMN IF NOT EXISTS XY_XDWL decimal(18,4) NULL, ADD COLUMN IF NOT EXISTS XY_ZJL decimal(18,4) NULL, ADD COLUMN IF NOT EXISTS XY_SJ decimal(18,4) NULL, ADD COLUMN IF NOT EXISTS XY_SE decimal(18,4) NULL, ADD COLUMN IF NOT EXISTS FEEDETL_SN varchar(100) NULL, ADD COLUMN IF NOT EXISTS SFSJ datetime NULL, ADD COLUMN IF NOT EXISTS YP_UPLOAD1 tinyint(1) NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS YP_UPLOAD2 tinyint(1) NULL DEFAULT 0;
+ALTER TABLE CF_CFMXBX ADD COLUMN IF NOT EXISTS SETL_ID varchar(100) NULL, ADD COLUMN IF NOT EXISTS CF_SFZ varchar(50) NULL;
+ALTER TABLE tb_blfzxx1 ADD COLUMN IF NOT EXISTS ZFBRSC tinyint(1) NULL, ADD COLUMN IF NOT EXISTS ZFBRJE decimal(18,4) NULL;
+ALTER TABLE zy_cfq ADD COLUMN IF NOT EXISTS XY_LCYL varchar(50) NULL, ADD COLUMN IF NOT EXISTS XY_TS int NULL;
+-- end almself
+-- plug14 (014 ZnybInhChongQing, issue 18): the old-insurance reconciliation reads the settling agency and clearing
+-- type of GZ_YBMAIN; the local catalogue import (三大目录) writes these GZ_YBXM / GZ_YBICD10 columns.
+ALTER TABLE GZ_YBMAIN ADD COLUMN IF NOT EXISTS PRM_YKB037 varchar(50) NULL, ADD COLUMN IF NOT EXISTS PRM_YKA316 varchar(50) NULL;
+ALTER TABLE GZ_YBXM ADD COLUMN IF NOT EXISTS AKA101 varchar(50) NULL, ADD COLUMN IF NOT EXISTS YKA606 varchar(50) NULL;
+ALTER TABLE GZ_YBICD10 ADD COLUMN IF NOT EXISTS AKA123 varchar(100) NULL;
+-- end plug14
