@@ -28,9 +28,9 @@ INSERT INTO cf_dictmx (dicttype, dictname, dictbm, DICTREAD, dictXh) VALUES ('�
 INSERT INTO YY_DWRYB (US_BH, YY_XM, YY_DH, SFZH, ZSBM, yy_zc, yy_ks, YSZYZH) VALUES
  ('0101', '李明', '13800000001', '610102198001010011', 'D610100000101', '主治医师', '内科', '110610100000101');
 -- end 009_ZnHisInterface
--- 003_Almenix part 1 (issue 10): the region. Almenix's own (山西省忻州市, plug-in 029) waits for FrmIGjMain,
--- which 029's MenuClass needs; until then the seed holds 安徽省 (012), a plug-in in the build.
-UPDATE sy_set SET STRVALUE1 = '安徽省' WHERE ITEMNAME = '医保设置';
+-- 003_Almenix part 1 (issue 10): the region, Almenix's own (山西省忻州市, plug-in 029, whose HisClass registers
+-- the transaction delegates the main window's downloads and queries use).
+UPDATE sy_set SET STRVALUE1 = '山西省忻州市' WHERE ITEMNAME = '医保设置';
 INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES ('xzqh', '140902', '忻府区', 'XFQ');
 -- end 003_Almenix part 1
 
@@ -242,7 +242,7 @@ INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES ('AKA070', '剂型�
 -- plug18 (018_WelsaRo): payment type 广西医保 -> ybGuangXi, an insured inpatient
 -- discharged in HIS with two fee lines, an item mapped to the stand-in's catalogue, and a chronic-disease expert.
 INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('广西医保', 'ybGuangXi');
-INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('GX018001', 'GX018001', '05', '广西医保', 800, '李明', 0);
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('GX018001', 'GX018001', '05', '广西医保', 800, '李明', 0, NOW() - INTERVAL 1 DAY);
 INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_CYKB, XX_RYZD, XX_MJZZD, QZZD_MC, xx_mzys) VALUES
   ('GX018001', '韦宁', '女', '450103198204040046', NOW() - INTERVAL 6 DAY, NOW() - INTERVAL 1 DAY, '内科', '内科', 'J18.900', '肺炎', '肺炎', '李明');
 INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, yp_sjx, YP_YPBM, YP_SCDW, YP_CD) VALUES
