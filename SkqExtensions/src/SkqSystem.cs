@@ -5,17 +5,10 @@ namespace SkqExtensions
 {
     public static class SkqSystem
     {
-        private static bool _exiting;
-
         /// <summary>Ends the program at once.</summary>
         public static void SysExit()
         {
-            // Application.Exit raises the forms' FormClosing, whose handlers may call this again.
-            if (!_exiting)
-            {
-                _exiting = true;
-                Application.Exit();
-            }
+            Application.Exit();
             System.Environment.Exit(0);
         }
 
