@@ -182,6 +182,25 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void FrmScreenShowShowsTheGridOfTheLastOpenedForm()
+        {
+            using (var frm = new Form())
+            {
+                var dgv = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false };
+                dgv.Columns.Add("MC", "名称");
+                dgv.Columns.Add("JE", "金额");
+                dgv.Rows.Add("甲", "1.50");
+                frm.Controls.Add(new Panel { Dock = DockStyle.Fill, Controls = { dgv } });
+                frm.Show();
+                using (var show = new FrmScreenShow())
+                {
+                    show.Show();
+                    Assert.Equal("名称\t金额\n甲\t1.50\n", Find<RichTextBox>(show, "richTextBox1").Text.Replace("\r", ""));
+                }
+            }
+        }
+
+        [Fact]
         public void AddRowHjShowsOneTotalsRowUnderABoundGridAndLeavesTheDataAlone()
         {
             var dt = new DataTable("t");
