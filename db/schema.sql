@@ -528,3 +528,12 @@ ALTER TABLE GZ_YBMAIN ADD COLUMN IF NOT EXISTS PRM_YKB037 varchar(50) NULL, ADD 
 ALTER TABLE GZ_YBXM ADD COLUMN IF NOT EXISTS AKA101 varchar(50) NULL, ADD COLUMN IF NOT EXISTS YKA606 varchar(50) NULL;
 ALTER TABLE GZ_YBICD10 ADD COLUMN IF NOT EXISTS AKA123 varchar(100) NULL;
 -- end plug14
+-- plug18b (018_WelsaRo, 广西DRGs case-record report ZG5001): what MedicalRecordUploader reads beside the front page:
+-- the fee class of a fee name (cf_dictfym.FYFL), the check results of a stay (CF_JCMZB, CF_CFH = 住院号) and its
+-- admission/discharge record (YN_RCYJL).
+ALTER TABLE cf_dictfym ADD COLUMN IF NOT EXISTS FYFL varchar(50) NULL;
+CREATE TABLE IF NOT EXISTS CF_JCMZB (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY, CF_CFH varchar(50) NULL, CF_KS varchar(50) NULL,
+  JCXMBM varchar(50) NULL, JCXM varchar(200) NULL, CF_YS varchar(50) NULL, BGRQ datetime NULL, JCJG varchar(500) NULL);
+CREATE TABLE IF NOT EXISTS YN_RCYJL (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY, ZYH varchar(50) NULL, CR_RYQK varchar(50) NULL,
+  CR_ZLGCMS text NULL, CR_CYQK varchar(50) NULL, CR_CYYZ text NULL);
+-- end plug18b

@@ -286,3 +286,26 @@ INSERT INTO GZ_YBMAIN (ZY_ZYH, MZ, JS, isdelete, PRM_AAC001, PRM_AAC002, PRM_AAC
  ('MZ140001', 'm', 1, 0, 'CQ500001', '500101198505050011', '陈渝', '男', 'JZ140001', 'JS140001', '310', '11', '500103', NOW(), 120, 70, 30, 20),
  ('MZ140002', 'm', 1, 1, 'CQ500002', '500101199006060022', '何川', '女', 'JZ140002', 'JS140002', '310', '11', '500103', NOW(), 80, 50, 10, 20);
 -- end plug14
+-- plug18b (018_WelsaRo): a discharged and settled 广西 insured inpatient with a complete case front page, a check
+-- result and a discharge record, for the 广西DRGs case-record report (FrmDdgs).
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('GX018002', 'GX0002', '08', '广西医保', 320, '李明', 0, NOW() - INTERVAL 2 DAY);
+INSERT INTO GZ_YBMAIN (ZY_ZYH, MZ, JS, PRM_AAC001, PRM_AAC002, PRM_AAC003, PRM_AAC004, PRM_AKC190, PRM_YKA103, PRM_YKB065) VALUES
+  ('GX018002', 'z', 1, 'GX0002', '450103197505050031', '黄桂', '男', 'ZY018002', 'JS018002', '310');
+INSERT INTO tb_blfzxx1 (upid, XX_ZYH, XX_CWH, XX_BAH, XX_XM, XX_XB, XX_CSRQ, XX_NL, XX_GJ, XX_NLY, XX_MC, XX_SFZ, XX_ZY, XX_HYZK, XX_XZZ,
+  XZZ_SHENG, XZZ_SHI, XZZ_XIAN, XX_GZDWDZ, XX_GZDH, XX_GZYB, XX_LXRXM, XX_LXRGX, XX_LXRDZ, XX_LXRDH, blfffs, XX_RYTJ, zllb, XX_RYRQ,
+  XX_RYKB, XX_ZKKB, XX_CYRQ, XX_CYKB, XX_ZYTS, XX_MJZZD, XX_RYZD, ZYMJZZDMC, ZYMJZZDBM, XX_XPH) VALUES
+  ('GX018002', 'GX018002', '08', 'BA018002', '黄桂', '男', '1975-05-05', '51', '中国', '', '壮族', '450103197505050031', '职员', '已婚',
+   '南宁市青秀区民族大道1号', '广西壮族自治区', '南宁市', '青秀区', '南宁市某公司', '07710000002', '530000', '黄妻', '配偶',
+   '南宁市青秀区民族大道1号', '13800000002', '城镇职工基本医疗保险', '门诊', '西医', NOW() - INTERVAL 7 DAY, '内科', '-',
+   DATE_FORMAT(NOW() - INTERVAL 2 DAY, '%Y-%m-%d %H:%i:%s'), '内科', '5', '肺炎', 'J18.900', '', '', '好转');
+INSERT INTO tb_blfzxx2 (upid, xx_cy11, xx_cy12, xx_blzd, XX_XX, XX_RH, XX_KZR, XX_ZFRYS, bazzys, bazyys, XX_ZRFS, XX_JXYS, XX_XSYS, XX_BMY) VALUES
+  ('GX018002', '肺炎\tJ18.900\t1', '高血压\tI10.x00\t1', '\t\t\t', 'A', '阳', '赵刚', '赵刚', '李明', '张医生', '', '', '', '王芳');
+INSERT INTO tb_blfzxx3 (upid, xx_lrfs, xx_llssfz, xx_ss01) VALUES
+  ('GX018002', '1.医嘱离院', '0\t0\t0\t0\t0\t0', CONCAT('33.2201\t', DATE_FORMAT(NOW() - INTERVAL 5 DAY, '%Y-%m-%d'), '\t2\t纤维支气管镜检查\t赵刚\t李明\t\t甲\t局部麻醉\t王芳'));
+INSERT INTO zy_cfq (glid, CF_CFH, XMBM, XY_YM, XY_FYM, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'ZY202612120003', 'YP018001', '阿莫西林胶囊', '西药费', 12.5, 16, 200, NOW() - INTERVAL 6 DAY FROM zy_fzxxb WHERE zy_zyh = 'GX018002';
+INSERT INTO zy_cfq (glid, CF_CFH, XMBM, XY_YM, XY_FYM, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
+  SELECT ID, 'ZY202612120004', 'JC018001', '胸部X线', '检查费', 120, 1, 120, NOW() - INTERVAL 6 DAY FROM zy_fzxxb WHERE zy_zyh = 'GX018002';
+INSERT INTO CF_JCMZB (CF_CFH, CF_KS, JCXMBM, JCXM, CF_YS, BGRQ, JCJG) VALUES ('GX018002', '内科', 'JC018001', '胸部X线', '李明', NOW() - INTERVAL 6 DAY, '右下肺斑片影');
+INSERT INTO YN_RCYJL (ZYH, CR_RYQK, CR_ZLGCMS, CR_CYQK, CR_CYYZ) VALUES ('GX018002', '3', '抗感染治疗', '2', '注意休息，一周后复诊');
+-- end plug18b

@@ -232,6 +232,22 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void GuangxiCaseRecordIsReportedForDrgs()
+        {
+            string sr = "", reply = "";
+            bool reported = false;
+            Closing(() => reported = MedicalRecordUploader.RunZG5001("GX018002", out sr, out reply));
+            Assert.True(reported, string.Join("\n", _messages));
+            // The case front page gave every caption (a missing one prompts) and its diagnoses went out.
+            Assert.Empty(_messages);
+            Assert.Contains("\"diagnosisCode2\":\"I10.x00\"", sr);
+            Assert.Contains("\"dischargeOrder\":\"注意休息，一周后复诊\"", sr);
+            Closing(() => reported = MedicalRecordUploader.RunZG5002("GX018002", out sr, out reply));
+            Assert.True(reported);
+            Assert.Contains("<reported>1</reported>", reply);
+        }
+
+        [Fact]
         public void GuangxiChronicExpertIsFiledAndWithdrawn()
         {
             _runSql.ExecuteNonQuery("UPDATE GX_MZMXBZJ SET ZJBH = '' WHERE ZJHM = '450103197001010011'");

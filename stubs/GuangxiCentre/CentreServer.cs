@@ -2,7 +2,8 @@
 // HisClass with <result><appcode/><appmsg/><output/></result>, computed from the request and from what earlier
 // requests left here. The card in the reader is the file CardFile (one '|' line aac001|aac002|aac003|aac004|
 // ykb065|aae140). Catalogue downloads hand out GuangxiCentre.catalogue.txt. Admissions, fees, discharges and
-// settlements, catalogue mappings, departments, doctors and chronic-disease experts are kept in the process.
+// settlements, catalogue mappings, departments, doctors, chronic-disease experts and the case records reported
+// for DRGs (ZG5001-ZG5003: input data is the record's JSON) are kept in the process.
 // Inpatient settlement: the fund pays 80% above a 300.00 threshold, the patient the rest.
 using System;
 using System.Collections.Generic;
@@ -14,6 +15,8 @@ using System.Text;
 using System.Threading;
 using System.Web;
 using System.Xml;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace GuangxiCentre
 {
@@ -37,6 +40,8 @@ namespace GuangxiCentre
         private readonly Dictionary<string, Dictionary<string, string>> _departments = new Dictionary<string, Dictionary<string, string>>();
         private readonly Dictionary<string, Dictionary<string, string>> _doctors = new Dictionary<string, Dictionary<string, string>>();
         private readonly Dictionary<string, Dictionary<string, string>> _experts = new Dictionary<string, Dictionary<string, string>>();
+        /// <summary>admission number → (record id, the reported record)</summary>
+        private readonly Dictionary<string, Tuple<string, JObject>> _records = new Dictionary<string, Tuple<string, JObject>>();
         private int _serial;
 
         /// <summary>The card in the reader (see the top of this file); none when empty.</summary>
@@ -322,6 +327,34 @@ namespace GuangxiCentre
                         if (visit.Aaz216 == null || visit.Aaz216 != Get(input, "aaz216")) throw new Exception("结算编号" + Get(input, "aaz216") + "不存在");
                         break;
                     }
+                case "ZG5001":
+                    {
+                        JObject data = Data(input);
+                        string zyh = (string)data.SelectToken("Medical.admissionNo") ?? "";
+                        if (zyh == "") throw new Exception("住院号不能为空");
+                        if (_records.ContainsKey(zyh)) throw new Exception("住院号" + zyh + "已上报，请先撤销");
+                        string id = "BA" + zyh + new string(((string)data.SelectToken("Medical.dischargeDate") ?? "").Where(char.IsDigit).Take(8).ToArray());
+                        _records[zyh] = Tuple.Create(id, data);
+                        Add(output, "recordId", id);
+                        break;
+                    }
+                case "ZG5002":
+                    {
+                        string zyh = (string)Data(input)["admissionNo"] ?? "";
+                        Tuple<string, JObject> record;
+                        bool reported = _records.TryGetValue(zyh, out record);
+                        Add(output, "admissionNo", zyh);
+                        Add(output, "reported", reported ? "1" : "0");
+                        Add(output, "recordId", reported ? record.Item1 : "");
+                        Add(output, "dischargeDate", reported ? (string)record.Item2.SelectToken("Medical.dischargeDate") : "");
+                        break;
+                    }
+                case "ZG5003":
+                    {
+                        string zyh = (string)Data(input)["admissionNo"] ?? "";
+                        if (!_records.Remove(zyh)) throw new Exception("住院号" + zyh + "未上报");
+                        break;
+                    }
                 default:
                     throw new Exception("不支持的交易：" + jybh);
             }
@@ -336,6 +369,10 @@ namespace GuangxiCentre
                 store[f[key]] = f;
             }
         }
+
+        /// <summary>The JSON of input/data (dates kept as the text sent).</summary>
+        private static JObject Data(XmlElement input) =>
+            JsonConvert.DeserializeObject<JObject>(Get(input, "data"), new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
 
         private static IEnumerable<string[]> Catalogue(string jybh)
         {
