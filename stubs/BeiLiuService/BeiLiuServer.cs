@@ -14,8 +14,8 @@ using System.Linq;
 using System.Net;
 using System.Security;
 using System.Text;
-using System.Threading;
 using System.Xml.Linq;
+using StandIns;
 
 namespace BeiLiuService
 {
@@ -60,10 +60,10 @@ namespace BeiLiuService
             public decimal Total, Fund, Cash;
         }
 
-        private readonly HttpListener _listener = new HttpListener();
+        private readonly HttpStandIn _http;
         private readonly object _lock = new object();
         private readonly string _prefix;
-        private readonly Dictionary<string, List<string[]>> _data = new Dictionary<string, List<string[]>>();
+        private readonly Dictionary<string, List<string[]>> _data;
         private readonly Dictionary<string, string> _matched = new Dictionary<string, string>();
         private readonly Dictionary<string, Visit> _visits = new Dictionary<string, Visit>();
         private int _seq;
@@ -71,58 +71,34 @@ namespace BeiLiuService
         public BeiLiuServer(string prefix, string dataFile)
         {
             _prefix = prefix;
-            _listener.Prefixes.Add(prefix);
-            string section = "";
-            foreach (string line in File.ReadAllLines(dataFile, Encoding.UTF8))
-            {
-                string l = line.Trim();
-                if (l.Length == 0 || l.StartsWith("#")) continue;
-                if (l.StartsWith("[")) { section = l.Trim('[', ']'); _data[section] = new List<string[]>(); continue; }
-                _data[section].Add(l.Split('|'));
-            }
+            _http = new HttpStandIn(prefix, "BeiLiuService", Serve, false);
+            _data = HttpStandIn.ReadSections(dataFile);
         }
 
-        public static int Main(string[] args)
-        {
-            int port = 18094;
-            string env = Environment.GetEnvironmentVariable("ZN_BEILIU_PORT");
-            if (args.Length > 0) int.TryParse(args[0], out port);
-            else if (!string.IsNullOrEmpty(env)) int.TryParse(env, out port);
-            new BeiLiuServer("http://127.0.0.1:" + port + "/", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BeiLiuService.txt")).Start();
-            Console.WriteLine("BeiLiu NCMS stand-in listening on http://127.0.0.1:" + port + "/n_webservice");
-            new ManualResetEvent(false).WaitOne();
-            return 0;
-        }
+        public static int Main(string[] args) =>
+            HttpStandIn.Run(args, 18094, "ZN_BEILIU_PORT",
+                prefix => new BeiLiuServer(prefix, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BeiLiuService.txt")).Start(),
+                "BeiLiu NCMS stand-in", "n_webservice");
 
-        public void Start()
-        {
-            _listener.Start();
-            new Thread(Loop) { IsBackground = true, Name = "BeiLiuService" }.Start();
-        }
+        public void Start() => _http.Start();
 
-        public void Stop() => _listener.Stop();
+        public void Stop() => _http.Stop();
 
-        private void Loop()
+        /// <summary>One request at a time, on the listener's thread.</summary>
+        private void Serve(HttpListenerContext ctx)
         {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext ctx;
-                try { ctx = _listener.GetContext(); }
-                catch (Exception) { return; }
-                try { Handle(ctx); }
-                catch (Exception ex) { Write(ctx, 500, "text/plain", ex.Message); }
-            }
+            try { Handle(ctx); }
+            catch (Exception ex) { HttpStandIn.Send(ctx, 500, "text/plain", ex.Message, true); }
         }
 
         private void Handle(HttpListenerContext ctx)
         {
             if (ctx.Request.HttpMethod == "GET")
             {
-                Write(ctx, 200, "text/xml; charset=utf-8", Wsdl());
+                HttpStandIn.Send(ctx, 200, "text/xml; charset=utf-8", Wsdl(), true);
                 return;
             }
-            string body;
-            using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8)) body = reader.ReadToEnd();
+            string body = HttpStandIn.ReadBody(ctx, Encoding.UTF8);
             XElement call = XDocument.Parse(body).Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
             string op = call.Name.LocalName;
             if (!Operations.ContainsKey(op)) throw new InvalidOperationException("unknown operation " + op);
@@ -135,17 +111,7 @@ namespace BeiLiuService
             sb.AppendFormat("<{0}Response xmlns=\"{1}\"><{0}Result>0</{0}Result>", op, Ns);
             foreach (string name in Operations[op][1]) sb.AppendFormat("<{0}>{1}</{0}>", name, SecurityElement.Escape(outs[name]));
             sb.AppendFormat("</{0}Response></soap:Body></soap:Envelope>", op);
-            Write(ctx, 200, "text/xml; charset=utf-8", sb.ToString());
-        }
-
-        private static void Write(HttpListenerContext ctx, int status, string type, string text)
-        {
-            byte[] data = Encoding.UTF8.GetBytes(text);
-            ctx.Response.StatusCode = status;
-            ctx.Response.ContentType = type;
-            ctx.Response.ContentLength64 = data.Length;
-            ctx.Response.OutputStream.Write(data, 0, data.Length);
-            ctx.Response.Close();
+            HttpStandIn.Send(ctx, 200, "text/xml; charset=utf-8", sb.ToString(), true);
         }
 
         private static decimal Dec(string s) => decimal.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out decimal d) ? d : 0m;

@@ -5,20 +5,19 @@
 // an empty settlement id (its 3rd value) fails quality control.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Threading;
 using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using StandIns;
 
 namespace DipPlatform
 {
     public class DipServer
     {
-        private readonly HttpListener _listener = new HttpListener();
+        private readonly HttpStandIn _http;
         private readonly object _lock = new object();
         /// <summary>ORG_CODE → APP_ID</summary>
         private readonly Dictionary<string, string> _apps = new Dictionary<string, string>();
@@ -28,36 +27,16 @@ namespace DipPlatform
 
         public DipServer(string prefix)
         {
-            _listener.Prefixes.Add(prefix);
+            _http = new HttpStandIn(prefix, "DipPlatform", Serve);
         }
 
-        public void Start()
-        {
-            _listener.Start();
-            new Thread(Loop) { IsBackground = true, Name = "DipPlatform" }.Start();
-        }
+        public void Start() => _http.Start();
 
-        public void Stop()
-        {
-            _listener.Stop();
-        }
-
-        private void Loop()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext ctx;
-                try { ctx = _listener.GetContext(); }
-                catch (Exception) { return; }
-                ThreadPool.QueueUserWorkItem(_ => Serve(ctx));
-            }
-        }
+        public void Stop() => _http.Stop();
 
         private void Serve(HttpListenerContext ctx)
         {
-            string body;
-            using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-                body = reader.ReadToEnd();
+            string body = HttpStandIn.ReadBody(ctx, Encoding.UTF8);
             var form = HttpUtility.ParseQueryString(body, Encoding.UTF8);
             var para = form.AllKeys.Where(k => k != null).ToDictionary(k => k, k => form[k] ?? "");
             object reply;
@@ -69,10 +48,7 @@ namespace DipPlatform
             {
                 reply = Fail(ex.Message);
             }
-            byte[] bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(reply));
-            ctx.Response.ContentType = "application/json; charset=utf-8";
-            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            ctx.Response.Close();
+            HttpStandIn.Send(ctx, 200, "application/json; charset=utf-8", JsonConvert.SerializeObject(reply), false);
         }
 
         private static object Ok(string message, object data) => new { CODE = 200, MESSAGE = message, DATA = data };

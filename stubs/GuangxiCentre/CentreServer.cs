@@ -12,11 +12,11 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Threading;
 using System.Web;
 using System.Xml;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using StandIns;
 
 namespace GuangxiCentre
 {
@@ -31,7 +31,7 @@ namespace GuangxiCentre
             public readonly List<Dictionary<string, string>> Fees = new List<Dictionary<string, string>>();
         }
 
-        private readonly HttpListener _listener = new HttpListener();
+        private readonly HttpStandIn _http;
         private readonly object _lock = new object();
         private readonly Dictionary<string, Visit> _visits = new Dictionary<string, Visit>();
         /// <summary>ake005 → (mapping row, serial, review flag)</summary>
@@ -49,36 +49,16 @@ namespace GuangxiCentre
 
         public CentreServer(string prefix)
         {
-            _listener.Prefixes.Add(prefix);
+            _http = new HttpStandIn(prefix, "GuangxiCentre", Serve);
         }
 
-        public void Start()
-        {
-            _listener.Start();
-            new Thread(Loop) { IsBackground = true, Name = "GuangxiCentre" }.Start();
-        }
+        public void Start() => _http.Start();
 
-        public void Stop()
-        {
-            _listener.Stop();
-        }
-
-        private void Loop()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext ctx;
-                try { ctx = _listener.GetContext(); }
-                catch (Exception) { return; }
-                ThreadPool.QueueUserWorkItem(_ => Serve(ctx));
-            }
-        }
+        public void Stop() => _http.Stop();
 
         private void Serve(HttpListenerContext ctx)
         {
-            string body;
-            using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-                body = reader.ReadToEnd();
+            string body = HttpStandIn.ReadBody(ctx, Encoding.UTF8);
             var form = HttpUtility.ParseQueryString(body, Encoding.UTF8);
             var output = new XmlDocument();
             XmlElement root = output.CreateElement("output");
@@ -99,10 +79,7 @@ namespace GuangxiCentre
             }
             string reply = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><result><appcode>" + code + "</appcode><appmsg>" +
                            SecurityElement(message) + "</appmsg>" + (code < 0 ? "" : root.OuterXml) + "</result>";
-            byte[] bytes = Encoding.UTF8.GetBytes(reply);
-            ctx.Response.ContentType = "text/xml; charset=utf-8";
-            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            ctx.Response.Close();
+            HttpStandIn.Send(ctx, 200, "text/xml; charset=utf-8", reply, false);
         }
 
         private static string SecurityElement(string text) => System.Security.SecurityElement.Escape(text);

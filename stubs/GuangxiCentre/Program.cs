@@ -4,22 +4,14 @@
 // Start: GuangxiCentre.exe [port]   (default 18094; env ZN_GX_PORT). The card in the reader: the file named by
 // env GX_CARD, one '|' line aac001|aac002|aac003|aac004|ykb065|aae140.
 using System;
-using System.Threading;
+using StandIns;
 
 namespace GuangxiCentre
 {
     public static class Program
     {
-        public static int Main(string[] args)
-        {
-            int port = 18094;
-            string env = Environment.GetEnvironmentVariable("ZN_GX_PORT");
-            if (args.Length > 0) int.TryParse(args[0], out port);
-            else if (!string.IsNullOrEmpty(env)) int.TryParse(env, out port);
-            new CentreServer("http://127.0.0.1:" + port + "/") { CardFile = Environment.GetEnvironmentVariable("GX_CARD") }.Start();
-            Console.WriteLine("Guangxi insurer stand-in listening on http://127.0.0.1:" + port + "/");
-            new ManualResetEvent(false).WaitOne();
-            return 0;
-        }
+        public static int Main(string[] args) =>
+            HttpStandIn.Run(args, 18094, "ZN_GX_PORT", prefix => new CentreServer(prefix) { CardFile = Environment.GetEnvironmentVariable("GX_CARD") }.Start(),
+                "Guangxi insurer stand-in");
     }
 }

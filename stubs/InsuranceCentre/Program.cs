@@ -5,25 +5,14 @@
 // program at it; the fixed addresses in YbSetClass are never called.
 //
 // Start: InsuranceCentre.exe [port]   (default 18090; env ZN_YB_PORT)
-using System;
-using System.Net;
-using System.Threading;
+using StandIns;
 
 namespace InsuranceCentre
 {
     public static class Program
     {
-        public static int Main(string[] args)
-        {
-            int port = 18090;
-            string env = Environment.GetEnvironmentVariable("ZN_YB_PORT");
-            if (args.Length > 0) int.TryParse(args[0], out port);
-            else if (!string.IsNullOrEmpty(env)) int.TryParse(env, out port);
-            var server = new CentreServer("http://127.0.0.1:" + port + "/");
-            server.Start();
-            Console.WriteLine("insurance centre stand-in listening on http://127.0.0.1:" + port + "/");
-            new ManualResetEvent(false).WaitOne();
-            return 0;
-        }
+        public static int Main(string[] args) =>
+            HttpStandIn.Run(args, 18090, "ZN_YB_PORT", prefix => new CentreServer(prefix).Start(),
+                "insurance centre stand-in");
     }
 }

@@ -6,18 +6,17 @@
 // Start: JxcService.exe [port]   (default 18091; env ZN_JXC_PORT)
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Net;
 using System.Text;
-using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using StandIns;
 
 namespace JxcService
 {
     public class JxcServer
     {
-        private readonly HttpListener _listener = new HttpListener();
+        private readonly HttpStandIn _http;
         private readonly object _lock = new object();
 
         /// <summary>Uploads received, in order: (infno, input).</summary>
@@ -25,53 +24,21 @@ namespace JxcService
 
         public JxcServer(string prefix)
         {
-            _listener.Prefixes.Add(prefix);
+            _http = new HttpStandIn(prefix, "JxcService", Serve);
         }
 
-        public static int Main(string[] args)
-        {
-            int port = 18091;
-            string env = Environment.GetEnvironmentVariable("ZN_JXC_PORT");
-            if (args.Length > 0) int.TryParse(args[0], out port);
-            else if (!string.IsNullOrEmpty(env)) int.TryParse(env, out port);
-            new JxcServer("http://127.0.0.1:" + port + "/").Start();
-            Console.WriteLine("stock platform stand-in listening on http://127.0.0.1:" + port + "/");
-            new ManualResetEvent(false).WaitOne();
-            return 0;
-        }
+        public static int Main(string[] args) =>
+            HttpStandIn.Run(args, 18091, "ZN_JXC_PORT", prefix => new JxcServer(prefix).Start(),
+                "stock platform stand-in");
 
-        public void Start()
-        {
-            _listener.Start();
-            new Thread(Loop) { IsBackground = true, Name = "JxcService" }.Start();
-        }
+        public void Start() => _http.Start();
 
-        public void Stop()
-        {
-            _listener.Stop();
-        }
-
-        private void Loop()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext ctx;
-                try { ctx = _listener.GetContext(); }
-                catch (Exception) { return; }
-                ThreadPool.QueueUserWorkItem(_ => Serve(ctx));
-            }
-        }
+        public void Stop() => _http.Stop();
 
         private void Serve(HttpListenerContext ctx)
         {
-            string body;
-            using (var reader = new StreamReader(ctx.Request.InputStream, ctx.Request.ContentEncoding ?? Encoding.UTF8))
-                body = reader.ReadToEnd();
-            byte[] bytes = Encoding.UTF8.GetBytes(Handle(body).ToString(Formatting.None));
-            ctx.Response.ContentType = "application/json; charset=utf-8";
-            ctx.Response.ContentLength64 = bytes.Length;
-            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            ctx.Response.OutputStream.Close();
+            string body = HttpStandIn.ReadBody(ctx, ctx.Request.ContentEncoding ?? Encoding.UTF8);
+            HttpStandIn.Send(ctx, 200, "application/json; charset=utf-8", Handle(body).ToString(Formatting.None), true);
         }
 
         public JObject Handle(string body)

@@ -13,47 +13,29 @@ using System.Linq;
 using System.Net;
 using System.Security;
 using System.Text;
-using System.Threading;
 using System.Xml;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using StandIns;
 
 namespace OneStopService
 {
     public class OneStopServer
     {
         private const string Ns = "http://tempuri.org/";
-        private readonly HttpListener _listener = new HttpListener();
+        private readonly HttpStandIn _http;
         private readonly object _lock = new object();
         /// <summary>unit code + "|" + invoice number → (time kept, record)</summary>
         private readonly Dictionary<string, Tuple<DateTime, JObject>> _records = new Dictionary<string, Tuple<DateTime, JObject>>();
 
         public OneStopServer(string prefix)
         {
-            _listener.Prefixes.Add(prefix);
+            _http = new HttpStandIn(prefix, "OneStopService", Serve);
         }
 
-        public void Start()
-        {
-            _listener.Start();
-            new Thread(Loop) { IsBackground = true, Name = "OneStopService" }.Start();
-        }
+        public void Start() => _http.Start();
 
-        public void Stop()
-        {
-            _listener.Stop();
-        }
-
-        private void Loop()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext ctx;
-                try { ctx = _listener.GetContext(); }
-                catch (Exception) { return; }
-                ThreadPool.QueueUserWorkItem(_ => Serve(ctx));
-            }
-        }
+        public void Stop() => _http.Stop();
 
         private void Serve(HttpListenerContext ctx)
         {
@@ -62,7 +44,7 @@ namespace OneStopService
             try
             {
                 var doc = new XmlDocument();
-                using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8)) doc.LoadXml(reader.ReadToEnd());
+                doc.LoadXml(HttpStandIn.ReadBody(ctx, Encoding.UTF8));
                 var nsm = new XmlNamespaceManager(doc.NameTable);
                 nsm.AddNamespace("soap", "http://schemas.xmlsoap.org/soap/envelope/");
                 XmlElement call = (XmlElement)doc.SelectSingleNode("/soap:Envelope/soap:Body/*", nsm);
@@ -77,11 +59,7 @@ namespace OneStopService
                 status = 500;
                 reply = Envelope($"<soap:Fault><faultcode>soap:Server</faultcode><faultstring>{SecurityElement.Escape(ex.Message)}</faultstring></soap:Fault>");
             }
-            byte[] bytes = Encoding.UTF8.GetBytes(reply);
-            ctx.Response.StatusCode = status;
-            ctx.Response.ContentType = "text/xml; charset=utf-8";
-            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            ctx.Response.Close();
+            HttpStandIn.Send(ctx, status, "text/xml; charset=utf-8", reply, false);
         }
 
         private static string Envelope(string body) =>

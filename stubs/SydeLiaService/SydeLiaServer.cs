@@ -15,9 +15,9 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using StandIns;
 
 namespace SydeLiaService
 {
@@ -45,84 +45,53 @@ namespace SydeLiaService
             public Refused(string message) : base(message) { }
         }
 
-        private readonly HttpListener _listener = new HttpListener();
+        private readonly HttpStandIn _http;
         private readonly object _lock = new object();
-        private readonly Dictionary<string, List<string[]>> _data = new Dictionary<string, List<string[]>>();
+        private readonly Dictionary<string, List<string[]>> _data;
         private readonly Dictionary<string, Stay> _stays = new Dictionary<string, Stay>();
         private int _seq;
 
         public SydeLiaServer(string prefix, string dataFile)
         {
-            _listener.Prefixes.Add(prefix);
-            string section = "";
-            foreach (string line in File.ReadAllLines(dataFile, Encoding.UTF8))
+            _http = new HttpStandIn(prefix, "SydeLiaService", Serve, false);
+            _data = HttpStandIn.ReadSections(dataFile);
+        }
+
+        public static int Main(string[] args) =>
+            HttpStandIn.Run(args, 18095, "ZN_SYDELIA_PORT",
+                prefix => new SydeLiaServer(prefix, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SydeLiaService.txt")).Start(),
+                "Guizhou NCMS stand-in");
+
+        public void Start() => _http.Start();
+
+        public void Stop() => _http.Stop();
+
+        /// <summary>One request at a time, on the listener's thread.</summary>
+        private void Serve(HttpListenerContext ctx)
+        {
+            try
             {
-                string l = line.Trim();
-                if (l.Length == 0 || l.StartsWith("#")) continue;
-                if (l.StartsWith("[")) { section = l.Trim('[', ']'); _data[section] = new List<string[]>(); continue; }
-                _data[section].Add(l.Split('|'));
-            }
-        }
-
-        public static int Main(string[] args)
-        {
-            int port = 18095;
-            string env = Environment.GetEnvironmentVariable("ZN_SYDELIA_PORT");
-            if (args.Length > 0) int.TryParse(args[0], out port);
-            else if (!string.IsNullOrEmpty(env)) int.TryParse(env, out port);
-            new SydeLiaServer("http://127.0.0.1:" + port + "/", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SydeLiaService.txt")).Start();
-            Console.WriteLine("Guizhou NCMS stand-in listening on http://127.0.0.1:" + port + "/");
-            new ManualResetEvent(false).WaitOne();
-            return 0;
-        }
-
-        public void Start()
-        {
-            _listener.Start();
-            new Thread(Loop) { IsBackground = true, Name = "SydeLiaService" }.Start();
-        }
-
-        public void Stop() => _listener.Stop();
-
-        private void Loop()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext ctx;
-                try { ctx = _listener.GetContext(); }
-                catch (Exception) { return; }
-                try
+                string op = ctx.Request.Url.AbsolutePath.Trim('/');
+                Dictionary<string, string> p;
+                if (ctx.Request.HttpMethod == "POST")
                 {
-                    string op = ctx.Request.Url.AbsolutePath.Trim('/');
-                    Dictionary<string, string> p;
-                    if (ctx.Request.HttpMethod == "POST")
-                    {
-                        using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-                            p = JObject.Parse(reader.ReadToEnd()).Properties().ToDictionary(x => x.Name, x => x.Value.Type == JTokenType.String ? Decode((string)x.Value) : x.Value.ToString(Formatting.None));
-                    }
-                    else
-                    {
-                        NameValueCollection q = ctx.Request.QueryString;
-                        p = q.AllKeys.Where(k => k != null).ToDictionary(k => k, k => Decode(q[k]));
-                    }
-                    object reply;
-                    lock (_lock) reply = Answer(op, p);
-                    Write(ctx, 200, JsonConvert.SerializeObject(reply));
+                    p = JObject.Parse(HttpStandIn.ReadBody(ctx, Encoding.UTF8)).Properties().ToDictionary(x => x.Name, x => x.Value.Type == JTokenType.String ? Decode((string)x.Value) : x.Value.ToString(Formatting.None));
                 }
-                catch (Refused ex) { Write(ctx, 400, ex.Message); }
-                catch (Exception ex) { Write(ctx, 500, ex.Message); }
+                else
+                {
+                    NameValueCollection q = ctx.Request.QueryString;
+                    p = q.AllKeys.Where(k => k != null).ToDictionary(k => k, k => Decode(q[k]));
+                }
+                object reply;
+                lock (_lock) reply = Answer(op, p);
+                Write(ctx, 200, JsonConvert.SerializeObject(reply));
             }
+            catch (Refused ex) { Write(ctx, 400, ex.Message); }
+            catch (Exception ex) { Write(ctx, 500, ex.Message); }
         }
 
-        private static void Write(HttpListenerContext ctx, int status, string text)
-        {
-            byte[] data = Encoding.UTF8.GetBytes(text);
-            ctx.Response.StatusCode = status;
-            ctx.Response.ContentType = "application/json; charset=utf-8";
-            ctx.Response.ContentLength64 = data.Length;
-            ctx.Response.OutputStream.Write(data, 0, data.Length);
-            ctx.Response.Close();
-        }
+        private static void Write(HttpListenerContext ctx, int status, string text) =>
+            HttpStandIn.Send(ctx, status, "application/json; charset=utf-8", text, true);
 
         // The client Base64-encodes its values with the system's default encoding, and decodes the reply's the same way.
         private static string Decode(string s) => string.IsNullOrEmpty(s) ? "" : Encoding.Default.GetString(Convert.FromBase64String(s));

@@ -6,19 +6,18 @@
 // - /jk/<kind>/cancel {pid}: withdraws a kept record of that kind; code 404 for a pid it does not hold.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using StandIns;
 
 namespace YlfwUpload
 {
     public class UploadServer
     {
-        private readonly HttpListener _listener = new HttpListener();
+        private readonly HttpStandIn _http;
         private readonly object _lock = new object();
         private readonly HashSet<string> _tokens = new HashSet<string>();
         /// <summary>pid → (kind, record)</summary>
@@ -27,38 +26,19 @@ namespace YlfwUpload
 
         public UploadServer(string prefix)
         {
-            _listener.Prefixes.Add(prefix);
+            _http = new HttpStandIn(prefix, "YlfwUpload", Serve);
         }
 
-        public void Start()
-        {
-            _listener.Start();
-            new Thread(Loop) { IsBackground = true, Name = "YlfwUpload" }.Start();
-        }
+        public void Start() => _http.Start();
 
-        public void Stop()
-        {
-            _listener.Stop();
-        }
-
-        private void Loop()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext ctx;
-                try { ctx = _listener.GetContext(); }
-                catch (Exception) { return; }
-                ThreadPool.QueueUserWorkItem(_ => Serve(ctx));
-            }
-        }
+        public void Stop() => _http.Stop();
 
         private void Serve(HttpListenerContext ctx)
         {
             object reply;
             try
             {
-                string body;
-                using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8)) body = reader.ReadToEnd();
+                string body = HttpStandIn.ReadBody(ctx, Encoding.UTF8);
                 JObject json = string.IsNullOrWhiteSpace(body) ? new JObject() : JObject.Parse(body);
                 lock (_lock) reply = Handle(ctx.Request.Url.AbsolutePath.TrimEnd('/').ToLowerInvariant(), ctx.Request.Headers["authorization"], json);
             }
@@ -66,10 +46,7 @@ namespace YlfwUpload
             {
                 reply = Reply("500", ex.Message, null);
             }
-            byte[] bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(reply));
-            ctx.Response.ContentType = "application/json; charset=utf-8";
-            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            ctx.Response.Close();
+            HttpStandIn.Send(ctx, 200, "application/json; charset=utf-8", JsonConvert.SerializeObject(reply), false);
         }
 
         private static object Reply(string code, string message, object data) => new { code, message, data };

@@ -8,68 +8,35 @@
 // Start: ZhiShen.exe [port]   (default 18094; env ZN_ZS_PORT); set zsurl=http://127.0.0.1:18094/
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Net;
 using System.Text;
-using System.Threading;
 using System.Xml;
+using StandIns;
 
 namespace ZhiShen
 {
     public class ZhiShenServer
     {
-        private readonly HttpListener _listener = new HttpListener();
+        private readonly HttpStandIn _http;
         private readonly HashSet<string> _reviewed = new HashSet<string>();
 
         public ZhiShenServer(string prefix)
         {
-            _listener.Prefixes.Add(prefix);
+            _http = new HttpStandIn(prefix, "ZhiShen", Serve);
         }
 
-        public static int Main(string[] args)
-        {
-            int port = 18094;
-            string env = Environment.GetEnvironmentVariable("ZN_ZS_PORT");
-            if (args.Length > 0) int.TryParse(args[0], out port);
-            else if (!string.IsNullOrEmpty(env)) int.TryParse(env, out port);
-            new ZhiShenServer("http://127.0.0.1:" + port + "/").Start();
-            Console.WriteLine("claim review stand-in listening on http://127.0.0.1:" + port + "/");
-            new ManualResetEvent(false).WaitOne();
-            return 0;
-        }
+        public static int Main(string[] args) =>
+            HttpStandIn.Run(args, 18094, "ZN_ZS_PORT", prefix => new ZhiShenServer(prefix).Start(),
+                "claim review stand-in");
 
-        public void Start()
-        {
-            _listener.Start();
-            new Thread(Loop) { IsBackground = true, Name = "ZhiShen" }.Start();
-        }
+        public void Start() => _http.Start();
 
-        public void Stop()
-        {
-            _listener.Stop();
-        }
-
-        private void Loop()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext ctx;
-                try { ctx = _listener.GetContext(); }
-                catch (Exception) { return; }
-                ThreadPool.QueueUserWorkItem(_ => Serve(ctx));
-            }
-        }
+        public void Stop() => _http.Stop();
 
         private void Serve(HttpListenerContext ctx)
         {
-            string body;
-            using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-                body = reader.ReadToEnd();
-            byte[] bytes = Encoding.UTF8.GetBytes(Handle(body));
-            ctx.Response.ContentType = "text/xml; charset=utf-8";
-            ctx.Response.ContentLength64 = bytes.Length;
-            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            ctx.Response.OutputStream.Close();
+            string body = HttpStandIn.ReadBody(ctx, Encoding.UTF8);
+            HttpStandIn.Send(ctx, 200, "text/xml; charset=utf-8", Handle(body), true);
         }
 
         public string Handle(string body)
