@@ -537,3 +537,12 @@ CREATE TABLE IF NOT EXISTS CF_JCMZB (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
 CREATE TABLE IF NOT EXISTS YN_RCYJL (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY, ZYH varchar(50) NULL, CR_RYQK varchar(50) NULL,
   CR_ZLGCMS text NULL, CR_CYQK varchar(50) NULL, CR_CYYZ text NULL);
 -- end plug18b
+-- almjxc (003 Almenix): the department-issue upload (UpLoad进销存上传.FrmJxc商品领用信息) reads the issue's handler,
+-- pharmacy, amount and upload mark, the line's small unit and issued quantity, and the drug's prescription flag.
+ALTER TABLE yp_ckmain ADD COLUMN IF NOT EXISTS REID INT NULL, ADD COLUMN IF NOT EXISTS CZ_JSR VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS CZ_CKMC VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS CZ_JE DECIMAL(18,4) NULL;
+ALTER TABLE yp_ckschedule ADD COLUMN IF NOT EXISTS YP_DWX VARCHAR(20) NULL, ADD COLUMN IF NOT EXISTS CP_CKSL DECIMAL(18,4) NULL;
+ALTER TABLE YP_YPXXB ADD COLUMN IF NOT EXISTS YP_OTC VARCHAR(10) NULL;
+-- the older Almenix.Jxc stock-count and purchase screens list their bills by the same upload mark
+ALTER TABLE yp_pdmain ADD COLUMN IF NOT EXISTS REID INT NULL;
+ALTER TABLE YP_RKMAIN ADD COLUMN IF NOT EXISTS REID INT NULL;
+-- end almjxc

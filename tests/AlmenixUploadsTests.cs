@@ -30,6 +30,7 @@ namespace ZnHis.Tests
     [Collection("Almenix")]
     public class AlmenixUploadsTests
     {
+        private static InsuranceCentre.CentreServer _centre;
         private static readonly string CentreUrl = StartCentre();
         private readonly RunSqlCommon _runSql = new RunSqlCommon();
 
@@ -40,7 +41,7 @@ namespace ZnHis.Tests
             probe.Start();
             string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
             probe.Stop();
-            new InsuranceCentre.CentreServer(url).Start();
+            (_centre = new InsuranceCentre.CentreServer(url)).Start();
             return url + "fsi/api/callService";
         }
 
@@ -150,6 +151,37 @@ namespace ZnHis.Tests
                 Assert.Equal(new[] { "真的要批量上传吗？", "本次上传记录: 1 条", "查询成功!" }, AnswerOk(() => Click(frm, "B开始上传_Click")));
             }
             Assert.True(Convert.ToBoolean(_runSql.GetDataTableSql("select YP_UPLOAD1 from yp_pdschedule where RKDH='RKTEST01'", "t").Rows[0][0]));
+        }
+
+        [Fact]
+        public void IssueUploadSendsTheStockChangeAndTheIssueLine()
+        {
+            _runSql.ExecuteNonQuery("delete from yp_ypxxb where yp_xmbm='LY01'");
+            _runSql.ExecuteNonQuery("insert into yp_ypxxb (yp_xmbm, yp_mc, yp_gg, yp_dwx, yp_dwz, YP_YPBM, YP_OTC, yp_lx) values ('LY01', '阿莫西林胶囊', '0.25g*24', '粒', '盒', 'XLY0001', '是', '西药')");
+            ZnHisInterface.MyYbPublic._dtYpxxb = null;
+            _runSql.ExecuteNonQuery("delete from yp_ckmain where cz_rkdh='CKLY01'");
+            _runSql.ExecuteNonQuery("delete from yp_ckschedule where cz_rkdh='CKLY01'");
+            _runSql.ExecuteNonQuery("insert into yp_ckmain (cz_rkdh, cz_ckrq, cz_rkfs, cz_lyks, CZ_CKMC, CZ_JE, CZ_ZDR, CZ_JSR) values ('CKLY01', now(), '科室领用', '内科', '西药房', 25, '张三', '李四')");
+            _runSql.ExecuteNonQuery("insert into yp_ckschedule (cz_rkdh, YP_XMBM, CP_MC, YP_DWX, CP_JJ, CP_XDWSL, CP_CKSL, RKDH) values ('CKLY01', 'LY01', '阿莫西林胶囊', '盒', 12.5, 2, 2, 'RKLY01')");
+            using (var frm = new Almenix.UpLoad进销存上传.FrmJxc商品领用信息())
+            {
+                // Opening lists the issues not uploaded yet.
+                Assert.Equal(new[] { "查询成功!" }, AnswerOk(() => frm.Show()));
+                DataRow main = ((BindingSource)Field(frm, "_bsMain")).Cast<DataRowView>().Select(v => v.Row).Single(r => r["CZ_RKDH"].ToString() == "CKLY01");
+                DataRow line = _runSql.GetDataTableSql("select * from YP_CKSCHEDULE where CZ_RKDH='CKLY01'", "YP_CKSCHEDULE").Rows[0];
+                Assert.True(frm.JxcSpcgth(main, line));
+
+                var goods = (Dictionary<string, List<JObject>>)typeof(InsuranceCentre.Centre).GetField("_goods", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_centre.Centre);
+                JObject change = goods["3502"].Last();
+                Assert.Equal(new[] { "XLY0001", "107", "RKLY01", "1", "0" },
+                    new[] { "med_list_codg", "inv_chg_type", "fixmedins_bchno", "rx_flag", "trdn_flag" }.Select(k => (string)change[k]));
+                JObject issue = goods["3570"].Last();
+                Assert.Equal(Convert.ToInt32(line["ID"]), (int)issue["line_id"]);
+                Assert.Equal(new[] { "LY01", "1", "LY01", "阿莫西林胶囊", "A03", "内科", "李四" },
+                    new[] { "fixmedins_hilist_id", "prod_type", "prod_stoin_id", "fixmedins_hilist_name", "dept_code", "dept_name", "opter_name" }.Select(k => (string)issue[k]));
+                Assert.Equal(Convert.ToDateTime(main["CZ_CKRQ"]), issue["issue_time"].ToObject<DateTime>());
+                Assert.Equal(2m, (decimal)issue["issue_cnt"]);
+            }
         }
 
         [Fact]

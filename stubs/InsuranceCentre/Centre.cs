@@ -234,7 +234,7 @@ namespace InsuranceCentre
                     return null;
                 case "2801": case "2802": case "2803": case "2804":
                     return Clearing(code, req, data, out output);
-                case "3501": case "3502": case "3503": case "3504": case "3505": case "3506": case "3507":
+                case "3501": case "3502": case "3503": case "3504": case "3505": case "3506": case "3507": case "3570":
                     return GoodsUpload(code, input);
                 case "3508": case "3509": case "3510": case "3511": case "3512": case "3513":
                     output = GoodsQuery(code, req, data);

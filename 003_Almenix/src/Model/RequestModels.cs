@@ -291,3 +291,64 @@ public class ct<T>
         this.invinfo = invinfo;
     }
 }
+
+// almjxc: the bodies of the 领用 upload (UpLoad进销存上传.FrmJxc商品领用信息.JxcSpcgth)
+/// <summary>3502 库存变更：一条领用出库明细</summary>
+public class I3502Model
+{
+    public string med_list_codg { get; set; }
+    public string inv_chg_type { get; set; }
+    public string fixmedins_hilist_id { get; set; }
+    public string fixmedins_hilist_name { get; set; }
+    public string fixmedins_bchno { get; set; }
+    public string pric { get; set; }
+    public string cnt { get; set; }
+    public string rx_flag { get; set; }
+    public string inv_chg_time { get; set; }
+    public string inv_chg_opter_name { get; set; }
+    public string memo { get; set; }
+    public string trdn_flag { get; set; }
+    public string prod_stoin_id { get; set; }
+}
+
+/// <summary>3570 科室领用上传 {issueinfo}</summary>
+public class cv<T>
+{
+    public T issueinfo { get; }
+
+    public cv(T issueinfo)
+    {
+        this.issueinfo = issueinfo;
+    }
+}
+
+/// <summary>3570 科室领用：明细ID、项目编码、药品类型、入库项目编码、名称、领用科室编码与名称、经手人、领用时间、领用数量</summary>
+public class InteData3570Model
+{
+    public object line_id { get; }
+    public object fixmedins_hilist_id { get; }
+    public object prod_type { get; }
+    public object prod_stoin_id { get; }
+    public object fixmedins_hilist_name { get; }
+    public object dept_code { get; }
+    public object dept_name { get; }
+    public object opter_name { get; }
+    public object issue_time { get; }
+    public object issue_cnt { get; }
+
+    public InteData3570Model(object line_id, object fixmedins_hilist_id, object prod_type, object prod_stoin_id, object fixmedins_hilist_name,
+        object dept_code, object dept_name, object opter_name, object issue_time, object issue_cnt)
+    {
+        this.line_id = line_id;
+        this.fixmedins_hilist_id = fixmedins_hilist_id;
+        this.prod_type = prod_type;
+        this.prod_stoin_id = prod_stoin_id;
+        this.fixmedins_hilist_name = fixmedins_hilist_name;
+        this.dept_code = dept_code;
+        this.dept_name = dept_name;
+        this.opter_name = opter_name;
+        this.issue_time = issue_time;
+        this.issue_cnt = issue_cnt;
+    }
+}
+// end almjxc

@@ -156,12 +156,12 @@ namespace Almenix.UpLoad进销存上传
             var ypcks = new InteData3570Model(
                 drMx["ID"],
                 drMx["YP_XMBM"],
-                drMx["YP_XMBM"].GetYpxxbFielValue("YP_LX"),
+                GuoJiaUpLoad.GetYpxxbFielValue(drMx["YP_XMBM"], "YP_LX"),
                 drMx["YP_XMBM"],
                 drMx["CP_MC"],
                 string.IsNullOrEmpty(gj) ? "-" : gj,
                 string.IsNullOrEmpty(gkys) ? "-" : gkys,
-                    drMain["CZ_JSR"].GetMxValue(),
+                    GuoJiaUpLoad.GetMxValue(drMain["CZ_JSR"]),
                 drMain["CZ_CKRQ"].ToDateTimeString(),
                 drMx["CP_CKSL"]
                 );
