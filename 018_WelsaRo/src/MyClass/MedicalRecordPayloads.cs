@@ -1,25 +1,10 @@
 // 广西DRGs病案上报（MedicalRecordUploader，ZG5001–ZG5003、ZG6001–ZG6003）的报文：按位置构造的行与报文，
 // 构造参数依次成为同名的 JSON 字段。
 
-using System.Collections.Generic;
-using Newtonsoft.Json;
+using ZnDatabaseConnection.Json;
 
 namespace ZnybIybGuangXi.MyClass
 {
-    /// <summary>按位置构造的报文：构造参数的名字与值依次写成 JSON 字段</summary>
-    public abstract class PositionalRow
-    {
-        [JsonExtensionData]
-        protected IDictionary<string, object> Fields { get; } = new Dictionary<string, object>();
-
-        protected PositionalRow(params object[] values)
-        {
-            var parameters = GetType().GetConstructors()[0].GetParameters();
-            for (int i = 0; i < values.Length; i++)
-                Fields[parameters[i].Name] = values[i];
-        }
-    }
-
     /// <summary>ZG5001 的报文：病案首页（Medical）与出院情况（LeaveHospital）</summary>
     public class DischargeRecordPayload<T1, T2> : PositionalRow
     {
