@@ -33,8 +33,6 @@ namespace ZnybInhBeiLiu.MyFrm
 
         private static string Bcid(DataRow dr) => dr["prm_akc190"].ToStrTrim();
 
-        private static string Time(object value) => value == null || value == DBNull.Value ? "" : SkqConvert.ToDateTime(value).ToString("yyyy-MM-dd HH:mm:ss");
-
         protected override void B入院办理_Click(object sender, EventArgs e)
         {
             base.B入院办理_Click(sender, e);
@@ -57,7 +55,7 @@ namespace ZnybInhBeiLiu.MyFrm
             {
                 {"lsh", dr["zy_zyh"].ToStrTrim()}, {"hbh", person["hbh"]}, {"brxm", person["brxm"]}, {"ryzd", dr["xx_ryzd"].ToStrTrim()},
                 {"lxdh", dr["xx_lxrdh"].ToStrTrim()}, {"bclb", Bclb}, {"as_shuj", ""}, {"bzxx", person["grbh"]}, {"jgdm", _bl._jgdm},
-                {"czname", ZnCurrentClass.User.userXm}, {"as_zt", ""}, {"rysj", Time(dr["xx_ryrq"])}
+                {"czname", ZnCurrentClass.User.userXm}, {"as_zt", ""}, {"rysj", SkqConvert.ToDateTimeString(dr["xx_ryrq"])}
             };
             string bcid = _bl.azy_yry_new(dict);
             if (string.IsNullOrEmpty(bcid))
@@ -80,7 +78,7 @@ namespace ZnybInhBeiLiu.MyFrm
             if (dr == null) return;
             _bl.azy_rydj_new(new Dictionary<string, string>
             {
-                {"bcid", Bcid(dr)}, {"jgdm", _bl._jgdm}, {"ryrq", Time(dr["xx_ryrq"])}, {"zybh", dr["zy_zyh"].ToStrTrim()}, {"ksmc", dr["xx_rykb"].ToStrTrim()},
+                {"bcid", Bcid(dr)}, {"jgdm", _bl._jgdm}, {"ryrq", SkqConvert.ToDateTimeString(dr["xx_ryrq"])}, {"zybh", dr["zy_zyh"].ToStrTrim()}, {"ksmc", dr["xx_rykb"].ToStrTrim()},
                 {"ysmc", dr["zzys"].ToStrTrim()}, {"cwmc", dr["xx_cwh"].ToStrTrim()}, {"ryzd", dr["xx_ryzd"].ToStrTrim()}, {"as_zt", ""}
             });
         }
@@ -137,7 +135,7 @@ namespace ZnybInhBeiLiu.MyFrm
         {
             Dictionary<string, string> dict = _bl.zy_qfbz(new Dictionary<string, string>
             {
-                {"bcid", Bcid(dr)}, {"hbh", dr["prm_aac001"].ToStrTrim()}, {"brxm", dr["xx_xm"].ToStrTrim()}, {"cyrq", Time(dr["xx_cyrq"])},
+                {"bcid", Bcid(dr)}, {"hbh", dr["prm_aac001"].ToStrTrim()}, {"brxm", dr["xx_xm"].ToStrTrim()}, {"cyrq", SkqConvert.ToDateTimeString(dr["xx_cyrq"])},
                 {"bxlb", dr["prm_ykb065"].ToStrTrim().Split('.')[0]}, {"bzid", dr["prm_yab003"].ToStrTrim()}, {"jgdm", _bl._jgdm}
             });
             if (dict == null) return null;
@@ -163,7 +161,7 @@ namespace ZnybInhBeiLiu.MyFrm
             foreach (DataRow r in GetZyCfq(dr).Rows) fyhj += r["XY_SE"].ToDecimal();
             Dictionary<string, string> result = _bl.azy_zyjs_new(new Dictionary<string, string>
             {
-                {"bcid", Bcid(dr)}, {"cyrq", Time(dr["xx_cyrq"])}, {"cyzd", dr.Table.Columns.Contains("qzzd_mc") ? dr["qzzd_mc"].ToStrTrim() : ""}, {"cyst", ""},
+                {"bcid", Bcid(dr)}, {"cyrq", SkqConvert.ToDateTimeString(dr["xx_cyrq"])}, {"cyzd", dr.Table.Columns.Contains("qzzd_mc") ? dr["qzzd_mc"].ToStrTrim() : ""}, {"cyst", ""},
                 {"cyksmc", dr["xx_rykb"].ToStrTrim()}, {"jsry", ZnCurrentClass.User.userXm}, {"fphm", ""}, {"fyhj", fyhj.ToString("0.00")},
                 {"xm", dr["xx_xm"].ToStrTrim()}, {"zt", "1"}
             });
