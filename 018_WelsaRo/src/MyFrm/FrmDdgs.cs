@@ -1,15 +1,16 @@
 using System.Data;
 using System.Windows.Forms;
 using ZnDatabaseConnection;
+using ZnybIybGuangXi.MyClass;
 
 namespace ZnybIybGuangXi.MyFrm
 {
     /// <summary>
-    /// 广西DRGs接口上报：已出院的医保住院病人一览与上报记录；上报、查询、撤销（ZG5001–ZG5003，MedicalRecordUploader）
-    /// 的按钮在 FrmDdgs.Upload.cs。
+    /// 广西DRGs接口上报：已出院的医保住院病人一览与上报记录；选中病人的上报、查询、撤销（ZG5001–ZG5003，MedicalRecordUploader）。
     /// </summary>
-    public partial class FrmDdgs : Form
+    public class FrmDdgs : Form
     {
+        private delegate bool Bajk(string zyh, out string sr, out string jysc);
         private readonly RunSqlCommon _runsql = new RunSqlCommon();
         public readonly DataGridView _grid = new DataGridView
         {
@@ -26,14 +27,28 @@ namespace ZnybIybGuangXi.MyFrm
             var bRefresh = new Button { Text = "刷新", AutoSize = true };
             bRefresh.Click += (s, e) => DataRefresh();
             top.Controls.Add(bRefresh);
-            AddButtons(top);
+            AddButton(top, "病案上报", MedicalRecordUploader.RunZG5001);
+            AddButton(top, "上报查询", MedicalRecordUploader.RunZG5002);
+            AddButton(top, "上报撤销", MedicalRecordUploader.RunZG5003);
             Controls.Add(_grid);
             Controls.Add(_log);
             Controls.Add(top);
             DataRefresh();
         }
 
-        partial void AddButtons(FlowLayoutPanel top);
+        private void AddButton(FlowLayoutPanel top, string text, Bajk run)
+        {
+            var button = new Button { Text = text, AutoSize = true };
+            button.Click += (s, e) =>
+            {
+                var dr = (_grid.CurrentRow?.DataBoundItem as DataRowView)?.Row;
+                if (dr == null) return;
+                string sr, jysc;
+                bool bl = run(dr["ZY_ZYH"].ToString(), out sr, out jysc);
+                _log.Text = text + (bl ? "成功" : "失败") + "\r\n" + sr + "\r\n" + jysc;
+            };
+            top.Controls.Add(button);
+        }
 
         /// <summary>已出院且已医保登记的住院病人</summary>
         public DataTable DataRefresh()

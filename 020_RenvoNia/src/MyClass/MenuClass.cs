@@ -16,7 +16,7 @@ namespace ZnybIybSydeLiaSheng.MyClass
     /// Static holder of menu handlers for the plug-in. Only the handlers registered in AddMainTools
     /// are reachable from the toolbar; the rest stay unreferenced in this class.
     /// </summary>
-    public partial class MenuClass
+    public class MenuClass
     {
         /// <summary>
         /// One shared interface instance serves every handler in this class, so calls made through
@@ -93,12 +93,11 @@ namespace ZnybIybSydeLiaSheng.MyClass
             LoadMenu.LoadDockForm(new Frm医保数据下载("医保编码字典下载", "GZ_YBDMB", MyClass.GzGetYb57), "医保编码字典下载");
         }
         
-        
         private static void B医保药品对码_Click(object sender, EventArgs e)
         {
             LoadMenu.LoadDockForm(new Frm医保收费项目对码(false), "B医保药品对码");
         }
-
+        
         private static void B医保住院出院病人一览表_Click(object sender, EventArgs e)
         {
             LoadMenu.LoadDockForm(new Frm8_1医保结算信息查询("Q23A"), "Frm8_1医保结算信息查询Q23A");
