@@ -516,17 +516,15 @@ ALTER TABLE GZ_YBMAIN ADD COLUMN IF NOT EXISTS PRM_YKC280 varchar(100) NULL, ADD
 -- almself, 003 Almenix part 3 (issue 12): 自费病人上传. Outpatient prescription lines (cf_cfqzx, joined to CF_CFMXBX
 -- by cf_cfh) flagged yp_upload2 once sent in 4201 (济南); discharged self-pay stays flagged in tb_blfzxx1 (zfbrsc,
 -- zfbrje) once 4201A/4202/4203 (or 4261/4262) went through; the dose and days of their zy_cfq fee lines.
-CREATE TABLE IF NOT EXISTS cf_cfqzx (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY);
-ALTER TABLE cf_cfqzx ADD COLUMN IF NOT EXISTS CF_CFH varchar(50) NULL, ADD COLUMN IF NOT EXISTS XMBM varchar(50) NULL, ADD COLUMN IF NOT EXISTS YPMC varchar(100) NULL, ADD COLUMN IF NOT EXISTS XY_YM varchar(200) NULL, ADD COLUMN IF NOT EXISTS XY_FYM varchar(50) NULL, ADD COLUMN IF NOT EXISTS XY_GG varchar(100) NULL, ADD COLUMN IF NOT EXISTS XY_DW varchar(20) NULL, ADD COLUMN IF NOT EXISTS XY_XDWL decimal(18,4) NULL, ADD COLUMN IF NOT EXISTS XY_ZJL decimal(18,4) NULL, ADD COLUMN IF NOT EXISTS XY_SJ decimal(18,4) NULL, ADD COLUMN IF NOT EXISTS XY_SE decimal(18,4) NULL, ADD COLUMN IF NOT EXISTS FEEDETL_SN varchar(100) NULL, ADD COLUMN IF NOT EXISTS SFSJ datetime NULL, ADD COLUMN IF NOT EXISTS YP_UPLOAD1 tinyint(1) NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS YP_UPLOAD2 tinyint(1) NULL DEFAULT 0;
-ALTER TABLE CF_CFMXBX ADD COLUMN IF NOT EXISTS SETL_ID varchar(100) NULL, ADD COLUMN IF NOT EXISTS CF_SFZ varchar(50) NULL;
+ALTER TABLE cf_cfqzx ADD COLUMN IF NOT EXISTS YPMC varchar(100) NULL, ADD COLUMN IF NOT EXISTS XY_XDWL decimal(18,4) NULL, ADD COLUMN IF NOT EXISTS FEEDETL_SN varchar(100) NULL, ADD COLUMN IF NOT EXISTS SFSJ datetime NULL, ADD COLUMN IF NOT EXISTS YP_UPLOAD1 tinyint(1) NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS YP_UPLOAD2 tinyint(1) NULL DEFAULT 0;
+ALTER TABLE CF_CFMXBX ADD COLUMN IF NOT EXISTS SETL_ID varchar(100) NULL;
 ALTER TABLE tb_blfzxx1 ADD COLUMN IF NOT EXISTS ZFBRSC tinyint(1) NULL, ADD COLUMN IF NOT EXISTS ZFBRJE decimal(18,4) NULL;
 ALTER TABLE zy_cfq ADD COLUMN IF NOT EXISTS XY_LCYL varchar(50) NULL, ADD COLUMN IF NOT EXISTS XY_TS int NULL;
 -- end almself
 -- plug14 (014 ZnybInhChongQing, issue 18): the old-insurance reconciliation reads the settling agency and clearing
--- type of GZ_YBMAIN; the local catalogue import (三大目录) writes these GZ_YBXM / GZ_YBICD10 columns.
+-- type of GZ_YBMAIN; the local catalogue import (三大目录) writes this GZ_YBXM column (YKA606, AKA123: plug18's block).
 ALTER TABLE GZ_YBMAIN ADD COLUMN IF NOT EXISTS PRM_YKB037 varchar(50) NULL, ADD COLUMN IF NOT EXISTS PRM_YKA316 varchar(50) NULL;
-ALTER TABLE GZ_YBXM ADD COLUMN IF NOT EXISTS AKA101 varchar(50) NULL, ADD COLUMN IF NOT EXISTS YKA606 varchar(50) NULL;
-ALTER TABLE GZ_YBICD10 ADD COLUMN IF NOT EXISTS AKA123 varchar(100) NULL;
+ALTER TABLE GZ_YBXM ADD COLUMN IF NOT EXISTS AKA101 varchar(50) NULL;
 -- end plug14
 -- plug18b (018_WelsaRo, 广西DRGs case-record report ZG5001): what MedicalRecordUploader reads beside the front page:
 -- the fee class of a fee name (cf_dictfym.FYFL), the check results of a stay (CF_JCMZB, CF_CFH = 住院号) and its
