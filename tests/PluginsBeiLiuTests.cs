@@ -91,7 +91,7 @@ namespace ZnHis.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).ToList())
                 {
-                    seen.Add(f.Text + ":" + string.Join("|", AllTexts(f)));
+                    seen.Add(TestForms.FormText(f));
                     f.Close();
                 }
             };
@@ -100,8 +100,6 @@ namespace ZnHis.Tests
             finally { timer.Stop(); timer.Dispose(); }
             return seen;
         }
-
-        private static IEnumerable<string> AllTexts(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x.Text }.Concat(AllTexts(x)));
 
         private static List<string> MainWindowMenu(string region, YbTypeEnums member)
         {

@@ -44,9 +44,7 @@ namespace ZnHis.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).ToList())
                     {
-                        // Mono's message box draws its text: it is kept in a field of the form.
-                        var message = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                        texts.Add(f.Text + ":" + message?.GetValue(f) + "|" + string.Join("|", AllTexts(f)));
+                        texts.Add(TestForms.FormText(f));
                         foreach (TextBox box in AllControls(f).OfType<TextBox>().Where(b => typed != null)) box.Text = typed;
                         if (f.AcceptButton != null && typed != null) f.AcceptButton.PerformClick();
                         if (f.Visible)
@@ -64,8 +62,6 @@ namespace ZnHis.Tests
         }
 
         private static IEnumerable<Control> AllControls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
-
-        private static IEnumerable<string> AllTexts(Control c) => AllControls(c).Select(x => x.Text);
 
         [Fact]
         public void SydeLiaShengMenuIsLoadedIntoTheMainWindow()
