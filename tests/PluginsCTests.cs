@@ -63,6 +63,37 @@ namespace ZnHis.Tests
 
         private static IEnumerable<Control> AllControls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
 
+        /// <summary>A free loopback address (http://127.0.0.1:port/) for a stand-in.</summary>
+        private static string FreeUrl()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return $"http://127.0.0.1:{port}/";
+        }
+
+        /// <summary>Runs the job against the DIP platform's stand-in, the demo institution registered (the job gets its APP_ID).</summary>
+        private static void WithDipPlatform(Action<string> job)
+        {
+            string url = FreeUrl();
+            var server = new DipPlatform.DipServer(url);
+            server.Start();
+            try
+            {
+                DipClass._dipUrl = url.TrimEnd('/');
+                DipClass._dipOrgCode = "H52010200001";
+                DipClass._dipOrgName = "演示医院";
+                Assert.True(DipClass.OrgRegistCheck(out string appid));
+                job(appid);
+            }
+            finally
+            {
+                server.Stop();
+                DipClass._dipUrl = DipClass._dipOrgCode = DipClass._dipOrgName = DipClass._dipAppid = "";
+            }
+        }
+
         [Fact]
         public void SydeLiaShengMenuIsLoadedIntoTheMainWindow()
         {
@@ -113,18 +144,8 @@ namespace ZnHis.Tests
         [Fact]
         public void SydeLiaShengRegistersWithTheDipPlatform()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var server = new DipPlatform.DipServer($"http://127.0.0.1:{port}/");
-            server.Start();
-            try
+            WithDipPlatform(appid =>
             {
-                DipClass._dipUrl = $"http://127.0.0.1:{port}";
-                DipClass._dipOrgCode = "H52010200001";
-                DipClass._dipOrgName = "演示医院";
-                Assert.True(DipClass.OrgRegistCheck(out string appid));
                 Assert.StartsWith("APPH52010200001", appid);
                 // Calls with another APP_ID than the one the platform gave are refused.
                 DipClass._dipAppid = appid + "X";
@@ -135,12 +156,7 @@ namespace ZnHis.Tests
                 // A list number the platform does not hold cannot be withdrawn.
                 seen = Closing(() => Assert.False(DipClass.CancelSettleList("H52010200001X")));
                 Assert.Contains(seen, t => t.Contains("H52010200001X"));
-            }
-            finally
-            {
-                server.Stop();
-                DipClass._dipUrl = DipClass._dipOrgCode = DipClass._dipOrgName = DipClass._dipAppid = "";
-            }
+            });
         }
     
         #region plug17: 020's jobs against the vendor COM object's stand-in (stubs/YhInterface)
@@ -201,28 +217,13 @@ namespace ZnHis.Tests
             Assert.Equal(518m, fy.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["amt"])));
 
             // DIP上传: the settlement list (with those fee lines) goes to the DIP platform, which numbers it.
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var dip = new DipPlatform.DipServer($"http://127.0.0.1:{port}/");
-            dip.Start();
-            try
+            WithDipPlatform(appid =>
             {
-                DipClass._dipUrl = $"http://127.0.0.1:{port}";
-                DipClass._dipOrgCode = "H52010200001";
-                DipClass._dipOrgName = "演示医院";
-                Assert.True(DipClass.OrgRegistCheck(out string appid));
                 DipClass._dipAppid = appid;
                 string qdlsh = null;
                 Closing(() => Assert.True(DipClass.SubmitSettleList(main, out qdlsh)));
                 Assert.False(string.IsNullOrEmpty(qdlsh));
-            }
-            finally
-            {
-                dip.Stop();
-                DipClass._dipUrl = DipClass._dipOrgCode = DipClass._dipOrgName = DipClass._dipAppid = "";
-            }
+            });
 
             // 取消结算 (42): the HIS amounts go back to zero and the reconciliation no longer lists it.
             Closing(() => Assert.True(MyClass.GzGetYb42("z", "ZG020003", ref dr)));
@@ -268,11 +269,8 @@ namespace ZnHis.Tests
         public void BelsaNexOneStopRecordIsKeptAndFound()
         {
             // 019's one-stop settlement service (BasWebService) answered by its stand-in on this machine.
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var server = new OneStopService.OneStopServer($"http://127.0.0.1:{port}/");
+            string url = FreeUrl();
+            var server = new OneStopService.OneStopServer(url);
             server.Start();
             string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "onestop_plug17");
             System.IO.Directory.CreateDirectory(dir);
@@ -281,7 +279,7 @@ namespace ZnHis.Tests
             try
             {
                 var yz = new ZnybIybBelsaNex.Yzsjs.Class.YzsjsHisClass { _unitcode = "520100001", _actionUnitcode = "520100001", _actionUsercode = "001" };
-                yz._webserver.Url = $"http://127.0.0.1:{port}/";
+                yz._webserver.Url = url;
                 List<string> seen = Closing(yz.HisOnestopUnitmess);
                 Assert.Contains(seen, t => t.Contains("毕节演示医院"));
 
@@ -435,11 +433,8 @@ namespace ZnHis.Tests
         [Fact]
         public void IxdaFenServiceUploadIsKeptAndWithdrawn()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var server = new YlfwUpload.UploadServer($"http://127.0.0.1:{port}/");
+            string url = FreeUrl();
+            var server = new YlfwUpload.UploadServer(url);
             server.Start();
             try
             {
@@ -453,7 +448,7 @@ namespace ZnHis.Tests
                     // 上传作废: the platform withdraws it once; a second time it no longer holds it.
                     Assert.DoesNotContain(Closing(() => ZnybIybIxdaFen.Ylfwsjsc.Iylfwsjsc.JkCancel(sc)), t => t.Contains("404"));
                     Assert.Contains(Closing(() => ZnybIybIxdaFen.Ylfwsjsc.Iylfwsjsc.JkCancel(sc)), t => t.Contains("404"));
-                }, uploadUrl: $"http://127.0.0.1:{port}");
+                }, uploadUrl: url.TrimEnd('/'));
             }
             finally
             {
