@@ -161,10 +161,9 @@ namespace ZnHis.Tests
     
         #region plug17: 020's jobs against the vendor COM object's stand-in (stubs/YhInterface)
 
-        /// <summary>The stay as 住院结算管理 lists it (its grid row), read the way the form reads it.</summary>
-        private static DataRow StayRow(string zyh)
+        /// <summary>The stay as 住院结算管理 (frm) lists it (its grid row), read the way the form reads it.</summary>
+        private static DataRow StayRow(Ipublic.Izy.Frm_public住院医保结算管理系统 frm, string zyh)
         {
-            var frm = new Frm5_1住院医保结算管理();
             typeof(Ipublic.Izy.Frm_public住院医保结算管理系统).GetMethod("B刷新_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(frm, new object[] { null, EventArgs.Empty });
             var dt = (DataTable)typeof(Ipublic.Izy.Frm_public住院医保结算管理系统).GetField("_dtZyxx", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
@@ -177,7 +176,7 @@ namespace ZnHis.Tests
         {
             YbSetClass._ybSetModel = new YbSetModel { ShengShi = "贵州省毕节市", InterfaceType = YbTypeEnums.ybSydeLiaSheng };
             WeldeDor.EldeRex.YhInterfac._yhType = typeof(YhInterface.YhInterfaceObject);
-            DataRow dr = StayRow("ZG020003");
+            DataRow dr = StayRow(new Frm5_1住院医保结算管理(), "ZG020003");
             var ry = new Frm6_1入院办理(dr, "21");
             Closing(ry.Save);
             ry.Dispose();
@@ -463,15 +462,7 @@ namespace ZnHis.Tests
             YbSetClass._ybSetModel = new YbSetModel { ShengShi = "", InterfaceType = YbTypeEnums.ybBelsaNex };
             WeldeDor.EldeRex.YhInterfac._yhType = typeof(YhInterface.YhInterfaceObject);
             var list = new ZnybIybBelsaNex.MyFrm.Frm5_1住院医保结算管理();
-            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            typeof(Ipublic.Izy.Frm_public住院医保结算管理系统).GetMethod("B刷新_Click", flags).Invoke(list, new object[] { null, EventArgs.Empty });
-            Func<DataRow> row = () =>
-            {
-                var dt = (DataTable)typeof(Ipublic.Izy.Frm_public住院医保结算管理系统).GetField("_dtZyxx", flags).GetValue(list);
-                foreach (DataColumn c in dt.Columns) c.ReadOnly = false;
-                return dt.Select("zy_zyh='ZB019002'")[0];
-            };
-            DataRow dr = row();
+            DataRow dr = StayRow(list, "ZB019002");
             var ry = new ZnybIybBelsaNex.MyFrm.Frm6_1入院办理(dr, "21");
             Closing(ry.Save);
             ry.Dispose();
@@ -479,6 +470,7 @@ namespace ZnHis.Tests
 
             // 费用上传 (31 through HisInterfac.ZymxSc, 50 lines a call).
             var up = new ZnybIybBelsaNex.MyFrm.Frm6_3住院费用上传(dr);
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
             List<string> seen = Closing(() =>
             {
                 typeof(ZnybIybBelsaNex.MyFrm.Frm6_3住院费用上传).GetMethod("Frm7_1住院费用上传_Load", flags).Invoke(up, new object[] { null, EventArgs.Empty });
