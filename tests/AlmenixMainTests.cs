@@ -27,16 +27,16 @@ namespace ZnHis.Tests
     public partial class AlmenixScreensTests
     {
         /// <summary>
-        /// Opens the main window for the seed's region (plug-in 012, whose MenuClass has no Init), runs
+        /// Opens the main window for the region (by default plug-in 012, whose MenuClass has no Init), runs
         /// the action on it and closes it without the exit question.
         /// </summary>
-        private static void WithMainWindow(Action<FrmIGjMain> action)
+        private static void WithMainWindow(Action<FrmIGjMain> action, string region = "安徽省", YbTypeEnums type = YbTypeEnums.FenvoTra)
         {
-            const string plugin = "ZnybIFenvoTra.dll";
+            string plugin = "ZnybI" + type + ".dll";
             string started = Path.Combine(Application.StartupPath, plugin);
             bool copied = !File.Exists(started);
             if (copied) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, plugin), started);
-            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "安徽省", InterfaceType = YbTypeEnums.FenvoTra };
+            YbSetClass._ybSetModel = new YbSetModel { ShengShi = region, InterfaceType = type };
             try
             {
                 using (var main = new FrmIGjMain())

@@ -65,35 +65,19 @@ namespace ZnHis.Tests
         [Fact]
         public void Chongqing_MainWindowLoadsThePluginsMenus()
         {
-            string started = Path.Combine(Application.StartupPath, "ZnybInhChongQing.dll");
-            bool copied = !File.Exists(started);
-            if (copied) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZnybInhChongQing.dll"), started);
-            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "重庆市", InterfaceType = YbTypeEnums.nhChongQing };
-            try
+            WithMainWindow(main =>
             {
-                using (var main = new FrmIGjMain())
-                {
-                    main.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), main, "FrmIgzMain_FormClosing");
-                    main.Show();
-                    Assert.Contains("本地三大目录下载", main.B下载对码.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
-                    var queries = main.B医保查询.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToList();
-                    Assert.Contains("旧医保对账查询1", queries);
-                    Assert.Contains("旧医保对账查询2", queries);
-                    Assert.Equal("集采生物制品管理", main.ToolMain.Items[3].Text);
-                    // 本地三大目录下载 docks the catalogue screen.
-                    main.B下载对码.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "本地三大目录下载").PerformClick();
-                    Assert.Contains(main.dockPanel1.Contents.Cast<object>(), c => c.GetType().Name == "FrmYpxmDown");
-                    main.Close();
-                }
+                Assert.Contains("本地三大目录下载", main.B下载对码.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                var queries = main.B医保查询.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToList();
+                Assert.Contains("旧医保对账查询1", queries);
+                Assert.Contains("旧医保对账查询2", queries);
+                Assert.Equal("集采生物制品管理", main.ToolMain.Items[3].Text);
+                // 本地三大目录下载 docks the catalogue screen.
+                main.B下载对码.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "本地三大目录下载").PerformClick();
+                Assert.Contains(main.dockPanel1.Contents.Cast<object>(), c => c.GetType().Name == "FrmYpxmDown");
                 // The HIS's outpatient billing finds the plug-in's own settlement (HisClass.Imzjs).
                 Assert.Equal(2, IhisClass.GetImzjslb());
-            }
-            finally
-            {
-                YbSetClass._ybSetModel = null;
-                FrmIGjMainClass._frmIGjMain = null;
-                if (copied) File.Delete(started);
-            }
+            }, "重庆市", YbTypeEnums.nhChongQing);
         }
 
         // Person query (HisClass.QueryGrxx, as IhisClass calls it): the person dialog queries 1101 by
