@@ -3,7 +3,7 @@
  * calls through [DllImport("fjybjk.dll")] (vendor native code that cannot be had here). Built as libfjybjk.so into
  * the output folder, where Mono finds it. It holds only the entry points the plug-in calls. A packet is built with
  * begin/putPara/startResultSetName/putColData/endcurRow/endCurResultSet and sent with process(funcID); here process
- * answers it in the process itself (no server is reached; init only keeps the address it is given), and the answer
+ * answers it in the process itself (no server is reached; init takes no notice of the address it is given), and the answer
  * is read back with getParaByName/toResultSetName/nextRow/getColData. Every answer carries flag (true/false) and,
  * when false, cause. Files, in $FJYBJK_DIR, else the current folder:
  *   fjybjk.ini          the institution's account at the centre: usr=, pwd=, akb020=, akb021=, aka101= (login)
@@ -30,7 +30,6 @@ typedef struct { int n; KV kv[MAXCOLS]; } Row;
 typedef struct { char name[NAMELEN]; int nrows, cap; Row *rows; } Set;
 typedef struct {
     int used;
-    char addr[128]; int port; char servlet[128];
     int nin, nout; KV in[MAXPARAS], out[MAXPARAS];
     int ninsets, noutsets; Set insets[MAXSETS], outsets[MAXSETS];
     Set *building; Row cur;
@@ -392,9 +391,6 @@ int init(const char *addr, int port, const char *servletEntry)
         {
             memset(&sessions[i], 0, sizeof sessions[i]);
             sessions[i].used = 1;
-            copy(sessions[i].addr, addr, sizeof sessions[i].addr);
-            sessions[i].port = port;
-            copy(sessions[i].servlet, servletEntry, sizeof sessions[i].servlet);
             return i + 1;
         }
     return -1;
@@ -465,7 +461,6 @@ int process(int h, const char *funcID)
 static int out(char *buf, const char *value) { if (!buf) return 0; strcpy(buf, value); return 1; }
 
 int getParaByName(int h, const char *name, char *value) { Session *s = S(h); return s && name ? out(value, kvget(s->out, s->nout, name)) : 0; }
-int getParaByNameBlob(int h, const char *name, char *value) { return getParaByName(h, name, value); }
 int getErrMsg(int h, char *value) { return out(value, S(h) ? "OK" : "句柄无效"); }
 int getFailReason(int h, char *value) { return out(value, S(h) ? "" : "句柄无效"); }
 
@@ -487,5 +482,3 @@ int getColData(int h, const char *name, char *value)
     Row *r = &s->reading->rows[s->row];
     return out(value, kvget(r->kv, r->n, name));
 }
-
-int destroyInterface(int h) { Session *s = S(h); if (!s) return 0; clear(s); s->used = 0; return 1; }

@@ -28,13 +28,12 @@ namespace SydeLiaService
 
         private class Line
         {
-            public string HisDetailCode, HisCode, InsureId, Name, Spec, Unit, Conf, UseDate, DetailNo;
-            public decimal Price, Quantity, Money, EnableRatio, EnableMoney;
+            public decimal Money, EnableMoney;
         }
 
         private class Stay
         {
-            public string Sn, MemberNo, FamilyNo, InpatientNo, Name, BookNo, IdCard, Icd, InDate, OutDate, RedeemDate;
+            public string Sn, MemberNo, FamilyNo, Name, BookNo, IdCard, Icd, InDate, OutDate, RedeemDate;
             public readonly List<Line> Lines = new List<Line>();
             public bool Left, Settled, Cancelled;
             public decimal Total, Enable, Calculate;
@@ -136,8 +135,6 @@ namespace SydeLiaService
                     return Rows("leechdom", "insureId", "name", "spec", "conf", "unit", "inputPyCode", "projectType", "ratio", "price");
                 case "updateDisease":
                     return Rows("disease", "icdAllno", "icdName", "inputcodePy");
-                case "updateDiseaseByPage":
-                    return Rows("disease", "icdAllno", "icdName", "inputcodePy").Skip((int)Dec(p["start"])).Take(p["skip"] == "" ? int.MaxValue : (int)Dec(p["skip"])).ToList();
                 case "feeClassDown":
                     return Rows("feeclass", "code", "name");
                 case "redeemTypeDownLoad":
@@ -147,24 +144,16 @@ namespace SydeLiaService
                 case "treatmentModeUpdate":
                     return _data["treatment"].GroupBy(r => r[0]).Select(g => Obj("code", g.Key, "name", g.First()[1],
                         "diseaseList", g.Select(r => Obj("treatCode", r[2], "diseaseCode", r[3], "diseaseName", r[4])).ToList())).ToList();
-                case "getInIpatient":
-                {
-                    s = _stays.Values.FirstOrDefault(x => x.MemberNo == p["memberSysno"] && !x.Cancelled && !x.Settled);
-                    return s == null ? Obj("sign", "0") : Obj("sign", "1", "hospCode", p["hospCode"], "memberSysno", s.MemberNo, "memberName", s.Name, "icdAllNo", s.Icd, "officeDate", s.InDate);
-                }
                 case "inpatientRegister":
                 {
                     string[] person = _data["persons"].FirstOrDefault(r => r[0] == p["memberSysno"]);
                     if (person == null) throw new Refused("未找到参合人员：" + p["memberSysno"]);
                     if (_stays.Values.Any(x => x.MemberNo == person[0] && !x.Cancelled && !x.Settled)) throw new Refused(person[1] + " 已在住院中");
                     s = new Stay { Sn = "ZY52" + (++_seq).ToString("000000"), MemberNo = person[0], FamilyNo = person[3], Name = person[1], BookNo = person[8], IdCard = person[5],
-                        InpatientNo = p["inpatientNo"], InDate = p["inDate"], Icd = p["icdAllNo"] };
+                        InDate = p["inDate"], Icd = p["icdAllNo"] };
                     _stays[s.Sn] = s;
                     return Obj("inpatientSn", s.Sn);
                 }
-                case "inpatientRegisterSeek":
-                    s = _stays.Values.FirstOrDefault(x => x.MemberNo == p["memberSysNo"] && x.InpatientNo == p["inpatientNo"] && !x.Cancelled) ?? throw new Refused("未找到住院登记：" + p["inpatientNo"]);
-                    return Obj("inpatientSn", s.Sn, "familySysno", s.FamilyNo, "memberSysno", s.MemberNo, "memberName", s.Name, "icdAllNo", s.Icd, "officeDate", s.InDate);
                 case "cancelInpatientRegister":
                     s = Find(p);
                     if (s.Settled || s.Lines.Count > 0) return Run(false, s.Settled ? "已补偿结算，不能取消登记" : "已上传费用明细，请先取消上传");
@@ -180,18 +169,16 @@ namespace SydeLiaService
                     {
                         Func<string, string> f = k => Decode((string)d[k]);
                         string[] item = _data["leechdom"].FirstOrDefault(r => r[0] == f("medicineCode"));
-                        var line = new Line { HisDetailCode = f("hisDetailCode"), HisCode = f("hisMedicineCode"), InsureId = f("medicineCode"), Name = f("medicineName"), Spec = f("spec"),
-                            Unit = f("unit"), Conf = f("conf"), UseDate = f("useDate"), Price = Dec(f("price")), Quantity = Dec(f("quantity")) };
-                        line.Money = Math.Round(line.Price * line.Quantity, 2);
+                        var line = new Line { Money = Math.Round(Dec(f("price")) * Dec(f("quantity")), 2) };
+                        string detailNo = "";
                         if (item != null)
                         {
-                            line.EnableRatio = Dec(item[7]);
-                            line.EnableMoney = Math.Round(line.Money * line.EnableRatio / 100m, 2);
-                            line.DetailNo = s.Sn + "-" + (s.Lines.Count + added.Count + 1);
+                            line.EnableMoney = Math.Round(line.Money * Dec(item[7]) / 100m, 2);
+                            detailNo = s.Sn + "-" + (s.Lines.Count + added.Count + 1);
                             added.Add(line);
                         }
-                        results.Add(Obj("hisDetailCode", line.HisDetailCode, "detailNo", line.DetailNo ?? "", "enableRatio", item == null ? "" : item[7], "enableMoney", item == null ? "" : Money(line.EnableMoney),
-                            "essentialMedicine", "0", "chineseMedicine", "0", "success", item == null ? "0" : "1", "message", item == null ? "农合项目编码不存在：" + line.InsureId : "成功"));
+                        results.Add(Obj("hisDetailCode", f("hisDetailCode"), "detailNo", detailNo, "enableRatio", item == null ? "" : item[7], "enableMoney", item == null ? "" : Money(line.EnableMoney),
+                            "essentialMedicine", "0", "chineseMedicine", "0", "success", item == null ? "0" : "1", "message", item == null ? "农合项目编码不存在：" + f("medicineCode") : "成功"));
                     }
                     bool ok = added.Count == results.Count && results.Count > 0;
                     if (ok) s.Lines.AddRange(added);
@@ -202,14 +189,6 @@ namespace SydeLiaService
                     if (s.Left || s.Settled) return Run(false, "已出院，不能取消明细");
                     s.Lines.Clear();
                     return Run(true, "取消明细成功");
-                case "inpDetailSeek":
-                case "downFeeDetail":
-                {
-                    var sns = op == "inpDetailSeek" ? new[] { p["inpatientSn"] } : p["inpatientSnList"].Split(',');
-                    return sns.Where(_stays.ContainsKey).SelectMany(sn => _stays[sn].Lines.Select(l => Obj("detailed", l.DetailNo, "inpatientSn", sn, "inpatientRxno", _stays[sn].InpatientNo,
-                        "insureId", l.InsureId, "classNo", "", "name", l.Name, "spec", l.Spec, "unit", l.Unit, "conf", l.Conf, "price", Money(l.Price), "quantity", l.Quantity.ToString(CultureInfo.InvariantCulture),
-                        "money", Money(l.Money), "useDate", l.UseDate, "enableRation", l.EnableRatio.ToString(CultureInfo.InvariantCulture), "enableMoney", Money(l.EnableMoney)))).ToList();
-                }
                 case "leaveInpatientRegister":
                     s = Find(p);
                     if (s.Lines.Count == 0) return Obj("sign", "0", "reason", "没有上传的费用明细", "totalCosts", "0.00");
@@ -235,9 +214,6 @@ namespace SydeLiaService
                     if (!s.Settled) return Run(false, "未补偿结算");
                     s.Settled = false;
                     return Run(true, "取消补偿成功");
-                case "getInpatientInfo":
-                    return _stays.Values.Where(x => x.Settled && !x.Cancelled && (p["redeemNobookNo"] == "" || x.BookNo == p["redeemNobookNo"] || x.Sn == p["redeemNobookNo"])
-                        && (p["cardNo"] == "" || x.IdCard == p["cardNo"]) && (p["inpatientNo"] == "" || x.InpatientNo == p["inpatientNo"])).Select(Settlement).ToList();
                 case "settleRedeemInquiry":
                     return _stays.Values.Where(x => x.Settled && !x.Cancelled && string.CompareOrdinal(x.RedeemDate, p["startDate"]) >= 0 && string.CompareOrdinal(x.RedeemDate.Substring(0, p["endDate"].Length), p["endDate"]) <= 0)
                         .Select(x => Obj("registerno", x.Sn, "redeemno", "BC" + x.Sn, "redeemDate", x.RedeemDate, "bookno", x.BookNo, "cardNo", x.IdCard, "name", x.Name, "icdno", x.Icd,
