@@ -99,7 +99,7 @@ namespace BeiLiuService
                 return;
             }
             string body = HttpStandIn.ReadBody(ctx, Encoding.UTF8);
-            XElement call = XDocument.Parse(body).Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
+            XElement call = HttpStandIn.SoapCall(body);
             string op = call.Name.LocalName;
             if (!Operations.ContainsKey(op)) throw new InvalidOperationException("unknown operation " + op);
             var p = call.Elements().ToDictionary(e => e.Name.LocalName, e => e.Value);
@@ -107,11 +107,10 @@ namespace BeiLiuService
             var outs = Operations[op][1].ToDictionary(n => n, n => "");
             lock (_lock) Answer(op, p, outs);
             var sb = new StringBuilder();
-            sb.Append("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>");
             sb.AppendFormat("<{0}Response xmlns=\"{1}\"><{0}Result>0</{0}Result>", op, Ns);
             foreach (string name in Operations[op][1]) sb.AppendFormat("<{0}>{1}</{0}>", name, SecurityElement.Escape(outs[name]));
-            sb.AppendFormat("</{0}Response></soap:Body></soap:Envelope>", op);
-            HttpStandIn.Send(ctx, 200, "text/xml; charset=utf-8", sb.ToString(), true);
+            sb.AppendFormat("</{0}Response>", op);
+            HttpStandIn.Send(ctx, 200, "text/xml; charset=utf-8", HttpStandIn.SoapEnvelope(sb.ToString()), true);
         }
 
         private static decimal Dec(string s) => decimal.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out decimal d) ? d : 0m;

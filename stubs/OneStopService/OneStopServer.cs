@@ -13,7 +13,7 @@ using System.Linq;
 using System.Net;
 using System.Security;
 using System.Text;
-using System.Xml;
+using System.Xml.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using StandIns;
@@ -43,28 +43,20 @@ namespace OneStopService
             int status = 200;
             try
             {
-                var doc = new XmlDocument();
-                doc.LoadXml(HttpStandIn.ReadBody(ctx, Encoding.UTF8));
-                var nsm = new XmlNamespaceManager(doc.NameTable);
-                nsm.AddNamespace("soap", "http://schemas.xmlsoap.org/soap/envelope/");
-                XmlElement call = (XmlElement)doc.SelectSingleNode("/soap:Envelope/soap:Body/*", nsm);
-                if (call == null) throw new InvalidOperationException("没有 SOAP Body");
-                JObject json = JObject.Parse(call.SelectSingleNode("*[local-name()='jsonStr']")?.InnerText ?? "{}");
+                XElement call = HttpStandIn.SoapCall(HttpStandIn.ReadBody(ctx, Encoding.UTF8));
+                string op = call.Name.LocalName;
+                JObject json = JObject.Parse(call.Elements().FirstOrDefault(e => e.Name.LocalName == "jsonStr")?.Value ?? "{}");
                 string result;
-                lock (_lock) result = Handle(call.LocalName, json);
-                reply = Envelope($"<{call.LocalName}Response xmlns=\"{Ns}\"><{call.LocalName}Result>{result}</{call.LocalName}Result></{call.LocalName}Response>");
+                lock (_lock) result = Handle(op, json);
+                reply = HttpStandIn.SoapEnvelope($"<{op}Response xmlns=\"{Ns}\"><{op}Result>{result}</{op}Result></{op}Response>");
             }
             catch (Exception ex)
             {
                 status = 500;
-                reply = Envelope($"<soap:Fault><faultcode>soap:Server</faultcode><faultstring>{SecurityElement.Escape(ex.Message)}</faultstring></soap:Fault>");
+                reply = HttpStandIn.SoapEnvelope($"<soap:Fault><faultcode>soap:Server</faultcode><faultstring>{SecurityElement.Escape(ex.Message)}</faultstring></soap:Fault>");
             }
             HttpStandIn.Send(ctx, status, "text/xml; charset=utf-8", reply, false);
         }
-
-        private static string Envelope(string body) =>
-            "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\" " +
-            "xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"><soap:Body>" + body + "</soap:Body></soap:Envelope>";
 
         /// <summary>The result element's content of one call.</summary>
         private string Handle(string method, JObject json)

@@ -1,13 +1,15 @@
 // The HTTP side that the console stand-ins in stubs/ share (linked into each of their projects): an HttpListener
 // on a prefix such as http://127.0.0.1:<port>/, its accept loop on a background thread (each request served on the
-// thread pool, or one after the other on the loop's thread), reading a request body and writing a reply, the Main
-// of a stand-in and the reading of its data file. What a stand-in answers stays in its own server class.
+// thread pool, or one after the other on the loop's thread), reading a request body and writing a reply, the SOAP 1.1
+// call and envelope, the Main of a stand-in and the reading of its data file. What a stand-in answers stays in its own server class.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
+using System.Xml.Linq;
 
 namespace StandIns
 {
@@ -70,6 +72,15 @@ namespace StandIns
         {
             Send(ctx, status, type, Encoding.UTF8.GetBytes(text), length);
         }
+
+        /// <summary>The call of a SOAP 1.1 request: the first element in its Body.</summary>
+        public static XElement SoapCall(string body) =>
+            XDocument.Parse(body).Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
+
+        /// <summary>A SOAP 1.1 envelope around the XML of a reply's body.</summary>
+        public static string SoapEnvelope(string body) =>
+            "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" +
+            body + "</soap:Body></soap:Envelope>";
 
         /// <summary>The data file of a stand-in: "[section]" lines, each followed by its '|' rows; "#" lines are comments.</summary>
         public static Dictionary<string, List<string[]>> ReadSections(string dataFile)
