@@ -78,11 +78,9 @@ namespace GuangxiCentre
                 message = ex.Message;
             }
             string reply = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><result><appcode>" + code + "</appcode><appmsg>" +
-                           SecurityElement(message) + "</appmsg>" + (code < 0 ? "" : root.OuterXml) + "</result>";
+                           System.Security.SecurityElement.Escape(message) + "</appmsg>" + (code < 0 ? "" : root.OuterXml) + "</result>";
             HttpStandIn.Send(ctx, 200, "text/xml; charset=utf-8", reply, false);
         }
-
-        private static string SecurityElement(string text) => System.Security.SecurityElement.Escape(text);
 
         private static string Val(Dictionary<string, string> dict, string key, string empty = "")
         {

@@ -887,8 +887,8 @@ namespace InsuranceCentre
             output = null;
             string psnNo = Str(data, "psn_no");
             if (psnNo == "") return "人员编号[psn_no]不能为空";
-            int kind = int.Parse(code) % 2 == 1 ? int.Parse(code) : int.Parse(code) - 1;
-            if (int.Parse(code) % 2 == 1)
+            int n = int.Parse(code), kind = n - 1 + n % 2;
+            if (n % 2 == 1)
             {
                 string sn = kind + Digits(psnNo, 10) + Digits(Str(data, "begndate"), 8) + (++_seq).ToString("D4");
                 var filing = (JObject)data.DeepClone();
