@@ -304,9 +304,7 @@ namespace Almenix.My省飞检
         /// <summary>医保目录名称：取下载的医保目录(GZ_YBXM)</summary>
         private static string GetYbmc(string ybbm)
         {
-            if (string.IsNullOrEmpty(ybbm)) return "";
-            return _runsql._iFreeSql.Ado.ExecuteScalar("select top 1 YKA003 from GZ_YBXM where YKA002=@bm",
-                new Dictionary<string, object> { { "bm", ybbm } }).ToStrTrim();
+            return string.IsNullOrEmpty(ybbm) ? "" : (InterfaceMethod.GetDrYb(ybbm)?["YKA003"]).ToStrTrim();
         }
 
         /// <summary>
