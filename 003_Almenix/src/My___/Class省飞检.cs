@@ -21,10 +21,16 @@ namespace Almenix.My省飞检
     {
         private static readonly RunSqlCommon _runsql = new RunSqlCommon();
 
+        private const string SqlJz = " left join gj_jz jz on jz.mdtrt_id=js.mdtrt_id and jz.ipt_otp_no=js.ipt_otp_no";
+        private const string SqlB1 = " left join tb_blfzxx1 b1 on b1.xx_zyh=js.ipt_otp_no";
+        /// <summary>有效(未冲红)且在期间内的结算</summary>
+        private const string SqlJsWhere = " where js.refd_setl_flag='0' and js.setl_time>=@d1 and js.setl_time<@d2 and ";
+
         /// <summary>住院(z)或门诊结算的公共来源：有效(未冲红)的结算及其就诊、病案首页</summary>
-        private const string SqlJsFrom = " from gj_js js left join gj_jz jz on jz.mdtrt_id=js.mdtrt_id and jz.ipt_otp_no=js.ipt_otp_no"
-            + " left join tb_blfzxx1 b1 on b1.xx_zyh=js.ipt_otp_no"
-            + " where js.refd_setl_flag='0' and js.setl_time>=@d1 and js.setl_time<@d2 and ";
+        private const string SqlJsFrom = " from gj_js js" + SqlJz + SqlB1 + SqlJsWhere;
+
+        /// <summary>费用明细表(f)及其结算、就诊</summary>
+        private const string SqlFee = " f join gj_js js on js.mdtrt_id=f.mdtrt_id" + SqlJz;
 
         private const string SqlZy = " lower(js.mzd)='z' ";
         private const string SqlMz = " lower(js.mzd)<>'z' ";
@@ -80,9 +86,7 @@ namespace Almenix.My省飞检
                     + "f.fee_ocur_time as 处方时间,f.hilist_code as 医保目录编码,f.medins_list_codg as 医院目录编码,f.medins_list_name as 医院目录名称,"
                     + "f.CHRGITM_LV as 收费项目等级,f.SELFPAY_PROP as 自负比例,f.PRIC as 单价,f.CNT as 数量,f.DET_ITEM_FEE_SUMAMT as 明细项目费用总额,"
                     + "f.INSCP_SCP_AMT as 符合范围金额,js.ipt_otp_no as zyh"
-                    + " from " + bFee + " f join gj_js js on js.mdtrt_id=f.mdtrt_id left join gj_jz jz on jz.mdtrt_id=js.mdtrt_id and jz.ipt_otp_no=js.ipt_otp_no"
-                    + " left join tb_blfzxx1 b1 on b1.xx_zyh=js.ipt_otp_no"
-                    + " where js.refd_setl_flag='0' and js.setl_time>=@d1 and js.setl_time<@d2 and " + mz + " order by js.setl_time,f.ID", ps,
+                    + " from " + bFee + SqlFee + SqlB1 + SqlJsWhere + mz + " order by js.setl_time,f.ID", ps,
                     (row, src) =>
                     {
                         row["支付类别"] = MyYbPublic.GetYbDictMc("CHRGITM_LV", src["支付类别代码"]);
@@ -145,9 +149,7 @@ namespace Almenix.My省飞检
                 + "f.hilist_code as item_id,f.spec as drug_spec,f.dosform_name as dosage_form,f.PRIC as unit_price,f.CNT as num,"
                 + "f.DET_ITEM_FEE_SUMAMT as cost,f.OVERLMT_AMT as self_pay_limit,f.INSCP_SCP_AMT as bmi_convered_amount,f.CHRGITM_LV as p_type,"
                 + "f.SELFPAY_PROP as P_type_pct"
-                + " from gj_fymxZy f join gj_js js on js.mdtrt_id=f.mdtrt_id left join gj_jz jz on jz.mdtrt_id=js.mdtrt_id and jz.ipt_otp_no=js.ipt_otp_no"
-                + " left join tb_blfzxx1 b1 on b1.xx_zyh=js.ipt_otp_no"
-                + " where js.refd_setl_flag='0' and js.setl_time>=@d1 and js.setl_time<@d2 and " + SqlZy + " order by js.setl_time,f.ID", ps,
+                + " from gj_fymxZy" + SqlFee + SqlB1 + SqlJsWhere + SqlZy + " order by js.setl_time,f.ID", ps,
                 (row, src) => row["item_name"] = GetYbmc(src["item_id"].ToStrTrim()));
         }
 
@@ -180,8 +182,7 @@ namespace Almenix.My省飞检
                 + "f.medins_list_name as item_name_hosp,f.hilist_code as item_id,f.spec as drug_spec,f.dosform_name as dosage_form,"
                 + "f.PRIC as unit_price,f.CNT as num,f.DET_ITEM_FEE_SUMAMT as cost,f.OVERLMT_AMT as self_pay_limit,"
                 + "f.INSCP_SCP_AMT as bmi_convered_amount,f.CHRGITM_LV as p_type,f.SELFPAY_PROP as P_type_pct"
-                + " from gj_fymxMz f join gj_js js on js.mdtrt_id=f.mdtrt_id left join gj_jz jz on jz.mdtrt_id=js.mdtrt_id and jz.ipt_otp_no=js.ipt_otp_no"
-                + " where js.refd_setl_flag='0' and js.setl_time>=@d1 and js.setl_time<@d2 and " + SqlMz + " order by js.setl_time,f.ID", ps,
+                + " from gj_fymxMz" + SqlFee + SqlJsWhere + SqlMz + " order by js.setl_time,f.ID", ps,
                 (row, src) => row["item_name"] = GetYbmc(src["item_id"].ToStrTrim()));
         }
 
@@ -247,7 +248,7 @@ namespace Almenix.My省飞检
         private static DataTable GetZyJs(Dictionary<string, object> ps)
         {
             return _runsql._iFreeSql.Ado.ExecuteDataTable("select js.setl_id,js.mdtrt_id,js.psn_no,js.ipt_otp_no,js.setl_time from gj_js js"
-                + " where js.refd_setl_flag='0' and js.setl_time>=@d1 and js.setl_time<@d2 and " + SqlZy + " order by js.setl_time", ps);
+                + SqlJsWhere + SqlZy + " order by js.setl_time", ps);
         }
 
         /// <summary>出库明细(药库出库单)</summary>
