@@ -265,7 +265,7 @@ namespace Almenix.Model
         public string gend { get; set; }
         public string naty { get; set; }
         public string brdy { get; set; }
-        public int age { get; set; }
+        public string age { get; set; }
         public string conerName { get; set; }
         public string tel { get; set; }
         public string addr { get; set; }
@@ -296,7 +296,7 @@ namespace Almenix.Model
         public string opDiseInfo { get; set; }
         public string inhospStas { get; set; }
         public string dieDate { get; set; }
-        public int iptDays { get; set; }
+        public string iptDays { get; set; }
         public string fpscNo { get; set; }
         public string matnType { get; set; }
         public string birctrlType { get; set; }
