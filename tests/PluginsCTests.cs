@@ -44,9 +44,7 @@ namespace ZnHis.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).ToList())
                     {
-                        // Mono's message box draws its text: it is kept in a field of the form.
-                        var message = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                        texts.Add(f.Text + ":" + message?.GetValue(f) + "|" + string.Join("|", AllTexts(f)));
+                        texts.Add(TestForms.FormText(f));
                         foreach (TextBox box in AllControls(f).OfType<TextBox>().Where(b => typed != null)) box.Text = typed;
                         if (f.AcceptButton != null && typed != null) f.AcceptButton.PerformClick();
                         if (f.Visible)
@@ -65,7 +63,36 @@ namespace ZnHis.Tests
 
         private static IEnumerable<Control> AllControls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
 
-        private static IEnumerable<string> AllTexts(Control c) => AllControls(c).Select(x => x.Text);
+        /// <summary>A free loopback address (http://127.0.0.1:port/) for a stand-in.</summary>
+        private static string FreeUrl()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return $"http://127.0.0.1:{port}/";
+        }
+
+        /// <summary>Runs the job against the DIP platform's stand-in, the demo institution registered (the job gets its APP_ID).</summary>
+        private static void WithDipPlatform(Action<string> job)
+        {
+            string url = FreeUrl();
+            var server = new DipPlatform.DipServer(url);
+            server.Start();
+            try
+            {
+                DipClass._dipUrl = url.TrimEnd('/');
+                DipClass._dipOrgCode = "H52010200001";
+                DipClass._dipOrgName = "演示医院";
+                Assert.True(DipClass.OrgRegistCheck(out string appid));
+                job(appid);
+            }
+            finally
+            {
+                server.Stop();
+                DipClass._dipUrl = DipClass._dipOrgCode = DipClass._dipOrgName = DipClass._dipAppid = "";
+            }
+        }
 
         [Fact]
         public void SydeLiaShengMenuIsLoadedIntoTheMainWindow()
@@ -117,18 +144,8 @@ namespace ZnHis.Tests
         [Fact]
         public void SydeLiaShengRegistersWithTheDipPlatform()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var server = new DipPlatform.DipServer($"http://127.0.0.1:{port}/");
-            server.Start();
-            try
+            WithDipPlatform(appid =>
             {
-                DipClass._dipUrl = $"http://127.0.0.1:{port}";
-                DipClass._dipOrgCode = "H52010200001";
-                DipClass._dipOrgName = "演示医院";
-                Assert.True(DipClass.OrgRegistCheck(out string appid));
                 Assert.StartsWith("APPH52010200001", appid);
                 // Calls with another APP_ID than the one the platform gave are refused.
                 DipClass._dipAppid = appid + "X";
@@ -139,20 +156,14 @@ namespace ZnHis.Tests
                 // A list number the platform does not hold cannot be withdrawn.
                 seen = Closing(() => Assert.False(DipClass.CancelSettleList("H52010200001X")));
                 Assert.Contains(seen, t => t.Contains("H52010200001X"));
-            }
-            finally
-            {
-                server.Stop();
-                DipClass._dipUrl = DipClass._dipOrgCode = DipClass._dipOrgName = DipClass._dipAppid = "";
-            }
+            });
         }
     
         #region plug17: 020's jobs against the vendor COM object's stand-in (stubs/YhInterface)
 
-        /// <summary>The stay as 住院结算管理 lists it (its grid row), read the way the form reads it.</summary>
-        private static DataRow StayRow(string zyh)
+        /// <summary>The stay as 住院结算管理 (frm) lists it (its grid row), read the way the form reads it.</summary>
+        private static DataRow StayRow(Ipublic.Izy.Frm_public住院医保结算管理系统 frm, string zyh)
         {
-            var frm = new Frm5_1住院医保结算管理();
             typeof(Ipublic.Izy.Frm_public住院医保结算管理系统).GetMethod("B刷新_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(frm, new object[] { null, EventArgs.Empty });
             var dt = (DataTable)typeof(Ipublic.Izy.Frm_public住院医保结算管理系统).GetField("_dtZyxx", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
@@ -165,7 +176,7 @@ namespace ZnHis.Tests
         {
             YbSetClass._ybSetModel = new YbSetModel { ShengShi = "贵州省毕节市", InterfaceType = YbTypeEnums.ybSydeLiaSheng };
             WeldeDor.EldeRex.YhInterfac._yhType = typeof(YhInterface.YhInterfaceObject);
-            DataRow dr = StayRow("ZG020003");
+            DataRow dr = StayRow(new Frm5_1住院医保结算管理(), "ZG020003");
             var ry = new Frm6_1入院办理(dr, "21");
             Closing(ry.Save);
             ry.Dispose();
@@ -205,28 +216,13 @@ namespace ZnHis.Tests
             Assert.Equal(518m, fy.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["amt"])));
 
             // DIP上传: the settlement list (with those fee lines) goes to the DIP platform, which numbers it.
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var dip = new DipPlatform.DipServer($"http://127.0.0.1:{port}/");
-            dip.Start();
-            try
+            WithDipPlatform(appid =>
             {
-                DipClass._dipUrl = $"http://127.0.0.1:{port}";
-                DipClass._dipOrgCode = "H52010200001";
-                DipClass._dipOrgName = "演示医院";
-                Assert.True(DipClass.OrgRegistCheck(out string appid));
                 DipClass._dipAppid = appid;
                 string qdlsh = null;
                 Closing(() => Assert.True(DipClass.SubmitSettleList(main, out qdlsh)));
                 Assert.False(string.IsNullOrEmpty(qdlsh));
-            }
-            finally
-            {
-                dip.Stop();
-                DipClass._dipUrl = DipClass._dipOrgCode = DipClass._dipOrgName = DipClass._dipAppid = "";
-            }
+            });
 
             // 取消结算 (42): the HIS amounts go back to zero and the reconciliation no longer lists it.
             Closing(() => Assert.True(MyClass.GzGetYb42("z", "ZG020003", ref dr)));
@@ -272,11 +268,8 @@ namespace ZnHis.Tests
         public void BelsaNexOneStopRecordIsKeptAndFound()
         {
             // 019's one-stop settlement service (BasWebService) answered by its stand-in on this machine.
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var server = new OneStopService.OneStopServer($"http://127.0.0.1:{port}/");
+            string url = FreeUrl();
+            var server = new OneStopService.OneStopServer(url);
             server.Start();
             string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "onestop_plug17");
             System.IO.Directory.CreateDirectory(dir);
@@ -285,7 +278,7 @@ namespace ZnHis.Tests
             try
             {
                 var yz = new ZnybIybBelsaNex.Yzsjs.Class.YzsjsHisClass { _unitcode = "520100001", _actionUnitcode = "520100001", _actionUsercode = "001" };
-                yz._webserver.Url = $"http://127.0.0.1:{port}/";
+                yz._webserver.Url = url;
                 List<string> seen = Closing(yz.HisOnestopUnitmess);
                 Assert.Contains(seen, t => t.Contains("毕节演示医院"));
 
@@ -439,11 +432,8 @@ namespace ZnHis.Tests
         [Fact]
         public void IxdaFenServiceUploadIsKeptAndWithdrawn()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var server = new YlfwUpload.UploadServer($"http://127.0.0.1:{port}/");
+            string url = FreeUrl();
+            var server = new YlfwUpload.UploadServer(url);
             server.Start();
             try
             {
@@ -457,7 +447,7 @@ namespace ZnHis.Tests
                     // 上传作废: the platform withdraws it once; a second time it no longer holds it.
                     Assert.DoesNotContain(Closing(() => ZnybIybIxdaFen.Ylfwsjsc.Iylfwsjsc.JkCancel(sc)), t => t.Contains("404"));
                     Assert.Contains(Closing(() => ZnybIybIxdaFen.Ylfwsjsc.Iylfwsjsc.JkCancel(sc)), t => t.Contains("404"));
-                }, uploadUrl: $"http://127.0.0.1:{port}");
+                }, uploadUrl: url.TrimEnd('/'));
             }
             finally
             {
@@ -472,15 +462,7 @@ namespace ZnHis.Tests
             YbSetClass._ybSetModel = new YbSetModel { ShengShi = "", InterfaceType = YbTypeEnums.ybBelsaNex };
             WeldeDor.EldeRex.YhInterfac._yhType = typeof(YhInterface.YhInterfaceObject);
             var list = new ZnybIybBelsaNex.MyFrm.Frm5_1住院医保结算管理();
-            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            typeof(Ipublic.Izy.Frm_public住院医保结算管理系统).GetMethod("B刷新_Click", flags).Invoke(list, new object[] { null, EventArgs.Empty });
-            Func<DataRow> row = () =>
-            {
-                var dt = (DataTable)typeof(Ipublic.Izy.Frm_public住院医保结算管理系统).GetField("_dtZyxx", flags).GetValue(list);
-                foreach (DataColumn c in dt.Columns) c.ReadOnly = false;
-                return dt.Select("zy_zyh='ZB019002'")[0];
-            };
-            DataRow dr = row();
+            DataRow dr = StayRow(list, "ZB019002");
             var ry = new ZnybIybBelsaNex.MyFrm.Frm6_1入院办理(dr, "21");
             Closing(ry.Save);
             ry.Dispose();
@@ -488,6 +470,7 @@ namespace ZnHis.Tests
 
             // 费用上传 (31 through HisInterfac.ZymxSc, 50 lines a call).
             var up = new ZnybIybBelsaNex.MyFrm.Frm6_3住院费用上传(dr);
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
             List<string> seen = Closing(() =>
             {
                 typeof(ZnybIybBelsaNex.MyFrm.Frm6_3住院费用上传).GetMethod("Frm7_1住院费用上传_Load", flags).Invoke(up, new object[] { null, EventArgs.Empty });
