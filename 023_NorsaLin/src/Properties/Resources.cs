@@ -1,0 +1,14 @@
+using System.Drawing;
+
+namespace ZnybIybHebeisheng.Properties
+{
+    /// <summary>
+    /// 界面图片。原图片不在代码中，这里给出同样名称的空白占位图片
+    /// </summary>
+    internal static class Resources
+    {
+        internal static Bitmap tool => new Bitmap(16, 16);
+
+        internal static Bitmap excel => new Bitmap(16, 16);
+    }
+}
