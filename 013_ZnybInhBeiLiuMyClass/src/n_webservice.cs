@@ -16,7 +16,7 @@ namespace ZnybInhBeiLiu.MyClass
             Url = DataPublic._znrw.IniReadN("ZnIgdjm.ini", "n_webservice", "");
         }
 
-        [SoapDocumentMethod("http://tempuri.org/get_chxx_mz", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int get_chxx_mz(string brxm, string dzbm, string gldm, ref string as_chxx, ref string error)
         {
             object[] r = Invoke("get_chxx_mz", new object[] { brxm, dzbm, gldm, as_chxx, error });
@@ -24,7 +24,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/download_mxb_list", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int download_mxb_list(ref string as_result, ref string error)
         {
             object[] r = Invoke("download_mxb_list", new object[] { as_result, error });
@@ -32,7 +32,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/download_xz_list", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int download_xz_list(ref string as_result, ref string error)
         {
             object[] r = Invoke("download_xz_list", new object[] { as_result, error });
@@ -40,7 +40,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/zy_bchz_new", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int zy_bchz_new(string hbh, string brxm, ref string as_grbm, ref string as_zhye, ref string as_ljmzbc, ref string as_ljzyfy, ref string as_ljzybc,
             ref string as_ljbc, ref string as_ljmbbc, ref string as_lj1, ref string brnl, ref string xb, ref string error)
         {
@@ -50,7 +50,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/mz_check_return_result", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int mz_check_return_result(string hbh, string brxm, ref string as_zhye, ref string as_tcje, ref string as_snzj, ref string as_bz, ref string error)
         {
             object[] r = Invoke("mz_check_return_result", new object[] { hbh, brxm, as_zhye, as_tcje, as_snzj, as_bz, error });
@@ -58,7 +58,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/mz_jzdj", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int mz_jzdj(string hbh, string brxm, string jgdm, string qzsj, string ksmc, string ysmc, string mzzd, string usid, short lx, short zt, ref string mxh, ref string errinfo)
         {
             object[] r = Invoke("mz_jzdj", new object[] { hbh, brxm, jgdm, qzsj, ksmc, ysmc, mzzd, usid, lx, zt, mxh, errinfo });
@@ -66,7 +66,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/mz_post_fymx", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int mz_post_fymx(string jgdm, string bcid, string xmbm, string xm, string gg, string dw, string jx, string fym, string dj, string zjl, string je, string ypmc, ref string error)
         {
             object[] r = Invoke("mz_post_fymx", new object[] { jgdm, bcid, xmbm, xm, gg, dw, jx, fym, dj, zjl, je, ypmc, error });
@@ -74,7 +74,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/mz_commit", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int mz_commit(string bcid, string fyhj, string fphm, string bzxh, ref string as_zhye, ref string as_bcje, ref string as_zfje, ref string as_content)
         {
             object[] r = Invoke("mz_commit", new object[] { bcid, fyhj, fphm, bzxh, as_zhye, as_bcje, as_zfje, as_content });
@@ -82,7 +82,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/mz_qxjs", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int mz_qxjs(string bcid, ref string as_content)
         {
             object[] r = Invoke("mz_qxjs", new object[] { bcid, as_content });
@@ -90,7 +90,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/zy_qfbz", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int zy_qfbz(string bcid, string hbh, string brxm, string cyrq, string jgdm, string bxlb, string bzid,
             ref string qfbz, ref string bxbl, ref string dwxz, ref string fdje, ref string errinfo)
         {
@@ -99,7 +99,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/h00_zdxz", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int h00_zdxz(string ypmc, ref string as_ypxx, ref string error)
         {
             object[] r = Invoke("h00_zdxz", new object[] { ypmc, as_ypxx, error });
@@ -107,7 +107,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/h00_xnhsz", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int h00_xnhsz(string gldm, string xmid, string xmzl, string xmmc, string gg, string pybm, string wbbm, string ypid, ref string error)
         {
             object[] r = Invoke("h00_xnhsz", new object[] { gldm, xmid, xmzl, xmmc, gg, pybm, wbbm, ypid, error });
@@ -115,7 +115,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/azy_yry_new", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int azy_yry_new(string lsh, string hbh, string brxm, string ryzd, string lxdh, string bclb, string jgdm, string czname, string as_zt, string as_shuj,
             string bzxx, string rysj, ref string mxh, ref string errinfo)
         {
@@ -124,7 +124,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/zy_qxrydj", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int zy_qxrydj(string bcid, ref string errinfo)
         {
             object[] r = Invoke("zy_qxrydj", new object[] { bcid, errinfo });
@@ -132,7 +132,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/zy_zymx", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int zy_zymx(string bcid, string zxsj, string zxff, string xmbm, string xm, string gg, string dw, string dj, string zjl, string je, string fym, string xdr, string ypmc,
             ref string as_bl, ref string as_zfje, ref string code, ref string error)
         {
@@ -141,7 +141,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/azy_qxfymx", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int azy_qxfymx(string bcid, ref string errinfo)
         {
             object[] r = Invoke("azy_qxfymx", new object[] { bcid, errinfo });
@@ -149,7 +149,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/azy_rydj_new", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int azy_rydj_new(string bcid, string jgdm, string ryrq, string zybh, string ksmc, string ysmc, string cwmc, string ryzd, string as_zt, ref string error)
         {
             object[] r = Invoke("azy_rydj_new", new object[] { bcid, jgdm, ryrq, zybh, ksmc, ysmc, cwmc, ryzd, as_zt, error });
@@ -157,7 +157,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/azy_zyjs_new", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int azy_zyjs_new(string bcid, string cyrq, string cyzd, string cyst, string cyksmc, string jsry, string fphm, string fyhj, string xm, string zt,
             ref string as_xjzf, ref string as_tcjzje, ref string as_dbjzje, ref string as_bz, ref string error)
         {
@@ -166,7 +166,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/azy_qxzyjs", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int azy_qxzyjs(string bcid, ref string error)
         {
             object[] r = Invoke("azy_qxzyjs", new object[] { bcid, error });
@@ -174,7 +174,7 @@ namespace ZnybInhBeiLiu.MyClass
             return (int)r[0];
         }
 
-        [SoapDocumentMethod("http://tempuri.org/zy_qxqtzyjs", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        [SoapDocumentMethod]
         public int zy_qxqtzyjs(string bcid, string lx, ref string error)
         {
             object[] r = Invoke("zy_qxqtzyjs", new object[] { bcid, lx, error });
