@@ -57,6 +57,8 @@ namespace ZnCommon.ZnClass
 
         public static string GetDateTimeToString(DateTime time, EmZh length) => GetDateTimeToString(time, (int)length);
 
+        public static string GetDateTimeToString(object time, int length) => GetDateTimeToString(GetValueDateTime(time), length);
+
         /// <summary>The database server's clock.</summary>
         public static DateTime GetServerTime()
         {

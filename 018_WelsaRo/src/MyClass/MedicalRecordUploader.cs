@@ -529,10 +529,10 @@ namespace ZnybIybGuangXi.MyClass {
                 "2",//Semp.医疗类别3
                 drBack["CF_DAKH"],//Semp.病案号4
                 drBack["CF_BAH"],//Semp.病案登记号5
-                ZnGeneral.GetDateTimeToString(DataConversion.GetValueDateTime(drBack["CF_CFRQ"]), 19), //Semp.门慢开具处方时间6
+                ZnGeneral.GetDateTimeToString(drBack["CF_CFRQ"], 19), //Semp.门慢开具处方时间6
                 drBack["CF_XM"], //Semp.姓名7
                  DataConversion.GetValueString(drBack["CF_XB"]) == "男" ? "1" : "2",//Semp.性别8
-                ZnGeneral.GetDateTimeToString(DataConversion.GetValueDateTime(drBack["CF_CSRQ"]), 10), //Semp.出生日期9
+                ZnGeneral.GetDateTimeToString(drBack["CF_CSRQ"], 10), //Semp.出生日期9
                 DataConversion.GetValueDateTime(drBack["CF_CFRQ"]).Year - DataConversion.GetValueDateTime(drBack["CF_CSRQ"]).Year, //Semp.年龄10
                 "中国", //Semp.国籍11
                 "", //Semp.不足周岁年龄12
@@ -588,8 +588,8 @@ namespace ZnybIybGuangXi.MyClass {
                  "", //Semp.病例分型locationIpp60
                 "",//证从医防保健卡号61
                 drBack["ID"],//结算清单序号号62
-                 ZnGeneral.GetDateTimeToString(DataConversion.GetValueDateTime(drBack["CF_CFRQ"]), 19),//门慢开具处方时间
-                 ZnGeneral.GetDateTimeToString(DataConversion.GetValueDateTime(drBack["CF_CFRQ"]), 19),//结算发生时间66
+                 ZnGeneral.GetDateTimeToString(drBack["CF_CFRQ"], 19),//门慢开具处方时间
+                 ZnGeneral.GetDateTimeToString(drBack["CF_CFRQ"], 19),//结算发生时间66
                  DataConversion.GetValueDecimal(dtCfje.Compute("SUM(XY_SE)", "")), //总金额67
                   "", //床位金额68
                 "", //个人负担部分总金额69
