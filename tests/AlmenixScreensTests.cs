@@ -164,9 +164,46 @@ namespace ZnHis.Tests
             Assert.Equal("阿莫西林胶囊", saved["yp_ypmc"]);
             Assert.Equal("X-T3301|胶囊剂|02", saved["ybinfo"]);
 
-            // 上传: the mapping goes to the centre (3301) and the item is marked uploaded.
-            Assert.True(InterfaceMethod.I3301(saved, "X-T3301"));
+            // 未上传项目上传: the matched items not marked uploaded (YPBM2 '0') go to the centre (3301) and are marked.
+            Assert.Equal("0", saved["YPBM2"]);
+            Answering(() => Invoke(new Frm医保收费项目对码(true), "B未上传项目上传_Click"), f => false);
             Assert.Equal("1", _runSql.GetDataTableSql("select YPBM2 from yp_ypxxb where yp_xmbm='T3301'", "yp_ypxxb").Rows[0][0]);
+        }
+
+        // 结算清单 (Yb医保结算清单): 门诊上传 and 住院上传 send the chosen settlement's list (4101) with the fee details the
+        // centre holds for the visit (5204), and mark the settlement uploaded (uploca 1).
+        [Fact]
+        public void SettlementList_UploadsOutpatientAndInpatientListsAndMarksThem()
+        {
+            _runSql.ExecuteNonQuery("insert into tb_blfzxx1 (XX_ZYH, XX_XM, XX_RYKB, XX_CYKB) values ('ZQD28', '清单', '内科', '内科')");
+            _runSql.ExecuteNonQuery("insert into tb_blfzxx2 (UPID, xx_cy11) values ('ZQD28', '肺炎\tJ18.900\t1')");
+            _runSql.ExecuteNonQuery("insert into tb_blfzxx3 (UPID, XX_LRFS) values ('ZQD28', '1')");
+            try
+            {
+                foreach (string no in new[] { "9001", "ZQD28" })
+                {
+                    string mzd = no == "9001" ? "m" : "z", mdtrt = InterfaceMethod.I2401(new { mdtrtinfo = new { psn_no = "P" + no } }, "", out _);
+                    // The centre's fee details (5204) carry each line's level and charge type.
+                    InterfaceMethod.I2301(new[] { new { feedetl_sn = no + "-1", mdtrt_id = mdtrt, det_item_fee_sumamt = 30m, cnt = 1m, pric = 30m, chrgitm_lv = "01", med_chrgitm_type = "09" } }, "");
+                    _runSql.ExecuteNonQuery($"insert into GJ_JS (mzd, ipt_otp_no, mdtrt_id, setl_id, psn_no, psn_name, setl_time, insuplc_admdvs, medfee_sumamt, diag_type, diag) values ('{mzd}', '{no}', '{mdtrt}', 'ST{no}', 'P{no}', '清单', NOW(), '140902', 30, '1', 'J00|感冒；R05|咳嗽')");
+                    _runSql.ExecuteNonQuery($"insert into GJ_JZ (mzd, ipt_otp_no, mdtrt_id) values ('{mzd}', '{no}', '{mdtrt}')");
+                    using (var form = new Almenix.Yb医保结算清单.Frm国家医保结算清单上传(mzd == "m"))
+                    {
+                        CloseDialogs(form.Show);
+                        var bs = (BindingSource)form.GetType().GetField("_bsGjJs", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                        bs.Position = bs.Find("ipt_otp_no", no);
+                        // A code missing from the insurance dictionaries asks whether to quit; the user goes on.
+                        var shown = Answering(() => Invoke(form, "B上传_Click"), f => TestForms.FormText(f).Contains("退出系统") && (f.DialogResult = DialogResult.Cancel) == DialogResult.Cancel);
+                        Assert.Contains(shown, t => t.Contains("【清单】上传完成"));
+                    }
+                    Assert.Equal(1, Convert.ToInt32(_runSql.GetDataTableSql($"select uploca from GJ_JS where ipt_otp_no='{no}'", "GJ_JS").Rows[0][0]));
+                }
+            }
+            finally
+            {
+                foreach (string t in new[] { "GJ_JS where ipt_otp_no in ('9001', 'ZQD28')", "GJ_JZ where ipt_otp_no in ('9001', 'ZQD28')", "tb_blfzxx1 where XX_ZYH='ZQD28'", "tb_blfzxx2 where UPID='ZQD28'", "tb_blfzxx3 where UPID='ZQD28'" })
+                    _runSql.ExecuteNonQuery("delete from " + t);
+            }
         }
     }
 }
