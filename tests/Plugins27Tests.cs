@@ -215,6 +215,15 @@ namespace ZnHis.Tests
             }
         }
 
+        // 027's own transactions (SdsInterfacClassNew.Run: the sign-in 9001, …) go to the gateway setting (ZnIgdjm.ini JsUrl)
+        // as the national client's do, not to the region's fixed address.
+        [Fact]
+        public void ShanDongTransactionsGoToTheGatewaySetting()
+        {
+            Assert.True(YbSetClass.GetYbSet("山东省滨州市"));
+            Assert.True(SdsInterfacClassNew.RunLoadUp("9001", "", new { data = new { ip_addr = "127.0.0.1" } }));
+        }
+
         // 027 (山东省滨州市): without Imzjs the program settles in the plug-in's Frm门诊前台结算: card read, then
         // init_mz, diagnoses, fee lines and settle_mz through sei3; the fund's and the account's shares are what
         // insurance pays. A fee line without its insurance code fails the upload and the visit is deleted.

@@ -26,7 +26,7 @@ namespace ZnybIybLiaoNingSheng.MyClass
             SkqControl.ZnLoading.ZnLoadingClass.Start(null, "与医保通信中，请稍候...");
             try
             {
-                string[] pdm = ZnHisInterface.YbSeting.YbSetClass._ybSetModel.JsUrl.Split('/')[2].Split(':');
+                string[] pdm = Almenix.MyClass.AlmenixPublic._jsUrl.Split('/')[2].Split(':');
                 dynamic json = new System.Dynamic.ExpandoObject();
                 json.IP = pdm[0]; //ip
                 json.PORT = pdm[1]; //port

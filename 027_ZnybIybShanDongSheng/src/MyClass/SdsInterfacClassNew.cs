@@ -56,7 +56,7 @@ namespace ZnybIybShanDongSheng.MyClass
             string wlJson = new InShanDongData(info, insuplc_admdvs, sign1, SigntypeEnums.天津CA, inData, "").ToJson();
             // The result only shows whether the call succeeded; the service's reply comes back
             // through outputJson.
-            return AlmenixPublic.Run(info, YbSetClass._ybSetModel.JsUrl, wlJson, "", out outputJson);
+            return AlmenixPublic.Run(info, AlmenixPublic._jsUrl, wlJson, "", out outputJson);
         }
         private static T Run<T>(string info, string insuplc_admdvs, Object inData, out Object outputJson)
         {
