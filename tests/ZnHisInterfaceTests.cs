@@ -126,10 +126,9 @@ namespace ZnHis.Tests
             });
 
             Assert.Contains("FrmYbSet医保设置:医保设置", shown);
-            // The lookup that showed the dialog still returns nothing; the next one finds the saved region.
-            Assert.Null(first);
+            // The lookup that showed the dialog goes on with the chosen region, which is saved.
+            Assert.Equal(YbTypeEnums.ybGanSuSheng, first.InterfaceType);
             Assert.Equal("甘肃省兰州市", SySetClass.GetSySetModel("医保设置").strvalue1);
-            Assert.Equal(YbTypeEnums.ybGanSuSheng, YbSetClass._ybSetModel.InterfaceType);
         }
 
         [Fact]

@@ -87,12 +87,12 @@ namespace ZnHisInterface.YbSeting
             model = YbSetData.Find(f => f.ShengShi == set.strvalue1);
             if (model == null)
             {
-                // The dialog lets the user pick a region. Whatever is picked, this method still
-                // returns null, and the getter stores that null. The next read of _ybSetModel then
-                // runs this lookup again and may show the dialog again.
+                // The dialog lets the user pick a region; GetYbSet(ss) makes it the current one, which
+                // is returned (still null when the dialog is cancelled).
                 FrmYbSet医保设置 frmYbSet医保设置 = new FrmYbSet医保设置(); 
                 frmYbSet医保设置.ShowDialog();
                 frmYbSet医保设置.Dispose();
+                model = ybSetModel;
             }
 
             return model;
