@@ -315,8 +315,7 @@ namespace Almenix.MyFrm下载_对码
 
             if(!SkqMess.MessageOKCancel("真的要全部上传未上传项目吗？"))
                 return;
-            // Picks in-use items that have an insurance code and are not marked YPBM2='1'. Rows
-            // whose YPBM2 is NULL do not satisfy <>'1' and are not picked.
+            // Picks in-use items that have an insurance code and are not marked YPBM2='1' (the column defaults to '0').
             DataTable dt = _runsqlcommon.GetDataTableSql(
                 string.Format("select * from yp_ypxxb where  YP_SY ={0} and YPBM2<>'1' and yp_ypbm is not null and yp_ypbm<>''", MySql.SqlBit(true)), "yp_ypxxb");
             decimal count = dt.Rows.Count;
