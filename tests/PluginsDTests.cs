@@ -35,6 +35,7 @@ namespace ZnHis.Tests
         {
             Environment.SetEnvironmentVariable("SEI3_DIR", null);
             Environment.SetEnvironmentVariable("DBLIB_CARD", null);
+            Environment.SetEnvironmentVariable("DBLIB_DETAIL", null);
             Directory.Delete(_dir, true);
         }
 
@@ -143,6 +144,25 @@ namespace ZnHis.Tests
             dt = runSql.GetDataTableSql("select cf_ybjz from zy_fzxxb where zy_zyh=@zyh", "t", p);
             Assert.Equal(0m, Convert.ToDecimal(dt.Rows[0]["cf_ybjz"]));
             Answering(() => Assert.True(MyHisClass.Rydjht(grbh, zyh, grbh)));
+        }
+
+        // 030 (门诊结算 Mzjs0/Mzjs1, 回退 Mzjsht): a visit settles the total of the fee rows transferred for it as a
+        // stay does (60% above 300.00 from the fund); a visit without fee rows cannot be transferred.
+        [Fact]
+        public void DrareToOutpatientSettlesAndRollsBack()
+        {
+            NativeBeside(typeof(XtInterfacClass), "libdblib.so");
+            string mzh = "MZ" + DateTime.Now.Ticks % 100000000, grbh = "36000001", detail = Path.Combine(_dir, "detail");
+            File.WriteAllText(detail, mzh + "|Y001|阿莫西林胶囊|2|150.00|300.00\n" + mzh + "|Z001|静脉注射|1|200.00|200.00\n");
+            Environment.SetEnvironmentVariable("DBLIB_DETAIL", detail);
+            Assert.False(MyHisClass.Ybsjcs(grbh, mzh + "X", grbh));
+            Assert.True(MyHisClass.Sccwsj(grbh, mzh, "D1", grbh));
+            Assert.True(MyHisClass.Ybsjcs(grbh, mzh, grbh));
+            Assert.Equal("380.00", MyHisClass.Mzjs0(grbh, mzh, "11", "D1", "", grbh)["现金支付金额"]);
+            System.Collections.Hashtable ht = MyHisClass.Mzjs1(grbh, mzh, "11", "D1", "", grbh);
+            Assert.Equal("500.00", ht["医疗费用总额"]);
+            Assert.Equal("120.00", ht["统筹支付金额"]);
+            Assert.Equal("380.00", MyHisClass.Mzjsht(grbh, mzh, "D1", grbh)["现金支付金额"]);
         }
     }
 }
