@@ -224,11 +224,39 @@ namespace ZnHis.Tests
                 Assert.False(string.IsNullOrEmpty(qdlsh));
             });
 
+            // 医保对账申请 (H7101): the totals of the settlements 46 lists agree with what the centre keeps; one more does not.
+            DataRow[] same = dz.Select($"列13='{dzRow["列13"]}'");
+            var hs = new System.Collections.Hashtable { { "stmt_begndate", DateTime.Today.ToString("yyyy-MM-dd") }, { "stmt_enddate", DateTime.Today.ToString("yyyy-MM-dd") },
+                { "medfee_sumamt", same.Sum(r => Convert.ToDecimal(r["列3"])) }, { "fund_pay_sumamt", same.Sum(r => Convert.ToDecimal(r["列8"])) },
+                { "acct_pay", same.Sum(r => Convert.ToDecimal(r["列2"])) }, { "insutype", "" }, { "clr_type", dzRow["列13"] } };
+            foreach (int more in new[] { 0, 1 })
+            {
+                hs["fixmedins_setl_cnt"] = same.Length + more;
+                var dzFrm = new Frm医保对账申请(hs);
+                seen = Closing(() => { foreach (string m in new[] { "Frm本地医保对账申请_Load", "B开始对账_Click" }) typeof(Frm医保对账申请).GetMethod(m, flags).Invoke(dzFrm, new object[] { null, EventArgs.Empty }); });
+                Assert.Contains(seen, t => t.Contains(more == 0 ? "【对账结果】：平" : "【对账结果】：不平"));
+            }
+
             // 取消结算 (42): the HIS amounts go back to zero and the reconciliation no longer lists it.
             Closing(() => Assert.True(MyClass.GzGetYb42("z", "ZG020003", ref dr)));
             fz = _runSql.GetDataTableSql("SELECT GZZFY, fhbzje FROM zy_fzxxb WHERE zy_zyh = 'ZG020003'", "zy_fzxxb").Rows[0];
             Assert.Equal(0m, Convert.ToDecimal(fz["GZZFY"]));
             Assert.Empty(new Frm8_1医保结算信息查询("46").Query().Select("列21='ZG020003'"));
+
+            // 冲正交易 (H7103) of the stay settled again: refused without its original message, nothing said; with it the
+            // centre reverses the settlement and 46 no longer lists it.
+            js = new Frm6_7住院费用结算(dr);
+            Closing(js.Js);
+            string yka103 = _runSql.ExecuteScalar("SELECT PRM_YKA103 FROM GZ_YBMAIN WHERE ZY_ZYH = 'ZG020003'").ToString();
+            foreach (string omsgid in new[] { "", yka103 })
+            {
+                var cz = new Frm冲正交易();
+                string[] values = { "YB520003", "ZG020003", yka103, omsgid };
+                for (int i = 0; i < 4; i++) ((TextBox)typeof(Frm冲正交易).GetField("myTextBox" + (i + 1), flags).GetValue(cz)).Text = values[i];
+                seen = Closing(() => typeof(Frm冲正交易).GetMethod("B开始冲正_Click", flags).Invoke(cz, new object[] { null, EventArgs.Empty }));
+                Assert.Equal(omsgid != "", seen.Any(t => t.Contains("冲正交易成功")));
+                Assert.Equal(omsgid == "", new Frm8_1医保结算信息查询("46").Query().Select("列21='ZG020003'").Any());
+            }
         }
 
         [Fact]

@@ -6,6 +6,8 @@
 // The card on the reader (03) is YhInterfaceCard.ini (key=value, each field also answered under its prm_ name);
 // a settlement list (44a) gets a list number. It keeps the stays it is told of in the process: admission (21, cancelled by 22), fee rows (31, deleted
 // by 33), settlement (43 trial, 41, cancelled by 42: the fund pays 60% above 300.00, the person the rest).
+// Reconciliation (H7101) sets the totals of the settlements kept in the period against the hospital's; reversal
+// (H7103) undoes the kept settlement that person, stay, settlement number and original message (its serial) name.
 // A call that names an output file (prm_outputfile/outputfile) gets its rows there, tab separated:
 // 45 the stay's fee rows, 46 the settlements of the date range, any other the centre's catalogue
 // YhInterface_<code>.txt (tab separated, first line the field names) from $YHINTERFACE_DIR, else beside
@@ -165,6 +167,16 @@ namespace YhInterface
                     if (stay == null || stay.Settlement == null) return "没有该结算:" + akc190;
                     onConfirm = () => stay.Settlement = null;
                     return null;
+                case "H7101":
+                    foreach (KeyValuePair<string, string> item in Reconcile(prm)) SetText(output, root, item.Key, item.Value);
+                    return null;
+                case "H7103":
+                    if (stay == null || stay.Settlement == null || stay.Settlement["prm_yka103"] != Get(prm, "yka103"))
+                        return "没有该结算:" + akc190 + " " + Get(prm, "yka103");
+                    if (Get(stay.Registration, "aac001") != Get(prm, "aac001")) return "个人编码与结算不符:" + Get(prm, "aac001");
+                    if (Get(prm, "omsgid") != stay.Settlement["prm_yka103"]) return "原发送方报文ID不符:" + Get(prm, "omsgid");
+                    stay.Settlement = null;
+                    return null;
             }
             string file = Get(prm, "outputfile");
             if (file != "")
@@ -249,17 +261,48 @@ namespace YhInterface
             return lines;
         }
 
-        /// <summary>Transaction 46: the settlements made from begindate to enddate, in the file's 33 fields.</summary>
-        private List<string> SettlementLines(string begin, string end)
+        /// <summary>The stays settled from begin to end (dates), by akc190.</summary>
+        private List<KeyValuePair<string, Stay>> Settled(string begin, string end)
         {
             DateTime from, to;
             DateTime.TryParse(begin, out from);
             if (!DateTime.TryParse(end, out to)) to = DateTime.MaxValue.AddDays(-1);
+            return _stays.Where(s => s.Value.Settlement != null && s.Value.SettledAt.Date >= from.Date && s.Value.SettledAt.Date <= to.Date).ToList();
+        }
+
+        /// <summary>
+        /// Transaction H7101: the settlements kept from stmt_begndate to stmt_enddate of the clearing type clr_type (those
+        /// registered without one, ykb065, count under any) summed against the hospital's totals: stmt_rslt 0 when the
+        /// four agree, else 1 with what differs in stmt_rslt_dscr; setl_optins the agencies (yab003) that settled them.
+        /// </summary>
+        private Dictionary<string, string> Reconcile(Dictionary<string, string> prm)
+        {
+            List<Stay> kept = Settled(Get(prm, "stmt_begndate"), Get(prm, "stmt_enddate")).Select(s => s.Value)
+                .Where(s => Get(s.Registration, "ykb065") == "" || Get(s.Registration, "ykb065") == Get(prm, "clr_type")).ToList();
+            var totals = new[]
+            {
+                Tuple.Create("医疗费用总额", "medfee_sumamt", kept.Sum(s => ToDecimal(s.Settlement["prm_yka055"]))),
+                Tuple.Create("基金支付总额", "fund_pay_sumamt", kept.Sum(s => ToDecimal(s.Settlement["prm_yka248"]))),
+                Tuple.Create("个人账户支付金额", "acct_pay", kept.Sum(s => ToDecimal(s.Settlement["prm_yka065"]))),
+                Tuple.Create("结算笔数", "fixmedins_setl_cnt", (decimal)kept.Count)
+            };
+            List<string> differ = totals.Where(t => ToDecimal(Get(prm, t.Item2)) != t.Item3)
+                .Select(t => string.Format("{0}：中心{1}，医院{2}", t.Item1, t.Item3, Get(prm, t.Item2))).ToList();
+            return new Dictionary<string, string>
+            {
+                { "setl_optins", string.Join(",", kept.Select(s => Get(s.Registration, "yab003")).Distinct()) },
+                { "stmt_rslt", differ.Count == 0 ? "0" : "1" },
+                { "stmt_rslt_dscr", differ.Count == 0 ? "对账相符" : string.Join("；", differ) }
+            };
+        }
+
+        /// <summary>Transaction 46: the settlements made from begindate to enddate, in the file's 33 fields.</summary>
+        private List<string> SettlementLines(string begin, string end)
+        {
             var lines = new List<string>();
-            foreach (KeyValuePair<string, Stay> item in _stays.Where(s => s.Value.Settlement != null))
+            foreach (KeyValuePair<string, Stay> item in Settled(begin, end))
             {
                 Stay stay = item.Value;
-                if (stay.SettledAt.Date < from.Date || stay.SettledAt.Date > to.Date) continue;
                 Dictionary<string, string> js = stay.Settlement, reg = stay.Registration;
                 decimal total = ToDecimal(js["prm_yka055"]);
                 lines.Add(string.Join("\t", new[]
