@@ -309,3 +309,9 @@ INSERT INTO zy_cfq (glid, CF_CFH, XMBM, XY_YM, XY_FYM, XY_SJ, XY_ZJL, XY_SE, ZY_
 INSERT INTO CF_JCMZB (CF_CFH, CF_KS, JCXMBM, JCXM, CF_YS, BGRQ, JCJG) VALUES ('GX018002', '内科', 'JC018001', '胸部X线', '李明', NOW() - INTERVAL 6 DAY, '右下肺斑片影');
 INSERT INTO YN_RCYJL (ZYH, CR_RYQK, CR_ZLGCMS, CR_CYQK, CR_CYYZ) VALUES ('GX018002', '3', '抗感染治疗', '2', '注意休息，一周后复诊');
 -- end plug18b
+-- issue 31: 020's DIP上传 of ZG020003 reads its front page's 民族, 职业, 与患者关系 and 入院途径 through the insurance
+-- dictionary (MyYbPublic.GetYbDictBm), which asks to quit the program for a name it does not hold.
+INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES
+ ('NATY', '民族', '01', '汉族'), ('PROF', '职业', '17', '职员'), ('PATN_RLTS', '与患者关系', '1', '配偶'), ('ADM_WAY', '入院途径', '2', '门诊');
+UPDATE tb_blfzxx1 SET XX_MC = '汉族', XX_ZY = '职员', XX_LXRGX = '配偶', XX_RYTJ = '门诊' WHERE XX_ZYH = 'ZG020003';
+-- end issue 31

@@ -220,7 +220,7 @@ namespace ZnHis.Tests
             {
                 DipClass._dipAppid = appid;
                 string qdlsh = null;
-                Closing(() => Assert.True(DipClass.SubmitSettleList(main, out qdlsh)));
+                Assert.Empty(Closing(() => Assert.True(DipClass.SubmitSettleList(main, out qdlsh))));
                 Assert.False(string.IsNullOrEmpty(qdlsh));
             });
 
