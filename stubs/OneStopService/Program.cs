@@ -1,7 +1,7 @@
 // Stand-in for the one-stop settlement SOAP service (BasWebService of 019's ZnIgdjm.ini). It is not the real
 // service: a small HTTP server on 127.0.0.1, see OneStopServer.
 //
-// Start: OneStopService.exe [port]   (default 18095; env ZN_ONESTOP_PORT); set BasWebService=http://127.0.0.1:18095/
+// Start: OneStopService.exe [port]   (default 18098; env ZN_ONESTOP_PORT); set BasWebService=http://127.0.0.1:18098/
 using StandIns;
 
 namespace OneStopService
@@ -9,7 +9,7 @@ namespace OneStopService
     public static class Program
     {
         public static int Main(string[] args) =>
-            HttpStandIn.Run(args, 18095, "ZN_ONESTOP_PORT", prefix => new OneStopServer(prefix).Start(),
+            HttpStandIn.Run(args, 18098, "ZN_ONESTOP_PORT", prefix => new OneStopServer(prefix).Start(),
                 "one-stop settlement service stand-in");
     }
 }

@@ -5,7 +5,7 @@
 // catalogue) gets a warning ROW under INFORMATION/DATA; a review without visit data is refused. S903/S913
 // confirm a review by its GUID; any other service is refused.
 //
-// Start: ZhiShen.exe [port]   (default 18094; env ZN_ZS_PORT); set zsurl=http://127.0.0.1:18094/
+// Start: ZhiShen.exe [port]   (default 18092; env ZN_ZS_PORT); set zsurl=http://127.0.0.1:18092/
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -26,7 +26,7 @@ namespace ZhiShen
         }
 
         public static int Main(string[] args) =>
-            HttpStandIn.Run(args, 18094, "ZN_ZS_PORT", prefix => new ZhiShenServer(prefix).Start(),
+            HttpStandIn.Run(args, 18092, "ZN_ZS_PORT", prefix => new ZhiShenServer(prefix).Start(),
                 "claim review stand-in");
 
         public void Start() => _http.Start();
