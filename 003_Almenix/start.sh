@@ -11,4 +11,4 @@ if ! curl -s -o /dev/null -X POST http://127.0.0.1:18090/ -d '{}'; then
   mono InsuranceCentre.exe 18090 > "$ROOT/out/InsuranceCentre.log" 2>&1 &
   sleep 1
 fi
-exec mono Almenix.exe
+MONO_IOMAP=all exec mono Almenix.exe
