@@ -23,13 +23,11 @@
 #define MAXCOLS 32
 #define MAXPARAS 64
 #define MAXSETS 8
-#define MAXVISITS 256
 
 typedef struct { char name[NAMELEN]; char value[VALLEN]; } KV;
 typedef struct { int n; KV kv[MAXCOLS]; } Row;
 typedef struct { char name[NAMELEN]; int nrows, cap; Row *rows; } Set;
 typedef struct {
-    int used;
     int nin, nout; KV in[MAXPARAS], out[MAXPARAS];
     int ninsets, noutsets; Set insets[MAXSETS], outsets[MAXSETS];
     Set *building; Row cur;
@@ -43,11 +41,12 @@ typedef struct {
     double total, fund, cash;
 } Visit;
 
-static Session sessions[8];
-static Visit visits[MAXVISITS];
-static int nvisits, serial;
+/* As many sessions (one each init) and visits as the program opens: the lists grow as needed. */
+static Session **sessions;
+static Visit *visits;
+static int nsessions, nvisits, serial;
 
-static Session *S(int h) { return h >= 1 && h <= 8 && sessions[h - 1].used ? &sessions[h - 1] : NULL; }
+static Session *S(int h) { return h >= 1 && h <= nsessions ? sessions[h - 1] : NULL; }
 
 static void copy(char *dst, const char *src, size_t size) { snprintf(dst, size, "%s", src ? src : ""); }
 
@@ -245,7 +244,9 @@ static int registration(Session *s)
 {
     KV kv[MAXPARAS]; int n;
     if (!person(s, kv, &n)) return refuse(s, "未查询到参保人信息");
-    if (nvisits >= MAXVISITS) return refuse(s, "登记已满");
+    Visit *grown = realloc(visits, (nvisits + 1) * sizeof *visits);
+    if (!grown) return refuse(s, "内存不足");
+    visits = grown;
     Visit *v = &visits[nvisits++];
     memset(v, 0, sizeof *v);
     snprintf(v->akc190, sizeof v->akc190, "MZ%08d", ++serial);
@@ -386,14 +387,11 @@ static int detailquery(Session *s)
 
 int init(const char *addr, int port, const char *servletEntry)
 {
-    for (int i = 0; i < 8; i++)
-        if (!sessions[i].used)
-        {
-            memset(&sessions[i], 0, sizeof sessions[i]);
-            sessions[i].used = 1;
-            return i + 1;
-        }
-    return -1;
+    Session **grown = realloc(sessions, (nsessions + 1) * sizeof *sessions);
+    if (!grown) return -1;
+    sessions = grown;
+    if (!(sessions[nsessions] = calloc(1, sizeof **sessions))) return -1;
+    return ++nsessions;
 }
 
 int begin(int h) { Session *s = S(h); if (!s) return 0; clear(s); return 1; }
