@@ -309,3 +309,15 @@ INSERT INTO zy_cfq (glid, CF_CFH, XMBM, XY_YM, XY_FYM, XY_SJ, XY_ZJL, XY_SE, ZY_
 INSERT INTO CF_JCMZB (CF_CFH, CF_KS, JCXMBM, JCXM, CF_YS, BGRQ, JCJG) VALUES ('GX018002', '内科', 'JC018001', '胸部X线', '李明', NOW() - INTERVAL 6 DAY, '右下肺斑片影');
 INSERT INTO YN_RCYJL (ZYH, CR_RYQK, CR_ZLGCMS, CR_CYQK, CR_CYYZ) VALUES ('GX018002', '3', '抗感染治疗', '2', '注意休息，一周后复诊');
 -- end plug18b
+-- issue 32: an insured outpatient visit of today (017 福建省) with its record, a drug line, its settlement and the
+-- personal record, for 医疗服务行为上传.
+INSERT INTO CF_CFMXBX (CF_CFH, GHID, CF_XM, CF_XB, CF_NL, CF_CSRQ, CF_SFZ, CF_BAH, CF_KS, CF_YS, CF_CFRQ, CF_FKFS, cf_lx, CF_CBZD, FBRQ, CF_TS, cf_fk) VALUES
+ ('FJ017002', 1, '林闽', '男', '46岁', '1980-01-01', '350102198001010011', 'BA017002', '内科', '李明', NOW(), '医保', '西', 'J18.900|肺炎', NOW(), '3', 1);
+INSERT INTO CF_BLMZ (CF_CFH, XL_ZS, XL_XBS, XL_JWS, XL_YWGMS) VALUES ('FJ017002', '咳嗽三天', '发热两天', '无', '青霉素过敏');
+INSERT INTO cf_cfqzx (CF_CFH, LX, XMBM, XY_YM, XY_GG, XY_FYM, XY_DW, XY_ZJL, XY_SJ, XY_SE, XY_JX, ZY_LX, XY_DJL) VALUES
+ ('FJ017002', '西药', 'YP017001', '阿莫西林胶囊', '0.25g*24粒', '西药费', '盒', 2, 25, 50, '胶囊', 'po', '0.5');
+INSERT INTO GZ_YBMAIN (ZY_ZYH, MZ, JS, PRM_AAC001, PRM_AAC002, PRM_AAC003, PRM_AKC190, PRM_YKA103, PRM_YKA055, PRM_YKA056, PRM_YKA057, PRM_YKA248) VALUES
+ ('FJ017002', 'm', 1, 'A35010001', '350102198001010011', '林闽', 'MZ017002', 'JS017002', 50, 0, 50, 0);
+INSERT INTO CF_CFMAIN (CF_BAH, CF_DAKH, CF_XM, CF_XB, CF_CSRQ, CF_TZ, CF_MC, CF_SFZ, CF_DH, CF_DZ, FZSJ) VALUES
+ ('BA017002', 'DA017002', '林闽', '男', '1980-01-01', '65', '汉族', '350102198001010011', '13900000017', '福州市鼓楼区', NOW());
+-- end issue 32
