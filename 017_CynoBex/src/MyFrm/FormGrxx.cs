@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using ZnCommon.ZnClass;
 using ZnybIybIxdaFen.MyClass;
@@ -13,9 +14,9 @@ namespace ZnybIybIxdaFen.MyFrm
     /// </summary>
     public class FormGrxx : Form
     {
-        // Text boxes of the tool strip itself: Mono draws a TextBox in a ToolStripControlHost with no width.
-        private readonly ToolStripTextBox _txtKh = new ToolStripTextBox { Width = 150 };
-        private readonly ToolStripTextBox _txtSfzh = new ToolStripTextBox { Width = 160 };
+        // Mono sizes a text box on a tool strip by its text (no width when empty): the boxes keep their minimum width.
+        private readonly ToolStripTextBox _txtKh = new ToolStripTextBox { TextBox = { MinimumSize = new Size(150, 0) } };
+        private readonly ToolStripTextBox _txtSfzh = new ToolStripTextBox { TextBox = { MinimumSize = new Size(160, 0) } };
         private readonly DataGridView _gridGrxx = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
         private readonly DataGridView _gridList = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
         private readonly ComboBox _cmbList = new ComboBox { Width = 120, DropDownStyle = ComboBoxStyle.DropDownList };

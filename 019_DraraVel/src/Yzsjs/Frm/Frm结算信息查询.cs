@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using ZnybIybBelsaNex.Yzsjs.Class;
@@ -12,10 +13,11 @@ namespace ZnybIybBelsaNex.Yzsjs.Frm
     public class Frm结算信息查询 : DockContent
     {
         private readonly YzsjsHisClass _yzsjs = new YzsjsHisClass();
-        private readonly TextBox _txtXm = new TextBox { Width = 80 };
+        // A text box on the tool strip is as wide as Mono sizes it (the width of its text, none when empty): it keeps its minimum width.
+        private readonly TextBox _txtXm = new TextBox { MinimumSize = new Size(80, 0) };
         private readonly DateTimePicker _dtpJzrq = new DateTimePicker { Width = 110, Format = DateTimePickerFormat.Short };
-        private readonly TextBox _txtZjhm = new TextBox { Width = 150 };
-        private readonly TextBox _txtFph = new TextBox { Width = 100 };
+        private readonly TextBox _txtZjhm = new TextBox { MinimumSize = new Size(150, 0) };
+        private readonly TextBox _txtFph = new TextBox { MinimumSize = new Size(100, 0) };
         private readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
 
         public Frm结算信息查询()
