@@ -35,6 +35,13 @@ namespace ZnybIybIxdaFen.MyClass
         }
 
         /// <summary>
+        /// 009 (MzZyClass.Grxx) creates the class with no arguments: the centre connection 1.
+        /// </summary>
+        public HisClass() : this(1)
+        {
+        }
+
+        /// <summary>
         /// 初始化句柄
         /// </summary>
         /// <param name="ilx"></param>
@@ -316,6 +323,20 @@ namespace ZnybIybIxdaFen.MyClass
                 return null;
             }
             return dictRun;
+        }
+
+        /// <summary>
+        /// 联网个人信息查询 as 009 (MzZyClass.Grxx) calls it: the person of the card in the reader.
+        /// </summary>
+        public ZnHisInterface.SfClass.GrxxModel QueryGrxx()
+        {
+            string[] card = ReadCar();
+            Dictionary<string, object> dictRun = string.IsNullOrEmpty(card[0]) ? null : QueryGrxx(card[0], "");
+            if (dictRun == null)
+            {
+                return null;
+            }
+            return new ZnHisInterface.SfClass.GrxxModel { ylzh = card[0], jykh = card[0], xm = dictRun["aac003"].ToString(), xb = dictRun["aac004_mc"].ToString(), sfzh = dictRun["aac002"].ToString(), fksf = "医保" };
         }
 
         /// <summary>
