@@ -21,7 +21,7 @@ namespace ZnHis.Tests
     /// Insurance plug-in 020 (Guizhou, ZnybIybSydeLiaSheng, issue 19) on the local MariaDB: loaded by the main window's
     /// mechanism, its jobs through its own classes against the vendor COM object's stand-in and the DIP platform's.
     /// </summary>
-    public class PluginsCTests : IDisposable
+    public partial class PluginsCTests : IDisposable
     {
         private readonly RunSqlCommon _runSql = new RunSqlCommon();
 
@@ -288,10 +288,22 @@ namespace ZnHis.Tests
                     COST_TOTAL = "2300", COST_XNH = "1500", HOSPITALDATE_END = "2026-12-10"
                 };
                 Closing(() => Assert.True(yz.HisOneStopInter(record)));
-                ZnybIybBelsaNex.Yzsjs.Class.SettlementModelC found = null;
-                Closing(() => found = yz.HisOnestopSettlementIntf("罗筑", new DateTime(2026, 12, 10), "520102198003030044", ""));
-                Assert.Equal("2300", found.COST_TOTAL);
-                Assert.Equal("毕节演示医院", found.CREATE_UNITNAME);
+                // 一站式结算信息查询: what the operator types in the tool strip's boxes (each wide enough to take it).
+                using (var frm = new ZnybIybBelsaNex.Yzsjs.Frm.Frm结算信息查询())
+                {
+                    var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    ((ZnybIybBelsaNex.Yzsjs.Class.YzsjsHisClass)frm.GetType().GetField("_yzsjs", flags).GetValue(frm))._webserver.Url = url;
+                    frm.Show();
+                    var boxes = frm.Controls.OfType<ToolStrip>().Single().Items.OfType<ToolStripControlHost>().Select(h => h.Control).ToList();
+                    Assert.All(boxes, b => Assert.True(b.Width >= 80));
+                    boxes[0].Text = "罗筑";
+                    ((DateTimePicker)boxes[1]).Value = new DateTime(2026, 12, 10);
+                    boxes[2].Text = "520102198003030044";
+                    Closing(frm.Query);
+                    var found = ((DataTable)frm.Controls.OfType<DataGridView>().Single().DataSource).Rows.Cast<DataRow>().ToDictionary(r => r["项目"].ToString(), r => r["内容"].ToString());
+                    Assert.Equal("2300", found["COST_TOTAL"]);
+                    Assert.Equal("毕节演示医院", found["CREATE_UNITNAME"]);
+                }
 
                 // A record without the person's ID number is refused with the field named.
                 record.ID_NO = "";
@@ -347,9 +359,21 @@ namespace ZnHis.Tests
                 Assert.Equal("H35010200001", his._akb020);
                 string[] card = his.ReadCar();
                 Assert.Equal("A35010001", card[0]);
+                // 参保人员信息查询: the ID number typed in its box (wide enough to show it), the person in the upper list.
+                using (var frm = new ZnybIybIxdaFen.MyFrm.FormGrxx())
+                {
+                    frm.Show();
+                    var boxes = frm.Controls.OfType<ToolStrip>().Single().Items.OfType<ToolStripTextBox>().ToList();
+                    Assert.All(boxes, b => Assert.True(b.Width >= 150));
+                    boxes[1].Text = "350102198001010011";
+                    frm.Query();
+                    var grid = frm.Controls.OfType<SplitContainer>().Single().Panel1.Controls.OfType<DataGridView>().Single();
+                    Assert.Contains(((DataTable)grid.DataSource).Rows.Cast<DataRow>(), r => r["项目"].Equals("aac003") && r["内容"].Equals("林闽"));
+                }
                 Dictionary<string, object> grxx = his.QueryGrxx(card[0], "");
-                Assert.Equal("林闽", grxx["aac003"]);
                 Assert.Equal("职工医保", ((DataTable)grxx["cbxzlist"]).Rows[0]["aae140_mc"]);
+                // Each job logs in anew (new HisClass): the ninth and later ones too.
+                for (int i = 0; i < 9; i++) Assert.Equal("H35010200001", new ZnybIybIxdaFen.MyClass.HisClass(1)._akb020);
                 // Another card number is no insured person of the centre.
                 List<string> seen = Closing(() => Assert.Null(his.QueryGrxx("A35019999", "")));
                 Assert.Contains(seen, t => t.Contains("未查询到参保人信息"));
@@ -440,10 +464,17 @@ namespace ZnHis.Tests
                 WithFujian(dir =>
                 {
                     ZnybIybIxdaFen.Ylfwsjsc.Iylfwsjsc._dictHeader = null;
+                    // 开始上传: today's registrations and the seed's insured visit FJ017002 (its record, diagnosis, prescription, settlement).
+                    using (var frm = new ZnybIybIxdaFen.MedicalServiceUploadForm())
+                    {
+                        frm.Show();
+                        var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                        Assert.Contains(Closing(() => frm.GetType().GetMethod("B开始上传_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty })), t => t.Contains("上传成功"));
+                    }
                     DataRow gh = _runSql.GetDataTableSql("SELECT * FROM YY_GHB", "YY_GHB").Rows[0];
-                    ZnybIybIxdaFen.Ylfwsjsc.Iylfwsjsc.JkMzGhSave(gh);
                     DataRow sc = _runSql.GetDataTableSql($"SELECT * FROM FJ_YLFWSJSC WHERE LB = 1 AND HISID = {gh["ID"]}", "FJ_YLFWSJSC").Rows[0];
                     Assert.StartsWith("P", sc["PID"].ToString());
+                    Assert.Equal(new[] { 5, 7, 9, 23, 27 }, _runSql.GetDataTableSql("SELECT LB FROM FJ_YLFWSJSC WHERE HisDjh = 'FJ017002' ORDER BY LB", "FJ_YLFWSJSC").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["LB"])));
                     // 上传作废: the platform withdraws it once; a second time it no longer holds it.
                     Assert.DoesNotContain(Closing(() => ZnybIybIxdaFen.Ylfwsjsc.Iylfwsjsc.JkCancel(sc)), t => t.Contains("404"));
                     Assert.Contains(Closing(() => ZnybIybIxdaFen.Ylfwsjsc.Iylfwsjsc.JkCancel(sc)), t => t.Contains("404"));
@@ -453,6 +484,7 @@ namespace ZnHis.Tests
             {
                 server.Stop();
                 ZnybIybIxdaFen.Ylfwsjsc.Iylfwsjsc._dictHeader = null;
+                _runSql.ExecuteNonQuery("DELETE FROM FJ_YLFWSJSC");
             }
         }
 

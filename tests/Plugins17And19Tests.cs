@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using ZnHisInterface;
+using ZnHisInterface.YbSeting;
+
+namespace ZnHis.Tests
+{
+    /// <summary>
+    /// 017 (福建省) as 009 calls its region's plug-in (issue 29): the insured person and the outpatient settlement.
+    /// Part of PluginsCTests: its 017 jobs share ZnIgdjm.ini and the stand-ins' files (WithFujian).
+    /// </summary>
+    public partial class PluginsCTests
+    {
+        [Fact]
+        public void IxdaFenIsCalledAs009CallsTheRegionsPlugIn()
+        {
+            WithFujian(dir =>
+            {
+                Assert.True(YbSetClass.GetYbSet("福建省"));
+                IhisClass._isYlbx = true; // the flag the Permissions check sets
+                try
+                {
+                    // The person of the card in the reader.
+                    ZnHisInterface.SfClass.GrxxModel grxx = IhisClass.QueryGrxx();
+                    Assert.Equal("林闽", grxx.xm);
+                    Assert.Equal("A35010001", grxx.ylzh);
+
+                    // 门诊收费: without Imzjs 009 opens the plug-in's Frm门诊前台结算, here read the card and settle:
+                    // 500.00, the fund pays 60% above 300.00.
+                    IhisClass._imzjsLb = 1; // what GetImzjslb finds in a plug-in without Imzjs (it looks in the test host's folder)
+                    DataRow cf = _runSql.GetDataTableSql("SELECT * FROM CF_CFMXBX WHERE CF_CFH = 'FJ017002'", "CF_CFMXBX").Rows[0];
+                    cf["CF_CFH"] = "FJ017003"; // the seed's visit under a number of its own: its record is this test's
+                    DataTable cfq = _runSql.GetDataTableSql("SELECT * FROM cf_cfqzx WHERE CF_CFH = 'FJ017002'", "cf_cfqzx");
+                    cfq.Rows[0]["XY_SE"] = 500m;
+                    decimal ybjz = 0;
+                    var texts = new List<string>();
+                    var seen = Application.OpenForms.Cast<Form>().ToList();
+                    using (var timer = new Timer { Interval = 100 })
+                    {
+                        timer.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
+                            {
+                                seen.Add(f);
+                                texts.Add(TestForms.FormText(f));
+                                if (f is ZnybIybIxdaFen.MyFrm.Frm门诊前台结算)
+                                {
+                                    // Clicked after this tick, so that the timer closes the message boxes they open.
+                                    f.BeginInvoke((Action)(() => { foreach (string b in new[] { "读卡", "结算" }) f.Controls.OfType<Button>().Single(x => x.Text == b).PerformClick(); }));
+                                }
+                                else f.Close();
+                            }
+                        };
+                        timer.Start();
+                        IhisClass.IsfMz(cf, cfq, ref ybjz);
+                    }
+                    Assert.Contains(texts, t => t.Contains("结算成功"));
+                    Assert.Equal(120m, ybjz);
+                    Assert.Equal("500.0000", _runSql.GetDataTableSql("SELECT PRM_YKA055 FROM GZ_YBMAIN WHERE ZY_ZYH = 'FJ017003'", "GZ_YBMAIN").Rows[0][0].ToString());
+
+                    // With no card in the reader there is no person.
+                    System.IO.File.Delete(System.IO.Path.Combine(dir, "fjcard.ini"));
+                    Closing(() => Assert.Null(IhisClass.QueryGrxx()));
+                }
+                finally
+                {
+                    IhisClass._isYlbx = false;
+                    IhisClass._imzjsLb = 0;
+                    _runSql.ExecuteNonQuery("DELETE FROM GZ_YBMAIN WHERE ZY_ZYH = 'FJ017003'");
+                }
+            });
+        }
+    }
+}
