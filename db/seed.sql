@@ -315,3 +315,15 @@ INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES
  ('NATY', '民族', '01', '汉族'), ('PROF', '职业', '17', '职员'), ('PATN_RLTS', '与患者关系', '1', '配偶'), ('ADM_WAY', '入院途径', '2', '门诊');
 UPDATE tb_blfzxx1 SET XX_MC = '汉族', XX_ZY = '职员', XX_LXRGX = '配偶', XX_RYTJ = '门诊' WHERE XX_ZYH = 'ZG020003';
 -- end issue 31
+-- issue 32: an insured outpatient visit of today (017 福建省) with its record, a drug line, its settlement and the
+-- personal record, for 医疗服务行为上传.
+INSERT INTO CF_CFMXBX (CF_CFH, GHID, CF_XM, CF_XB, CF_NL, CF_CSRQ, CF_SFZ, CF_BAH, CF_KS, CF_YS, CF_CFRQ, CF_FKFS, cf_lx, CF_CBZD, FBRQ, CF_TS, cf_fk) VALUES
+ ('FJ017002', 1, '林闽', '男', '46岁', '1980-01-01', '350102198001010011', 'BA017002', '内科', '李明', NOW(), '医保', '西', 'J18.900|肺炎', NOW(), '3', 1);
+INSERT INTO CF_BLMZ (CF_CFH, XL_ZS, XL_XBS, XL_JWS, XL_YWGMS) VALUES ('FJ017002', '咳嗽三天', '发热两天', '无', '青霉素过敏');
+INSERT INTO cf_cfqzx (CF_CFH, LX, XMBM, YPMC, XY_YM, XY_GG, XY_FYM, XY_DW, XY_ZJL, XY_SJ, XY_SE, XY_JX, ZY_LX, XY_DJL, XY_TS) VALUES
+ ('FJ017002', '西药', 'YP017001', '86900001000001', '阿莫西林胶囊', '0.25g*24粒', '西药费', '盒', 2, 25, 50, '胶囊', 'po', '0.5', 3);
+INSERT INTO GZ_YBMAIN (ZY_ZYH, MZ, JS, PRM_AAC001, PRM_AAC002, PRM_AAC003, PRM_AKC190, PRM_YKA103, PRM_YKA055, PRM_YKA056, PRM_YKA057, PRM_YKA248) VALUES
+ ('FJ017002', 'm', 1, 'A35010001', '350102198001010011', '林闽', 'MZ017002', 'JS017002', 50, 0, 50, 0);
+INSERT INTO CF_CFMAIN (CF_BAH, CF_DAKH, CF_XM, CF_XB, CF_CSRQ, CF_TZ, CF_MC, CF_SFZ, CF_DH, CF_DZ, FZSJ) VALUES
+ ('BA017002', 'DA017002', '林闽', '男', '1980-01-01', '65', '汉族', '350102198001010011', '13900000017', '福州市鼓楼区', NOW());
+-- end issue 32
