@@ -121,17 +121,17 @@ namespace znproc.MyContral.MyZyMkhBl
             {
                 return;
             }
+            _dt.RowChanged -= Dt_RowChanged;
             e.Row["ZYH"] = _drBl1["upid"].ToStrTrim();
             if (e.Row["ID"].ToInt() == 0)
             {
-                _dt.RowChanged -= Dt_RowChanged;
                 e.Row["ID"] = _runSql.RunDataAdd(e.Row);
-                _dt.RowChanged += Dt_RowChanged;
             }
             else
             {
                 _runSql.RunDataEdit(e.Row);
             }
+            _dt.RowChanged += Dt_RowChanged;
         }
 
         private void Edit(bool isAdd)
