@@ -4,7 +4,7 @@
 INSERT INTO sy_user (BM, MC, PASS) VALUES ('admin', '系统管理员', '');
 INSERT INTO sy_set (ITEMNAME, STRVALUE1) VALUES
   ('软件重复运行', '能'), ('使用门诊叫号系统', '不使用'), ('主界面显示导航', '是'), ('自助机是否打印单据', '否'),
-  ('门诊处方调挂号单', ''), ('医保设置', ''), ('护理开始时间', '8');
+  ('门诊处方调挂号单', ''), ('医保设置', ''), ('护理开始时间', '2时');
 INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES
   ('xzqh', '110000', '北京市', 'BJS'), ('xzqh', '140000', '山西省', 'SXS'), ('xzqh', '370000', '山东省', 'SDS');
 -- end ZnDatabaseConnection / start-up
@@ -139,6 +139,7 @@ INSERT INTO TB_SYSGRIDSET (TABLENAME, FIELNAME, CAPTION) VALUES
  ('TB_BLQBAZKDJB', 'RYYCYZD', '入院与出院诊断符合'), ('TB_BLQBAZKDJB', 'QJ', '抢救'), ('TB_BLQBAZKDJB', 'YNGR', '院内感染');
 INSERT INTO ZY_CWSET (ZY_BS, ZY_CWH) VALUES ('内科', '01'), ('内科', '02'), ('内科', '03'), ('外科', '05');
 INSERT INTO sy_set (ITEMNAME, STRVALUE1) VALUES ('操作员可以修改住院病历', '是'), ('操作员可以删除住院病历', '是');
+INSERT INTO sy_set (ITEMNAME, STRVALUE1, NUMVALUE1, NUMVALUE2) VALUES ('系统主界面设置', '传统经典界面', NULL, NULL), ('中西医处方窗口大小', '', 1000, 700);
 -- end 007 DaldeLin
 -- 003 Almenix part 2 (issue 11): insurance codes the admission, filing and discharge dialogs offer; one inpatient
 -- (admission diagnosis in tb_blfzxx1, discharge diagnosis in tb_blfzxx2) for the inpatient settlement screen.
@@ -309,3 +310,7 @@ INSERT INTO zy_cfq (glid, CF_CFH, XMBM, XY_YM, XY_FYM, XY_SJ, XY_ZJL, XY_SE, ZY_
 INSERT INTO CF_JCMZB (CF_CFH, CF_KS, JCXMBM, JCXM, CF_YS, BGRQ, JCJG) VALUES ('GX018002', '内科', 'JC018001', '胸部X线', '李明', NOW() - INTERVAL 6 DAY, '右下肺斑片影');
 INSERT INTO YN_RCYJL (ZYH, CR_RYQK, CR_ZLGCMS, CR_CYQK, CR_CYYZ) VALUES ('GX018002', '3', '抗感染治疗', '2', '注意休息，一周后复诊');
 -- end plug18b
+-- issue 31: a drug of the HIS catalogue with its approval number, which 016's 更新药品项目信息 copies into VW_YP_TABLE.
+INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, yp_dwz, YP_JX, YP_SCDW, YP_PZWH, yp_sjx, yp_fym, dirtype, YP_SY) VALUES
+ ('YP016001', '阿莫西林胶囊', '0.25g*24', '盒', '盒', '胶囊', '西安制药厂', '国药准字H20003263', 25, '西药费', '药品', 1);
+-- end issue 31

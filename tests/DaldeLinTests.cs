@@ -90,14 +90,25 @@ namespace ZnHis.Tests
         {
             Sql.ExecuteNonQuery("UPDATE tb_blfzxx1 SET XX_LXRXM='' WHERE upid='D0002'");
             Sql.ExecuteNonQuery("DELETE FROM YN_SSJL WHERE ZYH='D0002'");
-            Sql.ExecuteNonQuery("INSERT INTO YN_SSJL (ZYH, SSCZDM, SSRQ, SSJBDM, SSCZMC) VALUES ('D0002', '47.0901', '2026-12-12', '2', '阑尾切除术')");
             using (var page = new FrmB病案首页("E", "D0002"))
             {
                 Answer(page.Show);
+                // A surgery typed into the 背面 grid is written when its row's edit ends.
+                var surgeries = Field<BindingSource>(Field<Control>(page, "myZyMkhBl1"), "_bs");
+                var added = (DataRowView)surgeries.AddNew();
+                foreach (var (field, value) in new[] { ("SSCZDM", "47.0901"), ("SSRQ", "2026-12-12"), ("SSJBDM", "2"), ("SSCZMC", "阑尾切除术") }) added[field] = value;
+                surgeries.EndEdit();
+                Assert.Equal("阑尾切除术", Scalar("SELECT SSCZMC FROM YN_SSJL WHERE ZYH='D0002'"));
                 Field<Control>(page, "T联系人姓名").Text = "陈小明";
                 Field<Control>(page, "T出院诊断01_1").Text = "2型糖尿病";
                 Field<Control>(page, "T出院诊断01_2").Text = "E11.900";
                 Answer(() => Click(page, "B保存病案_Click"));
+                // 打印病案首页 prints the dates as the page stores them (no printer here: prt_out).
+                string printed = System.IO.Path.Combine(Application.StartupPath, "prt_out", "Prt病历首页1.txt");
+                System.IO.File.Delete(printed);
+                Answer(() => Click(page, "B病历首页打印_Click"), f => ((Button)f.Controls.Find("butPrint", true).Single()).PerformClick());
+                Assert.Contains("出生日期: 1992年06月18日", System.IO.File.ReadAllText(printed));
+                Assert.Contains("入院时间: 2026-12-11 15:00:00", System.IO.File.ReadAllText(printed));
             }
             Assert.Equal("陈小明", Scalar("SELECT XX_LXRXM FROM tb_blfzxx1 WHERE upid='D0002'"));
             Assert.StartsWith("2型糖尿病\tE11.900", (string)Scalar("SELECT xx_cy11 FROM tb_blfzxx2 WHERE upid='D0002'"));
@@ -169,12 +180,17 @@ namespace ZnHis.Tests
         {
             string today = DateTime.Today.ToString("yyyy-MM-dd");
             Sql.ExecuteNonQuery($"DELETE FROM TB_BLQZYRB WHERE RBRQ='{today}'");
+            // Three 内科 discharges of the day, each of another outcome, count in the ward's total.
+            Sql.ExecuteNonQuery($"INSERT INTO tb_blfzxx1 (XX_ZYH, XX_CYKB, XX_RYRQ, XX_CYRQ, XX_XPH, YBBS) VALUES ('DR01', '内科', '2026-12-01', '{today} 09:00:00', '治愈', 1), " +
+                $"('DR02', '内科', '2026-12-01', '{today} 10:00:00', '好转', 1), ('DR03', '内科', '2026-12-01', '{today} 11:00:00', '', 1)");
             using (var report = new FrmQ住院日报())
             {
                 Answer(report.Show);
                 Answer(() => Click(report, "B新增日报_Click"));
+                Sql.ExecuteNonQuery("DELETE FROM tb_blfzxx1 WHERE XX_ZYH IN ('DR01', 'DR02', 'DR03')");
                 DataTable dt = Sql.GetDataTableSql($"SELECT * FROM TB_BLQZYRB WHERE RBRQ='{today}'", "TB_BLQZYRB");
                 DataRow row = dt.Rows.Cast<DataRow>().Single(r => (string)r["KS"] == "内科");
+                Assert.Equal(new[] { 1m, 1m, 1m, 3m }, new[] { "CYRS_ZY", "CYRS_HZ", "CYRS_QT", "CYRS_ZJ" }.Select(c => Convert.ToDecimal(row[c])));
                 Assert.Equal(3m, row["KFCS"]);
                 Assert.Equal(2m, row["CWZYS"]);
                 Assert.Equal(1m, row["BRKC"]);
@@ -198,6 +214,9 @@ namespace ZnHis.Tests
             using (var edit = new Frm护理体温单编辑(dt1, dt2, info))
             {
                 Answer(edit.Show);
+                // The seed's start hour is one of the editor's, so its rows and the chart's columns share their hours.
+                var start = Field<ComboBox>(edit, "comboBox1");
+                Assert.Contains(start.Text, start.Items.Cast<string>());
                 Field<DateTimePicker>(edit, "T日期").Value = new DateTime(2026, 12, 12);
                 Field<Control>(edit, "T腋表1").Text = "38.5";
                 Field<Control>(edit, "T脉搏1").Text = "96";
@@ -215,6 +234,22 @@ namespace ZnHis.Tests
             next["RQ"] = "2026-12-19";
             dt1.Rows.Add(next);
             Assert.Equal(2, chart.WeekCount);
+        }
+
+        [Fact]
+        public void BasicSettingsAreSavedToTheirSySetRows()
+        {
+            using (var set = new DaldeLin.Frm.FrmBasicSet())
+            {
+                Answer(set.Show);
+                Field<ComboBox>(set, "comSysZjmSet").Text = "新颖吸附界面";
+                Field<NumericUpDown>(set, "numWwith").Value = 1200;
+                Answer(() => Click(set, "butSave_Click"));
+            }
+            Assert.Equal("新颖吸附界面", Scalar("SELECT strvalue1 FROM sy_set WHERE itemname='系统主界面设置'"));
+            Assert.Equal(1200m, Scalar("SELECT numvalue1 FROM sy_set WHERE itemname='中西医处方窗口大小'"));
+            Sql.ExecuteNonQuery("UPDATE sy_set SET strvalue1='传统经典界面' WHERE itemname='系统主界面设置'");
+            Sql.ExecuteNonQuery("UPDATE sy_set SET numvalue1=1000 WHERE itemname='中西医处方窗口大小'");
         }
 
         [Fact]

@@ -211,7 +211,10 @@ namespace ZnHis.Tests
                 {
                     Answering(() => items.Single(i => i.Text == "更新医生信息").PerformClick());
                     Answering(() => items.Single(i => i.Text == "更新发票信息").PerformClick());
+                    Answering(() => items.Single(i => i.Text == "更新药品项目信息").PerformClick());
                 }
+                Assert.Equal("国药准字H20003263", _runSql.ExecuteScalar("SELECT YP_WYZZ FROM VW_YP_TABLE WHERE YP_ID='YP016001'"));
+                Assert.Equal(_runSql.ExecuteScalar("SELECT COUNT(*) FROM YP_YPXXB WHERE dirtype='药品' AND YP_SY=1").ToString(), _runSql.ExecuteScalar("SELECT COUNT(*) FROM VW_YP_TABLE").ToString());
                 Assert.Equal(_runSql.ExecuteScalar("SELECT COUNT(*) FROM YY_DWRYB").ToString(), _runSql.ExecuteScalar("SELECT COUNT(*) FROM VW_YS_TABLE").ToString());
                 Assert.Equal(_runSql.ExecuteScalar("SELECT YY_XM FROM YY_DWRYB ORDER BY ID LIMIT 1"), _runSql.ExecuteScalar("SELECT YS_XM FROM VW_YS_TABLE ORDER BY ID LIMIT 1"));
                 Assert.Equal(_runSql.ExecuteScalar("SELECT COUNT(*) FROM CF_DICTFYM").ToString(), _runSql.ExecuteScalar("SELECT COUNT(*) FROM VW_FPFL_TABLE").ToString());

@@ -203,6 +203,30 @@ namespace ZnHis.Tests
         [Fact]
         public void BeiLiuCodeMatchingWritesTheNcmsCode()
         {
+            // 医保收费项目对码 docks the screen in a main window of the program's font; it lists the items, its buttons
+            // show their captions, and the row the operator picks is the one matched.
+            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "广西北流市", InterfaceType = YbTypeEnums.nhBeiLiu };
+            using (var main = new Form { Font = new System.Drawing.Font("微软雅黑", 9F), Size = new System.Drawing.Size(900, 600) })
+            using (var dockPanel = new DockPanel { Dock = DockStyle.Fill, Theme = new DockPanelTheme.PlainTheme() })
+            {
+                var strip = new ToolStrip();
+                var tsddb = new ToolStripDropDownButton("医保接口");
+                strip.Items.Add(tsddb);
+                main.Controls.Add(dockPanel);
+                main.Controls.Add(strip);
+                main.Show();
+                LoadMenu.LoadYbMenu(tsddb, new Form[0], dockPanel);
+                tsddb.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "医保收费项目对码").PerformClick();
+                Frm药品对码 frm = dockPanel.Contents.OfType<Frm药品对码>().Single();
+                Application.DoEvents();
+                FlowLayoutPanel panel = frm.Controls.OfType<FlowLayoutPanel>().Single();
+                Assert.All(panel.Controls.OfType<Button>(), b => Assert.True(b.Height >= b.PreferredSize.Height, b.Text));
+                DataGridView grid = frm.Controls.OfType<DataGridView>().Single();
+                Assert.Equal(Convert.ToInt32(_runSql.ExecuteScalar("SELECT COUNT(*) FROM YP_YPXXB")), grid.Rows.Count);
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["yp_xmbm"].Value.Equals("ZL013001")).Cells["yp_mc"];
+                Assert.Equal("床位费", panel.Controls.OfType<TextBox>().Single().Text);
+                frm.Close();
+            }
             DataRow yp = _runSql.GetDataTableSql("SELECT * FROM YP_YPXXB WHERE yp_xmbm = 'ZL013001'", "YP_YPXXB").Rows[0];
             DataTable yb = new BlInterfacClass().h00_zdxz("床位");
             Assert.Equal("NH1001", yb.Rows[0]["项目编码"]);

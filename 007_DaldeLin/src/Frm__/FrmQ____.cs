@@ -138,19 +138,19 @@ namespace DaldeLin.Frm查询
                         // column, or to CYRS_QT for any other outcome, and is also added to the
                         // discharge total.
                         dr = dt某.Select(string.Format("ks='{0}'", ddd["yy_ks"]));
-                        if (dr.Length > 0)
+                        foreach (DataRow drCy in dr)
                         {
-                            switch (SkqConvert.ToStrTrim(dr[0]["XX_XPH"]))
+                            switch (SkqConvert.ToStrTrim(drCy["XX_XPH"]))
                             {
-                                case "转院": row["CYRS_ZU"] = SkqConvert.ToInt(row["CYRS_ZU"]) + SkqConvert.ToInt(dr[0]["NUM"]); break;
-                                case "治愈": row["CYRS_ZY"] = SkqConvert.ToInt(row["CYRS_ZY"]) + SkqConvert.ToInt(dr[0]["NUM"]); break;
-                                case "好转": row["CYRS_HZ"] = SkqConvert.ToInt(row["CYRS_HZ"]) + SkqConvert.ToInt(dr[0]["NUM"]); break;
-                                case "未愈": row["CYRS_WY"] = SkqConvert.ToInt(row["CYRS_WY"]) + SkqConvert.ToInt(dr[0]["NUM"]); break;
-                                case "死亡": row["CYRS_SW"] = SkqConvert.ToInt(row["CYRS_SW"]) + SkqConvert.ToInt(dr[0]["NUM"]); break;
-                                case "正常分娩": row["CYRS_ZSFM"] = SkqConvert.ToInt(row["CYRS_ZSFM"]) + SkqConvert.ToInt(dr[0]["NUM"]); break;
-                                default: row["CYRS_QT"] = SkqConvert.ToInt(row["CYRS_QT"]) + SkqConvert.ToInt(dr[0]["NUM"]); break;
+                                case "转院": row["CYRS_ZU"] = SkqConvert.ToInt(row["CYRS_ZU"]) + SkqConvert.ToInt(drCy["NUM"]); break;
+                                case "治愈": row["CYRS_ZY"] = SkqConvert.ToInt(row["CYRS_ZY"]) + SkqConvert.ToInt(drCy["NUM"]); break;
+                                case "好转": row["CYRS_HZ"] = SkqConvert.ToInt(row["CYRS_HZ"]) + SkqConvert.ToInt(drCy["NUM"]); break;
+                                case "未愈": row["CYRS_WY"] = SkqConvert.ToInt(row["CYRS_WY"]) + SkqConvert.ToInt(drCy["NUM"]); break;
+                                case "死亡": row["CYRS_SW"] = SkqConvert.ToInt(row["CYRS_SW"]) + SkqConvert.ToInt(drCy["NUM"]); break;
+                                case "正常分娩": row["CYRS_ZSFM"] = SkqConvert.ToInt(row["CYRS_ZSFM"]) + SkqConvert.ToInt(drCy["NUM"]); break;
+                                default: row["CYRS_QT"] = SkqConvert.ToInt(row["CYRS_QT"]) + SkqConvert.ToInt(drCy["NUM"]); break;
                             }
-                            row["CYRS_ZJ"] = SkqConvert.ToInt(row["CYRS_ZJ"]) + SkqConvert.ToInt(dr[0]["NUM"]);//出院总数
+                            row["CYRS_ZJ"] = SkqConvert.ToInt(row["CYRS_ZJ"]) + SkqConvert.ToInt(drCy["NUM"]);//出院总数
                         }
                         // Derived by arithmetic from the other columns: 30 current + 2 transferred
                         // out + 3 discharged − 1 transferred in − 4 admitted = 30. It must stay

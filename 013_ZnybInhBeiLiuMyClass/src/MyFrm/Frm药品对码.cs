@@ -25,12 +25,11 @@ namespace ZnybInhBeiLiu.MyFrm
         {
             Text = "新农合对码";
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
-            Button refresh = new Button { Text = "刷新" };
+            Button refresh = new Button { Text = "刷新", AutoSize = true };
             refresh.Click += (s, e) => LoadItems();
-            Button query = new Button { Text = "查询农合项目" };
+            Button query = new Button { Text = "查询农合项目", AutoSize = true };
             query.Click += (s, e) => QueryAndMatch();
             panel.Controls.AddRange(new Control[] { refresh, new Label { Text = "农合项目名称", AutoSize = true }, _txtMc, query });
-            _grid.DataSource = _bs;
             _bs.CurrentChanged += (s, e) => { if (_bs.Current is DataRowView drv) _txtMc.Text = drv["yp_mc"].ToStrTrim(); };
             Controls.Add(_grid);
             Controls.Add(panel);
@@ -46,6 +45,7 @@ namespace ZnybInhBeiLiu.MyFrm
         {
             DataTable dt = _runsqlcommon.GetDataTableSql(string.Format("SELECT ID, yp_xmbm, yp_mc, yp_gg, yp_dwx, {0} AS nhbm FROM YP_YPXXB ORDER BY yp_xmbm", YbbmField), "YP_YPXXB");
             _bs.DataSource = dt;
+            _grid.DataSource = _bs;
             return dt;
         }
 
