@@ -220,7 +220,8 @@ namespace ZnHis.Tests
                 Frm药品对码 frm = dockPanel.Contents.OfType<Frm药品对码>().Single();
                 Application.DoEvents();
                 FlowLayoutPanel panel = frm.Controls.OfType<FlowLayoutPanel>().Single();
-                Assert.All(panel.Controls.OfType<Button>(), b => Assert.True(b.Height >= b.PreferredSize.Height, b.Text));
+                // A caption is drawn only when the button holds its text and border (5 pixels above and below).
+                Assert.All(panel.Controls.OfType<Button>(), b => Assert.True(b.Height >= TextRenderer.MeasureText(b.Text, b.Font).Height + 10, b.Text));
                 DataGridView grid = frm.Controls.OfType<DataGridView>().Single();
                 Assert.Equal(Convert.ToInt32(_runSql.ExecuteScalar("SELECT COUNT(*) FROM YP_YPXXB")), grid.Rows.Count);
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["yp_xmbm"].Value.Equals("ZL013001")).Cells["yp_mc"];
