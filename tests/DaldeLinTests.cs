@@ -187,10 +187,14 @@ namespace ZnHis.Tests
             {
                 Answer(report.Show);
                 Answer(() => Click(report, "B新增日报_Click"));
+                // Other tests may leave discharges of the day too: the ward's counts are those of all of them.
+                decimal Discharged(string xph) => Convert.ToDecimal(Scalar($"SELECT COUNT(*) FROM tb_blfzxx1 WHERE XX_CYKB='内科' AND XX_CYRQ LIKE '{today}%' AND {xph}"));
+                decimal[] expected = { Discharged("XX_XPH='治愈'"), Discharged("XX_XPH='好转'"), Discharged("COALESCE(XX_XPH,'') NOT IN ('治愈','好转','转院','未愈','死亡','正常分娩')"), Discharged("1=1") };
                 Sql.ExecuteNonQuery("DELETE FROM tb_blfzxx1 WHERE XX_ZYH IN ('DR01', 'DR02', 'DR03')");
                 DataTable dt = Sql.GetDataTableSql($"SELECT * FROM TB_BLQZYRB WHERE RBRQ='{today}'", "TB_BLQZYRB");
                 DataRow row = dt.Rows.Cast<DataRow>().Single(r => (string)r["KS"] == "内科");
-                Assert.Equal(new[] { 1m, 1m, 1m, 3m }, new[] { "CYRS_ZY", "CYRS_HZ", "CYRS_QT", "CYRS_ZJ" }.Select(c => Convert.ToDecimal(row[c])));
+                Assert.True(expected[3] >= 3);
+                Assert.Equal(expected, new[] { "CYRS_ZY", "CYRS_HZ", "CYRS_QT", "CYRS_ZJ" }.Select(c => Convert.ToDecimal(row[c])));
                 Assert.Equal(3m, row["KFCS"]);
                 Assert.Equal(2m, row["CWZYS"]);
                 Assert.Equal(1m, row["BRKC"]);
