@@ -309,3 +309,16 @@ INSERT INTO zy_cfq (glid, CF_CFH, XMBM, XY_YM, XY_FYM, XY_SJ, XY_ZJL, XY_SE, ZY_
 INSERT INTO CF_JCMZB (CF_CFH, CF_KS, JCXMBM, JCXM, CF_YS, BGRQ, JCJG) VALUES ('GX018002', '内科', 'JC018001', '胸部X线', '李明', NOW() - INTERVAL 6 DAY, '右下肺斑片影');
 INSERT INTO YN_RCYJL (ZYH, CR_RYQK, CR_ZLGCMS, CR_CYQK, CR_CYYZ) VALUES ('GX018002', '3', '抗感染治疗', '2', '注意休息，一周后复诊');
 -- end plug18b
+-- issue 27: an Almenix inpatient, discharged in the HIS, with two fee lines whose items are mapped (YP_YPXXB.YP_YPBM,
+-- seeded above) to the insurance catalogue GZ_YBXM, for the inpatient settlement chain (region 陕西省安康市, see README).
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_NL, XX_CWH, ZY_YYJE, CF_FKFS, ZZYS, XX_CYRQ, ybbs) VALUES
+ ('Z0003', 'P61090205050031', '41', '02', 118.00, '医保', '李明', NOW() - INTERVAL 1 HOUR, 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_XDH, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD, YBBS) VALUES
+ ('Z0003', '王安', '男', '610902198505050031', '13800000003', NOW() - INTERVAL 4 DAY, '内科', 'J06.900', '急性上呼吸道感染', 0);
+INSERT INTO tb_blfzxx2 (UPID, xx_cy11) VALUES ('Z0003', '急性上呼吸道感染\tJ06.900\t1');
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
+  SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', 25, 4, 100, NOW() - INTERVAL 3 DAY, '药品' FROM zy_fzxxb WHERE zy_zyh = 'Z0003';
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
+  SELECT ID, 'ZL024002', '血常规', '次', '次', 18, 1, 18, NOW() - INTERVAL 3 DAY, '诊疗' FROM zy_fzxxb WHERE zy_zyh = 'Z0003';
+INSERT INTO GZ_YBXM (YKA001, YKA002, YKA003, AKA070) VALUES ('西药中成药', '86900001000001', '阿莫西林胶囊', '胶囊'), ('医疗服务项目', '250101001', '血常规', '');
+-- end issue 27

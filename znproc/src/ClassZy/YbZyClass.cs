@@ -12,7 +12,7 @@ namespace znproc.ClassZy
     public static partial class YbZyClass
     {
         /// <summary>
-        /// 医保编码、类别、流水号、医院审批列：明细表中没有时加上（空）；上传结果、目录属性等列由 GuoJiaMzZyClass.SetYbFymxCol 加上
+        /// 医保编码、类别、流水号、医院审批列：明细表中没有时加上（空；空的流水号取明细行的 ID）；上传结果、目录属性等列由 GuoJiaMzZyClass.SetYbFymxCol 加上
         /// </summary>
         private static readonly string[] YbMxCols = { "YPMC", "LX", "FEEDETL_SN", "YYSP" };
 
@@ -57,6 +57,7 @@ namespace znproc.ClassZy
                 string xmbm = dr["XMBM"].ToStrTrim();
                 string bm = ybbm.TryGetValue(xmbm, out string v) ? v : "";
                 dr["YPMC"] = bm;
+                if (dr["FEEDETL_SN"].ToStrTrim() == "" && dtMx.Columns.Contains("ID")) dr["FEEDETL_SN"] = dr["ID"].ToStrTrim();
                 if (bm == "")
                 {
                     wdm.Add(string.Format("{0} {1}", xmbm, dr["XY_YM"].ToStrTrim()));
