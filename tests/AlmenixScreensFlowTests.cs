@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Almenix.Model;
 using Almenix.MyClass;
 using Almenix.MyForm;
 using Almenix.MyFrm对账_清单_月结;
@@ -20,6 +21,8 @@ namespace ZnHis.Tests
         [Fact]
         public void InpatientScreen_AdmitDischargeSettleAndCancel()
         {
+            _runSql.ExecuteNonQuery("delete from zy_cfq where glid in (select ID from zy_fzxxb where zy_zyh='Z0002')");
+            _runSql.ExecuteNonQuery("delete from gj_fymxZy where DJH='Z0002'");
             _runSql.ExecuteNonQuery("delete from zy_fzxxb where zy_zyh='Z0002'");
             _runSql.ExecuteNonQuery("delete from tb_blfzxx1 where XX_ZYH='Z0002'");
             _runSql.ExecuteNonQuery("delete from GJ_JZ where ipt_otp_no='Z0002'");
@@ -28,6 +31,9 @@ namespace ZnHis.Tests
             DataTable fkfs = _runSql.GetDataTableSql("select MC from CF_FKFSSET where YBJK='" + ZnHisInterface.YbSeting.YbSetClass._ybSetModel.InterfaceType + "'", "CF_FKFSSET");
             _runSql.ExecuteNonQuery("insert into zy_fzxxb (zy_zyh, XX_YLZH, ZY_YYJE, XX_CYRQ, ybbs, cf_fkfs) values ('Z0002', 'P61010000002', 200, NOW(), 0, '" + (fkfs.Rows.Count > 0 ? fkfs.Rows[0][0] : "") + "')");
             _runSql.ExecuteNonQuery("insert into tb_blfzxx1 (XX_ZYH, XX_XM, XX_SFZ, XX_RYKB, XX_RYZD, XX_MJZZD) values ('Z0002', '李四', '610102198002020022', '内科', 'I10.x00', '原发性高血压')");
+            // Two fee lines of items mapped to the insurance catalogue (seed YP_YPXXB).
+            _runSql.ExecuteNonQuery("insert into zy_cfq (glid, XMBM, XY_YM, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ) select ID, 'YP024001', '阿莫西林胶囊', 25, 4, 100, NOW() from zy_fzxxb where zy_zyh='Z0002' " +
+                "union all select ID, 'ZL024002', '血常规', 100, 1, 100, NOW() from zy_fzxxb where zy_zyh='Z0002'");
             _runSql.ExecuteNonQuery("delete from tb_blfzxx2 where UPID='Z0002'");
             _runSql.ExecuteNonQuery("insert into tb_blfzxx2 (UPID, xx_cy11) values ('Z0002', '原发性高血压\tI10.x00\t1')");
             InterfaceMethod._runJs = AlmenixPublic.RunJs;
@@ -49,13 +55,18 @@ namespace ZnHis.Tests
             string mdtrtId = row["mdtrt_id"].ToString();
             Assert.StartsWith("ZY", mdtrtId);
 
-            // The fees go to the centre (2301) as the upload dialog sends them.
-            var fees = new List<object>
+            // 费用上传: the dialog sends the fee lines (2301, feedetl_sn the line's ID) and keeps what the centre priced.
+            shown = Answering(() => Invoke(screen, "B费用上传_Click"), f =>
             {
-                new { feedetl_sn = "Z0002-1", mdtrt_id = mdtrtId, psn_no = "P61010000002", det_item_fee_sumamt = 100m, cnt = 2m, pric = 50m, fulamt_ownpay_amt = 0m },
-                new { feedetl_sn = "Z0002-2", mdtrt_id = mdtrtId, psn_no = "P61010000002", det_item_fee_sumamt = 100m, cnt = 1m, pric = 100m, fulamt_ownpay_amt = 0m },
-            };
-            Assert.Equal(2, InterfaceMethod.I2301(fees, "").Count);
+                if (!(f is Frm业务2_住院费用上传)) return false;
+                f.BeginInvoke(new Action(() => { Invoke(f, "B费用上传_Click"); f.Close(); }));
+                return true;
+            });
+            Assert.Contains(shown, t => t.Contains("住院费用明细上传成功"));
+            string ids = string.Join(",", _runSql.GetDataTableSql("select ID from zy_cfq where glid=" + row["ID"] + " order by ID", "zy_cfq").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            DataTable fymx = _runSql.GetDataTableSql("select * from gj_fymxZy where mdtrt_id='" + mdtrtId + "' order by ID", "gj_fymxZy");
+            Assert.Equal(ids, string.Join(",", fymx.Rows.Cast<DataRow>().Select(r => r["FEEDETL_SN"].ToString())));
+            Assert.Equal(200m, fymx.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["INSCP_SCP_AMT"])));
 
             // 出院办理: the discharge dialog sends the discharge diagnosis (2402) and saves the end time.
             shown = Answering(() => Invoke(screen, "B出院办理_Click"), f =>
@@ -66,6 +77,7 @@ namespace ZnHis.Tests
             });
             Assert.Contains(shown, t => t.Contains("出院办理成功"));
             Assert.NotEqual("", _runSql.GetDataTableSql("select endtime from GJ_JZ where ipt_otp_no='Z0002'", "GJ_JZ").Rows[0][0].ToString());
+            Assert.Contains(Answering(() => Invoke(screen, "B取消出院办理_Click"), f => false), t => t.Contains("取消出院办理成功"));
 
             // 补偿结算: pre-settlement, then settlement, in the settlement dialog the screen opens.
             shown = Answering(() => Invoke(screen, "B补偿结算_Click"), f =>
@@ -80,6 +92,11 @@ namespace ZnHis.Tests
             Assert.StartsWith("JS", js["setl_id"].ToString());
             Assert.Equal(200m, Convert.ToDecimal(js["medfee_sumamt"]));
             Assert.Equal(js["setl_id"].ToString(), row["setl_id"].ToString());
+            // The settlement sheet's values: the centre's settlement (5203) and its priced fee lines (5204).
+            var print = new PrintModel { psn_no = row["psn_no"].ToString(), mdtrt_id = mdtrtId, setl_id = row["setl_id"].ToString(), zyh = "Z0002" };
+            Assert.True(new GuoJiaHisInterface().PrintJsdSetValue(ZnHisInterface.Enum.YwlxEnums.FY_GH, print, out var sheet, out DataTable sheetRows));
+            Assert.Equal(Convert.ToDecimal(js["fund_pay_sumamt"]), Convert.ToDecimal(sheet["基金支付总额"]));
+            Assert.Equal(2, sheetRows.Rows.Count);
 
             // 取消补偿结算: confirmed, cancelled at the centre (2305) and recorded locally.
             shown = Answering(() => Invoke(screen, "B取消补偿结算_Click"), f => false);
@@ -89,6 +106,10 @@ namespace ZnHis.Tests
             Assert.Equal("2", dtJs.Rows[0]["refd_setl_flag"]);
             Assert.Equal(-200m, Convert.ToDecimal(dtJs.Rows[1]["medfee_sumamt"]));
             Assert.Equal("", row["setl_id"].ToString());
+
+            // 取消上传费用: cancelled at the centre (2302), the kept lines are deleted.
+            Assert.Contains(Answering(() => Invoke(screen, "B取消上传费用_Click"), f => false), t => t.Contains("住院明细费用撤销成功"));
+            Assert.Equal(0, _runSql.GetDataTableSql("select * from gj_fymxZy where mdtrt_id='" + mdtrtId + "'", "gj_fymxZy").Rows.Count);
             screen.Dispose();
         }
 

@@ -305,6 +305,10 @@ namespace InsuranceCentre
             var visit = (JObject)info.DeepClone();
             visit["mdtrt_id"] = mdtrt;
             visit["med_mdtrt_type"] = code == "2201" ? "1" : "2";
+            // An inpatient admitted by ID number is the insured person of that number (name as sent, balance).
+            if (code == "2401" && Person(new JObject { ["mdtrt_cert_type"] = "02", ["mdtrt_cert_no"] = Str(info, "mdtrt_cert_no"), ["psn_name"] = Str(info, "coner_name") }, out JToken person) == null)
+                foreach (var p in ((JObject)person["baseinfo"]).Properties().Concat(((JObject)person["insuinfo"][0]).Properties()))
+                    if (Str(visit, p.Name) == "") visit[p.Name] = p.Value;
             _visits[mdtrt] = visit;
             _fees[mdtrt] = new List<JObject>();
             var res = new JObject { ["mdtrt_id"] = mdtrt, ["psn_no"] = psnNo, ["ipt_otp_no"] = Str(info, "ipt_otp_no") };
@@ -329,12 +333,7 @@ namespace InsuranceCentre
                     return string.Format("明细[{0}]金额{1}不等于数量{2}×单价{3}", Str(line, "feedetl_sn"), sum, cnt, pric);
                 // Items whose code starts with "Z" (own-expense) are paid in full by the person.
                 bool ownpay = Str(line, "med_list_codg").StartsWith("Z");
-                var stored = (JObject)line.DeepClone();
-                stored["fulamt_ownpay_amt"] = ownpay ? sum : 0m;
-                stored["inscp_scp_amt"] = ownpay ? 0m : sum;
-                _fees[mdtrt].RemoveAll(f => Str(f, "feedetl_sn") == Str(line, "feedetl_sn"));
-                _fees[mdtrt].Add(stored);
-                result.Add(new JObject
+                var priced = new JObject
                 {
                     ["feedetl_sn"] = Str(line, "feedetl_sn"), ["det_item_fee_sumamt"] = sum, ["cnt"] = cnt, ["pric"] = pric,
                     ["pric_uplmt_amt"] = pric, ["selfpay_prop"] = ownpay ? 1m : 0m, ["fulamt_ownpay_amt"] = ownpay ? sum : 0m,
@@ -342,7 +341,13 @@ namespace InsuranceCentre
                     ["chrgitm_lv"] = ownpay ? "03" : "01", ["med_chrgitm_type"] = Str(line, "med_type") == "" ? "09" : Str(line, "med_type"),
                     ["bas_medn_flag"] = "0", ["hi_nego_drug_flag"] = "0", ["chld_medc_flag"] = "0", ["list_sp_item_flag"] = "0",
                     ["lmt_used_flag"] = "0", ["drt_reim_flag"] = "0", ["memo"] = ""
-                });
+                };
+                // The line is kept as it came and as it was priced (5204 hands both back).
+                var stored = (JObject)line.DeepClone();
+                stored.Merge(priced);
+                _fees[mdtrt].RemoveAll(f => Str(f, "feedetl_sn") == Str(line, "feedetl_sn"));
+                _fees[mdtrt].Add(stored);
+                result.Add(priced);
             }
             output = new JObject { ["result"] = result };
             return null;
@@ -371,14 +376,14 @@ namespace InsuranceCentre
             {
                 ["mdtrt_id"] = mdtrt, ["setl_id"] = final ? NextId("JS") : "", ["psn_no"] = Str(visit, "psn_no"),
                 ["psn_name"] = Str(visit, "psn_name"), ["psn_cert_type"] = "01", ["certno"] = Str(visit, "mdtrt_cert_no"),
-                ["gend"] = "", ["naty"] = "01", ["brdy"] = "", ["age"] = 0,
+                ["gend"] = Str(visit, "gend"), ["naty"] = "01", ["brdy"] = Str(visit, "brdy"), ["age"] = visit["age"] ?? 0,
                 ["insutype"] = Str(data, "insutype") == "" ? Str(visit, "insutype") : Str(data, "insutype"),
                 ["psn_type"] = "11", ["cvlserv_flag"] = "0", ["setl_time"] = Now(),
                 ["mdtrt_cert_type"] = Str(data, "mdtrt_cert_type"), ["med_type"] = Str(data, "med_type") == "" ? Str(visit, "med_type") : Str(data, "med_type"),
                 ["medfee_sumamt"] = sum, ["fulamt_ownpay_amt"] = ownpay, ["overlmt_selfpay"] = 0m, ["preselfpay_amt"] = 0m,
                 ["inscp_scp_amt"] = inscp, ["act_pay_dedc"] = 0m, ["hifp_pay"] = fund, ["pool_prop_selfpay"] = 1 - FundRate,
                 ["cvlserv_pay"] = 0m, ["hifes_pay"] = 0m, ["hifmi_pay"] = 0m, ["hifob_pay"] = 0m, ["maf_pay"] = 0m, ["oth_pay"] = 0m,
-                ["fund_pay_sumamt"] = fund, ["psn_part_amt"] = psnPart, ["acct_pay"] = acct, ["psn_cash_pay"] = psnPart - acct,
+                ["fund_pay_sumamt"] = fund, ["psn_part_amt"] = psnPart, ["psn_pay"] = psnPart, ["acct_pay"] = acct, ["psn_cash_pay"] = psnPart - acct, ["cash_payamt"] = psnPart - acct,
                 ["hosp_part_amt"] = 0m, ["balc"] = balc - acct, ["acct_mulaid_pay"] = 0m, ["medins_setl_id"] = Str(data, "medins_setl_id"),
                 ["clr_optins"] = Str(visit, "insuplc_admdvs"), ["clr_way"] = "1", ["clr_type"] = code.StartsWith("23") ? "21" : "11",
                 ["refd_setl_flag"] = "0"

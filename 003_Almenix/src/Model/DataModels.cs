@@ -305,6 +305,9 @@ namespace Almenix.Model
         public string opter_id { get; set; }
         public string opter_name { get; set; }
         public string opt_time { get; set; }
+        /// <summary>单位、总剂量：打印明细（GuoJiaHisInterface.GetGuoJiaI5204Fymx）补的列</summary>
+        public string xy_dw { get; set; }
+        public string xy_zjl { get; set; }
     }
 
     /// <summary>5205 慢特病用药记录</summary>

@@ -169,8 +169,8 @@ namespace Almenix.MyForm
                     febstChrgitm_no = string.IsNullOrEmpty(cfq_id) ? "-" : cfq_id,//处方ID
                     psn_no = _drGrid["psn_no"],
                     med_type = _drGrid["med_type"].ToStr().Split('.')[0],
-                    chrgBchno = dr["zy_zxsj"],
-                    medListCodg = dr["ypmc"],
+                    chrg_bchno = dr["zy_zxsj"],
+                    med_list_codg = dr["ypmc"],
                     medChrgitmType = dr["XMBM"],
                     det_item_fee_sumamt = dr["xy_se"],
                     cnt = dr["XY_ZJL"],
