@@ -310,7 +310,7 @@ INSERT INTO CF_JCMZB (CF_CFH, CF_KS, JCXMBM, JCXM, CF_YS, BGRQ, JCJG) VALUES ('G
 INSERT INTO YN_RCYJL (ZYH, CR_RYQK, CR_ZLGCMS, CR_CYQK, CR_CYYZ) VALUES ('GX018002', '3', '抗感染治疗', '2', '注意休息，一周后复诊');
 -- end plug18b
 -- issue 27: an Almenix inpatient, discharged in the HIS, with two fee lines whose items are mapped (YP_YPXXB.YP_YPBM,
--- seeded above) to the insurance catalogue GZ_YBXM, for the inpatient settlement chain (region 陕西省安康市, see README).
+-- seeded above) to the insurance catalogue GZ_YBXM, for the inpatient settlement chain (region 河北省邢台市, see README); its insured area 610902.
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_NL, XX_CWH, ZY_YYJE, CF_FKFS, ZZYS, XX_CYRQ, ybbs) VALUES
  ('Z0003', 'P61090205050031', '41', '02', 118.00, '医保', '李明', NOW() - INTERVAL 1 HOUR, 0);
 INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_XDH, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD, YBBS) VALUES
