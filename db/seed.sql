@@ -332,3 +332,17 @@ INSERT INTO CF_CFMAIN (CF_BAH, CF_DAKH, CF_XM, CF_XB, CF_CSRQ, CF_TZ, CF_MC, CF_
 INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, yp_dwz, YP_JX, YP_SCDW, YP_PZWH, yp_sjx, yp_fym, dirtype, YP_SY) VALUES
  ('YP016001', '阿莫西林胶囊', '0.25g*24', '盒', '盒', '胶囊', '西安制药厂', '国药准字H20003263', 25, '西药费', '药品', 1);
 -- end issue 31
+-- issue 27: an Almenix inpatient, discharged in the HIS, with two fee lines whose items are mapped (YP_YPXXB.YP_YPBM,
+-- seeded above) to the insurance catalogue GZ_YBXM, for the inpatient settlement chain (region 河北省邢台市, see README); its insured area 610902.
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_NL, XX_CWH, ZY_YYJE, CF_FKFS, ZZYS, XX_CYRQ, ybbs) VALUES
+ ('Z0003', 'P61090205050031', '41', '02', 118.00, '医保', '李明', NOW() - INTERVAL 1 HOUR, 0);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_XDH, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD, YBBS) VALUES
+ ('Z0003', '王安', '男', '610902198505050031', '13800000003', NOW() - INTERVAL 4 DAY, '内科', 'J06.900', '急性上呼吸道感染', 0);
+INSERT INTO tb_blfzxx2 (UPID, xx_cy11) VALUES ('Z0003', '急性上呼吸道感染\tJ06.900\t1');
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
+  SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', 25, 4, 100, NOW() - INTERVAL 3 DAY, '药品' FROM zy_fzxxb WHERE zy_zyh = 'Z0003';
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
+  SELECT ID, 'ZL024002', '血常规', '次', '次', 18, 1, 18, NOW() - INTERVAL 3 DAY, '诊疗' FROM zy_fzxxb WHERE zy_zyh = 'Z0003';
+INSERT INTO GZ_YBXM (YKA001, YKA002, YKA003, AKA070) VALUES ('西药中成药', '86900001000001', '阿莫西林胶囊', '胶囊'), ('医疗服务项目', '250101001', '血常规', '');
+INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES ('xzqh', '610902', '汉滨区', 'HBQ');
+-- end issue 27
