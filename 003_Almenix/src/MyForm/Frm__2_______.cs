@@ -93,7 +93,7 @@ namespace Almenix.MyForm
             IpublicClass.CheckUploadFy(_drGrid, _dtZyCfq, YbSetClass._ybSetModel.InterfaceType,isYd);
             GuoJiaMzZyClass.YyxmSp(ref _dtZyCfq);
             GuoJiaMzZyClass.SetYbFymxCol(ref _dtZyCfq);
-            GuoJiaMzZyClass.SetYbFymxValue(MzZyEnums.住院, _drGrid["XX_ZYH"].ToStrTrim(), _drGrid["mdtrt_id"].ToStrTrim(), ref _dtZyCfq);
+            GuoJiaMzZyClass.SetYbFymxValue(MzZyEnums.Zy, _drGrid["XX_ZYH"].ToStrTrim(), _drGrid["mdtrt_id"].ToStrTrim(), ref _dtZyCfq);
             GuoJiaGridSet.GridZyUpload(myC1FlexGrid1, _dtZyCfq, ref _bsZyCfq);
             // An empty ypmc means the item has no insurance code. Such rows are still uploaded,
             // with hi_appting_flag "2".
@@ -211,7 +211,7 @@ namespace Almenix.MyForm
 
                     // The response is merged into the loaded rows after each batch. That is where
                     // later columns such as SELFPAY_PROP get their values.
-                    GuoJiaMzZyClass.SetYbFymxValue(MzZyEnums.住院, _drGrid["XX_ZYH"].ToStrTrim(), _drGrid["mdtrt_id"].ToStrTrim(), lstResult, ref _dtZyCfq);
+                    GuoJiaMzZyClass.SetYbFymxValue(MzZyEnums.Zy, _drGrid["XX_ZYH"].ToStrTrim(), _drGrid["mdtrt_id"].ToStrTrim(), lstResult, ref _dtZyCfq);
                 }
 
                 // The count is a decimal so this division keeps its fraction. Progress stays below

@@ -13,13 +13,13 @@ namespace ZnHisInterface.Enum
 
         yd,
 
-        // Used by the national-insurance client (003).
-        Mz,
-
-        Zy,
-
+        // Used by the national-insurance client (003) under two names each.
         门诊,
 
         住院,
+
+        Mz = 门诊,
+
+        Zy = 住院,
     }
 }
