@@ -309,3 +309,7 @@ INSERT INTO zy_cfq (glid, CF_CFH, XMBM, XY_YM, XY_FYM, XY_SJ, XY_ZJL, XY_SE, ZY_
 INSERT INTO CF_JCMZB (CF_CFH, CF_KS, JCXMBM, JCXM, CF_YS, BGRQ, JCJG) VALUES ('GX018002', '内科', 'JC018001', '胸部X线', '李明', NOW() - INTERVAL 6 DAY, '右下肺斑片影');
 INSERT INTO YN_RCYJL (ZYH, CR_RYQK, CR_ZLGCMS, CR_CYQK, CR_CYYZ) VALUES ('GX018002', '3', '抗感染治疗', '2', '注意休息，一周后复诊');
 -- end plug18b
+-- issue 30: the outpatient settlement list (4101) codes the patient's nation, occupation, relation to the contact and treatment kind
+INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES ('NATY', '民族', '01', '汉族'), ('PRFS', '职业', '90', '其他'), ('PATN_RLTS', '与患者关系', '01', '本人'),
+  ('TRT_TYPE', '治疗类别', '1', '西医');
+-- end issue 30

@@ -117,7 +117,7 @@ namespace InsuranceCentre
                     }
                 case "2201":
                 case "2401":
-                    return Register(code, input, data, out output);
+                    return Register(code, req, input, data, out output);
                 case "2202":
                 case "2404":
                     {
@@ -179,9 +179,15 @@ namespace InsuranceCentre
                         output = new JArray((fees ?? new List<JObject>()).Select(f => (JObject)f.DeepClone()));
                         return null;
                     }
-                case "5301":
-                    output = new JObject { ["feedetail"] = new JArray() };
-                    return null;
+                case "5301": case "5302": case "5304": case "5205": case "5206": case "2001":
+                    return PersonQuery(code, req, data, out output);
+                case "2101":
+                case "2102":
+                    return SettleDrugstore(code, req, input, data, out output);
+                case "3401": case "3402": case "3403": case "5101": case "5102":
+                    return Departments(code, input, out output);
+                case "3605":
+                    return DrgGroups(req, data, out output);
                 case "3201":
                     return Reconcile(data, out output);
                 case "3202":
@@ -196,8 +202,24 @@ namespace InsuranceCentre
                         return null;
                     }
                 case "4101":
-                    output = new JObject { ["data"] = new JObject { ["setl_list_id"] = "QD" + Str(input["setlinfo"] as JObject, "setl_id") } };
-                    return null;
+                    {
+                        string setlId = Str(input["setlinfo"] as JObject, "setl_id");
+                        if (setlId == "") return "结算清单的结算ID[setl_id]不能为空";
+                        var list = (JObject)input.DeepClone();
+                        list["setl_list_id"] = "QD" + setlId;
+                        list["upld_time"] = Now();
+                        _setlLists[setlId] = list;
+                        output = new JObject { ["data"] = new JObject { ["setl_list_id"] = list["setl_list_id"] } };
+                        return null;
+                    }
+                case "4103":
+                    {
+                        JObject list;
+                        if (!_setlLists.TryGetValue(Str(data, "setl_id"), out list) || Str(list["setlinfo"] as JObject, "psn_no") != Str(data, "psn_no"))
+                            return "人员[" + Str(data, "psn_no") + "]结算ID[" + Str(data, "setl_id") + "]的结算清单未上传";
+                        output = list.DeepClone();
+                        return null;
+                    }
                 case "1350":
                     return DualChannelDrugs(input["METHOD"] as JObject ?? data, out output);
                 case "9225":
@@ -217,20 +239,8 @@ namespace InsuranceCentre
                 case "9268":
                     output = new JObject { ["errflag"] = "0", ["errtext"] = "", ["list"] = new JArray() };
                     return null;
-                case "5205":
-                    output = new JObject { ["feedetail"] = new JArray() };
-                    return null;
-                case "5206":
-                    output = new JObject { ["cuminfo"] = new JArray() };
-                    return null;
-                case "5302":
-                    output = new JObject { ["psnfixmedin"] = new JArray() };
-                    return null;
                 case "5303":
                     output = new JObject { ["data"] = new JArray(_visits.Values.Where(v => Str(v, "psn_no") == Str(data, "psn_no") && Str(v, "med_mdtrt_type") == "2").Select(v => (JObject)v.DeepClone())) };
-                    return null;
-                case "5304":
-                    output = new JObject { ["refmedin"] = new JArray() };
                     return null;
                 case "2801": case "2802": case "2803": case "2804":
                     return Clearing(code, req, data, out output);
@@ -243,7 +253,7 @@ namespace InsuranceCentre
                 case "4201": case "4202": case "4203":
                     return OwnpayPatient(code, input, data, out output);
                 case "2501": case "2502": case "2503": case "2504": case "2505": case "2506":
-                    return Filing(code, data, out output);
+                    return Filing(code, input["refmedin"] as JObject ?? data, out output);
                 default:
                     // Uploads and queries this stand-in keeps no data for: accepted and echoed.
                     output = new JObject { ["retRslt"] = "1", ["msgRslt"] = "成功", ["infno"] = infno, ["data"] = new JArray() };
@@ -259,8 +269,9 @@ namespace InsuranceCentre
             string certno = Str(data, "mdtrt_cert_no");
             if (certno == "") certno = Str(data, "certno");
             if (certno == "") return "就诊凭证编号[mdtrt_cert_no]不能为空";
-            // A resident identity number is 18 characters: area(6) birth(8) order(3) check(1).
-            string idno = certno;
+            // A resident identity number is 18 characters: area(6) birth(8) order(3) check(1). A card
+            // reader's plug-in may send it as "number|card string" (辽宁 025): the number is before the '|'.
+            string idno = certno.Split('|')[0];
             if (certType == "03" || certType == "01") idno = Str(data, "certno") != "" ? Str(data, "certno") : certno;
             if (idno.Length != 18 || !idno.Substring(0, 17).All(char.IsDigit))
                 return "未查询到人员参保信息，证件号码[" + certno + "]无效";
@@ -295,7 +306,7 @@ namespace InsuranceCentre
         #endregion
 
         #region visits, fees, settlements
-        private string Register(string code, JObject input, JObject data, out JToken output)
+        private string Register(string code, JObject req, JObject input, JObject data, out JToken output)
         {
             output = null;
             JObject info = input["mdtrtinfo"] as JObject ?? data;
@@ -305,6 +316,8 @@ namespace InsuranceCentre
             var visit = (JObject)info.DeepClone();
             visit["mdtrt_id"] = mdtrt;
             visit["med_mdtrt_type"] = code == "2201" ? "1" : "2";
+            // The insured area (the settlement's clearing office) from the envelope when the visit does not give it.
+            if (Str(visit, "insuplc_admdvs") == "") visit["insuplc_admdvs"] = (string)req["insuplc_admdvs"] ?? "";
             _visits[mdtrt] = visit;
             _fees[mdtrt] = new List<JObject>();
             var res = new JObject { ["mdtrt_id"] = mdtrt, ["psn_no"] = psnNo, ["ipt_otp_no"] = Str(info, "ipt_otp_no") };
@@ -332,6 +345,7 @@ namespace InsuranceCentre
                 var stored = (JObject)line.DeepClone();
                 stored["fulamt_ownpay_amt"] = ownpay ? sum : 0m;
                 stored["inscp_scp_amt"] = ownpay ? 0m : sum;
+                stored["chrgitm_lv"] = ownpay ? "03" : "01";
                 _fees[mdtrt].RemoveAll(f => Str(f, "feedetl_sn") == Str(line, "feedetl_sn"));
                 _fees[mdtrt].Add(stored);
                 result.Add(new JObject
@@ -339,7 +353,7 @@ namespace InsuranceCentre
                     ["feedetl_sn"] = Str(line, "feedetl_sn"), ["det_item_fee_sumamt"] = sum, ["cnt"] = cnt, ["pric"] = pric,
                     ["pric_uplmt_amt"] = pric, ["selfpay_prop"] = ownpay ? 1m : 0m, ["fulamt_ownpay_amt"] = ownpay ? sum : 0m,
                     ["overlmt_amt"] = 0m, ["preselfpay_amt"] = 0m, ["inscp_scp_amt"] = ownpay ? 0m : sum,
-                    ["chrgitm_lv"] = ownpay ? "03" : "01", ["med_chrgitm_type"] = Str(line, "med_type") == "" ? "09" : Str(line, "med_type"),
+                    ["chrgitm_lv"] = stored["chrgitm_lv"], ["med_chrgitm_type"] = Str(line, "med_type") == "" ? "09" : Str(line, "med_type"),
                     ["bas_medn_flag"] = "0", ["hi_nego_drug_flag"] = "0", ["chld_medc_flag"] = "0", ["list_sp_item_flag"] = "0",
                     ["lmt_used_flag"] = "0", ["drt_reim_flag"] = "0", ["memo"] = ""
                 });
@@ -415,17 +429,25 @@ namespace InsuranceCentre
             return null;
         }
 
-        private string Reconcile(JObject data, out JToken output)
+        /// <summary>The settlements of the statement period (stmt_begndate to stmt_enddate), of the insurance type, clearing office and clearing type asked, where asked.</summary>
+        private List<JObject> StatementSettlements(JObject data)
         {
             DateTime from, to;
             DateTime.TryParse(Str(data, "stmt_begndate"), out from);
             if (!DateTime.TryParse(Str(data, "stmt_enddate"), out to)) to = DateTime.MaxValue;
-            var list = _settlements.Values.Where(s =>
+            return _settlements.Values.Where(s =>
             {
                 DateTime t;
                 return DateTime.TryParse(Str(s, "setl_time"), out t) && t.Date >= from.Date && t.Date <= to.Date
-                       && (Str(data, "insutype") == "" || Str(s, "insutype") == Str(data, "insutype"));
+                       && (Str(data, "insutype") == "" || Str(s, "insutype") == Str(data, "insutype"))
+                       && (Str(data, "setl_optins") == "" || Str(s, "clr_optins") == Str(data, "setl_optins"))
+                       && (Str(data, "clr_type") == "" || Str(s, "clr_type") == Str(data, "clr_type"));
             }).ToList();
+        }
+
+        private string Reconcile(JObject data, out JToken output)
+        {
+            var list = StatementSettlements(data);
             decimal sum = list.Sum(s => Dec(s, "medfee_sumamt"));
             decimal fund = list.Sum(s => Dec(s, "fund_pay_sumamt"));
             decimal acct = list.Sum(s => Dec(s, "acct_pay"));
@@ -453,10 +475,7 @@ namespace InsuranceCentre
             _uploads.TryGetValue(fileNo, out bytes);
             string text = bytes == null ? "" : Encoding.UTF8.GetString(bytes);
             var lines = text.Split('\n').Select(l => l.Trim().Split(',')).Where(l => l.Length >= 3).ToList();
-            DateTime from, to;
-            DateTime.TryParse(Str(data, "stmt_begndate"), out from);
-            if (!DateTime.TryParse(Str(data, "stmt_enddate"), out to)) to = DateTime.MaxValue;
-            var settled = _settlements.Values.Where(st => { DateTime t; return DateTime.TryParse(Str(st, "setl_time"), out t) && t.Date >= from.Date && t.Date <= to.Date; }).ToList();
+            var settled = StatementSettlements(data);
             foreach (var st in settled)
             {
                 var line = lines.FirstOrDefault(l => l[1] == Str(st, "medins_setl_id"));
@@ -493,26 +512,33 @@ namespace InsuranceCentre
             return null;
         }
 
+        /// <summary>
+        /// 3202: the settlements of the period and clearing office set against the lines of the file the
+        /// program uploaded (a zip of tab-separated lines: setl_id, mdtrt_id, psn_no, medfee_sumamt,
+        /// fund_pay_sumamt, acct_pay, refd_setl_flag), keyed on setl_id. Result 0 balanced, 101 only the
+        /// centre has it, 102 amounts differ, 103 only the file has it; a zip of result.txt answers.
+        /// </summary>
         private string ReconcileDetail(JObject data, out JToken output)
         {
-            List<string> differ, centreOnly, hisOnly;
-            Compare(Str(data, "file_qury_no"), data, out differ, out centreOnly, out hisOnly);
+            output = null;
+            byte[] bytes;
+            if (!_uploads.TryGetValue(Str(data, "file_qury_no"), out bytes)) return "文件查询号[" + Str(data, "file_qury_no") + "]不存在";
+            var lines = Unzip(bytes).Split('\n').Select(l => l.TrimEnd('\r').Split('\t')).Where(l => l.Length >= 7).ToList();
+            var settled = StatementSettlements(data);
             var rows = new List<string>();
-            foreach (var st in _settlements.Values)
+            foreach (var st in settled)
             {
-                string mid = Str(st, "medins_setl_id");
-                bool bad = differ.Concat(centreOnly).Any(r => r.Split(',')[1] == mid);
-                rows.Add(string.Join("\t", Str(st, "psn_no"), Str(st, "mdtrt_id"), Str(st, "setl_id"), mid, bad ? "1" : "0",
-                    Str(st, "refd_setl_flag"), bad ? "1" : "", Str(st, "medfee_sumamt"), Str(st, "fund_pay_sumamt"), Str(st, "acct_pay")));
+                var line = lines.FirstOrDefault(l => l[0] == Str(st, "setl_id"));
+                string result = line == null ? "101" : new[] { "medfee_sumamt", "fund_pay_sumamt", "acct_pay" }
+                    .Select((name, i) => Dec(st, name) == Num(line[3 + i])).All(same => same) ? "0" : "102";
+                rows.Add(string.Join("\t", Str(st, "psn_no"), Str(st, "mdtrt_id"), Str(st, "setl_id"), Str(st, "medins_setl_id"), result,
+                    Str(st, "refd_setl_flag"), result == "0" ? "" : result == "101" ? "中心有医药机构无" : "金额不一致",
+                    Str(st, "medfee_sumamt"), Str(st, "fund_pay_sumamt"), Str(st, "acct_pay")));
             }
+            foreach (var l in lines.Where(l => !settled.Any(st => Str(st, "setl_id") == l[0])))
+                rows.Add(string.Join("\t", l[2], l[1], l[0], "", "103", l[6], "医药机构有中心无", l[3], l[4], l[5]));
             string no = NextId("DZ");
-            using (var ms = new MemoryStream())
-            {
-                using (var zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
-                using (var w = new StreamWriter(zip.CreateEntry("result.txt").Open(), new UTF8Encoding(false)))
-                    w.Write(string.Join("\n", rows) + "\n");
-                _uploads[no] = ms.ToArray();
-            }
+            _uploads[no] = Zip("result.txt", string.Join("\n", rows) + "\n");
             output = new JObject { ["fileinfo"] = new JObject { ["file_qury_no"] = no, ["filename"] = "result.zip", ["dld_endtime"] = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss") } };
             return null;
         }
@@ -587,16 +613,7 @@ namespace InsuranceCentre
             for (int n = from + 1; n <= 3; n++)
                 for (int r = 1; r <= 2; r++)
                     sb.Append(string.Join("\t", cols.Select(c => Value(code, c, n, r)))).Append("\n");
-            using (var ms = new MemoryStream())
-            {
-                using (var zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
-                {
-                    var entry = zip.CreateEntry(code + "_" + Version(code, 3) + ".txt");
-                    using (var w = new StreamWriter(entry.Open(), new UTF8Encoding(false)))
-                        w.Write(sb.ToString());
-                }
-                file = ms.ToArray();
-            }
+            file = Zip(code + "_" + Version(code, 3) + ".txt", sb.ToString());
             return null;
         }
 
@@ -766,13 +783,7 @@ namespace InsuranceCentre
                     {
                         var list = _clearings.Where(a => Str(a, "vali_flag") == "1"
                             && new[] { "clr_type", "clr_way", "clr_optins", "clr_ym" }.All(k => Str(data, k) == "" || Str(a, k) == Str(data, k))).ToList();
-                        int size = Math.Max(1, (int)Dec(data, "page_size")), num = Math.Max(1, (int)Dec(data, "page_num"));
-                        int pages = Math.Max(1, (list.Count + size - 1) / size);
-                        output = new JObject
-                        {
-                            ["data"] = new JArray(list.Skip((num - 1) * size).Take(size).Select(a => a.DeepClone())),
-                            ["recordCounts"] = list.Count, ["pages"] = pages, ["firstPage"] = num == 1, ["lastPage"] = num >= pages, ["Size"] = size
-                        };
+                        output = Page(list, data);
                         return null;
                     }
             }
@@ -907,6 +918,208 @@ namespace InsuranceCentre
         }
         #endregion
 
+        #region person queries (5301, 5302, 5304, 5205, 5206, 2001), drugstore settlement (2101, 2102)
+        /// <summary>The filings (2501 transfer, 2503 chronic disease, 2505 designated institution) kept for the person.</summary>
+        private IEnumerable<JObject> FilingsOf(string kind, string psnNo)
+        {
+            return _filings.Values.Where(f => Str(f, "kind") == kind && Str(f, "psn_no") == psnNo);
+        }
+
+        /// <summary>Whether the period from-to (either may be empty: open) meets the one of the record (begndate-enddate).</summary>
+        private static bool Meets(JObject record, string from, string to, string begin = "begndate", string end = "enddate")
+        {
+            return (to == "" || string.CompareOrdinal(Str(record, begin), to) <= 0) && (from == "" || Str(record, end) == "" || string.CompareOrdinal(Str(record, end), from.Substring(0, Math.Min(10, from.Length))) >= 0);
+        }
+
+        /// <summary>
+        /// What the centre holds for one person: 5301 its chronic-disease filings, 5302 its designated
+        /// institutions (of the business type asked), 5304 its transfers meeting the period, 5205 the fee lines
+        /// of its visits in the period, 5206 its settled amounts of the year up to the month asked, 2001 its
+        /// treatment checks on the day asked (the basic fund, and each filing then in force; a chronic-disease
+        /// visit needs a chronic-disease filing).
+        /// </summary>
+        private string PersonQuery(string code, JObject req, JObject data, out JToken output)
+        {
+            string psnNo = Str(data, "psn_no");
+            output = null;
+            if (psnNo == "") return "人员编号[psn_no]不能为空";
+            string from = Str(data, "begntime"), to = Str(data, "endtime");
+            switch (code)
+            {
+                case "5301":
+                    output = new JObject { ["feedetail"] = new JArray(FilingsOf("2503", psnNo).Select(f => Merge(f, new JObject { ["trtDclaDetlSn"] = f["trt_dcla_detl_sn"], ["mdtrtareaAdmdvs"] = (string)req["mdtrtarea_admvs"] ?? "" }))) };
+                    return null;
+                case "5302":
+                    output = new JObject { ["psnfixmedin"] = new JArray(FilingsOf("2505", psnNo).Where(f => Str(data, "biz_appy_type") == "" || Str(f, "biz_appy_type") == Str(data, "biz_appy_type"))
+                        .Select((f, i) => Merge(f, new JObject { ["fix_srt_no"] = (i + 1).ToString() }))) };
+                    return null;
+                case "5304":
+                    output = new JObject { ["refmedin"] = new JArray(FilingsOf("2501", psnNo).Where(f => Meets(f, from, to)).Select(f => Merge(f, new JObject { ["dcla_souc"] = "1" }))) };
+                    return null;
+                case "5205":
+                    output = new JObject
+                    {
+                        ["feedetail"] = new JArray(_visits.Values.Where(v => Str(v, "psn_no") == psnNo).SelectMany(v => _fees[Str(v, "mdtrt_id")]
+                            .Where(f => Meets(f, from, to, "fee_ocur_time", "fee_ocur_time")).Select(f => Merge(f, new JObject
+                            {
+                                ["psn_no"] = psnNo, ["med_type"] = Str(v, "med_type"), ["sumamt"] = f["det_item_fee_sumamt"],
+                                ["fixmedins_code"] = (string)req["fixmedins_code"], ["fixmedins_name"] = (string)req["fixmedins_name"] ?? ""
+                            }))))
+                    };
+                    return null;
+                case "5206":
+                    {
+                        string ym = Str(data, "cum_ym") == "" ? DateTime.Today.ToString("yyyyMM") : Str(data, "cum_ym");
+                        var mine = _settlements.Values.Where(st => Str(st, "psn_no") == psnNo && Str(st, "setl_time").StartsWith(ym.Substring(0, 4))
+                            && string.CompareOrdinal(Str(st, "setl_time").Replace("-", "").Substring(0, 6), ym) <= 0).ToList();
+                        output = new JObject
+                        {
+                            ["cuminfo"] = new JArray(mine.GroupBy(st => Str(st, "insutype")).SelectMany(g => new[] { "medfee_sumamt", "fund_pay_sumamt", "acct_pay" }
+                                .Select(name => new JObject { ["insutype"] = g.Key, ["year"] = ym.Substring(0, 4), ["cum_ym"] = ym, ["cum_type_code"] = name, ["cum"] = g.Sum(st => Dec(st, name)) })))
+                        };
+                        return null;
+                    }
+                default:
+                    {
+                        string day = from.Length >= 10 ? from.Substring(0, 10) : DateTime.Today.ToString("yyyy-MM-dd");
+                        string fund = Str(data, "insutype") == "390" ? "390100" : "310100";
+                        var rows = new JArray(new JObject
+                        {
+                            ["psn_no"] = psnNo, ["trt_chk_type"] = "1", ["fund_pay_type"] = fund, ["trt_enjymnt_flag"] = "1",
+                            ["begndate"] = day.Substring(0, 4) + "-01-01", ["enddate"] = day.Substring(0, 4) + "-12-31", ["trt_chk_rslt"] = "参保正常，享受基本医疗保险待遇"
+                        });
+                        var inForce = _filings.Values.Where(f => Str(f, "psn_no") == psnNo && Meets(f, day, day)).ToList();
+                        foreach (var f in inForce)
+                            rows.Add(new JObject
+                            {
+                                ["psn_no"] = psnNo, ["trt_chk_type"] = Str(f, "kind"), ["fund_pay_type"] = fund, ["trt_enjymnt_flag"] = "1", ["begndate"] = f["begndate"], ["enddate"] = f["enddate"],
+                                ["trt_chk_rslt"] = Str(f, "kind") == "2503" ? "门诊慢特病备案：" + Str(f, "opsp_dise_name") : Str(f, "kind") == "2505" ? "定点备案：" + Str(f, "fixmedins_name") : "转院备案：" + Str(f, "reflin_medins_name")
+                            });
+                        if (Str(data, "med_type").StartsWith("14") && !inForce.Any(f => Str(f, "kind") == "2503"))
+                            rows.Add(new JObject { ["psn_no"] = psnNo, ["trt_chk_type"] = "2503", ["fund_pay_type"] = fund, ["trt_enjymnt_flag"] = "0", ["begndate"] = day, ["enddate"] = day, ["trt_chk_rslt"] = "无有效的门诊慢特病备案，不享受门诊慢特病待遇" });
+                        output = new JObject { ["trtinfo"] = rows };
+                        return null;
+                    }
+            }
+        }
+
+        /// <summary>A copy of the record with the fields given added (or replaced).</summary>
+        private static JObject Merge(JObject record, JObject fields)
+        {
+            var copy = (JObject)record.DeepClone();
+            copy.Merge(fields);
+            return copy;
+        }
+
+        /// <summary>
+        /// 2101/2102 drugstore (pre-)settlement: the request's drug lines (drugdetail) on a visit of its own,
+        /// priced and settled as an outpatient visit is (2201, 2204, 2206/2207); a pre-settlement keeps nothing.
+        /// </summary>
+        private string SettleDrugstore(string code, JObject req, JObject input, JObject data, out JToken output)
+        {
+            JObject info = input["druginfo"] as JObject ?? data;
+            string err = Register("2201", req, new JObject { ["mdtrtinfo"] = info }, info, out output);
+            if (err != null) return err;
+            string mdtrt = (string)output["data"]["mdtrt_id"];
+            var lines = new JArray((input["drugdetail"] as JArray ?? new JArray()).Select(l => Merge((JObject)l, new JObject { ["mdtrt_id"] = mdtrt })));
+            err = UploadFees("2204", new JObject { ["feedetail"] = lines }, out output)
+                  ?? Settle(code == "2102" ? "2207" : "2206", Merge(info, new JObject { ["mdtrt_id"] = mdtrt }), code == "2102", out output);
+            if (err != null || code == "2101") { _visits.Remove(mdtrt); _fees.Remove(mdtrt); }
+            return err;
+        }
+        #endregion
+
+        #region departments (3401-3403, 5101), practitioners (5102), settlement lists (4101, 4103), DRG groups (3605)
+        private readonly Dictionary<string, JObject> _depts = new Dictionary<string, JObject>();
+        private readonly Dictionary<string, JObject> _setlLists = new Dictionary<string, JObject>();
+
+        /// <summary>
+        /// 3401 keeps each uploaded department (by hospital code), 3402 changes one, 3403 revokes one, 5101
+        /// lists those in force; 5102 lists the practitioners of the type asked that the centre has met in
+        /// what it keeps: the doctors of visits and fee lines, the diagnosing doctors of filings (all 医师, 1).
+        /// </summary>
+        private string Departments(string code, JObject input, out JToken output)
+        {
+            output = null;
+            JToken given = input["deptinfo"] ?? input["input"] ?? input["data"] ?? input;
+            var depts = given is JArray ? given.OfType<JObject>().ToList() : new List<JObject> { given as JObject ?? new JObject() };
+            switch (code)
+            {
+                case "3401":
+                    foreach (var d in depts)
+                    {
+                        if (Str(d, "hosp_dept_codg") == "" || Str(d, "caty") == "") return "医院科室编码[hosp_dept_codg]和科别[caty]不能为空";
+                        if (_depts.ContainsKey(Str(d, "hosp_dept_codg")) && Str(_depts[Str(d, "hosp_dept_codg")], "vali_flag") == "1") return "科室[" + Str(d, "hosp_dept_codg") + "]已上传";
+                    }
+                    foreach (var d in depts) _depts[Str(d, "hosp_dept_codg")] = Merge(d, new JObject { ["vali_flag"] = "1" });
+                    output = new JObject { ["retRslt"] = "1", ["msgRslt"] = "科室上传" + depts.Count + "条" };
+                    return null;
+                case "3402":
+                case "3403":
+                    {
+                        JObject kept;
+                        string codg = Str(depts[0], "hosp_dept_codg");
+                        if (!_depts.TryGetValue(codg, out kept) || Str(kept, "vali_flag") != "1") return "科室[" + codg + "]不存在或已撤销";
+                        if (code == "3402") kept.Merge(depts[0]);
+                        else kept["vali_flag"] = "0";
+                        return null;
+                    }
+                case "5101":
+                    output = new JObject { ["feedetail"] = new JArray(_depts.Values.Where(d => Str(d, "vali_flag") == "1").Select(d => d.DeepClone())) };
+                    return null;
+                default:
+                    {
+                        string type = Str(depts[0], "prac_psn_type");
+                        var named = _visits.Values.Select(v => new[] { Str(v, "atddr_no"), Str(v, "dr_name") })
+                            .Concat(_fees.Values.SelectMany(l => l).Select(f => new[] { Str(f, "bilg_dr_codg"), Str(f, "bilg_dr_name") }))
+                            .Concat(_filings.Values.Select(f => new[] { Str(f, "diag_dr_codg"), Str(f, "diag_dr_name") }))
+                            .Where(p => p[0] != "" && (type == "" || type == "1")).GroupBy(p => p[0]).Select(g => g.First());
+                        output = new JObject
+                        {
+                            ["feedetail"] = new JArray(named.Select(p => new JObject
+                            {
+                                ["psn_cert_type"] = "01", ["certno"] = "", ["prac_psn_no"] = p[0], ["prac_psn_code"] = p[0], ["prac_psn_name"] = p[1], ["prac_psn_type"] = "1",
+                                ["prac_psn_cert"] = "", ["prac_cert_no"] = "", ["hi_dr_flag"] = "1", ["begntime"] = "", ["endtime"] = "", ["chg_rea"] = ""
+                            }))
+                        };
+                        return null;
+                    }
+            }
+        }
+
+        /// <summary>
+        /// 3605: the settlement lists uploaded (4101) whose settlement ended in the period asked (and of the
+        /// settlement and person asked), each grouped by its main diagnosis: ADRG its category (3 characters),
+        /// MDC its chapter letter, DRG the ADRG with 1 when other diagnoses complicate it (CC) and 5 when none.
+        /// </summary>
+        private string DrgGroups(JObject req, JObject data, out JToken output)
+        {
+            var rows = new List<JObject>();
+            foreach (var list in _setlLists.Values)
+            {
+                var setl = list["setlinfo"] as JObject ?? new JObject();
+                string end = new[] { "setl_enddate", "setl_end_date", "dscg_time" }.Select(n => Str(setl, n)).FirstOrDefault(v => v != "") ?? Str(list, "upld_time");
+                if (!Meets(new JObject { ["d"] = end }, Str(data, "begndate"), Str(data, "enddate") + " 23:59:59", "d", "d")) continue;
+                if (new[] { "setl_id", "psn_no" }.Any(k => Str(data, k) != "" && Str(data, k) != Str(setl, k))) continue;
+                var dise = (list["diseinfo"] as JArray ?? new JArray()).OfType<JObject>().ToList();
+                var main = dise.FirstOrDefault(d => Str(d, "maindiag_flag") == "1") ?? dise.FirstOrDefault();
+                string diag = Str(main, "diag_code"), adrg = diag.Length >= 3 ? diag.Substring(0, 3) : diag;
+                var cc = dise.Where(d => d != main).Select(d => Str(d, "diag_code")).ToList();
+                rows.Add(new JObject
+                {
+                    ["setl_id"] = Str(setl, "setl_id"), ["psn_no"] = Str(setl, "psn_no"), ["setl_list_sn"] = list["setl_list_id"], ["setl_ym"] = end.Replace("-", "").Substring(0, 6),
+                    ["grp_rslt"] = main == null ? "0" : "1", ["err_info"] = main == null ? "结算清单无主要诊断，未入组" : "",
+                    ["drg_code"] = main == null ? "" : adrg + (cc.Count > 0 ? "1" : "5"), ["drg_name"] = main == null ? "" : Str(main, "diag_name") + (cc.Count > 0 ? "，伴并发症或合并症" : "，不伴并发症或合并症"),
+                    ["adrg_code"] = adrg, ["adrg_name"] = Str(main, "diag_name"), ["mdc_codg"] = main == null ? "" : "MDC" + diag.Substring(0, 1), ["mdc_name"] = main == null ? "" : "ICD-10 " + diag.Substring(0, 1) + " 类疾病",
+                    ["ccmcc"] = string.Join(",", cc), ["grp_type"] = "1", ["grp_name"] = "中心分组器", ["grp_ver"] = "CHS-DRG 1.1", ["grp_spec_ver"] = "CHS-DRG 1.1",
+                    ["drg_admdvs"] = Str(setl, "insuplc_admdvs"), ["fixmedins_code"] = (string)req["fixmedins_code"], ["grp_time"] = list["upld_time"], ["vali_flag"] = "1"
+                });
+            }
+            output = Page(rows, data);
+            return null;
+        }
+        #endregion
+
         #region helpers
         private string NextId(string prefix)
         {
@@ -926,8 +1139,13 @@ namespace InsuranceCentre
 
         private static decimal Dec(JObject o, string name)
         {
+            return Num(Str(o, name));
+        }
+
+        private static decimal Num(string s)
+        {
             decimal d;
-            decimal.TryParse(Str(o, name), NumberStyles.Any, CultureInfo.InvariantCulture, out d);
+            decimal.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out d);
             return d;
         }
 
@@ -935,6 +1153,40 @@ namespace InsuranceCentre
         {
             var d = new string((s ?? "").Where(char.IsDigit).ToArray()).PadLeft(len, '0');
             return d.Substring(d.Length - len);
+        }
+
+        /// <summary>A zip of one text file (UTF-8).</summary>
+        private static byte[] Zip(string entryName, string text)
+        {
+            using (var ms = new MemoryStream())
+            {
+                using (var zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+                using (var w = new StreamWriter(zip.CreateEntry(entryName).Open(), new UTF8Encoding(false)))
+                    w.Write(text);
+                return ms.ToArray();
+            }
+        }
+
+        /// <summary>The text of an uploaded file: its first entry when it is a zip, else the file itself.</summary>
+        private static string Unzip(byte[] bytes)
+        {
+            if (bytes.Length < 2 || bytes[0] != (byte)'P' || bytes[1] != (byte)'K') return Encoding.UTF8.GetString(bytes);
+            using (var zip = new ZipArchive(new MemoryStream(bytes), ZipArchiveMode.Read))
+            using (var r = new StreamReader(zip.Entries[0].Open(), Encoding.UTF8))
+                return r.ReadToEnd();
+        }
+
+        /// <summary>One page (page_num, page_size of the request) of a list, with the paging fields of the national replies.</summary>
+        private static JObject Page(List<JObject> list, JObject data)
+        {
+            int size = Math.Max(1, (int)Dec(data, "page_size")), num = Math.Max(1, (int)Dec(data, "page_num"));
+            int pages = Math.Max(1, (list.Count + size - 1) / size);
+            return new JObject
+            {
+                ["data"] = new JArray(list.Skip((num - 1) * size).Take(size).Select(a => a.DeepClone())),
+                ["recordCounts"] = list.Count, ["pages"] = pages, ["firstPage"] = num == 1, ["lastPage"] = num >= pages, ["Size"] = size,
+                ["pageNum"] = num, ["pageSize"] = size
+            };
         }
 
         private static string Ok(string msgid, JToken output)

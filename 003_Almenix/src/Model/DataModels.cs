@@ -324,6 +324,23 @@ namespace Almenix.Model
         public string med_type { get; set; }
         public string fixmedins_code { get; set; }
         public string fixmedins_name { get; set; }
+        public string feedetl_sn { get; set; }
+        // The dictionary-coded fields the 慢特病 tab names (its GetYbDictMc needs each column).
+        public string chrgitm_lv { get; set; }
+        public string list_type { get; set; }
+        public string med_chrgitm_type { get; set; }
+        public string lmt_used_flag { get; set; }
+        public string hosp_prep_flag { get; set; }
+        public string hosp_appr_flag { get; set; }
+        public string tcmdrug_used_way { get; set; }
+        public string prodplac_type { get; set; }
+        public string bas_medn_flag { get; set; }
+        public string hi_nego_drug_flag { get; set; }
+        public string chld_medc_flag { get; set; }
+        public string etip_flag { get; set; }
+        public string dscg_tkdrug_flag { get; set; }
+        public string list_sp_item_flag { get; set; }
+        public string matn_fee_flag { get; set; }
     }
 
     /// <summary>5206 累计信息</summary>
@@ -345,6 +362,21 @@ namespace Almenix.Model
         public string enddate { get; set; }
         public string hosp_appy_code { get; set; }
         public string hosp_appy_name { get; set; }
+        // The fields the 慢特病备案 tab shows and its change/revoke read (人员编号, 参保地区划, 待遇申报流水号).
+        public string trtDclaDetlSn { get; set; }
+        public string psn_no { get; set; }
+        public string psn_name { get; set; }
+        public string insutype { get; set; }
+        public string tel { get; set; }
+        public string addr { get; set; }
+        public string certno { get; set; }
+        public string diag_dr_codg { get; set; }
+        public string diag_dr_name { get; set; }
+        public string hosp_ide_date { get; set; }
+        public string ide_fixmedins_no { get; set; }
+        public string ide_fixmedins_name { get; set; }
+        public string insu_optins { get; set; }
+        public string mdtrtareaAdmdvs { get; set; }
     }
 
     /// <summary>5302 人员定点信息</summary>
@@ -405,6 +437,15 @@ namespace Almenix.Model
         public string refl_opnn { get; set; }
         public string begndate { get; set; }
         public string enddate { get; set; }
+        // The fields the 转院 tab shows that a 2501 filing carries.
+        public string dcla_souc { get; set; }
+        public string psn_cert_type { get; set; }
+        public string out_flag { get; set; }
+        public string tel { get; set; }
+        public string addr { get; set; }
+        public string insu_optins { get; set; }
+        public string diag_code { get; set; }
+        public string diag_name { get; set; }
     }
 
     /// <summary>9101 文件上传结果</summary>
