@@ -23,15 +23,21 @@ namespace ZnHis.Tests
             return dt;
         }
 
-        [Fact]
-        public void OutpatientScreen_SettlesOnlyBehindTheDealerCheck()
+        /// <summary>One fee line of 30 with the columns of the outpatient prescription detail.</summary>
+        private static DataTable Fees(string feedetlSn)
         {
-            // The fee lines with the columns of the outpatient prescription detail.
             var fees = new DataTable("cf_cfqx");
             foreach (string c in new[] { "XMBM", "XY_YM", "XY_GG", "XY_DW", "LX", "feedetl_sn", "ypzsm", "XY_ZJL", "XY_SJ", "XY_DJL", "ZY_CS", "ZY_LX", "xy_xdwl", "XY_JX", "ZY_ZXSJ" })
                 fees.Columns.Add(c);
             fees.Columns.Add("XY_SE", typeof(decimal));
-            fees.Rows.Add("ZL024002", "血常规", "", "次", "", "M9001-1", "", "1", "30", "1", "1", "", "1", "", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), 30m);
+            fees.Rows.Add("ZL024002", "血常规", "", "次", "", feedetlSn, "", "1", "30", "1", "1", "", "1", "", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), 30m);
+            return fees;
+        }
+
+        [Fact]
+        public void OutpatientScreen_SettlesOnlyBehindTheDealerCheck()
+        {
+            var fees = Fees("M9001-1");
             DataRow cf = Prescription("M9001").Rows[0];
             bool registered = ZnCurrentClass.PublicModel.isYbQx, clinic = IhisClass._isZsjs;
             // A registered install has passed the dealer check; the screen starts behind it.

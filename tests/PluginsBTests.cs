@@ -326,6 +326,28 @@ namespace ZnHis.Tests
             var ec = ZnybIybLiaoNingSheng.MyClass.HeaSecReadInfoClass.RecQuery();
             Assert.Equal("01", ec.mdtrt_cert_type);
             Assert.Equal(ec.ecToken.ToString(), ec.mdtrt_cert_no);
+
+            // The plug-in's ID-card entry asks the centre (1101) with the number as the reader gives it.
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            var centre = new InsuranceCentre.CentreServer(url);
+            centre.Start();
+            string jsUrl = Almenix.MyClass.AlmenixPublic._jsUrl;
+            Almenix.MyClass.AlmenixPublic._jsUrl = url + "fsi/api/callService";
+            Almenix.MyClass.InterfaceMethod._runBase = Almenix.MyClass.AlmenixPublic.Run;
+            try
+            {
+                var person = new ZnybIybLiaoNingSheng.MyClass.HisClass().ReadSfz1101("02", "", "");
+                Assert.Equal("210302199001011236", person.baseinfo.certno);
+                Assert.Equal("周七", person.baseinfo.psn_name);
+            }
+            finally
+            {
+                Almenix.MyClass.AlmenixPublic._jsUrl = jsUrl;
+                centre.Stop();
+            }
         }
     }
 }

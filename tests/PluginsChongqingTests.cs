@@ -167,6 +167,45 @@ namespace ZnHis.Tests
             });
         }
 
+        // Pharmacy settlement (ini isZsjs unset) from the plug-in's entry (HisClass.Imzjs), behind the dealer
+        // check: the person read by identity card, the drug lines settled at the centre (2102) and saved.
+        [Fact]
+        public void Chongqing_PharmacySettlementThroughThePlugin()
+        {
+            bool registered = ZnCommon.ZnClass.ZnCurrentClass.PublicModel.isYbQx, clinic = IhisClass._isZsjs;
+            ZnCommon.ZnClass.ZnCurrentClass.PublicModel.isYbQx = true;
+            IhisClass._isZsjs = false;
+            DataRow cf = Prescription("YD014").Rows[0];
+            try
+            {
+                List<string> shown = null;
+                Chongqing(() => shown = Answering(() => new HisClass().Imzjs(cf, Fees("YD014-1")), f =>
+                {
+                    if (f is Frm门诊前台结算) f.BeginInvoke(new Action(() => { Invoke(f, "B人员刷卡_Click"); Invoke(f, "B门诊结算_Click"); f.Close(); }));
+                    else if (f is Frm人员信息查询) f.BeginInvoke(new Action(() =>
+                    {
+                        Field<ComboBox>(f, "C就医凭证").Text = "02.身份证件";
+                        Field<TextBox>(f, "Tmdtrt_cert_no").Text = "500101198807070019";
+                        Invoke(f, "B查询_Click");
+                        Invoke(f, "B确定_Click");
+                    }));
+                    else return false;
+                    return true;
+                }));
+                Assert.StartsWith("JS", cf["setl_id"].ToString());
+                DataRow js = _runSql.GetDataTableSql("select * from GJ_JS where ipt_otp_no='YD014'", "GJ_JS").Rows.Cast<DataRow>().Single();
+                Assert.Equal("d", js["mzd"]);
+                Assert.Equal(30m, Convert.ToDecimal(js["medfee_sumamt"]));
+            }
+            finally
+            {
+                ZnCommon.ZnClass.ZnCurrentClass.PublicModel.isYbQx = registered;
+                IhisClass._isZsjs = clinic;
+                _runSql.ExecuteNonQuery("delete from GJ_JS where ipt_otp_no='YD014'");
+                _runSql.ExecuteNonQuery("delete from GJ_JZ where ipt_otp_no='YD014'");
+            }
+        }
+
         // 本地三大目录下载 (FrmYpxmDown): 导出 writes the catalogues as XML, 更新Xml reads each back into its
         // table, the drugs and the treatments side by side in GZ_YBXM.
         [Fact]
