@@ -217,7 +217,13 @@ namespace InsuranceCentre
                         JObject list;
                         if (!_setlLists.TryGetValue(Str(data, "setl_id"), out list) || Str(list["setlinfo"] as JObject, "psn_no") != Str(data, "psn_no"))
                             return "人员[" + Str(data, "psn_no") + "]结算ID[" + Str(data, "setl_id") + "]的结算清单未上传";
-                        output = list.DeepClone();
+                        // The list as uploaded, its fee items under the names of the query (4103 iteminfo).
+                        var answer = (JObject)list.DeepClone();
+                        foreach (JObject item in answer["iteminfo"] as JArray ?? new JArray())
+                            foreach (var names in new[] { "med_chrgitm:med_chrgitm_type", "amt:item_sumamt", "claa_sumfee:item_claa_amt", "clab_amt:item_clab_amt", "fulamt_ownpay_amt:item_ownpay_amt", "oth_amt:item_oth_amt" }.Select(n => n.Split(':')))
+                                item[names[1]] = item[names[0]];
+                        answer["setlinfo"]["setl_list_sn"] = list["setl_list_id"];
+                        output = answer;
                         return null;
                     }
                 case "1350":

@@ -305,6 +305,9 @@ namespace Almenix.Model
         public string opter_id { get; set; }
         public string opter_name { get; set; }
         public string opt_time { get; set; }
+        // The unit and total dose the settlement print fills in (GetGuoJiaI5204Fymx reads 单位 and 总剂量).
+        public string xy_dw { get; set; }
+        public string xy_zjl { get; set; }
     }
 
     /// <summary>5205 慢特病用药记录</summary>
