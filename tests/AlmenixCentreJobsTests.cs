@@ -193,9 +193,10 @@ namespace ZnHis.Tests
                 var bs = Field<BindingSource>(screen, "_bsGjJs");
                 bs.Position = bs.Find("SETL_ID", js.setlinfo.setl_id.ToString());
                 Assert.Contains(Answering(() => Invoke(screen, "B上传_Click"), f => false), t => t.Contains("上传完成"));
+                Answering(() => Field<ComboBox>(screen, "Cup").Text = "已提交", f => false);
                 bs.Position = bs.Find("SETL_ID", js.setlinfo.setl_id.ToString());
-                var shown = Answering(() => Invoke(screen, "B清单查询打印_Click"), f => false);
-                Assert.DoesNotContain(shown, t => t.Contains("该人员还没有上传"));
+                // The list the centre answers goes to the print dialog (closed here unprinted).
+                Assert.Contains(Answering(() => Invoke(screen, "B清单查询打印_Click"), f => f.Text.Contains("prt_gj_") && f.BeginInvoke(new Action(f.Close)) != null), t => t.Contains("prt_gj_医疗保障基金结算清单"));
 
                 var drg = new FrmDRG分组结果查询();
                 const BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
