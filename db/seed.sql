@@ -346,3 +346,7 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZX
 INSERT INTO GZ_YBXM (YKA001, YKA002, YKA003, AKA070) VALUES ('西药中成药', '86900001000001', '阿莫西林胶囊', '胶囊'), ('医疗服务项目', '250101001', '血常规', '');
 INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES ('xzqh', '610902', '汉滨区', 'HBQ');
 -- end issue 27
+-- issue 30: the outpatient settlement list (4101) codes the patient's nation (seeded above), occupation, relation to the contact and treatment kind
+INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES ('PRFS', '职业', '90', '其他'), ('PATN_RLTS', '与患者关系', '01', '本人'),
+  ('TRT_TYPE', '治疗类别', '1', '西医');
+-- end issue 30
