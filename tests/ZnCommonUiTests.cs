@@ -206,20 +206,50 @@ namespace ZnHis.Tests
             var dt = new DataTable("t");
             dt.Columns.Add("MC");
             dt.Columns.Add("JE", typeof(decimal));
-            dt.Rows.Add("甲", 1.5m);
-            dt.Rows.Add("乙", 2m);
+            dt.Columns.Add("BL", typeof(decimal));
+            dt.Rows.Add("甲", 1.5m, 50m);
+            dt.Rows.Add("乙", 2m, 100m);
             using (var frm = new Form())
             {
                 var grid = new MyC1FlexGrid();
                 frm.Controls.Add(grid);
                 frm.Show();
-                grid.DataSource = new BindingSource { DataSource = dt };
+                // As the reports do: the totals follow each refresh of the data, which comes before the columns are laid out (JE first).
+                grid.AfterDataRefresh += (s, e) => grid.AddRowHj(new[] { "JE" }, new[] { "BL" }, true);
+                grid.GetC1FlexGrid(new BindingSource { DataSource = dt }, (DataTable)null, "JE");
+                Assert.Equal(3.5m, grid[3, grid.Cols["JE"].Index]);
+                Assert.Equal("合计(2)", grid[3, grid.Cols["MC"].Index]);
+                Assert.Equal(75m, grid[3, "BL"]);
                 Assert.Equal(3.5m, grid.AddRowHj(new[] { "JE" }, true)["JE"]);
-                grid.AddRowHj(new[] { "JE" }, true);
                 Assert.Equal(4, grid.Rows.Count);
-                Assert.Equal("合计(2)", grid[3, "MC"]);
                 Assert.Equal(3.5m, grid[3, "JE"]);
                 Assert.Equal(2, dt.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void ExtendLastColFillsTheRestAndLeavesTheOtherColumnsTheirWidths()
+        {
+            var dt = new DataTable("t");
+            dt.Columns.Add("XH");
+            dt.Columns.Add("MC");
+            dt.Columns.Add("PY");
+            dt.Rows.Add("1", "网址", "WZ");
+            var bs = new BindingSource { DataSource = dt };
+            using (var frm = new Form { Width = 600 })
+            {
+                var grid = new MyC1FlexGrid { Dock = DockStyle.Fill };
+                frm.Controls.Add(grid);
+                frm.Show();
+                // As 001 lays out its lists: the fill is set before the columns are added.
+                grid.DataSource = bs;
+                grid.Cols.Count = 1;
+                grid.ExtendLastCol = true;
+                grid.ColumnAddC1FlexGrid(bs, false, "XH", "顺序号", 50, "中", "");
+                grid.ColumnAddC1FlexGrid(bs, false, "MC", "名称", 155, "左", "");
+                grid.ColumnAddC1FlexGrid(bs, false, "PY", "拼音码", 1, "左", "");
+                Assert.Equal(new[] { 50, 155 }, new[] { grid.Cols["XH"].Width, grid.Cols["MC"].Width });
+                Assert.True(grid.Cols["PY"].Width > 100);
             }
         }
 
@@ -312,6 +342,14 @@ namespace ZnHis.Tests
                 pc.Restore("prt_zc2tpl");
                 Assert.False(File.Exists(use));
                 Assert.Equal("系统格式", pc.GetReport("prt_zc2tpl", null, dt).Title);
+
+                // 设计 of a report without a template, left with 取消, keeps no user copy.
+                File.Delete(sys);
+                EventHandler cancel = (s, e) => Application.OpenForms.OfType<FrmTextEdit>().FirstOrDefault()?.Close();
+                Application.Idle += cancel;
+                pc.Design("prt_zc2tpl", pc.GetReport("prt_zc2tpl", null, dt));
+                Application.Idle -= cancel;
+                Assert.False(File.Exists(use));
             }
             finally
             {

@@ -121,8 +121,14 @@ namespace C1.Win.C1FlexGrid
             get => Inner?.Width ?? _grid.RowHeadersWidth;
             set
             {
-                if (Inner != null) Inner.Width = Math.Max(value, Inner.MinimumWidth);
-                else if (value >= 4) _grid.RowHeadersWidth = value;
+                if (Inner == null)
+                {
+                    if (value >= 4) _grid.RowHeadersWidth = value;
+                    return;
+                }
+                // The column that fills the width left over keeps its width for when it no longer does.
+                _grid.ColumnWidths[Inner] = Math.Max(value, Inner.MinimumWidth);
+                if (Inner.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill) Inner.Width = _grid.ColumnWidths[Inner];
             }
         }
 
@@ -308,7 +314,7 @@ namespace C1.Win.C1FlexGrid
                     // A bound grid keeps its data rows; rows beyond them are added or dropped below.
                     int added = Math.Max(value - _fixed - Inner.Count, 0);
                     while (_grid.UnboundRows.Count > added) _grid.UnboundRows.RemoveAt(_grid.UnboundRows.Count - 1);
-                    while (_grid.UnboundRows.Count < added) _grid.UnboundRows.Add(new object[_grid.ColumnCount]);
+                    while (_grid.UnboundRows.Count < added) _grid.UnboundRows.Add(new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase));
                     // Room under the last data row, so that it is not hidden under the added rows when scrolled to the end.
                     foreach (DataGridViewRow row in Inner)
                     {

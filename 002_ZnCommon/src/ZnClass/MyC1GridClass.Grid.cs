@@ -299,7 +299,8 @@ namespace ZnCommon.ZnClass
             if (grid.Cols.Count <= grid.Cols.Fixed) return sums;
             int label = grid.Cols.Cast<Column>().Skip(grid.Cols.Fixed).FirstOrDefault(c => c.Visible)?.Index ?? grid.Cols.Fixed;
             int first = grid.Rows.Fixed, last = grid.Rows.Count;
-            if (last > first && Convert.ToString(grid[last - 1, label]).StartsWith("合计")) last--;
+            // The earlier totals row may hold its heading under another column (the columns were laid out anew since).
+            if (last > first && grid.Cols.Cast<Column>().Any(c => Convert.ToString(grid[last - 1, c.Index]).StartsWith("合计"))) last--;
             foreach (string name in cols)
             {
                 Column col = grid.Cols[name] ?? grid.Cols.Cast<Column>().FirstOrDefault(c => c.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
@@ -309,7 +310,8 @@ namespace ZnCommon.ZnClass
                     if (decimal.TryParse(Convert.ToString(grid[r, col.Index]), out decimal d)) sum += d;
                 sums[col.Name] = sum;
             }
-            if (last == grid.Rows.Count) grid.Rows.Count++;
+            grid.Rows.Count = last;
+            grid.Rows.Count++;
             int row = grid.Rows.Count - 1;
             grid[row, label] = isCount ? $"合计({last - first})" : "合计";
             foreach (KeyValuePair<string, decimal> sum in sums) grid[row, sum.Key] = sum.Value;

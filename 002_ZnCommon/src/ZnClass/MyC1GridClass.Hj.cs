@@ -16,7 +16,8 @@ namespace ZnCommon.ZnClass
         {
             Dictionary<string, decimal> values = grid.AddRowHj(sumCols, isCount);
             int first = grid.Rows.Fixed, last = grid.Rows.Count;
-            bool hasTotalRow = grid.DataSource == null && last > first && Convert.ToString(grid[last - 1, grid.Cols.Fixed]).StartsWith("合计");
+            // AddRowHj has just added the totals row as the last one (under a bound grid too).
+            bool hasTotalRow = grid.Cols.Count > grid.Cols.Fixed;
             if (hasTotalRow) last--;
             foreach (string name in avgCols)
             {
