@@ -21,6 +21,10 @@ namespace ZnHis.Tests
             Assert.Equal(" FYSJ>='2025-07-01 08:00:00' AND FYSJ<='2025-07-31 10:20:30' ",
                 ZnGeneral.GetQzrq(d2, d1, "FYSJ", 19, DateTimeType.cf_日期加时间));
             Assert.Equal(" RQ>='2025-07-01' AND RQ<='2025-07-31' ", ZnGeneral.GetQzrq(d2, d1, "RQ", 10));
+            // Pickers that show dates only hold the whole end day, for the exact kind too.
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            Assert.Equal($" jy_jysj>='{today} 00:00:00' AND jy_jysj<='{today} 23:59:59' ",
+                new ZnCommon.MyControl.MyDateTime10 { StrRq = "今天" }.GetQzrq("jy_jysj", DateTimeType.精确));
         }
 
         [Fact]

@@ -23,10 +23,16 @@ namespace ZnCommon.ZnClass
             (text, buttons) => MessageBox.Show(text, "提示", buttons,
                 buttons == MessageBoxButtons.YesNo ? MessageBoxIcon.Question : MessageBoxIcon.Information);
 
-        /// <summary>The where-condition "field within the two dates of the control" (see GetQzrq).</summary>
+        /// <summary>
+        /// The where-condition "field within the two dates of the control" (see GetQzrq); pickers
+        /// that show dates only stand for whole days, so the range then ends with the end day.
+        /// </summary>
         public static string GetQzrq(this MyDateTime10 dateTime, string field, DateTimeType type = DateTimeType.Date)
         {
-            return GetQzrq(dateTime.dateTimePicker1.Value, dateTime.dateTimePicker2.Value, field, 19, type);
+            DateTime d1 = dateTime.dateTimePicker1.Value, d2 = dateTime.dateTimePicker2.Value;
+            if (!dateTime.dateTimePicker2.CustomFormat.Contains("HH"))
+                (d1, d2) = ((d1 < d2 ? d1 : d2).Date, (d1 < d2 ? d2 : d1).Date.AddDays(1).AddSeconds(-1));
+            return GetQzrq(d1, d2, field, 19, type);
         }
 
         /// <summary>The same over whole days.</summary>
