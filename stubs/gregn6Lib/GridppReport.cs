@@ -216,8 +216,15 @@ namespace gregn6Lib
             return true;
         }
 
-        /// <summary>Writes the template back as text: title, fields and parameters.</summary>
+        /// <summary>Writes the template back as text (see SaveToStr).</summary>
         public void SaveToFile(string fileName)
+        {
+            File.WriteAllText(fileName, SaveToStr(), Encoding.UTF8);
+            FileName = fileName;
+        }
+
+        /// <summary>The template as text: title, fields and parameters.</summary>
+        public string SaveToStr()
         {
             var sb = new StringBuilder();
             sb.AppendLine("Object Report");
@@ -225,8 +232,7 @@ namespace gregn6Lib
             AppendItems(sb, "Field", _detail.FieldList);
             AppendItems(sb, "Parameter", _parameters);
             sb.AppendLine("End");
-            File.WriteAllText(fileName, sb.ToString(), Encoding.UTF8);
-            FileName = fileName;
+            return sb.ToString();
         }
 
         private static void AppendItems(StringBuilder sb, string kind, GRValues values)

@@ -56,13 +56,9 @@ namespace ZnCommon.ZnPrt.PrtClass
         public void Design(string strFileName, GridppReport report)
         {
             string strFile = GetPrintFileName(strFileName);
-            if (!File.Exists(strFile))
-            {
-                Directory.CreateDirectory(PrtUsePath);
-                strFile = Path.Combine(PrtUsePath, strFileName + ".grf");
-                report.SaveToFile(strFile);
-            }
-            using (var frm = new FrmTextEdit("设计报表：" + strFileName, File.ReadAllText(strFile)))
+            // Without a template the editor starts from the report as built; prt_use gets it only on 确定.
+            string strText = File.Exists(strFile) ? File.ReadAllText(strFile) : report.SaveToStr();
+            using (var frm = new FrmTextEdit("设计报表：" + strFileName, strText))
             {
                 if (frm.ShowDialog() != DialogResult.OK) return;
                 Directory.CreateDirectory(PrtUsePath);
