@@ -210,7 +210,8 @@ namespace ZnHis.Tests
             _runSql.ExecuteNonQuery("delete from GZ_YBICD10 where YKE120='I10.x00'");
             _runSql.ExecuteNonQuery("insert into GZ_YBICD10 (YKE120, YKE121, YKA260, AAE013) values ('I10.x00', '原发性高血压', 'YFXGXY', '西医')");
             string[] picked = null;
-            List<string> shown = Answering(() => picked = IcdClass.GetIcd10("西医"), f => Choose(f, "I10.x00"));
+            // The keyword finds a part of the pinyin code.
+            List<string> shown = Answering(() => picked = IcdClass.GetIcd10("西医"), f => Choose(f, "I10.x00", "YFX"));
             Assert.Equal(new[] { "Frm调数据分页:诊断调入" }, shown);
             Assert.Equal(new[] { "I10.x00", "原发性高血压" }, picked);
 
@@ -221,10 +222,11 @@ namespace ZnHis.Tests
         }
 
         /// <summary>Selects the row that holds code in the picker and confirms it.</summary>
-        private static bool Choose(Form f, string code)
+        private static bool Choose(Form f, string code, string keyword = "")
         {
             if (f.Name != "Frm调数据分页") return false;
             var page = (MyC1FlexGridPage)f.Controls.Find("myC1FlexGridPage1", true).Single();
+            page.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<TextBox>()).Single().Text = keyword;
             var rows = page._skqPageOut.bs.List.Cast<DataRowView>().ToList();
             page._skqPageOut.bs.Position = rows.FindIndex(r => r.Row.ItemArray.Any(v => Convert.ToString(v) == code));
             f.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Name == "B确定").PerformClick();

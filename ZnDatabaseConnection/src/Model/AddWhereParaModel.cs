@@ -5,7 +5,7 @@ namespace ZnDatabaseConnection.Model
     /// <summary>A search field of a paged grid: the column, its value, the control that holds it and how it matches.</summary>
     public class AddWhereParaModel
     {
-        public AddWhereParaModel(string fieldName, string value, object control, QueryModeEnum queryMode = QueryModeEnum.Equal)
+        public AddWhereParaModel(string fieldName, string value, object control, QueryModeEnum queryMode = QueryModeEnum.Like)
         {
             FieldName = fieldName;
             Value = value;
