@@ -76,8 +76,9 @@ namespace ZnHis.Tests
                     using (var set = new FrmSet { _frmParent = frm })
                     {
                         set.Show();
-                        // With no settings yet, opening the dialog saves the defaults.
+                        // With no settings yet, opening the dialog saves the defaults: the queue stays white on the dark window.
                         Assert.NotEmpty(frm.lrConfig);
+                        Assert.Equal(System.Drawing.Color.White.ToArgb(), frm.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Label>()).Single(l => l.Text == "张三(1)").ForeColor.ToArgb());
                         set.Controls.Find("tbt11", true)[0].Text = "门诊叫号";
                         set.Controls.Find("tgd22", true)[0].Text = "请保持安静";
                         ((ComboBox)set.Controls.Find("tfz11", true)[0]).Text = "调入本科室";

@@ -156,8 +156,9 @@ namespace ZnFzpdjhXt
             }
             else
             {
-                // Defaults for a first run. The width and colour controls keep their designer
-                // values.
+                // Defaults for a first run. The width controls keep their designer values; the
+                // text colours are the queue window's own (white on its dark background).
+                tlr22.BackColor = tlr33.BackColor = tlr43.BackColor = tlr53.BackColor = tlr63.BackColor = tlr73.BackColor = Color.White;
                 tlr11.Text = "最后一列";
                 tlr21.Text = "显示";
                 tlr31.Text = "显示";
