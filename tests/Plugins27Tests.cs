@@ -224,6 +224,22 @@ namespace ZnHis.Tests
             Assert.True(SdsInterfacClassNew.RunLoadUp("9001", "", new { data = new { ip_addr = "127.0.0.1" } }));
         }
 
+        // 027's HisClass registers its transactions and the file download: 西药中成药目录下载 (I1301) signs in once,
+        // keeps the sign number the centre answered and fetches the catalogue file (9102).
+        [Fact]
+        public void ShanDongCatalogueDownloadSignsInOnceAndFetchesTheFile()
+        {
+            Assert.True(YbSetClass.GetYbSet("山东省滨州市"));
+            InterfaceMethod._runBase = null;
+            InterfaceMethod._runDownFile = null;
+            new HisClass();
+            string sign = SdsInterfacClassNew._sign_no;
+            Assert.True(InterfaceMethod.I1301("", out List<string[]> rows));
+            Assert.Equal(6, rows.Count);
+            Assert.StartsWith("SN", sign);
+            Assert.Equal(sign, SdsInterfacClassNew._sign_no);
+        }
+
         // 027 (山东省滨州市): without Imzjs the program settles in the plug-in's Frm门诊前台结算: card read, then
         // init_mz, diagnoses, fee lines and settle_mz through sei3; the fund's and the account's shares are what
         // insurance pays. A fee line without its insurance code fails the upload and the visit is deleted.

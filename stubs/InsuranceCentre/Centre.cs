@@ -69,6 +69,7 @@ namespace InsuranceCentre
             {
                 case "9001":
                     output = new JObject { ["signinoutb"] = new JObject { ["sign_time"] = Now(), ["sign_no"] = NextId("SN") } };
+                    output["result"] = output["signinoutb"].DeepClone(); // 027 (SdsInterfacClassNew.Qd) reads it here
                     return null;
                 case "9002":
                     output = new JObject { ["signoutoutb"] = new JObject { ["sign_time"] = Now() } };

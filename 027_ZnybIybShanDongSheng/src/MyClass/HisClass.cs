@@ -15,6 +15,7 @@ namespace ZnybIybShanDongSheng.MyClass
                 InterfaceMethod._zm = "m";
                 InterfaceMethod._runBase = new InterfaceMethod.Func_EventHandler(SdsInterfacClassNew.RunBase);
                 InterfaceMethod._runUpload = new InterfaceMethod.Func_Iupload(SdsInterfacClassNew.RunLoadUp);
+                InterfaceMethod._runDownFile = (infno, sign_no, input, filePath, insuplc_admdvs) => AlmenixPublic.RunDownFile(infno, SdsInterfacClassNew._sign_no, input, filePath, insuplc_admdvs);
             }
         }
 
