@@ -192,8 +192,12 @@ namespace ZnHis.Tests
                         CloseDialogs(form.Show);
                         var bs = (BindingSource)form.GetType().GetField("_bsGjJs", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
                         bs.Position = bs.Find("ipt_otp_no", no);
-                        // A code missing from the insurance dictionaries asks whether to quit; the user goes on.
+                        // The inpatient side panel's lists come from the insurance dictionary (GZ_YBDMB).
+                        foreach (string list in mzd == "z" ? new[] { "Thi_paymtd", "Tsp_psn_type", "Tipt_med_type", "Tbld_cat" } : new string[0])
+                            Assert.True(((ComboBox)form.GetType().GetField(list, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Items.Count > 1, list);
+                        // The dictionary holds every code the list reads, so no quit prompt comes (answered Cancel should one come).
                         var shown = Answering(() => Invoke(form, "B上传_Click"), f => TestForms.FormText(f).Contains("退出系统") && (f.DialogResult = DialogResult.Cancel) == DialogResult.Cancel);
+                        Assert.DoesNotContain(shown, t => t.Contains("退出系统"));
                         Assert.Contains(shown, t => t.Contains("【清单】上传完成"));
                     }
                     Assert.Equal(1, Convert.ToInt32(_runSql.GetDataTableSql($"select uploca from GJ_JS where ipt_otp_no='{no}'", "GJ_JS").Rows[0][0]));
