@@ -219,8 +219,8 @@ INSERT INTO gj_fymxZy (mdtrt_id, FEEDETL_SN, hilist_code, medins_list_codg, medi
 -- end plug23
 
 -- plug17 (issue 19): an inpatient of 020 (Guizhou) with two fee lines whose items carry insurance codes, for admission,
--- fee upload, settlement, reconciliation and its cancellation against the vendor COM object's stand-in.
-INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('ZG020003', 'YB520003', '06', '贵州医保', 518, '李明', 0);
+-- fee upload, discharge (discharged in the HIS), settlement, reconciliation and its cancellation against the vendor COM object's stand-in.
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('ZG020003', 'YB520003', '06', '贵州医保', 518, '李明', 0, '2026-12-12 09:00:00');
 INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_RYZD, XX_MJZZD) VALUES
   ('ZG020003', '黔北', '女', '520102199001010022', '2026-12-08 09:00:00', '2026-12-12 09:00:00', '内科', 'J18.900', '肺炎');
 INSERT INTO tb_blfzxx2 (UPID, xx_cy11) VALUES ('ZG020003', '肺炎\tJ18.900\t1');
@@ -229,10 +229,10 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_
   SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', 250, 2, 500, '2026-12-09 08:00:00', '药品' FROM zy_fzxxb WHERE zy_zyh = 'ZG020003';
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
   SELECT ID, 'ZL024002', '血常规', '次', 18, 1, 18, '2026-12-09 09:00:00', '诊疗' FROM zy_fzxxb WHERE zy_zyh = 'ZG020003';
--- 019 (ybBelsaNex): an inpatient with two fee lines for the fee upload (31 through HisInterfac.ZymxSc), settlement and its cancel.
-INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('ZB019002', 'YB450002', '04', '一站式医保', 518, '李明', 0);
-INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD) VALUES
-  ('ZB019002', '韦二', '男', '450102198303030033', '2026-12-07 10:00:00', '内科', '肺炎', '肺炎');
+-- 019 (ybBelsaNex): an inpatient discharged in the HIS with two fee lines for the fee upload (31 through HisInterfac.ZymxSc), discharge, settlement and its cancel.
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('ZB019002', 'YB450002', '04', '一站式医保', 518, '李明', 0, '2026-12-12 10:00:00');
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_RYZD, XX_MJZZD) VALUES
+  ('ZB019002', '韦二', '男', '450102198303030033', '2026-12-07 10:00:00', '2026-12-12 10:00:00', '内科', '肺炎', '肺炎');
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
   SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', 250, 2, 500, '2026-12-08 08:00:00', '药品' FROM zy_fzxxb WHERE zy_zyh = 'ZB019002';
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
@@ -350,3 +350,19 @@ INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES ('xzqh', '610902', '汉滨区', 'HB
 INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES ('PRFS', '职业', '90', '其他'), ('PATN_RLTS', '与患者关系', '01', '本人'),
   ('TRT_TYPE', '治疗类别', '1', '西医');
 -- end issue 30
+-- issue 37.6-37.8: each seed inpatient's front page carries its key upid as its stay's number (the key its
+-- tb_blfzxx2/3 rows, YN records and 体温单 readings are kept under); and a discharged inpatient whose case is filed
+-- (YBBS 1) and not yet sent (UPLOAD 0), with its stay, front page and a fee line, for 009's EMR upload (电子病历上传).
+UPDATE tb_blfzxx1 SET upid = XX_ZYH WHERE XX_ZYH IN ('Z0001', 'ZA012001', 'ZB019001', 'ZB019002', 'ZG020001', 'ZG020002',
+  'ZG020003', 'ZL024001', 'ZT022001', 'ZH023001', 'GX018001', 'ZB013001', 'ZG015001');
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_NL, XX_CWH, ZY_YYJE, CF_FKFS, ZZYS, XX_CYRQ, ybbs) VALUES
+ ('ZE009001', 'P11010000009', '50', '03', 125.00, '医保', '李明', '2026-12-10 10:00:00', 0);
+INSERT INTO tb_blfzxx1 (upid, XX_ZYH, XX_XM, XX_XB, XX_NL, XX_CSRQ, XX_SFZ, XX_CWH, XX_RYKB, XX_CYKB, XX_RYRQ, XX_CYRQ, XX_ZYTS,
+  XX_RYZD, XX_MJZZD, XX_BAH, XX_XPH, YBBS, UPLOAD, FC) VALUES
+ ('ZE009001', 'ZE009001', '孙梅', '女', '50', '1976-04-04', '110101197604040028', '03', '内科', '内科', '2026-12-05 09:00:00',
+  '2026-12-10 10:00:00', '5', 'J18.900', '肺炎', 'B0009', '好转', 1, 0, 0);
+INSERT INTO tb_blfzxx2 (upid, xx_cy11, xx_kzr, xx_zyys) VALUES ('ZE009001', '肺炎\tJ18.900\t1', '李明', '张医生');
+INSERT INTO tb_blfzxx3 (upid) VALUES ('ZE009001');
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_FYM)
+  SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', 25, 5, 125, '2026-12-06 08:00:00', '西药费' FROM zy_fzxxb WHERE zy_zyh = 'ZE009001';
+-- end issue 37.6-37.8
