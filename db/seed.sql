@@ -221,8 +221,8 @@ INSERT INTO gj_fymxZy (mdtrt_id, FEEDETL_SN, hilist_code, medins_list_codg, medi
 -- plug17 (issue 19): an inpatient of 020 (Guizhou) with two fee lines whose items carry insurance codes, for admission,
 -- fee upload, discharge (discharged in the HIS), settlement, reconciliation and its cancellation against the vendor COM object's stand-in.
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('ZG020003', 'YB520003', '06', '贵州医保', 518, '李明', 0, '2026-12-12 09:00:00');
-INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_RYZD, XX_MJZZD) VALUES
-  ('ZG020003', '黔北', '女', '520102199001010022', '2026-12-08 09:00:00', '2026-12-12 09:00:00', '内科', 'J18.900', '肺炎');
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_RYZD, XX_MJZZD, QZZD_MC, QZZD_DM) VALUES
+  ('ZG020003', '黔北', '女', '520102199001010022', '2026-12-08 09:00:00', '2026-12-12 09:00:00', '内科', 'J18.900', '肺炎', '肺炎', 'J18.900');
 INSERT INTO tb_blfzxx2 (UPID, xx_cy11) VALUES ('ZG020003', '肺炎\tJ18.900\t1');
 INSERT INTO tb_blfzxx3 (UPID, XX_LRFS) VALUES ('ZG020003', '1');
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
@@ -231,8 +231,8 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_
   SELECT ID, 'ZL024002', '血常规', '次', 18, 1, 18, '2026-12-09 09:00:00', '诊疗' FROM zy_fzxxb WHERE zy_zyh = 'ZG020003';
 -- 019 (ybBelsaNex): an inpatient discharged in the HIS with two fee lines for the fee upload (31 through HisInterfac.ZymxSc), discharge, settlement and its cancel.
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('ZB019002', 'YB450002', '04', '一站式医保', 518, '李明', 0, '2026-12-12 10:00:00');
-INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_RYZD, XX_MJZZD) VALUES
-  ('ZB019002', '韦二', '男', '450102198303030033', '2026-12-07 10:00:00', '2026-12-12 10:00:00', '内科', '肺炎', '肺炎');
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_RYZD, XX_MJZZD, QZZD_MC, QZZD_DM) VALUES
+  ('ZB019002', '韦二', '男', '450102198303030033', '2026-12-07 10:00:00', '2026-12-12 10:00:00', '内科', '肺炎', '肺炎', '肺炎', 'J18.900');
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
   SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', 250, 2, 500, '2026-12-08 08:00:00', '药品' FROM zy_fzxxb WHERE zy_zyh = 'ZB019002';
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)

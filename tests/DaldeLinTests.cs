@@ -241,6 +241,33 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void ChartShowsOnlyTheReadingsKeptUnderItsInpatientsKey()
+        {
+            // The chart keeps a day under the inpatient's front-page key (upid): Z0001's day is on its chart only.
+            Sql.ExecuteNonQuery("INSERT INTO HL_TWD1 (ZYH, RQ, TZ) VALUES ('Z0001', '2026-12-14', '61')");
+            try
+            {
+                using (var browse = new Frm护理体温单浏览())
+                {
+                    Answer(browse.Show);
+                    var patients = Field<BindingSource>(browse, "_bsBlfzxx1");
+                    Func<string, int> days = zyh =>
+                    {
+                        patients.Position = patients.Find("XX_ZYH", zyh);
+                        Click(browse, "GridZb_SelChange");
+                        return Field<DataTable>(browse, "_dtHLTWD1").Rows.Count;
+                    };
+                    Assert.Equal(1, days("Z0001"));
+                    Assert.Equal(0, days("ZA012001"));
+                }
+            }
+            finally
+            {
+                Sql.ExecuteNonQuery("DELETE FROM HL_TWD1 WHERE ZYH='Z0001'");
+            }
+        }
+
+        [Fact]
         public void BasicSettingsAreSavedToTheirSySetRows()
         {
             using (var set = new DaldeLin.Frm.FrmBasicSet())

@@ -171,12 +171,22 @@ namespace ZnHis.Tests
             return dt.Select($"zy_zyh='{zyh}'")[0];
         }
 
+        /// <summary>出院办理 of the list (frm) on the stay zyh; the texts of the windows it opened.</summary>
+        private static List<string> Discharge(Ipublic.Izy.Frm_public住院医保结算管理系统 frm, string zyh)
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var bs = (BindingSource)typeof(Ipublic.Izy.Frm_public住院医保结算管理系统).GetField("_bsZyxx", flags).GetValue(frm);
+            bs.Position = bs.Find("zy_zyh", zyh);
+            return Closing(() => frm.GetType().GetMethod("B出院办理_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty }));
+        }
+
         [Fact]
         public void SydeLiaShengStayIsSettledReconciledAndCancelled()
         {
             YbSetClass._ybSetModel = new YbSetModel { ShengShi = "贵州省毕节市", InterfaceType = YbTypeEnums.ybSydeLiaSheng };
             WeldeDor.EldeRex.YhInterfac._yhType = typeof(YhInterface.YhInterfaceObject);
-            DataRow dr = StayRow(new Frm5_1住院医保结算管理(), "ZG020003");
+            var list = new Frm5_1住院医保结算管理();
+            DataRow dr = StayRow(list, "ZG020003");
             var ry = new Frm6_1入院办理(dr, "21");
             Closing(ry.Save);
             ry.Dispose();
@@ -196,6 +206,8 @@ namespace ZnHis.Tests
             });
             Assert.Contains(seen, t => t.Contains("住院费用明细上传成功"));
             up.Dispose();
+            // 出院办理 (25) of the stay discharged in the HIS (zy_fzxxb.XX_CYRQ).
+            Assert.Contains(Discharge(list, "ZG020003"), t => t.Contains("出院办理成功"));
 
             // 结算 (41): 518.00 in fees, the fund pays 60% of what is above 300.00.
             js = new Frm6_7住院费用结算(dr);
@@ -538,6 +550,8 @@ namespace ZnHis.Tests
             });
             Assert.Contains(seen, t => t.Contains("住院费用明细上传成功"));
             up.Dispose();
+            // 出院办理 opens its dialog (25) with the HIS discharge date.
+            Assert.Contains(Discharge(list, "ZB019002"), t => t.Contains("2026-12-12 10:00:00"));
 
             // 结算 (41): 518.00, the fund pays 130.80.
             var js = new ZnybIybBelsaNex.MyFrm.Frm6_7住院费用结算(dr);

@@ -293,6 +293,9 @@ namespace ZnHis.Tests
                 Assert.Equal(new[] { 35.5m, 10m, 25.5m, 0m }, new[] { "HR560099909", "HR560099911", "HR560099918", "HR560099920" }.Select(c => Convert.ToDecimal(fees.Rows.Cast<DataRow>().Single()[c])));
                 Assert.Equal("赵六", emr.GetDataTableSql("select * from EMR9900 where HR000099903='EMRT01'", "EMR9900").Rows.Cast<DataRow>().Single()["HR0201002"]);
                 Assert.Equal(1, Convert.ToInt32(_runSql.GetDataTableSql("select UPLOAD from CF_CFMXBX where CF_CFH='EMRT01'", "CF_CFMXBX").Rows[0]["UPLOAD"]));
+                // The seed's discharged inpatient whose case is filed goes up (front page, orders, fees) and is marked sent.
+                Assert.Equal("孙梅", emr.GetDataTableSql("select * from EMR1200 where HR000099904='ZE009001'", "EMR1200").Rows.Cast<DataRow>().Single()["HR0201002"]);
+                Assert.Equal(1, Convert.ToInt32(_runSql.GetDataTableSql("select UPLOAD from tb_blfzxx1 where XX_ZYH='ZE009001'", "tb_blfzxx1").Rows[0]["UPLOAD"]));
             }
             finally
             {
