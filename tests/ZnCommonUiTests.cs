@@ -228,6 +228,32 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void AddRowHjShowsOneTotalsRowUnderAGridThatAllowsAddingRows()
+        {
+            var dt = new DataTable("t");
+            dt.Columns.Add("MC");
+            dt.Columns.Add("JE", typeof(decimal));
+            dt.Rows.Add("甲", 786m);
+            var bs = new BindingSource { DataSource = dt };
+            using (var frm = new Form())
+            {
+                var grid = new MyC1FlexGrid { AllowAddNew = true };
+                frm.Controls.Add(grid);
+                frm.Show();
+                // As Almenix's 对账及月结 and 020's 医保对账 do: the totals follow each refresh, and the code adds them once more.
+                int refreshes = 0;
+                grid.AfterDataRefresh += (s, e) => { if (++refreshes < 10) grid.AddRowHj(new[] { "JE" }, true); };
+                grid.DataSource = bs;
+                grid.AddRowHj(new[] { "JE" }, true);
+                Assert.True(refreshes < 5, refreshes.ToString());
+                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal(786m, grid[1, "JE"]);
+                Assert.Equal("合计(1)", grid[2, "MC"]);
+                Assert.Equal(786m, grid[2, "JE"]);
+            }
+        }
+
+        [Fact]
         public void ExtendLastColFillsTheRestAndLeavesTheOtherColumnsTheirWidths()
         {
             var dt = new DataTable("t");

@@ -302,9 +302,7 @@ namespace C1.Win.C1FlexGrid
             get
             {
                 if (_grid.DataSource == null && _grid.ColumnCount == 0) return Math.Max(_unboundCount, _fixed);
-                int n = Inner.Count;
-                if (_grid.AllowUserToAddRows && n > 0) n--;
-                return _fixed + n + (_grid.DataSource != null ? _grid.UnboundRows.Count : 0);
+                return _fixed + _grid.DataRows + (_grid.DataSource != null ? _grid.UnboundRows.Count : 0);
             }
             set
             {
@@ -312,7 +310,7 @@ namespace C1.Win.C1FlexGrid
                 if (_grid.DataSource != null)
                 {
                     // A bound grid keeps its data rows; rows beyond them are added or dropped below.
-                    int added = Math.Max(value - _fixed - Inner.Count, 0);
+                    int added = Math.Max(value - _fixed - _grid.DataRows, 0);
                     while (_grid.UnboundRows.Count > added) _grid.UnboundRows.RemoveAt(_grid.UnboundRows.Count - 1);
                     while (_grid.UnboundRows.Count < added) _grid.UnboundRows.Add(new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase));
                     // Room under the last data row, so that it is not hidden under the added rows when scrolled to the end.
@@ -334,8 +332,8 @@ namespace C1.Win.C1FlexGrid
                 }
                 if (_grid.ColumnCount == 0) return;
                 int want = Math.Max(value - _fixed, 0);
-                while (Inner.Count > want && Inner.Count > 0) Inner.RemoveAt(Inner.Count - 1);
-                if (Inner.Count < want) Inner.Add(want - Inner.Count);
+                while (_grid.DataRows > want) Inner.RemoveAt(_grid.DataRows - 1);
+                if (_grid.DataRows < want) Inner.Add(want - _grid.DataRows);
             }
         }
 
