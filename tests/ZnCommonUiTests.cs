@@ -234,22 +234,22 @@ namespace ZnHis.Tests
             dt.Columns.Add("MC");
             dt.Columns.Add("JE", typeof(decimal));
             dt.Rows.Add("甲", 786m);
-            var bs = new BindingSource { DataSource = dt };
+            dt.Rows.Add("乙", 14m);
             using (var frm = new Form())
             {
                 var grid = new MyC1FlexGrid { AllowAddNew = true };
                 frm.Controls.Add(grid);
                 frm.Show();
-                // As Almenix's 对账及月结 and 020's 医保对账 do: the totals follow each refresh, and the code adds them once more.
+                // As Almenix's 对账及月结 does: the totals follow each refresh (capped here, so that an endless refresh fails the test).
                 int refreshes = 0;
                 grid.AfterDataRefresh += (s, e) => { if (++refreshes < 10) grid.AddRowHj(new[] { "JE" }, true); };
-                grid.DataSource = bs;
+                grid.DataSource = new BindingSource { DataSource = dt };
                 grid.AddRowHj(new[] { "JE" }, true);
                 Assert.True(refreshes < 5, refreshes.ToString());
-                Assert.Equal(3, grid.Rows.Count);
-                Assert.Equal(786m, grid[1, "JE"]);
-                Assert.Equal("合计(1)", grid[2, "MC"]);
-                Assert.Equal(786m, grid[2, "JE"]);
+                Assert.Equal(4, grid.Rows.Count);
+                Assert.Equal(14m, grid[2, "JE"]);
+                Assert.Equal("合计(2)", grid[3, "MC"]);
+                Assert.Equal(800m, grid[3, "JE"]);
             }
         }
 
