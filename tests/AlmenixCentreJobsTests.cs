@@ -25,7 +25,7 @@ namespace ZnHis.Tests
     public partial class AlmenixScreensTests
     {
         /// <summary>An outpatient visit of the person settled at the centre (2201, 2204, 2207) and saved in GJ_JS as prescription cfh.</summary>
-        private I2304Model SettledVisit(string certno, string cfh, decimal amount)
+        private I2304Model SettledVisit(string certno, string cfh, decimal amount, string code = "X13010001")
         {
             InterfaceMethod._runJs = AlmenixPublic.RunJs;
             var card = new I1101CardecinfoModel { mdtrt_cert_type = "02", mdtrt_cert_no = certno, psn_name = "对账人" };
@@ -35,7 +35,7 @@ namespace ZnHis.Tests
             foreach (string c in new[] { "cf_ks", "cf_ys", "CF_CFRQ", "CF_CFH" }) dtCf.Columns.Add(c);
             InterfaceMethod.Mzgh(ryxx, "310", dtCf.Rows.Add("内科", "", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), cfh), out string mdtrt_id, out _);
             string psn_no = ryxx.baseinfo.psn_no, admdvs = ryxx.insuinfoModel.insuplc_admdvs;
-            var feedetail = new[] { new { feedetl_sn = cfh + "-1", mdtrt_id, psn_no, chrg_bchno = "B1", med_list_codg = "X13010001", cnt = 1m, pric = amount, det_item_fee_sumamt = amount, fee_ocur_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") } };
+            var feedetail = new[] { new { feedetl_sn = cfh + "-1", mdtrt_id, psn_no, chrg_bchno = "B1", med_list_codg = code, cnt = 1m, pric = amount, det_item_fee_sumamt = amount, fee_ocur_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") } };
             InterfaceMethod.Mzmx(new { feedetail }, admdvs, out I2301Model _);
             var input = new InputMzjsModel { psn_no = psn_no, mdtrt_cert_type = "02", mdtrt_cert_no = certno, med_type = "11", medfee_sumamt = amount, psn_setlway = "01", mdtrt_id = mdtrt_id, chrg_bchno = "B1", insutype = "310", acct_used_flag = "0" };
             InterfaceMethod.Mzjs(true, input, admdvs, ryxx, out I2304Model js, out _);
@@ -177,6 +177,25 @@ namespace ZnHis.Tests
             Click(brow, "B获取医执人员_Click");
             Assert.Equal("1.医师", ((DataTable)Field<BindingSource>(brow, "_bsYs").DataSource).Select("执业人员代码='D3001'").Single()["执业人员分类"]);
             brow.Dispose();
+        }
+
+        // 打印结算单: the sheet (5203/5204) names the institution that asked and files the fee line under its item's category (血常规, 化验费).
+        [Fact]
+        public void SettlementSheet_NamesTheInstitutionAndFilesFeesByCategory()
+        {
+            var js = SettledVisit("210302197808080018", "CJ5203", 18m, "250101001");
+            try
+            {
+                var print = new PrintModel { psn_no = js.setlinfo.psn_no.ToString(), mdtrt_id = js.setlinfo.mdtrt_id.ToString(), setl_id = js.setlinfo.setl_id.ToString(), zyh = "CJ5203" };
+                Assert.True(new GuoJiaHisInterface().PrintJsdSetValue(ZnHisInterface.Enum.YwlxEnums.FY_GH, print, out var sheet, out _));
+                Assert.Equal(IybPublic._yyMc, sheet["定点医药机构名称"]);
+                Assert.Equal(18m, sheet["化验费"]);
+            }
+            finally
+            {
+                _runSql.ExecuteNonQuery("delete from GJ_JS where ipt_otp_no='CJ5203'");
+                _runSql.ExecuteNonQuery("delete from GJ_JZ where ipt_otp_no='CJ5203'");
+            }
         }
 
         // 结算清单: the list uploaded (4101) from 清单上传 answers 清单查询打印 (4103) and is grouped in

@@ -169,7 +169,15 @@ namespace InsuranceCentre
                     {
                         JObject s;
                         if (!_settlements.TryGetValue(Str(data, "setl_id"), out s)) return "结算信息[" + Str(data, "setl_id") + "]不存在";
-                        output = new JObject { ["setlinfo"] = s.DeepClone(), ["setldetail"] = SetlDetail(s) };
+                        // The institution of the request; the stay from admission (2401/2201 begntime) to discharge (2402 endtime, else the settlement).
+                        JObject visit;
+                        _visits.TryGetValue(Str(s, "mdtrt_id"), out visit);
+                        string end = Str(visit, "endtime") == "" ? Str(s, "setl_time") : Str(visit, "endtime");
+                        output = new JObject
+                        {
+                            ["setlinfo"] = Merge(s, new JObject { ["fixmedins_code"] = (string)req["fixmedins_code"], ["fixmedins_name"] = (string)req["fixmedins_name"] ?? "", ["begndate"] = Str(visit, "begntime"), ["enddate"] = end }),
+                            ["setldetail"] = SetlDetail(s)
+                        };
                         return null;
                     }
                 case "5204":
@@ -223,6 +231,14 @@ namespace InsuranceCentre
                             foreach (var names in new[] { "med_chrgitm:med_chrgitm_type", "amt:item_sumamt", "claa_sumfee:item_claa_amt", "clab_amt:item_clab_amt", "fulamt_ownpay_amt:item_ownpay_amt", "oth_amt:item_oth_amt" }.Select(n => n.Split(':')))
                                 item[names[1]] = item[names[0]];
                         answer["setlinfo"]["setl_list_sn"] = list["setl_list_id"];
+                        // The ventilator and coma times as uploaded (DD/HH/MM) in the query's days, hours and minutes, the admission way as its code.
+                        var setl = (JObject)answer["setlinfo"];
+                        foreach (var names in new[] { "vent_used_dura:vent_used", "pwcry_bfadm_coma_dura:bfadm_coma", "pwcry_afadm_coma_dura:afadm_coma" }.Select(n => n.Split(':')))
+                        {
+                            string[] dura = Str(setl, names[0]).Split('/');
+                            if (dura.Length == 3) { setl[names[1] + "_days"] = dura[0]; setl[names[1] + "_h_cnt"] = dura[1]; setl[names[1] + "_m_cnt"] = dura[2]; }
+                        }
+                        setl["adm_way_code"] = setl["adm_way"];
                         output = answer;
                         return null;
                     }
@@ -352,12 +368,13 @@ namespace InsuranceCentre
                     return string.Format("明细[{0}]金额{1}不等于数量{2}×单价{3}", Str(line, "feedetl_sn"), sum, cnt, pric);
                 // Items whose code starts with "Z" (own-expense) are paid in full by the person.
                 bool ownpay = Str(line, "med_list_codg").StartsWith("Z");
+                string[] item = CatalogueItem(Str(line, "med_list_codg"));
                 var priced = new JObject
                 {
                     ["feedetl_sn"] = Str(line, "feedetl_sn"), ["det_item_fee_sumamt"] = sum, ["cnt"] = cnt, ["pric"] = pric,
                     ["pric_uplmt_amt"] = pric, ["selfpay_prop"] = ownpay ? 1m : 0m, ["fulamt_ownpay_amt"] = ownpay ? sum : 0m,
                     ["overlmt_amt"] = 0m, ["preselfpay_amt"] = 0m, ["inscp_scp_amt"] = ownpay ? 0m : sum,
-                    ["chrgitm_lv"] = ownpay ? "03" : "01", ["med_chrgitm_type"] = Str(line, "med_type") == "" ? "09" : Str(line, "med_type"),
+                    ["chrgitm_lv"] = ownpay ? "03" : "01", ["list_type"] = item[0], ["med_chrgitm_type"] = item[1],
                     ["bas_medn_flag"] = "0", ["hi_nego_drug_flag"] = "0", ["chld_medc_flag"] = "0", ["list_sp_item_flag"] = "0",
                     ["lmt_used_flag"] = "0", ["drt_reim_flag"] = "0", ["memo"] = ""
                 };
@@ -370,6 +387,23 @@ namespace InsuranceCentre
             }
             output = new JObject { ["result"] = result };
             return null;
+        }
+
+        /// <summary>
+        /// The list type and charge category (med_chrgitm_type) of a catalogue code: X… and the drug
+        /// standard codes (86…, 14 digits) are western drugs (101, 09 西药费), T… herbal pieces (103, 10),
+        /// C… consumables (301, 08); the rest are services (201) by the chapter of their price-item code:
+        /// 11 诊察费 (02), 21–23 and 27 检查费 (03), 25 化验费 (04), 31 治疗费 (05), 33 手术费 (06), else 其他费 (14).
+        /// </summary>
+        private static string[] CatalogueItem(string code)
+        {
+            if (code.StartsWith("X") || (code.StartsWith("86") && code.Length == 14)) return new[] { "101", "09" };
+            if (code.StartsWith("T")) return new[] { "103", "10" };
+            if (code.StartsWith("C")) return new[] { "301", "08" };
+            string chapter = code.Length >= 2 ? code.Substring(0, 2) : "";
+            string type = chapter == "11" ? "02" : chapter == "21" || chapter == "22" || chapter == "23" || chapter == "27" ? "03"
+                : chapter == "25" ? "04" : chapter == "31" ? "05" : chapter == "33" ? "06" : "14";
+            return new[] { "201", type };
         }
 
         private string Settle(string code, JObject data, bool final, out JToken output)
@@ -730,8 +764,20 @@ namespace InsuranceCentre
                 new[] { "psn_type", "11", "在职" }, new[] { "psn_type", "21", "退休" }, new[] { "psn_type", "1501", "城乡居民" },
                 new[] { "insutype", "310", "职工基本医疗保险" }, new[] { "insutype", "390", "城乡居民基本医疗保险" },
                 new[] { "med_type", "11", "普通门诊" }, new[] { "med_type", "14", "门诊慢特病" }, new[] { "med_type", "21", "普通住院" },
+                new[] { "med_type", "41", "定点药店购药" },
                 new[] { "mdtrt_cert_type", "01", "电子凭证令牌" }, new[] { "mdtrt_cert_type", "02", "居民身份证" }, new[] { "mdtrt_cert_type", "03", "社会保障卡" },
                 new[] { "gend", "1", "男" }, new[] { "gend", "2", "女" },
+                // 结算清单: the side panel's lists and the codes its upload (4101) looks up by name
+                new[] { "naty", "01", "汉族" }, new[] { "prfs", "17", "职员" }, new[] { "prfs", "90", "其他" },
+                new[] { "patn_rlts", "01", "本人" }, new[] { "patn_rlts", "10", "配偶" },
+                new[] { "adm_way", "1", "急诊" }, new[] { "adm_way", "2", "门诊" }, new[] { "adm_way", "3", "其他医疗机构转入" }, new[] { "adm_way", "9", "其他" },
+                new[] { "trt_type", "1", "西医" }, new[] { "trt_type", "2", "中医" }, new[] { "trt_type", "3", "中西医" },
+                new[] { "hi_paymtd", "1", "按项目" }, new[] { "hi_paymtd", "2", "单病种" }, new[] { "hi_paymtd", "3", "按病种分值" },
+                new[] { "hi_paymtd", "4", "疾病诊断相关分组" }, new[] { "hi_paymtd", "5", "按床日" }, new[] { "hi_paymtd", "6", "按人头" }, new[] { "hi_paymtd", "9", "其他" },
+                new[] { "sp_psn_type", "1", "离休人员" }, new[] { "sp_psn_type", "2", "一至六级残疾军人" }, new[] { "sp_psn_type", "9", "其他" },
+                new[] { "ipt_med_type", "1", "住院" }, new[] { "ipt_med_type", "2", "日间手术" },
+                new[] { "bld_cat_code", "1", "红细胞" }, new[] { "bld_cat_code", "2", "血小板" }, new[] { "bld_cat_code", "3", "血浆" },
+                new[] { "bld_cat_code", "4", "全血" }, new[] { "bld_cat_code", "5", "自体回收" }, new[] { "bld_cat_code", "9", "其他" },
             };
             var list = new JArray();
             int sort = 1;

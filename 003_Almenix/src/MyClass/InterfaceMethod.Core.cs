@@ -284,7 +284,8 @@ namespace Almenix.MyClass
                 return false;
             }
             int i = 0;
-            rows = model.list.Select(m => new[] { (++i).ToString(), m.type, m.type, m.value, m.label }).ToList();
+            // 类别名称（AAA101）取字典类型代码与名称对照，按名称查字典（如"入院途径"）的代码找得到
+            rows = model.list.Select(m => new[] { (++i).ToString(), m.type, _dict1901.TryGetValue(m.type, out string name) ? name : m.type, m.value, m.label }).ToList();
             return true;
         }
         #endregion
