@@ -336,8 +336,8 @@ INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, yp_dwz, YP_JX, YP_SCDW, YP_
 -- seeded above) to the insurance catalogue GZ_YBXM, for the inpatient settlement chain (region 河北省邢台市, see README); its insured area 610902.
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_NL, XX_CWH, ZY_YYJE, CF_FKFS, ZZYS, XX_CYRQ, ybbs) VALUES
  ('Z0003', 'P61090205050031', '41', '02', 118.00, '医保', '李明', NOW() - INTERVAL 1 HOUR, 0);
-INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_XDH, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD, YBBS, XX_CYRQ) VALUES
- ('Z0003', '王安', '男', '610902198505050031', '13800000003', NOW() - INTERVAL 4 DAY, '内科', 'J06.900', '急性上呼吸道感染', 0, NOW() - INTERVAL 1 HOUR);
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_XDH, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD, YBBS, XX_CYRQ, XX_ZYTS) VALUES
+ ('Z0003', '王安', '男', '610902198505050031', '13800000003', NOW() - INTERVAL 4 DAY, '内科', 'J06.900', '急性上呼吸道感染', 0, NOW() - INTERVAL 1 HOUR, '4');
 INSERT INTO tb_blfzxx2 (UPID, xx_cy11) VALUES ('Z0003', '急性上呼吸道感染\tJ06.900\t1');
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
   SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', 25, 4, 100, NOW() - INTERVAL 3 DAY, '药品' FROM zy_fzxxb WHERE zy_zyh = 'Z0003';
@@ -355,7 +355,7 @@ INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES ('PRFS', '职业', 
 -- 住院上传 needs with its diagnoses, and (above) its discharge date, which the list and DRG分组结果查询 read.
 INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES
  ('HI_PAYMTD', '医保支付方式', '1', '按项目'), ('HI_PAYMTD', '医保支付方式', '3', '按病种分值'), ('HI_PAYMTD', '医保支付方式', '4', '疾病诊断相关分组'),
- ('SP_PSN_TYPE', '特殊人员类型', '1', '离休人员'), ('SP_PSN_TYPE', '特殊人员类型', '2', '二等乙级以上革命伤残军人'),
+ ('SP_PSN_TYPE', '特殊人员类型', '1', '离休人员'), ('SP_PSN_TYPE', '特殊人员类型', '2', '一至六级残疾军人'),
  ('IPT_MED_TYPE', '住院医疗类型', '1', '住院'), ('IPT_MED_TYPE', '住院医疗类型', '2', '日间手术'),
  ('BLD_CAT_CODE', '输血品种', '1', '红细胞'), ('BLD_CAT_CODE', '输血品种', '2', '血小板'), ('BLD_CAT_CODE', '输血品种', '3', '血浆'), ('BLD_CAT_CODE', '输血品种', '4', '全血'),
  ('ADM_WAY', '入院途径', '9', '其他'), ('MED_TYPE', '医疗类别', '41', '定点药店购药');
