@@ -214,9 +214,9 @@ namespace ZnHis.Tests
                 var grid = new MyC1FlexGrid();
                 frm.Controls.Add(grid);
                 frm.Show();
-                // As the reports do: the totals follow each refresh of the data, which comes before the columns are laid out (JE first).
+                // As the reports do: the totals follow each refresh of the data over the columns laid out (MC first, as their date).
                 grid.AfterDataRefresh += (s, e) => grid.AddRowHj(new[] { "JE" }, new[] { "BL" }, true);
-                grid.GetC1FlexGrid(new BindingSource { DataSource = dt }, (DataTable)null, "JE");
+                grid.GetC1FlexGrid(new BindingSource { DataSource = dt }, (DataTable)null, "MC");
                 Assert.Equal(3.5m, grid[3, grid.Cols["JE"].Index]);
                 Assert.Equal("合计(2)", grid[3, grid.Cols["MC"].Index]);
                 Assert.Equal(75m, grid[3, "BL"]);
@@ -250,6 +250,31 @@ namespace ZnHis.Tests
                 Assert.Equal(14m, grid[2, "JE"]);
                 Assert.Equal("合计(2)", grid[3, "MC"]);
                 Assert.Equal(800m, grid[3, "JE"]);
+            }
+        }
+
+        [Fact]
+        public void AddRowHjShowsOneTotalsRowUnderTheColumnsTheCodeLaysOut()
+        {
+            var dt = new DataTable("t");
+            dt.Columns.Add("ID", typeof(int));
+            dt.Columns.Add("MC");
+            dt.Columns.Add("JE", typeof(decimal));
+            dt.Rows.Add(1, "甲", 500m);
+            dt.Rows.Add(2, "乙", 18m);
+            using (var frm = new Form())
+            {
+                var grid = new MyC1FlexGrid();
+                frm.Controls.Add(grid);
+                frm.Show();
+                // As Ipublic's 住院费用上传 does: the totals follow each refresh of the columns laid out without ID.
+                grid.AfterDataRefresh += (s, e) => grid.AddRowHj(new[] { "JE" });
+                grid.GetC1FlexGrid(new BindingSource { DataSource = dt }, new List<C1GridColumnModel>
+                    { new C1GridColumnModel(false, "MC", "名称", 80), new C1GridColumnModel(false, "JE", "金额", 80) });
+                dt.Rows[1]["JE"] = 20m;
+                Assert.Equal(4, grid.Rows.Count);
+                Assert.Equal("合计", grid[3, "MC"]);
+                Assert.Equal(520m, grid[3, "JE"]);
             }
         }
 

@@ -105,8 +105,8 @@ namespace C1.Win.C1FlexGrid
                 Inner.Name = value;
                 if (_grid.DataSource == null) return;
                 Inner.DataPropertyName = value;
-                // Mono fills no values into a column bound after the grid's handle exists: bind the source anew.
-                if (_grid.IsHandleCreated && !_grid.AutoGenerateColumns) _grid.Rebind();
+                // The grid refreshes over the column bound by name (Mono fills it, once the handle exists, only when the source is bound anew).
+                if (!((DataGridView)_grid).AutoGenerateColumns) _grid.Rebind();
             }
         }
 
@@ -389,7 +389,7 @@ namespace C1.Win.C1FlexGrid
             {
                 int want = Math.Max(value - _fixed, 0);
                 // Columns the code sets itself stay: the data source no longer adds its own.
-                _grid.AutoGenerateColumns = false;
+                ((DataGridView)_grid).AutoGenerateColumns = false;
                 // The current cell is left first: removing its column under it breaks the grid.
                 if (Inner.Count > want) _grid.CurrentCell = null;
                 while (Inner.Count > want) Inner.RemoveAt(Inner.Count - 1);
