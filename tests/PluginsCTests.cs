@@ -188,6 +188,8 @@ namespace ZnHis.Tests
             var list = new Frm5_1住院医保结算管理();
             DataRow dr = StayRow(list, "ZG020003");
             var ry = new Frm6_1入院办理(dr, "21");
+            // 入院日期 (akc192) is the HIS admission (tb_blfzxx1.XX_RYRQ, text).
+            Assert.Equal(new DateTime(2026, 12, 8, 9, 0, 0), ry.Controls[0].Controls.OfType<DateTimePicker>().Single().Value);
             Closing(ry.Save);
             ry.Dispose();
             Assert.Equal("ZG020003", dr["PRM_AKC190"]);

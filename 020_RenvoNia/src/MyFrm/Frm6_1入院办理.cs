@@ -45,7 +45,7 @@ namespace ZnybIybSydeLiaSheng.MyFrm
             // 未登记的病人，个人编号取医疗证号
             _txtAac001.Text = dr["prm_aac001"].ToStrTrim() != "" || !dr.Table.Columns.Contains("xx_ylzh") ? dr["prm_aac001"].ToStrTrim() : dr["xx_ylzh"].ToStrTrim();
             _cmbAka130.Text = dr["prm_aka130"].ToStrTrim() == "" ? "21.普通住院" : dr["prm_aka130"].ToStrTrim();
-            _dtpAkc192.Value = dr["xx_ryrq"] is DateTime ryrq ? ryrq : DateTime.Now;
+            _dtpAkc192.Value = dr["xx_ryrq"].ToDateTime() is var ryrq && ryrq != DateTime.MinValue ? ryrq : DateTime.Now;
             _txtAkc193.Text = dr.Table.Columns.Contains("xx_mjzzd") ? dr["xx_mjzzd"].ToStrTrim() : "";
         }
 
