@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using Almenix.Model;
 using Almenix.MyClass;
@@ -169,6 +170,20 @@ namespace ZnHis.Tests
             });
             WithMainWindow("山西省忻州市", main =>
                 Assert.Contains("医药机构基本信息上传", main.B商品进销存上传.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text)));
+        }
+
+        // The navigation page lists 027's buttons under their drop-downs, without the separators; a link runs its item.
+        [Fact]
+        public void ShanDongItemsAreOnTheNavigationPage()
+        {
+            WithMainWindow("山东省滨州市", main =>
+            {
+                var groups = main.dockPanel1.Contents.OfType<Almenix.MyForm.FrmDh>().Single().Controls[0].Controls.OfType<GroupBox>().ToList();
+                Assert.Equal(new[] { "参保人查询", "修改医保卡密码", "医保支付资格及考核查询" }, groups.Single(g => g.Text == "辅助功能").Controls.Cast<Control>().Select(l => l.Text));
+                LinkLabel link = groups.SelectMany(g => g.Controls.OfType<LinkLabel>()).Single(l => l.Text == "药品项目导入");
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                Assert.Single(main.dockPanel1.Contents.OfType<Almenix.MyFrm下载_对码.Frm医保数据下载>(), f => (string)f.Tag == "药品项目导入");
+            });
         }
 
         // 029 (山西省忻州市): the program finds HisClass in ZnybIybShanXiXinZhou.dll by the region's type; it settles

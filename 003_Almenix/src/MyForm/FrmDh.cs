@@ -44,7 +44,7 @@ namespace Almenix.MyForm
                 if (item is ToolStripDropDownItem dropDown && dropDown.DropDownItems.Count > 0)
                 {
                     var group = NewGroup(item.Text);
-                    foreach (ToolStripItem sub in dropDown.DropDownItems.OfType<ToolStripMenuItem>().Where(m => m.Available))
+                    foreach (ToolStripItem sub in dropDown.DropDownItems.Cast<ToolStripItem>().Where(m => m.Available && (m is ToolStripMenuItem || m is ToolStripButton)))
                     {
                         AddLink(group, sub);
                     }
