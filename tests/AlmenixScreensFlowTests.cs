@@ -67,6 +67,11 @@ namespace ZnHis.Tests
             DataTable fymx = _runSql.GetDataTableSql("select * from gj_fymxZy where mdtrt_id='" + mdtrtId + "' order by ID", "gj_fymxZy");
             Assert.Equal(ids, string.Join(",", fymx.Rows.Cast<DataRow>().Select(r => r["FEEDETL_SN"].ToString())));
             Assert.Equal(200m, fymx.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["INSCP_SCP_AMT"])));
+            // Reopened, 费用上传 reads the kept lines back: the two lines, the centre's values and one 合计 row.
+            object[] hj = null;
+            Answering(() => Invoke(screen, "B费用上传_Click"), f => f is Frm业务2_住院费用上传 && f.BeginInvoke(new Action(() =>
+            { var g = Field<ZnCommon.MyControl.MyC1FlexGrid>(f, "myC1FlexGrid1"); hj = new[] { g.Rows.Count, g[3, "INSCP_SCP_AMT"] }; f.Close(); })) != null);
+            Assert.Equal(new object[] { 4, 200m }, hj);
 
             // 出院办理: the discharge dialog sends the discharge diagnosis (2402) and saves the end time.
             shown = Answering(() => Invoke(screen, "B出院办理_Click"), f =>
