@@ -206,7 +206,7 @@ INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_YPBM) VALUES
   ('YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', '86900001000001'), ('ZL024002', '血常规', '次', '次', '250101001');
 -- end plug-ins 022-030
 -- plug23: an inpatient of the Hebei plug-in (023) settled through the national client, for the DIP exports
--- (front page tb_blfzxx1/2/3, settlement GJ_JS, uploaded fee row gj_fymxZy)
+-- (front page tb_blfzxx1/2/3, settlement GJ_JS, uploaded fee row gj_fymxZy); its insured area 131102 (对账及月结 names it).
 INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_CSRQ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_CYKB, XX_ZYTS, XX_RYZD, XX_MJZZD, XX_BAH, XX_ZYCS, XX_ZY, XX_LXRXM, XX_LXRGX) VALUES
   ('ZH023001', '冯衡', '男', '131102198001011237', '1980-01-01', '2026-11-20 08:30:00', '2026-11-25 10:00:00', '内科', '内科', '5', 'J18.900', '肺炎', 'BA023001', 1, '工人', '冯妻', '配偶');
 INSERT INTO tb_blfzxx2 (UPID, XX_XX, XX_RH, XX_KZR, BAZZYS, BAZYYS) VALUES ('ZH023001', 'A型', '阴', '李明', '张医生', '王医生');
@@ -216,6 +216,7 @@ INSERT INTO GJ_JS (mzd, ipt_otp_no, mdtrt_id, setl_id, psn_no, psn_name, certno,
   ('z', 'ZH023001', 'MD023001', 'ST023001', 'P13110201011237', '冯衡', '131102198001011237', '1', '310', '11', '2026-11-25 10:30:00', '02', '131102198001011237', '21', '131102', '0', '管理员', 1000.00, 200.00, 560.00, 100.00, 140.00);
 INSERT INTO gj_fymxZy (mdtrt_id, FEEDETL_SN, hilist_code, medins_list_codg, medins_list_name, fee_ocur_time, MED_CHRGITM_TYPE, CHRGITM_LV, PRIC, CNT, DET_ITEM_FEE_SUMAMT) VALUES
   ('MD023001', 'FY023001', 'XJ01CAA040A001010100001', 'YP023001', '阿莫西林胶囊', '2026-11-21 10:00:00', '09', '01', 12.50, 4, 50.00);
+INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES ('xzqh', '131102', '桃城区', 'TCQ');
 -- end plug23
 
 -- plug17 (issue 19): an inpatient of 020 (Guizhou) with two fee lines whose items carry insurance codes, for admission,
@@ -334,15 +335,16 @@ INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, yp_dwz, YP_JX, YP_SCDW, YP_
 -- end issue 31
 -- issue 27: an Almenix inpatient, discharged in the HIS, with two fee lines whose items are mapped (YP_YPXXB.YP_YPBM,
 -- seeded above) to the insurance catalogue GZ_YBXM, for the inpatient settlement chain (region 河北省邢台市, see README); its insured area 610902.
+-- Each line's quantity also in small units (xy_xdwl, which 异地 费用上传 prices); the front page's age, discharge department and doctor (结算清单).
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_NL, XX_CWH, ZY_YYJE, CF_FKFS, ZZYS, XX_CYRQ, ybbs) VALUES
  ('Z0003', 'P61090205050031', '41', '02', 118.00, '医保', '李明', NOW() - INTERVAL 1 HOUR, 0);
-INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_XDH, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD, YBBS, XX_CYRQ, XX_ZYTS) VALUES
- ('Z0003', '王安', '男', '610902198505050031', '13800000003', NOW() - INTERVAL 4 DAY, '内科', 'J06.900', '急性上呼吸道感染', 0, NOW() - INTERVAL 1 HOUR, '4');
+INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_NL, XX_SFZ, XX_XDH, XX_RYRQ, XX_RYKB, XX_CYKB, XX_MZYS, XX_RYZD, XX_MJZZD, YBBS, XX_CYRQ, XX_ZYTS) VALUES
+ ('Z0003', '王安', '男', '41', '610902198505050031', '13800000003', NOW() - INTERVAL 4 DAY, '内科', '内科', '李明', 'J06.900', '急性上呼吸道感染', 0, NOW() - INTERVAL 1 HOUR, '4');
 INSERT INTO tb_blfzxx2 (UPID, xx_cy11) VALUES ('Z0003', '急性上呼吸道感染\tJ06.900\t1');
-INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
-  SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', 25, 4, 100, NOW() - INTERVAL 3 DAY, '药品' FROM zy_fzxxb WHERE zy_zyh = 'Z0003';
-INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_DS)
-  SELECT ID, 'ZL024002', '血常规', '次', '次', 18, 1, 18, NOW() - INTERVAL 3 DAY, '诊疗' FROM zy_fzxxb WHERE zy_zyh = 'Z0003';
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, xy_xdwl, XY_SE, ZY_ZXSJ, XY_DS)
+  SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', 25, 4, 4, 100, NOW() - INTERVAL 3 DAY, '药品' FROM zy_fzxxb WHERE zy_zyh = 'Z0003';
+INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, xy_xdwl, XY_SE, ZY_ZXSJ, XY_DS)
+  SELECT ID, 'ZL024002', '血常规', '次', '次', 18, 1, 1, 18, NOW() - INTERVAL 3 DAY, '诊疗' FROM zy_fzxxb WHERE zy_zyh = 'Z0003';
 INSERT INTO GZ_YBXM (YKA001, YKA002, YKA003, AKA070) VALUES ('西药中成药', '86900001000001', '阿莫西林胶囊', '胶囊'), ('医疗服务项目', '250101001', '血常规', '');
 INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES ('xzqh', '610902', '汉滨区', 'HBQ');
 -- end issue 27

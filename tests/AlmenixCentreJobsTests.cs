@@ -234,5 +234,21 @@ namespace ZnHis.Tests
                 screen.Dispose();
             }
         }
+
+        // The seed's Z0003 (issue 42): 异地 费用上传 prices its lines by their small-unit quantity (118.00 into
+        // zy_fzxxb), its settlement list reads age, discharge department and doctor from the front page; and
+        // 对账及月结 names ST023001's insured area.
+        [Fact]
+        public void SeedInpatient_OutOfRegionFeesAndListFromFrontPage()
+        {
+            var fy = new Frm业务2_住院费用上传(Inpatient("Z0003"));
+            Field<RadioButton>(fy, "rad异地").Checked = true;
+            CloseDialogs(() => Invoke(fy, "B刷新_Click"));
+            fy.Dispose();
+            Assert.Equal(118m, Convert.ToDecimal(_runSql.GetDataTableSql("select ZY_YYJE from zy_fzxxb where zy_zyh='Z0003'", "z").Rows[0][0]));
+            GjybylbzjjjsqdNew.GetJsqdZyBlfzxx("Z0003", new Almenix.Yb医保结算清单.model.SetlinfoModel(), null, out var qd, out _);
+            Assert.Equal(new[] { "41", "A03", "内科", "李明" }, new[] { qd.setlinfo.age, qd.setlinfo.dscg_caty, qd.setlinfo.dscg_dept_name, qd.setlinfo.chfpdr_name });
+            Assert.Equal("桃城区", MyYbPublic.GetSyDictMcByXzqh("131102", false));
+        }
     }
 }

@@ -196,9 +196,9 @@ namespace ZnHis.Tests
                 Assert.True(expected[3] >= 3);
                 Assert.Equal(expected, new[] { "CYRS_ZY", "CYRS_HZ", "CYRS_QT", "CYRS_ZJ" }.Select(c => Convert.ToDecimal(row[c])));
                 Assert.Equal(3m, row["KFCS"]);
-                Assert.Equal(2m, row["CWZYS"]);
-                Assert.Equal(1m, row["BRKC"]);
-                Assert.Equal(66.67m, row["CWSYL"]);
+                Assert.Equal(3m, row["CWZYS"]);
+                Assert.Equal(0m, row["BRKC"]);
+                Assert.Equal(100m, row["CWSYL"]);
 
                 var grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(report, "myC1FlexGrid1");
                 Dictionary<string, decimal> totals = grid.AddRowHj(new[] { "KFCS", "CWZYS" }, new[] { "CWSYL" }, true);
