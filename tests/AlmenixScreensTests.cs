@@ -190,6 +190,11 @@ namespace ZnHis.Tests
                     using (var form = new Almenix.Yb医保结算清单.Frm国家医保结算清单上传(mzd == "m"))
                     {
                         CloseDialogs(form.Show);
+                        // 查询 again: the list shows its 15 columns once, with the settlements' values.
+                        Click(form, "B刷新_Click");
+                        var grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(form, "myC1FlexGrid1");
+                        Assert.Equal(new[] { 16, 2 }, new[] { grid.Cols.Count, grid.Cols.Cast<C1.Win.C1FlexGrid.Column>().Single(c => c.Caption == "住院(门诊)号").Index });
+                        Assert.Contains(no, Enumerable.Range(1, grid.Rows.Count - 1).Select(r => grid[r, 2]));
                         var bs = (BindingSource)form.GetType().GetField("_bsGjJs", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
                         bs.Position = bs.Find("ipt_otp_no", no);
                         // The inpatient side panel's lists come from the insurance dictionary (GZ_YBDMB).

@@ -74,5 +74,37 @@ namespace ZnHis.Tests
                 }
             });
         }
+
+        // 医疗服务行为上传: each category clicked lists its records uploaded that day under the detail grid's four columns, laid out once.
+        [Fact]
+        public void IxdaFenServiceUploadListsTheCategoryClicked()
+        {
+            _runSql.ExecuteNonQuery("INSERT INTO FJ_YLFWSJSC (LB, HISID, HisDjh, SCRQ) VALUES (1, 41, 'GH41', CURDATE()), (3, 42, 'PB42', CURDATE())");
+            try
+            {
+                WithFujian(dir =>
+                {
+                    using (var frm = new ZnybIybIxdaFen.MedicalServiceUploadForm())
+                    {
+                        frm.Show();
+                        var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                        var grid = (C1.Win.C1FlexGrid.C1FlexGrid)frm.GetType().GetField("myC1FlexGrid2", flags).GetValue(frm);
+                        foreach (int row in new[] { 1, 0, 1 })
+                        {
+                            ((BindingSource)frm.GetType().GetField("_bszb", flags).GetValue(frm)).Position = row;
+                            Closing(() => frm.GetType().GetMethod("myC1FlexGrid1_MouseClick", flags).Invoke(frm, new object[] { null, null }));
+                        }
+                        var shown = Enumerable.Range(1, grid.Rows.Count - 1).Select(r => grid[r, 2]).ToList();
+                        Assert.Equal(5, grid.Cols.Count);
+                        Assert.Contains("PB42", shown);
+                        Assert.DoesNotContain("GH41", shown);
+                    }
+                });
+            }
+            finally
+            {
+                _runSql.ExecuteNonQuery("DELETE FROM FJ_YLFWSJSC WHERE HISID IN (41, 42)");
+            }
+        }
     }
 }

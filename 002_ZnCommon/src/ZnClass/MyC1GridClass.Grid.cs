@@ -58,16 +58,19 @@ namespace ZnCommon.ZnClass
             return name == "RmbYuan" ? "F2" : "";
         }
 
-        /// <summary>Standard look of a read-only list grid; with data the grid shows it with a column for each field.</summary>
+        /// <summary>
+        /// Standard look of a read-only list grid; its columns stay until the next ColumnAddC1FlexGrid lays them
+        /// out anew or a new data source brings its fields. With data the grid shows it with a column for each field.
+        /// </summary>
         public static void C1GridCs(this C1FlexGrid grid, object data = null)
         {
             grid.AllowEditing = false;
             grid.SelectionMode = SelectionModeEnum.Row;
             grid.AllowSorting = AllowSortingEnum.SingleColumn;
+            grid.AutoGenerateColumns = true;
             if (data == null) return;
             grid.DataSource = null;
             grid.Cols.Count = grid.Cols.Fixed;
-            grid.AutoGenerateColumns = true;
             grid.DataSource = data;
             grid.AutoSizeCols();
         }
@@ -100,13 +103,14 @@ namespace ZnCommon.ZnClass
         }
 
         /// <summary>
-        /// Binds the grid to bs (once) and adds a column showing the field; align is 中/左/右,
+        /// Binds the grid to bs and adds a column showing the field, first clearing the columns when the grid
+        /// was not bound to bs or showed the data's own (after C1GridCs); align is 中/左/右,
         /// format F2 … or D10/D19; a check-box column edits a bool.
         /// </summary>
         public static void ColumnAddC1FlexGrid(this C1FlexGrid grid, BindingSource bs, bool c1CheckBox, string fieldName, string caption,
             int width, string align = "左", string format = "")
         {
-            if (grid.DataSource != bs)
+            if (grid.DataSource != bs || grid.AutoGenerateColumns)
             {
                 grid.AutoGenerateColumns = false;
                 grid.DataSource = bs;
