@@ -379,3 +379,12 @@ INSERT INTO tb_blfzxx3 (upid) VALUES ('ZE009001');
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_FYM)
   SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', 25, 5, 125, '2026-12-06 08:00:00', '西药费' FROM zy_fzxxb WHERE zy_zyh = 'ZE009001';
 -- end issue 37.6-37.8
+-- issue 45 (019 ybBelsaNex): an inpatient settled through the vendor COM object, as 住院结算管理's chain leaves it
+-- (the stay's amounts and its GZ_YBMAIN settlement), for HIS住院结算查询.
+INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ, GZZFY, fhbzje, cf_ybjz, CF_GRJF) VALUES
+ ('ZB019003', 'YB450004', '05', '一站式医保', 518, '李明', 0, '2026-12-13 10:00:00', 518, 130.80, 130.80, 387.20);
+INSERT INTO tb_blfzxx1 (upid, XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_RYZD, XX_MJZZD) VALUES
+ ('ZB019003', 'ZB019003', '韦四', '女', '450102198404040044', '2026-12-08 10:00:00', '2026-12-13 10:00:00', '内科', '肺炎', '肺炎');
+INSERT INTO GZ_YBMAIN (ZY_ZYH, MZ, JS, PRM_AAC001, PRM_AKA130, PRM_AKC190, PRM_YKA103, PRM_AAE036, PRM_YKA055, PRM_YKA065, PRM_YKA248) VALUES
+ ('ZB019003', 'z', 1, 'YB450004', '21', 'ZB019003', '41202612131000000001', '2026-12-13 10:00:00', 518, 0, 130.80);
+-- end issue 45 (019)

@@ -3,14 +3,18 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 using ZnHisInterface;
+using ZnHisInterface.Enum;
 using ZnHisInterface.YbSeting;
+using ZnybInterface.MainClass;
 
 namespace ZnHis.Tests
 {
     /// <summary>
-    /// 017 (福建省) as 009 calls its region's plug-in (issue 29): the insured person and the outpatient settlement.
+    /// 017 (福建省) as 009 calls its region's plug-in (issue 29): the insured person and the outpatient settlement;
+    /// 019's settlement query (issue 45).
     /// Part of PluginsCTests: its 017 jobs share ZnIgdjm.ini and the stand-ins' files (WithFujian).
     /// </summary>
     public partial class PluginsCTests
@@ -104,6 +108,35 @@ namespace ZnHis.Tests
             finally
             {
                 _runSql.ExecuteNonQuery("DELETE FROM FJ_YLFWSJSC WHERE HISID IN (41, 42)");
+            }
+        }
+
+        // 019's HIS住院结算查询 and HIS门诊结算查询 dock the one form (with its resources) as the main window's menu opens
+        // them; the inpatient one lists 019's settlement.
+        [Fact]
+        public void BelsaNexSettlementQueryListsTheSettlements()
+        {
+            YbSetClass._ybSetModel = new YbSetModel { ShengShi = "", InterfaceType = YbTypeEnums.ybBelsaNex };
+            using (var main = new Form { Size = new System.Drawing.Size(900, 600) })
+            using (var dockPanel = new DockPanel { Dock = DockStyle.Fill, Theme = new DockPanelTheme.PlainTheme() })
+            {
+                // The main window shown, as the program's: the docked form loads (and queries) when it shows.
+                var strip = new ToolStrip();
+                var tsddb = new ToolStripDropDownButton("医保接口");
+                strip.Items.Add(tsddb);
+                main.Controls.Add(dockPanel);
+                main.Controls.Add(strip);
+                main.Show();
+                LoadMenu.LoadYbMenu(tsddb, new Form[0], dockPanel);
+                foreach (string item in new[] { "HIS住院结算查询", "HIS门诊结算查询" })
+                    tsddb.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == item).PerformClick();
+                var frms = dockPanel.Contents.OfType<DockContent>().SelectMany(c => c.Controls.OfType<ZnybIybBelsaNex.MyFrm.Frm8_3HIS结算查询>()).ToList();
+                Assert.Equal(new[] { "HIS住院结算查询", "HIS门诊结算查询" }, frms.Select(f => f.Text));
+                var grid = frms[0].Controls.OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
+                int row = Enumerable.Range(1, grid.Rows.Count - 1).Single(r => "ZB019003".Equals(grid[r, "ZY_ZYH"]));
+                Assert.Equal("41202612131000000001", grid[row, "PRM_YKA103"]);
+                Assert.Equal(130.80m, Convert.ToDecimal(grid[row, "PRM_YKA248"]));
+                foreach (DockContent c in dockPanel.Contents.OfType<DockContent>().ToList()) c.Close();
             }
         }
     }
