@@ -305,6 +305,73 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void AListScrolledToItsLastColumnAndQueriedAgainRedrawsWithItsRows()
+        {
+            var dt = new DataTable("gj_js");
+            for (int i = 0; i < 15; i++) dt.Columns.Add("C" + i);
+            dt.Rows.Add(Enumerable.Range(0, 15).Select(i => (object)("V" + i)).ToArray());
+            var bs = new BindingSource();
+            var failed = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler paintFailed = (s, e) => failed.Add(e.Exception);
+            Application.ThreadException += paintFailed;
+            try
+            {
+                using (var frm = new Form { Width = 600 })
+                {
+                    var grid = new MyC1FlexGrid { Dock = DockStyle.Fill };
+                    frm.Controls.Add(grid);
+                    frm.Show();
+                    for (int query = 0; query < 2; query++)
+                    {
+                        // As 结算清单's 刷新 empties and lays out its list, the grid painted while the query runs.
+                        bs.C1GridQueryCs(grid);
+                        Application.DoEvents();
+                        bs.DataSource = dt;
+                        grid.DataSource = bs;
+                        grid.C1GridCs();
+                        foreach (DataColumn c in dt.Columns) grid.ColumnAddC1FlexGrid(bs, false, c.ColumnName, c.ColumnName, 100);
+                        // Scrolled to the last column; then laid out again over the same source, as a list's own layout does.
+                        grid.CurrentCell = ((DataGridView)grid)[14, 0];
+                        Application.DoEvents();
+                        grid.GetC1FlexGrid(bs, (DataTable)null);
+                        Application.DoEvents();
+                        grid.CurrentCell = ((DataGridView)grid)[14, 0];
+                    }
+                    Assert.Empty(failed);
+                    Assert.Equal(new[] { 2, 16 }, new[] { grid.Rows.Count, grid.Cols.Count });
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= paintFailed;
+            }
+        }
+
+        [Fact]
+        public void ExtendLastColTakesOnlyTheRoomLeftAndACheckBoxColumnKeepsItsWidth()
+        {
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            // 住院结算管理: its columns are wider than the grid, so 中心编号 keeps its 150.
+            using (var frm = new Ipublic.Izy.Frm_public住院医保结算管理系统())
+            {
+                frm.Show();
+                frm.GetType().GetMethod("B刷新_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Column last = Find<MyC1FlexGrid>(frm, "myC1FlexGrid1").Cols["PRM_YAB003"];
+                Assert.Equal("中心编号", last.Caption);
+                Assert.True(last.Width >= 150, last.Width.ToString());
+            }
+            // 费用名对码 refreshed (its grid already filling): 默认值 (a check box) and HIS对应名称 keep their widths.
+            using (var frm = new Ipublic.Ifrm.FrmFzDictDmBrow("性别"))
+            {
+                frm.Show();
+                frm.GetType().GetMethod("DataRefresh", flags).Invoke(frm, new object[] { false });
+                var grid = Find<MyC1FlexGrid>(frm, "gridMx");
+                Assert.Equal(45, grid.Cols["MRZ"].Width);
+                Assert.True(grid.Cols["HISBM"].Width >= 30, grid.Cols["HISBM"].Width.ToString());
+            }
+        }
+
+        [Fact]
         public void FrmExcelToDtImportsTheMappedHeadingsAndRewritesRowsWithTheSameKey()
         {
             string file = Path.Combine(Path.GetTempPath(), "zc_import.xlsx");
@@ -409,5 +476,6 @@ namespace ZnHis.Tests
                 File.Delete(use);
             }
         }
+
     }
 }

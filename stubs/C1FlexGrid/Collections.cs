@@ -126,9 +126,10 @@ namespace C1.Win.C1FlexGrid
                     if (value >= 4) _grid.RowHeadersWidth = value;
                     return;
                 }
-                // The column that fills the width left over keeps its width for when it no longer does.
-                _grid.ColumnWidths[Inner] = Math.Max(value, Inner.MinimumWidth);
+                // The column that fills the width left over keeps its width for when it no longer does, and fills no narrower.
+                _grid.ColumnWidths[Inner] = Math.Max(value, C1FlexGrid.MinColWidth);
                 if (Inner.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill) Inner.Width = _grid.ColumnWidths[Inner];
+                else Inner.MinimumWidth = _grid.ColumnWidths[Inner];
             }
         }
 
@@ -182,7 +183,8 @@ namespace C1.Win.C1FlexGrid
                         Name = Inner.Name,
                         DataPropertyName = Inner.DataPropertyName,
                         HeaderText = Inner.HeaderText,
-                        Width = Inner.Width,
+                        // The column filling the width left over gets the width the code gave it.
+                        Width = Inner.AutoSizeMode == DataGridViewAutoSizeColumnMode.Fill ? _grid.ColumnWidths[Inner] : Inner.Width,
                         Visible = Inner.Visible,
                         ReadOnly = Inner.ReadOnly,
                         SortMode = Inner.SortMode
@@ -390,8 +392,12 @@ namespace C1.Win.C1FlexGrid
                 int want = Math.Max(value - _fixed, 0);
                 // Columns the code sets itself stay: the data source no longer adds its own.
                 ((DataGridView)_grid).AutoGenerateColumns = false;
-                // The current cell is left first: removing its column under it breaks the grid.
-                if (Inner.Count > want) _grid.CurrentCell = null;
+                // The current cell is left and the grid scrolled back to its first column first: removing the columns under them breaks the grid.
+                if (Inner.Count > want)
+                {
+                    _grid.CurrentCell = null;
+                    _grid.ScrollToFirstCol();
+                }
                 while (Inner.Count > want) Inner.RemoveAt(Inner.Count - 1);
                 while (Inner.Count < want) Add();
             }
