@@ -131,7 +131,8 @@ namespace ZnHis.Tests
                 foreach (string item in new[] { "HIS住院结算查询", "HIS门诊结算查询" })
                     tsddb.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == item).PerformClick();
                 var frms = dockPanel.Contents.OfType<DockContent>().SelectMany(c => c.Controls.OfType<ZnybIybBelsaNex.MyFrm.Frm8_3HIS结算查询>()).ToList();
-                Assert.Equal(new[] { "HIS住院结算查询", "HIS门诊结算查询" }, frms.Select(f => f.Text));
+                // The tabs take the titles the forms give themselves as they load.
+                Assert.Equal(new[] { "HIS住院结算查询", "HIS门诊结算查询" }, dockPanel.Contents.OfType<DockContent>().Select(c => c.Text));
                 var grid = frms[0].Controls.OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
                 int row = Enumerable.Range(1, grid.Rows.Count - 1).Single(r => "ZB019003".Equals(grid[r, "ZY_ZYH"]));
                 Assert.Equal("41202612131000000001", grid[row, "PRM_YKA103"]);

@@ -563,8 +563,14 @@ namespace ZnHis.Tests
             Assert.Equal(518m, Convert.ToDecimal(fz["GZZFY"]));
             Assert.Equal(130.80m, Convert.ToDecimal(fz["fhbzje"]));
 
-            // 取消结算 (42): the HIS amounts go back to zero.
-            Closing(() => Assert.True(ZnybIybBelsaNex.MyClass.MyClass.GzGetYb42("z", "ZB019002", ref dr)));
+            // 取消结算 (42) on HIS住院结算查询's row: the HIS amounts go back to zero.
+            using (var query = new ZnybIybBelsaNex.MyFrm.Frm8_3HIS结算查询("Z"))
+            {
+                query.Show();
+                var bs = (BindingSource)typeof(Ipublic.Ifrm.Frm_PublicHis结算查询).GetField("_bsMain", flags).GetValue(query);
+                bs.Position = bs.Find("ZY_ZYH", "ZB019002");
+                Assert.Contains(Closing(() => typeof(ZnybIybBelsaNex.MyFrm.Frm8_3HIS结算查询).GetMethod("B取消结算_Click", flags).Invoke(query, new object[] { null, EventArgs.Empty })), t => t.Contains("医保结算回退成功"));
+            }
             Assert.Equal(0m, Convert.ToDecimal(_runSql.ExecuteScalar("SELECT GZZFY FROM zy_fzxxb WHERE zy_zyh = 'ZB019002'")));
             list.Dispose();
         }

@@ -30,12 +30,13 @@ namespace Ipublic.Ifrm
         }
 
         /// <summary>
-        /// 读未删除的结算记录，按 ID 倒序
+        /// 读未删除的结算记录，按 ID 倒序；带上住院的结算金额（取消结算时插件把它们清零）
         /// </summary>
         protected virtual void B获取数据_Click(object sender, EventArgs e)
         {
             DataTable dt = _runsql._iFreeSql.Ado.ExecuteDataTable(
-                "select * from GZ_YBMAIN where MZ=@mz and (isdelete is null or isdelete=0) order by ID desc",
+                "select a.*, b.GZZFY, b.fhbzje, b.cf_ybjz, b.BZ from GZ_YBMAIN a left join zy_fzxxb b on a.ZY_ZYH=b.zy_zyh" +
+                " where a.MZ=@mz and (a.isdelete is null or a.isdelete=0) order by a.ID desc",
                 new Dictionary<string, object> { { "mz", (_mz ?? "").ToLower() } });
             _bsMain.DataSource = dt;
             myC1FlexGrid1.C1GridCs();

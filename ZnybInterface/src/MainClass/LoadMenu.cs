@@ -46,6 +46,7 @@ namespace ZnybInterface.MainClass
                 frm.Dock = DockStyle.Fill;
                 content.Controls.Add(frm);
                 frm.FormClosed += (sender, e) => content.Close();
+                frm.TextChanged += (sender, e) => content.Text = frm.Text;
                 frm.Show();
             }
             content.FormClosed += (sender, e) => DockForms.Remove(name);
