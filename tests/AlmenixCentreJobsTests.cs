@@ -113,6 +113,38 @@ namespace ZnHis.Tests
             screen.Dispose();
         }
 
+        // 医保服务个人查询 (issue 45): a stay admitted (2401) and discharged (2402) lists in 就诊信息 (5201, of the medical type
+        // chosen) with the person's coded fields named, and in 诊断 (5202) with its admission and discharge diagnoses.
+        [Fact]
+        public void ServiceQueries_ListTheStayAndItsDiagnosesWithNames()
+        {
+            const string certno = "210302196808080012";
+            InterfaceMethod.I1101(new I1101CardecinfoModel { mdtrt_cert_type = "02", mdtrt_cert_no = certno }, out I1101Model person);
+            string psnNo = person.baseinfo.psn_no, now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            var diseinfo = new[] { new { psn_no = psnNo, diag_type = "1", maindiag_flag = "1", diag_srt_no = 1, diag_code = "J06.900", diag_name = "急性上呼吸道感染" } };
+            string mdtrt = InterfaceMethod.I2401(new { mdtrtinfo = new { psn_no = psnNo, med_type = "21", mdtrt_cert_type = "02", mdtrt_cert_no = certno, begntime = now }, diseinfo }, "", out _);
+            InterfaceMethod.I2402(new { dscginfo = new { mdtrt_id = mdtrt, psn_no = psnNo, endtime = now }, diseinfo }, "");
+            _runSql.ExecuteNonQuery("insert into GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) values ('inout_diag_type', '出入院诊断类别', '1', '入院诊断'), ('inout_diag_type', '出入院诊断类别', '2', '出院诊断')");
+            var screen = new Frm医保服务个人查询();
+            try
+            {
+                screen.Show();
+                Field<TextBox>(screen, "textBox1").Text = certno;
+                Field<ComboBox>(screen, "C医疗类别").Text = "21.普通住院";
+                Click(screen, "B开始查询_Click_1");
+                DataRow visit = Rows(Field<Control>(screen, "myC1FlexGrid1")).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { mdtrt, "01.居民身份证(户口簿)", "1.男" }, new[] { visit["就诊ID"], visit["人员证件类型"], visit["性别"] });
+                Field<TextBox>(screen, "textBox2").Text = mdtrt;
+                Click(screen, "B诊断_Click");
+                Assert.Equal(new[] { "1.入院诊断", "2.出院诊断" }, Rows(Field<Control>(screen, "myC1FlexGrid3")).Rows.Cast<DataRow>().Select(r => r["出入院诊断类别"].ToString()));
+            }
+            finally
+            {
+                _runSql.ExecuteNonQuery("delete from GZ_YBDMB where AAA100='inout_diag_type'");
+                screen.Dispose();
+            }
+        }
+
         // 明细对账 (3202): the program's detail file is set against the centre's settlements by settlement ID:
         // one balanced, one whose amount the HIS holds otherwise (102), one only the HIS has (103).
         [Fact]
@@ -198,10 +230,10 @@ namespace ZnHis.Tests
             }
         }
 
-        // 结算清单: the list uploaded (4101) from 清单上传 answers 清单查询打印 (4103) and is grouped in
-        // 辅助功能 → DRG分组结果查询 (3605) for its period.
+        // 结算清单: the list uploaded (4101) from 清单上传 answers 清单查询打印 (4103), is counted uploaded in 辅助功能 →
+        // 清单数量统计查询 (4105: to upload, uploaded, not uploaded) and is grouped in DRG分组结果查询 (3605) for its period.
         [Fact]
-        public void SettlementList_UploadedAnswersItsQueryAndDrgGroup()
+        public void SettlementList_UploadedAnswersItsQueryCountAndDrgGroup()
         {
             var js = SettledVisit("210302195505050057", "CJ4101", 60m);
             _runSql.ExecuteNonQuery("insert into CF_CFMXBX (CF_CFH, CF_XM, CF_NL, CF_KS, CF_YS, CF_CFRQ) values ('CJ4101', '清单人', '71', '内科', '张医生', NOW())");
@@ -211,7 +243,13 @@ namespace ZnHis.Tests
                 Answering(() => Invoke(screen, "Frm国家医保医疗保障基金结算清单上传_Load"), f => false);
                 var bs = Field<BindingSource>(screen, "_bsGjJs");
                 bs.Position = bs.Find("SETL_ID", js.setlinfo.setl_id.ToString());
+                var counts = new Frm国家医保结算清单数量统计查询();
+                Field<DateTimePicker>(counts, "d开始日期").Value = Field<DateTimePicker>(counts, "d结束日期").Value = DateTime.Today;
+                Func<int[]> count = () => { Click(counts, "B查询_Click"); return new[] { "应上传", "已上传", "未上传" }.Select(c => Convert.ToInt32(Rows(Field<Control>(counts, "myC1FlexGrid1")).Rows[0][c])).ToArray(); };
+                int[] before = count();
                 Assert.Contains(Answering(() => Invoke(screen, "B上传_Click"), f => false), t => t.Contains("上传完成"));
+                Assert.Equal(new[] { before[0], before[1] + 1, before[2] - 1 }, count());
+                counts.Dispose();
                 Answering(() => Field<ComboBox>(screen, "Cup").Text = "已提交", f => false);
                 bs.Position = bs.Find("SETL_ID", js.setlinfo.setl_id.ToString());
                 // The list the centre answers goes to the print dialog (closed here unprinted).

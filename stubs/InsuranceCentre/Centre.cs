@@ -22,6 +22,8 @@ namespace InsuranceCentre
         private readonly Dictionary<string, List<JObject>> _fees = new Dictionary<string, List<JObject>>();
         private readonly Dictionary<string, JObject> _settlements = new Dictionary<string, JObject>();
         private readonly Dictionary<string, byte[]> _uploads = new Dictionary<string, byte[]>();
+        /// <summary>The diagnoses sent for each visit: admission (2401/2403, inout_diag_type 1) and discharge (2402, 2).</summary>
+        private readonly Dictionary<string, List<JObject>> _diagnoses = new Dictionary<string, List<JObject>>();
 
         /// <summary>Fund share of the in-scope amount.</summary>
         private const decimal FundRate = 0.7m;
@@ -128,6 +130,7 @@ namespace InsuranceCentre
                             return "就诊[" + mdtrt + "]已结算，不能撤销";
                         _visits.Remove(mdtrt);
                         _fees.Remove(mdtrt);
+                        _diagnoses.Remove(mdtrt);
                         return null;
                     }
                 case "2203":
@@ -139,6 +142,7 @@ namespace InsuranceCentre
                         string mdtrt = Str(info, "mdtrt_id");
                         if (!_visits.ContainsKey(mdtrt)) return "就诊信息[" + mdtrt + "]不存在";
                         foreach (var p in info.Properties()) _visits[mdtrt][p.Name] = p.Value;
+                        if (code == "2402" || code == "2403") KeepDiagnoses(req, input, mdtrt, code == "2402" ? "2" : "1");
                         return null;
                     }
                 case "2204":
@@ -164,8 +168,24 @@ namespace InsuranceCentre
                 case "2305":
                     return CancelSettlement(data, out output);
                 case "5201":
-                    output = new JObject { ["mdtrtinfo"] = new JArray(_visits.Values.Where(v => Str(v, "psn_no") == Str(data, "psn_no")).Select(v => (JObject)v.DeepClone())) };
+                    // The person's visits meeting the period, of the medical type and visit asked (either may be empty: all).
+                    output = new JObject
+                    {
+                        ["mdtrtinfo"] = new JArray(_visits.Values.Where(v => Str(v, "psn_no") == Str(data, "psn_no") && Meets(v, Str(data, "begntime"), Str(data, "endtime"), "begntime", "endtime")
+                            && new[] { "med_type", "mdtrt_id" }.All(k => Str(data, k) == "" || Str(data, k) == Str(v, k))).Select(v => Merge(v, new JObject
+                        {
+                            ["ipt_otp_no"] = Str(v, "ipt_otp_no") == "" ? Str(v, "ipt_no") : Str(v, "ipt_otp_no"), ["insu_optins"] = Str(v, "insuplc_admdvs"),
+                            ["ipt_days"] = DateTime.TryParse(Str(v, "begntime"), out DateTime adm) && DateTime.TryParse(Str(v, "endtime"), out DateTime dscg) ? (dscg.Date - adm.Date).Days.ToString() : ""
+                        })))
+                    };
                     return null;
+                case "5202":
+                    {
+                        List<JObject> dise;
+                        _diagnoses.TryGetValue(Str(data, "mdtrt_id"), out dise);
+                        output = new JObject { ["diseinfo"] = new JArray((dise ?? new List<JObject>()).Where(d => Str(data, "psn_no") == "" || Str(d, "psn_no") == Str(data, "psn_no")).Select(d => d.DeepClone())) };
+                        return null;
+                    }
                 case "5203":
                     {
                         JObject s;
@@ -219,6 +239,14 @@ namespace InsuranceCentre
                         list["upld_time"] = Now();
                         _setlLists[setlId] = list;
                         output = new JObject { ["data"] = new JObject { ["setl_list_id"] = list["setl_list_id"] } };
+                        return null;
+                    }
+                case "4105":
+                    {
+                        // The settlements in force made at the centre in the period (to upload), those it holds a list (4101) for, and the rest.
+                        var due = _settlements.Values.Where(st => Str(st, "refd_setl_flag") == "0" && Meets(new JObject { ["d"] = Str(st, "setl_time") }, Str(data, "begndate"), Str(data, "enddate") + " 23:59:59", "d", "d")).ToList();
+                        int sent = due.Count(st => _setlLists.ContainsKey(Str(st, "setl_id")));
+                        output = new JObject { ["need_upload_cnt"] = due.Count, ["submitted_cnt"] = sent, ["hospital_submit_cnt"] = sent, ["not_submit_cnt"] = due.Count - sent };
                         return null;
                     }
                 case "4103":
@@ -345,11 +373,28 @@ namespace InsuranceCentre
                     if (Str(visit, p.Name) == "") visit[p.Name] = p.Value;
             // The insured area (the settlement's clearing office) from the envelope when the visit does not give it.
             if (Str(visit, "insuplc_admdvs") == "") visit["insuplc_admdvs"] = (string)req["insuplc_admdvs"] ?? "";
+            visit["opter_id"] = (string)req["opter"] ?? "";
+            visit["opter_name"] = (string)req["opter_name"] ?? "";
+            visit["opt_time"] = Now();
             _visits[mdtrt] = visit;
             _fees[mdtrt] = new List<JObject>();
+            if (code == "2401") KeepDiagnoses(req, input, mdtrt, "1");
             var res = new JObject { ["mdtrt_id"] = mdtrt, ["psn_no"] = psnNo, ["ipt_otp_no"] = Str(info, "ipt_otp_no") };
             output = code == "2201" ? new JObject { ["data"] = res } : new JObject { ["result"] = res };
             return null;
+        }
+
+        /// <summary>Keeps the diagnoses of the request (diseinfo) for the visit, in place of those of the same kind (admission or discharge) it held.</summary>
+        private void KeepDiagnoses(JObject req, JObject input, string mdtrt, string inoutType)
+        {
+            if (!_diagnoses.ContainsKey(mdtrt)) _diagnoses[mdtrt] = new List<JObject>();
+            _diagnoses[mdtrt].RemoveAll(d => Str(d, "inout_diag_type") == inoutType);
+            foreach (JObject d in (input["diseinfo"] as JArray ?? new JArray()).OfType<JObject>())
+                _diagnoses[mdtrt].Add(Merge(d, new JObject
+                {
+                    ["diag_info_id"] = NextId("ZD"), ["mdtrt_id"] = mdtrt, ["psn_no"] = Str(_visits[mdtrt], "psn_no"), ["inout_diag_type"] = inoutType,
+                    ["opter_id"] = (string)req["opter"] ?? "", ["opter_name"] = (string)req["opter_name"] ?? "", ["opt_time"] = Now()
+                }));
         }
 
         private string UploadFees(string code, JObject input, out JToken output)
@@ -779,7 +824,13 @@ namespace InsuranceCentre
                 new[] { "ipt_med_type", "1", "住院" }, new[] { "ipt_med_type", "2", "日间手术" },
                 new[] { "bld_cat_code", "1", "红细胞" }, new[] { "bld_cat_code", "2", "血小板" }, new[] { "bld_cat_code", "3", "血浆" },
                 new[] { "bld_cat_code", "4", "全血" }, new[] { "bld_cat_code", "5", "自体回收" }, new[] { "bld_cat_code", "9", "其他" },
-            };
+                // 医保服务个人查询: the kinds of the diagnoses, the fee lines' levels and list types, the yes/no flags its tabs name
+                new[] { "inout_diag_type", "1", "入院诊断" }, new[] { "inout_diag_type", "2", "出院诊断" },
+                new[] { "diag_type", "1", "西医诊断" }, new[] { "diag_type", "2", "中医主病诊断" }, new[] { "diag_type", "3", "中医主证诊断" },
+                new[] { "chrgitm_lv", "01", "甲类" }, new[] { "chrgitm_lv", "02", "乙类" }, new[] { "chrgitm_lv", "03", "丙类" },
+                new[] { "list_type", "101", "西药中成药" }, new[] { "list_type", "103", "中药饮片" }, new[] { "list_type", "201", "医疗服务项目" }, new[] { "list_type", "301", "医用耗材" },
+            }.Concat(new[] { "maindiag_flag", "cvlserv_flag", "lmt_used_flag", "bas_medn_flag", "hi_nego_drug_flag", "chld_medc_flag", "list_sp_item_flag" }
+                .SelectMany(flag => new[] { new[] { flag, "0", "否" }, new[] { flag, "1", "是" } }));
             var list = new JArray();
             int sort = 1;
             foreach (var d in all.Where(d => type == "" || d[0] == type))
@@ -1019,7 +1070,7 @@ namespace InsuranceCentre
                         ["feedetail"] = new JArray(_visits.Values.Where(v => Str(v, "psn_no") == psnNo).SelectMany(v => _fees[Str(v, "mdtrt_id")]
                             .Where(f => Meets(f, from, to, "fee_ocur_time", "fee_ocur_time")).Select(f => Merge(f, new JObject
                             {
-                                ["psn_no"] = psnNo, ["med_type"] = Str(v, "med_type"), ["sumamt"] = f["det_item_fee_sumamt"],
+                                ["psn_no"] = psnNo, ["med_type"] = Str(v, "med_type"), ["sumamt"] = f["det_item_fee_sumamt"], ["hilist_code"] = f["med_list_codg"],
                                 ["fixmedins_code"] = (string)req["fixmedins_code"], ["fixmedins_name"] = (string)req["fixmedins_name"] ?? ""
                             }))))
                     };

@@ -192,6 +192,51 @@ namespace Almenix.Model
         public string medrcdno { get; set; }
         public string fixmedins_code { get; set; }
         public string fixmedins_name { get; set; }
+        // The rest of the fields the 就诊信息 tab (Frm医保服务个人查询) shows; its GetYbDictMc needs each coded column.
+        public string psn_cert_type { get; set; }
+        public string certno { get; set; }
+        public string psn_name { get; set; }
+        public string gend { get; set; }
+        public string naty { get; set; }
+        public string brdy { get; set; }
+        public string age { get; set; }
+        public string coner_name { get; set; }
+        public string maf_psn_flag { get; set; }
+        public string cvlserv_flag { get; set; }
+        public string flxempe_flag { get; set; }
+        public string nwb_flag { get; set; }
+        public string mdtrt_cert_type { get; set; }
+        public string ars_year_ipt_flag { get; set; }
+        public string pre_pay_flag { get; set; }
+        public string atddr_no { get; set; }
+        public string chfpdr_name { get; set; }
+        public string adm_dept_codg { get; set; }
+        public string adm_dept_name { get; set; }
+        public string adm_bed { get; set; }
+        public string dscg_maindiag_code { get; set; }
+        public string dscg_maindiag_name { get; set; }
+        public string dscg_dept_codg { get; set; }
+        public string dscg_dept_name { get; set; }
+        public string dscg_bed { get; set; }
+        public string dscg_way { get; set; }
+        public string otp_diag_info { get; set; }
+        public string inhosp_stas { get; set; }
+        public string die_date { get; set; }
+        public string ipt_days { get; set; }
+        public string fpsc_no { get; set; }
+        public string matn_type { get; set; }
+        public string birctrl_type { get; set; }
+        public string latechb_flag { get; set; }
+        public string geso_val { get; set; }
+        public string fetts { get; set; }
+        public string fetus_cnt { get; set; }
+        public string pret_flag { get; set; }
+        public string birctrl_matn_date { get; set; }
+        public string cop_flag { get; set; }
+        public string opter_id { get; set; }
+        public string opter_name { get; set; }
+        public string opt_time { get; set; }
+        public string memo { get; set; }
     }
 
     /// <summary>5202 诊断信息</summary>
@@ -205,6 +250,16 @@ namespace Almenix.Model
         public string dise_dor_no { get; set; }
         public string dise_dor_name { get; set; }
         public string diag_time { get; set; }
+        // The rest of the fields the 诊断 tab shows (出入院诊断类别 and 主诊断标志 named through GetYbDictMc).
+        public string diag_info_id { get; set; }
+        public string mdtrt_id { get; set; }
+        public string psn_no { get; set; }
+        public string inout_diag_type { get; set; }
+        public string maindiag_flag { get; set; }
+        public string adm_cond { get; set; }
+        public string opter_id { get; set; }
+        public string opter_name { get; set; }
+        public string opt_time { get; set; }
     }
 
     /// <summary>5203 结算信息</summary>
@@ -344,6 +399,13 @@ namespace Almenix.Model
         public string dscg_tkdrug_flag { get; set; }
         public string list_sp_item_flag { get; set; }
         public string matn_fee_flag { get; set; }
+        public string rx_drord_no { get; set; }
+        public string hilist_code { get; set; }
+        public string hilist_name { get; set; }
+        public string prodname { get; set; }
+        public string spec { get; set; }
+        public string dosform_name { get; set; }
+        public string etip_hosp_code { get; set; }
     }
 
     /// <summary>5206 累计信息</summary>
