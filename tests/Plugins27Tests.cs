@@ -157,8 +157,9 @@ namespace ZnHis.Tests
                 File.WriteAllText(Path.Combine(_dir, "sei3_down_jbml.txt"), "jbbm\tjbmc\tpy\n" + code + "\t测试病\tCSB\n", System.Text.Encoding.Default);
                 down.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "疾病目录下传").PerformClick();
                 var frm = main.dockPanel1.Contents.OfType<Almenix.MyFrm下载_对码.Frm医保数据下载>().Single(f => (string)f.Tag == "疾病目录下传");
-                List<string> shown = Answering(() => frm.Download());
-                Assert.Contains(shown, s => s.Contains("本次下载数据【1】条"));
+                // 下载数据 ends with the plug-in's own message, the form adds none.
+                List<string> shown = Answering(frm.Controls.OfType<ToolStrip>().Single().Items["B下载数据"].PerformClick);
+                Assert.Contains("本次下载数据【1】条", shown.Last());
                 Assert.Equal("测试病", _runSql.GetDataTableSql("select YKE121 from GZ_YBICD10 where YKE120=@code", "t",
                     new Dictionary<string, object> { { "code", code } }).Rows[0][0]);
             });

@@ -154,6 +154,8 @@ namespace Almenix.MyFrm下载_对码
         {
             int count = Download();
             LoadData();
+            // 插件自己的下载、导入自行提示，这里只刷新表格
+            if (_download.Method.DeclaringType != typeof(InterfaceMethod)) return;
             SkqMess.Message(count > 0 ? string.Format("下载完成，共 {0} 条！", count) : "没有新的数据！");
         }
 
