@@ -8,7 +8,6 @@ using Xunit;
 using ZnHisInterface;
 using ZnHisInterface.Enum;
 using ZnHisInterface.YbSeting;
-using ZnybInterface.MainClass;
 
 namespace ZnHis.Tests
 {
@@ -121,13 +120,7 @@ namespace ZnHis.Tests
             using (var dockPanel = new DockPanel { Dock = DockStyle.Fill, Theme = new DockPanelTheme.PlainTheme() })
             {
                 // The main window shown, as the program's: the docked form loads (and queries) when it shows.
-                var strip = new ToolStrip();
-                var tsddb = new ToolStripDropDownButton("医保接口");
-                strip.Items.Add(tsddb);
-                main.Controls.Add(dockPanel);
-                main.Controls.Add(strip);
-                main.Show();
-                LoadMenu.LoadYbMenu(tsddb, new Form[0], dockPanel);
+                var tsddb = TestForms.ShowWithYbMenu(main, dockPanel);
                 foreach (string item in new[] { "HIS住院结算查询", "HIS门诊结算查询" })
                     tsddb.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == item).PerformClick();
                 var frms = dockPanel.Contents.OfType<DockContent>().SelectMany(c => c.Controls.OfType<ZnybIybBelsaNex.MyFrm.Frm8_3HIS结算查询>()).ToList();

@@ -209,13 +209,7 @@ namespace ZnHis.Tests
             using (var main = new Form { Font = new System.Drawing.Font("微软雅黑", 9F), Size = new System.Drawing.Size(900, 600) })
             using (var dockPanel = new DockPanel { Dock = DockStyle.Fill, Theme = new DockPanelTheme.PlainTheme() })
             {
-                var strip = new ToolStrip();
-                var tsddb = new ToolStripDropDownButton("医保接口");
-                strip.Items.Add(tsddb);
-                main.Controls.Add(dockPanel);
-                main.Controls.Add(strip);
-                main.Show();
-                LoadMenu.LoadYbMenu(tsddb, new Form[0], dockPanel);
+                var tsddb = TestForms.ShowWithYbMenu(main, dockPanel);
                 tsddb.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "医保收费项目对码").PerformClick();
                 Frm药品对码 frm = dockPanel.Contents.OfType<Frm药品对码>().Single();
                 Application.DoEvents();

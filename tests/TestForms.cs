@@ -8,6 +8,19 @@ namespace ZnHis.Tests
     internal static class TestForms
     {
         /// <summary>The texts of the control and all it holds.</summary>
+        /// <summary>Shows the main window with the dock panel and a 医保接口 drop-down that LoadMenu fills, as the program's.</summary>
+        internal static ToolStripDropDownButton ShowWithYbMenu(Form main, WeifenLuo.WinFormsUI.Docking.DockPanel dockPanel)
+        {
+            var strip = new ToolStrip();
+            var tsddb = new ToolStripDropDownButton("医保接口");
+            strip.Items.Add(tsddb);
+            main.Controls.Add(dockPanel);
+            main.Controls.Add(strip);
+            main.Show();
+            ZnybInterface.MainClass.LoadMenu.LoadYbMenu(tsddb, new Form[0], dockPanel);
+            return tsddb;
+        }
+
         internal static string FormText(Control control)
         {
             // Mono's message box paints its text, kept in a private field, rather than using a label.
