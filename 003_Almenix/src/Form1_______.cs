@@ -87,6 +87,7 @@ namespace Almenix
 					// unchanged.
 					if (list销退 != null && list销退.Count > 0)
 					{
+						HashSet<DataRow> assigned = new HashSet<DataRow>();
 						foreach (Model.I5204Model i5204Model in list销退)
 						{
 							DataRow[] drsMx = _dtMx.Select($"djh='{Convert.ToString(drTmpJs["ipt_otp_no"]).Replace("'", "''")}'");
@@ -94,13 +95,17 @@ namespace Almenix
 							{
 								// A row matches when the item code agrees and its quantity equals
 								// cnt either directly or through ADD换算系数; for example, cnt 2 with
-								// factor 10 matches fysl 20. Rows already holding this feedetl_sn
-								// are passed over.
-								if (i5204Model.medins_list_codg == drMx["YP_XMBM"].ToStrTrim() &&
-									(i5204Model.cnt == drMx["fysl"].ToDecimal() || i5204Model.cnt * drMx["ADD换算系数"].ToDecimal() == drMx["fysl"].ToDecimal()) &&
-									i5204Model.feedetl_sn != drMx["feedetl_sn"].ToStrTrim())
+								// factor 10 matches fysl 20. Rows already taken by another detail
+								// of this settlement are passed over.
+								if (!assigned.Contains(drMx) &&
+									i5204Model.medins_list_codg == drMx["YP_XMBM"].ToStrTrim() &&
+									(i5204Model.cnt == drMx["fysl"].ToDecimal() || i5204Model.cnt * drMx["ADD换算系数"].ToDecimal() == drMx["fysl"].ToDecimal()))
 								{
-									UpFeedetlSn(drMx, i5204Model.feedetl_sn);
+									if (i5204Model.feedetl_sn != drMx["feedetl_sn"].ToStrTrim())
+									{
+										UpFeedetlSn(drMx, i5204Model.feedetl_sn);
+									}
+									assigned.Add(drMx);
 									// Each queried detail writes its serial to at most one row.
 									break;
 								}
