@@ -96,6 +96,7 @@ namespace Almenix.Jxc
             decimal totalRowsNum = _dtMain.Rows.Count;
             int i = 0;
             bool bl = false;
+            int failed = 0;
             foreach (DataRow drMain in _dtMain.Rows)
             {
                 // Documents already marked sent (REID = 1) are skipped, so a rerun never hands
@@ -123,6 +124,10 @@ namespace Almenix.Jxc
                     // another query.
                     drMain["REID"] = 1;
                 }
+                else
+                {
+                    failed++;
+                }
 
                 i++;
                 // totalRowsNum is decimal so the division is not truncated to zero; 3 of 8 gives
@@ -132,7 +137,7 @@ namespace Almenix.Jxc
             // Skipped documents do not advance i, so the bar can fall short of 100 until this
             // call.
             mp.PtValue(100);
-            ZnGeneral.JbMess(bl ? "上传完成！" : "上传失败！");
+            ZnGeneral.JbMess(failed == 0 ? "上传完成！" : "上传失败！");
             _bsMain.EndEdit();
         }
     }
