@@ -101,6 +101,7 @@ namespace Almenix.Jxc
             var ltotal = _dtMain.Rows.Count;
             var lindex = 0;
             var success= false;
+            var failed = false;
             foreach (DataRow dr in _dtMain.Rows)
             {
                 if (ZnGeneral.GetValueInt(dr["REID"]) == 1) continue;
@@ -122,13 +123,14 @@ namespace Almenix.Jxc
                     // re-querying.
                     dr["REID"] = 1;
                 }
+                else failed = true;
                 lindex++;
                 // The decimal cast avoids integer division: 1 of 4 gives 25, not 0.
                 myp.PtValue((int)((decimal)lindex / ltotal * 100));
             }
             // Skipped rows never advance lindex, so with 4 rows and 1 skipped the loop ends at 75.
             myp.PtValue(100);
-            ZnGeneral.JbMess(success ? "上传完成！" : "上传失败！");
+            ZnGeneral.JbMess(failed ? "上传失败！" : "上传完成！");
             _bsMain.EndEdit();
         }
     }
