@@ -108,6 +108,7 @@ namespace Almenix.Jxc
             decimal b = _dtMain.Rows.Count;
             var i = 0;
             var r = false;
+            var failed = false;
             foreach (System.Data.DataRow dr in _dtMain.Rows)
             {
                 if (ZnGeneral.GetValueInt(dr["REID"]) == 1)
@@ -123,6 +124,7 @@ namespace Almenix.Jxc
                     // sent, and it stays pending.
                     if (r == false)
                     {
+                        failed = true;
                         break;
                     }
                 }
@@ -139,7 +141,7 @@ namespace Almenix.Jxc
             }
             // Skipped, already uploaded rows never advance i, so the bar is forced to 100 here.
             myProgressBar.PtValue(100);
-            ZnGeneral.JbMess(r ? "上传完成！" : "上传失败！");
+            ZnGeneral.JbMess(failed ? "上传失败！" : "上传完成！");
             _bsMain.EndEdit();
         }
 
