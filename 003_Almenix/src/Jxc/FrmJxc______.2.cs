@@ -117,11 +117,13 @@ namespace Almenix.Jxc
 
 
             var isSuccess = false;
+            var allSuccess = true;
             // Every row loaded into _dtMain goes to the delegate, whatever the combo filter shows
             // and whatever its REID already is.
             foreach (DataRow dr in _dtMain.Rows)
             {
                 isSuccess = _runMethod(dr);
+                allSuccess &= isSuccess;
 
                 if (isSuccess)
                 {
@@ -138,7 +140,7 @@ namespace Almenix.Jxc
             }
 
             myProgressBar.PtValue(100);
-            ZnGeneral.JbMess(isSuccess ? "上传完成！" : "上传失败！");
+            ZnGeneral.JbMess(allSuccess ? "上传完成！" : "上传失败！");
             //重新刷新表格
             _bsMain.EndEdit();
         }
