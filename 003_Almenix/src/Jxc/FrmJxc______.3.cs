@@ -98,6 +98,7 @@ namespace Almenix.Jxc
             var pt = (decimal)_dtMain.Rows.Count;
             var pts = 0;
             var reVal = false;
+            var failed = false;
             foreach (DataRow dr in _dtMain.Rows)
             {
                 // REID 1 marks a document as already uploaded.
@@ -123,6 +124,8 @@ namespace Almenix.Jxc
                     // the document as uploaded without a reload.
                     dr["REID"] = 1;
                 }
+                else
+                    failed = true;
                 pts++;
                 // The divisor counts every row, but skipped rows never advance pts. With 4 rows,
                 // one of them already uploaded, the bar peaks at 3/4*100 = 75. Decimal keeps 1/4
@@ -131,8 +134,8 @@ namespace Almenix.Jxc
             }
             // Forces the bar to 100 because skipped rows keep it short of that.
             my.PtValue(100);
-            // Reports only the result of the last processed document.
-            ZnCommon.ZnClass.ZnGeneral.JbMess(reVal ? "上传完成！" : "上传失败！");
+            // Reports failure if any processed document failed.
+            ZnCommon.ZnClass.ZnGeneral.JbMess(failed ? "上传失败！" : "上传完成！");
             _bsMain.EndEdit();
         }
     }
