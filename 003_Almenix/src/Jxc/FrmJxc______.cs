@@ -1,6 +1,7 @@
 using C1.Win.C1FlexGrid;
 using Almenix.MyClass;
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using ZnCommon.MyControl;
@@ -86,15 +87,17 @@ namespace Almenix.Jxc
                 return;
             }
             var p = new MyProgressBar();
-            decimal max = _dtMain.Rows.Count;
+            var rows = _dtMain.Rows.Cast<System.Data.DataRow>()
+                .Where(r => r["REID"].ToString() != "1").ToList();
+            decimal max = rows.Count;
             int maxJdt = 0;
             bool runZt = true;
-            // Every row in the table is sent, including rows already uploaded and rows hidden by
-            // the current filter.
-            foreach (System.Data.DataRow dr in _dtMain.Rows)
+            // Only rows not yet uploaded are sent, whatever the status filter shows.
+            foreach (System.Data.DataRow dr in rows)
             {
-                runZt = _runMethod.Invoke(dr);
-                if (runZt)
+                var ok = _runMethod.Invoke(dr);
+                runZt &= ok;
+                if (ok)
                 {
                     // The flag is written both to the database and to the bound row, so the grid
                     // reflects it without a reload.
