@@ -182,10 +182,15 @@ namespace Almenix.MyClass
             jsqdModel = null;
 
             string zyhSql = zyh == null ? null : zyh.Replace("'", "''");
-            // Only the first TB_BLFZXX1 row is used. If no row matches the stay number, Rows[0]
-            // throws rather than returning false, so this method expects the front-page record to
-            // already exist.
-            drBl1 = _runsqlcommon.GetDataTableSql(string.Format("SELECT * FROM TB_BLFZXX1 WHERE XX_ZYH='{0}'", zyhSql), "TB_BLFZXX1").Rows[0];
+            // Only the first TB_BLFZXX1 row is used. If no row matches the stay number, the user is
+            // told to save the case front page first and false is returned.
+            DataTable dtBl1 = _runsqlcommon.GetDataTableSql(string.Format("SELECT * FROM TB_BLFZXX1 WHERE XX_ZYH='{0}'", zyhSql), "TB_BLFZXX1");
+            drBl1 = dtBl1.Rows.Count == 0 ? null : dtBl1.Rows[0];
+            if (drBl1 == null)
+            {
+                SkqMess.Message("请编辑病案首页保存后继续！");
+                return false;
+            }
             DataTable dtBl2 = _runsqlcommon.GetDataTableSql(string.Format("SELECT * FROM TB_BLFZXX2 WHERE UPID='{0}'", zyhSql), "TB_BLFZXX2");
             DataTable dtBl3 = _runsqlcommon.GetDataTableSql(string.Format("SELECT * FROM TB_BLFZXX3 WHERE UPID='{0}'", zyhSql), "TB_BLFZXX3");
 
