@@ -258,8 +258,8 @@ namespace Almenix.MyClass
             }
             else if (type.Equals("390"))//门特
             {
-                // The fallback to "普通门诊" runs only when the SetComboValue call returns true.
-                if (C医疗类别.SetComboValue("门诊统筹"))
+                // The fallback to "普通门诊" runs only when the SetComboValue call returns false.
+                if (!C医疗类别.SetComboValue("门诊统筹"))
                 {
                     C医疗类别.SetComboValue("普通门诊");
                 }
