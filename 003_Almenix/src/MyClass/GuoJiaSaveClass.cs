@@ -201,8 +201,8 @@ namespace Almenix.MyClass
                     jsjjfxxx["inscp_scp_amt"] = SkqConvert.ToDecimal(item.inscp_scp_amt);
                     jsjjfxxx["crt_payb_lmt_amt"] = SkqConvert.ToDecimal(item.crt_payb_lmt_amt);
                     jsjjfxxx["fund_payamt"] = SkqConvert.ToDecimal(item.fund_payamt);
-                    // fund_pay_type_name goes through ToDecimal like the amounts.
-                    jsjjfxxx["fund_pay_type_name"] = SkqConvert.ToDecimal(item.fund_pay_type_name);
+                    // fund_pay_type_name is stored as trimmed text like the other codes.
+                    jsjjfxxx["fund_pay_type_name"] = SkqConvert.ToStrTrim(item.fund_pay_type_name);
                     jsjjfxxx["setl_proc_info"] = SkqConvert.ToStrTrim(item.setl_proc_info);
                     _runSql.RunDataAdd(jsjjfxxx);
                 }
