@@ -120,7 +120,7 @@ namespace Almenix.MyClass
                         medins_list_codg = ybGjXmModel.ybmc,//医药机构目录编码
                         medins_list_name = ybGjXmModel.ybjx,//医药机构目录名称
                         pack_qty = packQuantity,
-                        det_item_fee_sumamt = drCfq["xy_sj"].ToDecimal2().ToStrTrim(),//明细项目费用总额
+                        det_item_fee_sumamt = Math.Round(drCfq["xy_zjl"].ToDecimal2() * drCfq["xy_sj"].ToDecimal2(), 2).ToStrTrim(),//明细项目费用总额
                         prodplac_name = "",//生产厂家
                         bas_medn_flag = "",//基本药物标志
                         hosp_appr_flag = "",
@@ -135,8 +135,8 @@ namespace Almenix.MyClass
                         prd_days = 0,//周期天数
                         medc_way_dscr = string.IsNullOrWhiteSpace(drCfq["xy_gg"].ToStrTrim()) ? drCfq["xy_dw"].ToStrTrim() : drCfq["xy_gg"].ToStrTrim(),//用药途径描述
                         memo = drCfq["xy_dw"].ToStrTrim(),//备注
-                        bilg_dr_codg = SkqExtensions.SkqConvert.ToDateTimeString(dtm_begntime),
-                        bilg_dr_name = SkqExtensions.SkqConvert.ToDateTimeString(dtm_begntime.AddDays(drCfq["xy_ts"].ToInt())),//开单医生
+                        bilg_dr_codg = dwryModel.ybdm,
+                        bilg_dr_name = ysmc,//开单医生
                         bilg_dept_codg = ZnHisInterface.IybPublic.GetKsbm(ksmc),//开单科室编码
                         bilg_dept_name = ksmc,//开单科室名称
                         medc_disp_flag = dwryModel.bm,
