@@ -59,7 +59,7 @@ namespace Almenix.MyClass
                 undoDrCode = ysModel.ybdm,
                 undoDrName = ysModel.xm,
                 undoDrType = "01",
-                udundoDrCertNocoDrName = ysModel.sfzh,
+                undoDrCertNo = ysModel.sfzh,
                 undoRea,
                 undoTime,
             };
