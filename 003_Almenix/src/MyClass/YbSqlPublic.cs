@@ -36,7 +36,7 @@ namespace Almenix.MyClass
                 "  left join tb_blfzxx2 b on a.xx_zyh = b.upid" +
                 "  left join tb_blfzxx3 c on a.xx_zyh = c.upid" +
                 "  left join zy_fzxxb z on a.xx_zyh=z.zy_zyh" +
-                "  left join (select top 1 * from gj_js where refd_setl_flag is null or refd_setl_flag='' or refd_setl_flag='0') js on a.xx_zyh=js.ipt_otp_no" +
+                "  left join gj_js js on js.id=(select top 1 id from gj_js where gj_js.ipt_otp_no=a.xx_zyh and (refd_setl_flag is null or refd_setl_flag='' or refd_setl_flag='0'))" +
                 "  left join gj_jz jz on a.xx_zyh=jz.ipt_otp_no" +
                 $"  where {where}";
 
@@ -163,9 +163,10 @@ namespace Almenix.MyClass
                 YbdmYpxxbSave(ref drYpxxb, dt2.Rows[0]);
             }
 
-            // ybinfo is re-read because YbdmYpxxbSave may have rewritten it. If ypmc was blank,
-            // the model stays empty but the method still returns true.
+            // ybinfo and yp_ypmc are re-read because YbdmYpxxbSave may have rewritten them. If the
+            // name is still blank, the model stays empty but the method still returns true.
             arr = drYpxxb["ybinfo"].ToStrTrim().Split('|');
+            ypmc = drYpxxb["yp_ypmc"].ToStrTrim();
             if (!string.IsNullOrWhiteSpace(ypmc) && arr.Length > 2)
             {
                 ybInfoModel.ybbm = arr[0];
