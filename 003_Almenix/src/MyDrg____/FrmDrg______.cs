@@ -257,8 +257,8 @@ namespace Almenix.MyDrg分组付费
                 {"poolarea_no", "统筹区编号"},
                 {"crte_time", "创建时间"},
             };
-            // The first list goes to the left grid and the second list to the right grid.
-            var dt = resModel?.appy_chk_opnn_evt_list.ToSkqDataTable(dicKeys);
+            // The pre-settlement list goes to the left grid and the opinion list to the right grid.
+            var dt = resModel?.preSetl_invy_evt_list.ToSkqDataTable(dicKeys);
             C1GridSet.C1GridCs(myC1FlexGrid2, dt);
 
             Dictionary<string, string> dicKeys1 = new Dictionary<string, string>
@@ -289,7 +289,7 @@ namespace Almenix.MyDrg分组付费
                 {"poolarea_no", "统筹区编号"},
                 {"crte_time", "创建时间"},
             };
-            var dt1 = resModel?.preSetl_invy_evt_list.ToSkqDataTable(dicKeys1);
+            var dt1 = resModel?.appy_chk_opnn_evt_list.ToSkqDataTable(dicKeys1);
             C1GridSet.C1GridCs(myC1FlexGrid3, dt1);
             "数据查询成功!".Message(1, null);
         }
