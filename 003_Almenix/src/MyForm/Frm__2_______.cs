@@ -84,6 +84,7 @@ namespace Almenix.MyForm
             }
             //金额写入住院基本信息
             var yyje = _dtZyCfq.Compute("sum(XY_SE)", "");
+            if (yyje == null || yyje == DBNull.Value) yyje = 0m;
             // The same sum is stored in both columns in the database and in the passed row, so the
             // caller sees the new total without reloading. Quotes in the admission number are
             // doubled.
