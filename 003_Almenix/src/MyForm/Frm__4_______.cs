@@ -32,6 +32,8 @@ namespace Almenix.MyForm
         {
             _drGrid = drGrid;
             InitializeComponent();
+
+            YmfApi.AddButton(B一码付, GetDrGjjs);
         }
 
         public Frm业务4_住院费用结算(I2304Model jsmodel2304)
@@ -45,7 +47,7 @@ namespace Almenix.MyForm
             _jsmodel5203 = jsmodel;
             InitializeComponent();
 
-            // Only this constructor wires one-code payment. The callback hands over _drGjjs, which
+            // This constructor also wires one-code payment. The callback hands over _drGjjs, which
             // only a saved final settlement fills, so it returns null until then.
             YmfApi.AddButton(B一码付, GetDrGjjs);
         }
