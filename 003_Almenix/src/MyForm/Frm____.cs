@@ -151,7 +151,7 @@ namespace Almenix.MyForm
                 stmt_enddate = myDateTime101.dateTimePicker2.Text + " 23:59:59",
                 medfee_sumamt = _dtQuery.Compute("sum(PRM_YKA055)", "PRM_YKA103<>''"),
                 fund_pay_sumamt = _dtQuery.Compute("sum(PRM_YKA248)", ""),
-                acct_pay = _dtQuery.Compute("sum(PRM_YKA248)", ""),
+                acct_pay = _dtQuery.Compute("sum(PRM_YKA065)", ""),
                 fixmedins_setl_cnt = _dtQuery.Rows.Count
             };
             _interfaceMethod.I3201(model, _run3201);
