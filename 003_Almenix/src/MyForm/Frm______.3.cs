@@ -283,6 +283,7 @@ namespace Almenix.MyForm
         private void B人员刷卡_Click(object sender, EventArgs e)
         {
             _model2304 = null;
+            T人员编号.Text = "";
             _modelYbgrxx = _funcQueryRyxx();
             if (string.IsNullOrEmpty(_modelYbgrxx?.baseinfo?.psn_no))
             {
@@ -472,9 +473,9 @@ namespace Almenix.MyForm
                         diag_srt_no = diagModel.xh,
                         diag_code = diagModel.code,
                         diag_name = diagModel.name,
-                        adm_dept_codg = _drCfmxbx["cf_ks"].ToStrTrim(),
-                        adm_dept_name = m.ybdm,
-                        atddr_no = _drCfmxbx["cf_ys"].ToStrTrim(),
+                        adm_dept_codg = ksbm,
+                        adm_dept_name = _drCfmxbx["cf_ks"].ToStrTrim(),
+                        atddr_no = m.ybdm,
                         setl_optins = cfrq,
                         vali_flag  = "1"
                     });
@@ -610,9 +611,9 @@ namespace Almenix.MyForm
                     overlmt_selfpay =
                         InterfaceMethod.ListSum(model2303IE, "overlmt_selfpay").ToDecimal2(),
                     preselfpay_amt =
-                        InterfaceMethod.ListSum(model2303IE, "fulamt_ownpay_amt").ToDecimal2(),
+                        InterfaceMethod.ListSum(model2303IE, "preselfpay_amt").ToDecimal2(),
                     inscp_scp_amt =
-                        InterfaceMethod.ListSum(model2303IE, "fulamt_ownpay_amt").ToDecimal2(),
+                        InterfaceMethod.ListSum(model2303IE, "inscp_scp_amt").ToDecimal2(),
                     psn_name = _modelYbgrxx?.baseinfo.psn_name,
                     sfzh = _modelYbgrxx?.baseinfo.certno,
 
@@ -827,6 +828,7 @@ namespace Almenix.MyForm
                 GuoJiaMzZyClass.ShowJsxxclear(myC1FlexGrid2, groupBox1, T报销金额);
                 myTextBox1.Text = "";
                 _drGjjs = null;
+                _model2304 = null;
                 SkqMess.Message("取消结算成功!");
             }
         }
@@ -1158,7 +1160,7 @@ namespace Almenix.MyForm
                 mdtrtCertType = "02",
                 certno = ryxx.baseinfo.certno,
                 psnName = ryxx.baseinfo.psn_name,
-                insuAdmdvs = "110102",
+                insuAdmdvs = ryxx.insuinfoModel.insuplc_admdvs,
                 psnCashPay = setlinfo.psn_cash_pay,
                 exchangeType = C结算方式.Text.Split('.')[0],
                 empNo = "<EMP_NO>",
