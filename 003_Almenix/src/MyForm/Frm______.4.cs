@@ -58,7 +58,7 @@ namespace Almenix.MyForm
             var zyh = Convert.ToString(_drGrid["XX_ZYH"]).Replace("\\", "\\\\").Replace("'", "''");
             // The total is written before the upload, so it is stored even when the service call
             // then fails.
-            _runsql.RunMysql($"UPDATE ZY_FZXXB SET ZY_YYJE={xieyi},GZZFY='{zyh}' WHERE ZY_ZYH='{zyh}'");
+            _runsql.RunMysql($"UPDATE ZY_FZXXB SET ZY_YYJE={xieyi},GZZFY={xieyi} WHERE ZY_ZYH='{zyh}'");
             var obj = ZymxSc(_drGrid, dtCfq);
             // A null result means the whole call failed; per-item rejections come back as results
             // with a non-empty memo.
