@@ -20,9 +20,9 @@ namespace Almenix.MyFrm下载_对码
     public partial class Frm医保数据导入 : DockContent
     {
         /// <summary>
-        /// Chosen by the type combo; static, so shared by every open instance of this form.
+        /// Chosen by the type combo; held per instance of this form.
         /// </summary>
-        private static ImportZb _importZb;
+        private ImportZb _importZb;
         private readonly RunSqlCommon _runsqlcommon=new RunSqlCommon();
         public Frm医保数据导入()
         {
