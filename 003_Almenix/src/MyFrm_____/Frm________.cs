@@ -217,7 +217,7 @@ namespace Almenix.MyFrm下载_对码
                                 string rowelfiels = dr[elfiels[0]].ToStrTrim();
                                 if (dic.ContainsKey(rowelfiels))
                                 {
-                                    dr[elfiels[0]] = dic[dr[elfiels[0].Trim()].ToStr()];
+                                    dr[elfiels[0]] = dic[rowelfiels];
                                 }
                             }
                         }
