@@ -176,10 +176,13 @@ namespace Almenix.MyFrm对账_清单_月结
                         //还为空，则用医生名称
                         var dtMc = _runsql._iFreeSql.Ado.ExecuteDataTable("select * from cf_cfmxbx where cf_cfh=@cfh",
                             new Dictionary<string, object> { { "cfh", cfh } });
-                        // At least one cf_cfmxbx row must exist for the prescription number.
-                        var ysModel = IybPublic.GetYsbm(dtMc.Rows[0]["cf_sfy"].ToStrTrim());
-                        dr["opter_id"] = ysModel.bm;
-                        dr["opter_name"] = ysModel.xm;
+                        // The doctor is looked up only when a cf_cfmxbx row exists for the prescription number.
+                        if (dtMc.Rows.Count > 0)
+                        {
+                            var ysModel = IybPublic.GetYsbm(dtMc.Rows[0]["cf_sfy"].ToStrTrim());
+                            dr["opter_id"] = ysModel.bm;
+                            dr["opter_name"] = ysModel.xm;
+                        }
                     }
                     _runsql._iFreeSql.Ado.ExecuteNonQuery("update gj_js set opter_id=@opter_id,opter_name=@opter_name where mdtrt_id=@mdtrt_id and setl_id=@setl_id"
                         , new Dictionary<string, object>
