@@ -330,6 +330,7 @@ namespace Almenix.MyFrm对账_清单_月结
                 // time, for example "2024-03" from "2024-03-01". This needs at least one grouped
                 // row.
                 var ym = ToStrTrim(_dtFz.Rows[0]["开始时间"]).Substring(0, 7);
+                var failCount = 0;
                 foreach (DataRow drfz in _dtFz.Rows)
                 {
                     // Local groups go through 3202a with the totals split by agency, insurance
@@ -352,9 +353,10 @@ namespace Almenix.MyFrm对账_清单_月结
                                     ToStrTrim(drfz["清算类别"]).Split('.')[0]),
                         };
                         var hs = InterfaceMethod.Irun("3202a", new cd<cc<decimal, decimal, string, string, string, string, string>[]>(items), out object cj);
+                        if (!hs) failCount++;
 
                          // A local row is saved only when the remote call succeeds. Failed groups
-                         // are skipped without any message.
+                         // are counted and reported after the loop.
                          if (hs)
                         {
                             var dr = dt.NewRow();
@@ -395,6 +397,7 @@ namespace Almenix.MyFrm对账_清单_月结
                         var inputxml =
                             $"<DATA><INPUTS><INPUT><MON_SETL_APPY_ID>{yjlsh}</MON_SETL_APPY_ID><FIXMEDINS_NO>{IybPublic._yyBm}</FIXMEDINS_NO><OPTER_NAME>{IybPublic._jbrXm}</OPTER_NAME><BEGNDATE>{ToDateTimeStringValue(drfz["开始时间"], "yyyyMMdd")}</BEGNDATE><ENDDATE>{ToDateTimeStringValue(drfz["结束时间"], "yyyyMMdd")}</ENDDATE><MEDFEE_SUMAMT>{ToDecimal2(drfz["医疗费总额"])}</MEDFEE_SUMAMT><CLR_CNT>{ToInt(drfz["结算笔数"])}</CLR_CNT><OPTINS_PAY_SUMAMT>{ToDecimal2(drfz["基金支付总额"]) + ToDecimal2(drfz["个人账户支付金额"])}</OPTINS_PAY_SUMAMT></INPUT></INPUTS></DATA>";
                         var hs = InterfaceMethod.Irun("1608", inputxml, out object cj);
+                        if (!hs) failCount++;
                         if (hs)
                         {
                             // Overwrites ym with the period returned by the agency. The final
@@ -437,8 +440,11 @@ namespace Almenix.MyFrm对账_清单_月结
                     
                 }
                 B月结单查询_Click(sender, e);
-                // Shown after the loop even if some or all groups failed.
-                SkqMess.Message($"【{ym}】月结算申请成功");
+                // Shown after the loop; reports how many groups failed, if any.
+                if (failCount > 0)
+                    SkqMess.Message($"【{ym}】月结算申请有{failCount}条失败！");
+                else
+                    SkqMess.Message($"【{ym}】月结算申请成功");
             }
             #endregion
             #region 2.陕西新医保
