@@ -51,10 +51,11 @@ namespace Almenix.MyFrm对账_清单_月结
             // The code is the text before the first '.', so "310.x" gives "310".
             string clr_type = C清算类别.Text.Split('.')[0].Trim();
             IyjqdInModel ipt = new IyjqdInModel(_dtfZ, T清算机构.Text, clr_type, _ny);
-            // On zero persons the fields keep their previous values, and the agency text is not
+            // On zero persons the fields are cleared, and the agency text is not
             // overwritten.
             if (SkqConvert.ToInt(ipt.psntime) == 0) 
             {
+                T清单年月_ValueChanged(this, EventArgs.Empty);
                 SkqMess.Message("当前月份清算人次为0！");
                 return;
             }
@@ -87,7 +88,7 @@ namespace Almenix.MyFrm对账_清单_月结
             DataTable dt = _runsql.GetDataTableSql(@"select * from gj_fyjsqd where 1=2", "gj_fyjsqd");
             DataRow row = dt.NewRow();
             string clr_appy_sn = "";
-            string clr_ym = T清单年月.Text;
+            string clr_ym = _ny.ToString("yyyy-MM");
             string clr_type = C清算类别.Text.Split('.')[0].Trim();
             IyjqdInModel iModel = new IyjqdInModel
             {
@@ -131,7 +132,7 @@ namespace Almenix.MyFrm对账_清单_月结
             else if (yblx == 11 && GuoJiaMzZyClass.IsYbYd(clr_type))
             {
                 // The result is expected as "serial|month". With fewer than two parts the serial
-                // stays empty, and the month saved stays the form's "yyyy-MM" text.
+                // stays empty, and the month saved stays the form's month as "yyyy-MM".
                 string result_11 = ZnReflectionClass.RunMethodName(IhisClass._imzjsFileData, $"ZnybI{YbSetClass._ybSetModel.InterfaceType}.MyClass.YdybClass", "YdybYjsq", new object[] { iModel }).ToStrTrim();
                 string[] resultArray_11 = result_11.Split('|');
                 if (resultArray_11.Length > 1)
