@@ -558,14 +558,16 @@ namespace Almenix.MyFrm对账_清单_月结
         }
 
         /// <summary>
-        /// Rows in dtbak whose 就诊ID and 结算ID match a row already in dtNew are removed first. The
-        /// rest are appended, so an existing pair is never duplicated.
+        /// Rows in dtbak whose 就诊ID and 结算ID (or, when absent, 人员编号 and 医药机构结算ID) match a row
+        /// already in dtNew are removed first. The rest are appended, so an existing pair is never duplicated.
         /// </summary>
         private static void AddErrorRow(DataTable dtbak, ref DataTable dtNew)
         {
+            string key1 = dtNew.Columns.Contains("就诊ID") ? "就诊ID" : "人员编号";
+            string key2 = dtNew.Columns.Contains("结算ID") ? "结算ID" : "医药机构结算ID";
             foreach (DataRow dr in dtNew.Rows)
             {
-                DataRow[] drs = dtbak.Select(string.Format("就诊ID='{0}' AND 结算ID='{1}'", dr["就诊ID"], dr["结算ID"]));
+                DataRow[] drs = dtbak.Select(string.Format("{0}='{1}' AND {2}='{3}'", key1, dr[key1], key2, dr[key2]));
                 foreach (DataRow dr1 in drs)
                 {
                     dtbak.Rows.Remove(dr1);
