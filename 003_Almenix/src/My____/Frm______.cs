@@ -70,7 +70,7 @@ namespace Almenix.My即时结算
             // any query runs.
             this.myPage1._dataRefresh = dataRefresh;
             // The agency list gets no blank entry and keeps raw codes, so index 0 selects the
-            // first agency found. SelectedIndex = 0 needs at least one non-blank agency in gj_js.
+            // first agency found; with no non-blank agency in gj_js nothing is selected.
             InitData("clr_optins", c清算机构, false, false, out _listClrOptins);
             // For category and method, the leading "" entry is index 0, so the default selection
             // applies no filter.
@@ -102,7 +102,7 @@ namespace Almenix.My即时结算
 
             combo.Items.Clear();
             combo.Items.AddRange(list.ToArray());
-            combo.SelectedIndex = 0;
+            if (combo.Items.Count > 0) { combo.SelectedIndex = 0; }
         }
 
         /// <summary>
