@@ -8,6 +8,8 @@ namespace Almenix.My医保一码付.MyClass
     public class YmfApi
     {
         static readonly ZnDatabaseConnection.RunSqlCommon _runSql = new ZnDatabaseConnection.RunSqlCommon();
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<System.Windows.Forms.ToolStripSplitButton, EventHandler> _clickHandlers
+            = new System.Runtime.CompilerServices.ConditionalWeakTable<System.Windows.Forms.ToolStripSplitButton, EventHandler>();
         public delegate System.Data. DataRow YmfDelegate();
 
         /// <summary>
@@ -86,11 +88,18 @@ namespace Almenix.My医保一码付.MyClass
         public static void AddButton(System.Windows.Forms.ToolStripSplitButton tssb, YmfDelegate ymfDelegate)
         {
             // Clearing first lets the button be set up again without duplicating menu items.
-            // ButtonClick, however, gains another handler on each call.
+            // The ButtonClick handler from an earlier call is likewise removed before a new one is added.
             tssb.DropDownItems.Clear();
+            if (_clickHandlers.TryGetValue(tssb, out EventHandler oldHandler))
+            {
+                tssb.ButtonClick -= oldHandler;
+                _clickHandlers.Remove(tssb);
+            }
             tssb.Image = Almenix.Properties.Resources.a06862;
             tssb.ImageTransparentColor = System.Drawing.Color.Magenta;
-            tssb.ButtonClick += (e, a) => B一码付_Click(ymfDelegate);
+            EventHandler clickHandler = (e, a) => B一码付_Click(ymfDelegate);
+            tssb.ButtonClick += clickHandler;
+            _clickHandlers.Add(tssb, clickHandler);
             var ItemY退款 = new System.Windows.Forms.ToolStripMenuItem("一码付退款", null, (o, e) => B一码付退款_click(ymfDelegate));
             var spDecTop = new System.Windows.Forms.ToolStripSeparator();//一条线
             var ItemQ支付查询 = new System.Windows.Forms.ToolStripMenuItem("一码付支付查询", null, (o, e) => B支付查询_click(ymfDelegate));
