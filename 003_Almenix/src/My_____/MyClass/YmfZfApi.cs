@@ -193,6 +193,10 @@ namespace Almenix.My医保一码付.MyClass {
             drGjJs["ReturnFixmedinsTrnsSn"] = parms.FixmedinsTrnsSn;
 
             _runSql._iFreeSql.Ado.ExecuteNonQuery("update gj_js set ReturnFixmedinsTrnsSn=@sn where id=@id", new { sn = (object)parms.FixmedinsTrnsSn, id = drGjJs["id"] });
+            if (model.ReturnFlag != "1") {
+                MessInfo("退款", model);
+                return false;
+            }
             SkqMess.Message("一码付退款成功!");
 
             return true;
