@@ -130,8 +130,10 @@ namespace Almenix.My电子凭证刷脸
                 string prama = SkqJson.ToJson(InData);
                 appMsg.AppendLine("【地址】：" + _url);
                 appMsg.AppendLine("【输入】：" + prama);
-                StringBuilder stringBuilder = new StringBuilder(4096);
-                // The native call writes its JSON reply into the 4096-capacity buffer and returns
+                // The reply may carry a base64 face photo (input images are kept around 350Kb),
+                // so the buffer is sized to hold such an image once encoded.
+                StringBuilder stringBuilder = new StringBuilder(1024 * 1024);
+                // The native call writes its JSON reply into the preallocated buffer and returns
                 // a separate status code; only "0000" means the reply body can be parsed.
                 string retcode = NationEcTrans(_url, prama, stringBuilder);
                 SkqConvert.ToStr(stringBuilder);
