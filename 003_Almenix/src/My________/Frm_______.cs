@@ -131,13 +131,18 @@ namespace Almenix.My医保电子处方流转
                 dt.Rows.Clear();
                 //双通道药品目录库查询(1350)
                 var d = new { ZXBS = IybPublic._yyBm, CURRING = a选中页, pageSize = 100 };
-                // When the call fails, strError is not shown and the page is not retried. The
-                // counter still moves on, so that page's records are missing from the table.
+                // When the call fails (the call shows its error; strError is only the message id),
+                // the download stops. The pages written so far stay in the table.
                 if (InterfaceMethod._runBase(new RunInModel("1350", "", InterfaceMethod._sign_no, new { METHOD = d }), out object obj, out string strError))
                 {
                     I1350Model m1 = AlmenixPublic.ObjectToModel<I1350Model>(true, obj);
-                    // A reply that cannot be turned into the model is skipped the same way, and
-                    // the page count stays at its last value.
+                    // A reply that cannot be turned into the model also stops the download with a
+                    // message.
+                    if (m1 == null)
+                    {
+                        SkqMess.Message("第" + a选中页 + "页数据无法解析,下载已停止");
+                        break;
+                    }
                     if (m1 != null)
                     {
                         // The page count is worked out again from every reply, so the loop limit
@@ -250,6 +255,11 @@ namespace Almenix.My医保电子处方流转
                             _runSql.RunDataAddAll(dt);
                         }
                     }
+                }
+                else
+                {
+                    SkqMess.Message("第" + a选中页 + "页下载失败,下载已停止");
+                    break;
                 }
                 a选中页++;
             }
