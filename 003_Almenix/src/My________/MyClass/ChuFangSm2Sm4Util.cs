@@ -72,10 +72,10 @@ namespace Almenix.My医保电子处方流转.MyClass
                 else if (p.Value is JArray)
                 {
                     JArray ja = (JArray)p.Value;
-                    Dictionary<string, object>[] dic = new Dictionary<string, object>[ja.Count()];
+                    object[] dic = new object[ja.Count()];
                     for (int i = 0; i < ja.Count(); i++)
                     {
-                        dic[i] = KeySort(ja[i]);
+                        dic[i] = ja[i] is JObject ? (object)KeySort(ja[i]) : ja[i];
                     }
                     rulesNew.Add(p.Key, dic);
                 }
