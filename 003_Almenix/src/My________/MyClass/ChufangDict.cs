@@ -133,9 +133,17 @@ namespace Almenix.My医保电子处方流转.MyClass
                 default:
                     break;
             }
-            // Splitting on '.' also splits codes such as "2.1"; each part is matched alone, so
-            // "2.1" resolves through "2" to "卫生技术职称"'s code.
-            string[] valueSz = SkqConvert.ToStrTrim(value).Split('.');
+            // The whole value is matched first, so codes such as "2.1" are not resolved through
+            // their dot-separated parts.
+            string valueStr = SkqConvert.ToStrTrim(value);
+            foreach (var d in dict)
+            {
+                if (d.Key == valueStr || d.Value == valueStr || valueStr == $"{d.Value}.{d.Key}" || valueStr == $"{d.Key}.{d.Value}")
+                {
+                    return d.Value;
+                }
+            }
+            string[] valueSz = valueStr.Split('.');
             foreach (string item in valueSz)
             {
                 if (string.IsNullOrEmpty(item))
