@@ -103,7 +103,7 @@ namespace Almenix.My医保电子处方流转.MyClass
             }
             else
             {
-                dtGjDdzcfCfq = MySql.GetDataTable("*", "gj_dzcfCfq", string.Format("iptOtpNo='{0}'", drGjDzcf["iptOtpNo"]), " xh");
+                dtGjDdzcfCfq = MySql.GetDataTable("*", "gj_dzcfCfq", string.Format("iptOtpNo='{0}'", drGjDzcf["iptOtpNo"].ToString().Replace("'", "''")), " xh");
             }
             bsGjDdzcfCfq.DataSource = dtGjDdzcfCfq;
 
@@ -681,8 +681,8 @@ namespace Almenix.My医保电子处方流转.MyClass
                 {
                     drCfq["medcDays"] = 1; ;
                 }
-                // ToInt truncates, so a dose below 1 such as 0.5 is read as 0 and replaced with 1.
-                if (drCfq["sinDoscnt"].ToInt() == 0)
+                // Only a zero or missing dose is replaced with 1; fractional doses such as 0.5 are kept.
+                if (drCfq["sinDoscnt"].ToDecimal() == 0)
                 {
                     drCfq["sinDoscnt"] = 1; ;
                 }
@@ -747,7 +747,7 @@ namespace Almenix.My医保电子处方流转.MyClass
                 // On edit, the old detail rows are deleted by prescription number and all current
                 // rows are inserted again. This means lines removed from the grid do not remain in
                 // the database.
-                _runSql.RunDataDel("gj_dzcfCfq", $"iptOtpNo='{drGjDzcf["iptOtpNo"]}'");
+                _runSql.RunDataDel("gj_dzcfCfq", $"iptOtpNo='{drGjDzcf["iptOtpNo"].ToString().Replace("'", "''")}'");
             }
             // Every row is inserted whether it is new or was loaded, which is why the delete above
             // must run first.
