@@ -152,8 +152,9 @@ namespace Almenix.UpLoad信息上传
             if (!InterfaceMethod.AlmeNixUpload("4401", "", Get病案首页(drMain))) return;
             // Order details (4402) follow the front page. The in-memory row is flagged only when
             // both calls succeed.
-            if (UpLoadZyCfq(drMain)) drMain["UPLOAD"] = 1;
-            // The table row is flagged once 4401 has succeeded, whatever 4402 returned. Single
+            if (!UpLoadZyCfq(drMain)) return;
+            drMain["UPLOAD"] = 1;
+            // The table row is flagged only when both 4401 and 4402 have succeeded. Single
             // quotes are doubled so the number stays one SQL literal.
             _runsql.ExecuteNonQuery($"update tb_blfzxx1 set UPLOAD=1 where xx_zyh='{SkqConvert.ToStr(drMain["xx_zyh"]).Replace("'", "''")}'");
             SkqMess.Message("上传完成！");
