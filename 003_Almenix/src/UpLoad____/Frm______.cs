@@ -209,13 +209,13 @@ namespace Almenix.UpLoad信息上传
                         continue;
                     }
 
-                    if (dw == null || ygdm != dw.xm)
+                    if (dw == null || ygdm != dr["CF_YS"].ToStrTrim())
                     {
                         ygdm = dr["CF_YS"].ToStrTrim();
                         dw = IybPublic.GetYsbm("", ygdm);
                     }
 
-                    if (fgy == null || fgydm != fgy.xm)
+                    if (fgy == null || fgydm != dr["cf_hyy"].ToStrTrim())
                     {
                         fgydm = dr["cf_hyy"].ToStrTrim();
                         fgy = IybPublic.GetYsbm("", fgydm);
@@ -669,9 +669,9 @@ namespace Almenix.UpLoad信息上传
                 return;
             }
 
-            // Flips yp_upload1 on the cf_cfqzx row with this ID, writing the negation of the value
+            // Flips yp_upload2 on the cf_cfqzx row with this ID, writing the negation of the value
             // currently shown.
-            GjJxcClass.EditLoadBs("cf_cfqzx", dr["ID"].ToInt(), true, !dr["yp_upload1"].ToBool(), "yp_upload1");
+            GjJxcClass.EditLoadBs("cf_cfqzx", dr["ID"].ToInt(), true, !dr["yp_upload2"].ToBool(), "yp_upload2");
 
             // Reloads quietly so the toggled row moves in or out of the current filter.
             DataRef(false);
