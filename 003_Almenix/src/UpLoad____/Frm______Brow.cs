@@ -36,6 +36,8 @@ namespace Almenix.UpLoad信息上传
         private System.Windows.Forms.ToolStripButton B获取医执人员;
         private readonly BindingSource _bsKs = new BindingSource();
         private readonly BindingSource _bsYs = new BindingSource();
+        private bool _ksOk;
+        private bool _ysOk;
         public Frm科室医生管理Brow()
         {
             InitializeComponent();
@@ -70,6 +72,8 @@ namespace Almenix.UpLoad信息上传
                 };
             }
             var flag = InterfaceMethod._runBase(new RunInModel("5101", "", InterfaceMethod._sign_no, data, null), out object result, out string errMess);
+            // A failed call has shown its error already (errMess is only the message id).
+            _ksOk = flag;
             if (flag)
             {
                 var model = AlmenixPublic.ObjectToModel<I5101Model>(flag, result);
@@ -146,6 +150,7 @@ namespace Almenix.UpLoad信息上传
                     {ZnHisInterface.Enum.Prac_psn_typeEnums.药师.ToString("D"),"药师"},
                     {ZnHisInterface.Enum.Prac_psn_typeEnums.医技人员.ToString("D"),"医技人员"},
                 };
+            _ysOk = true;
             foreach (var v in dictFl)
             {
                 var flag = InterfaceMethod._runBase(new RunInModel("5102", "", InterfaceMethod._sign_no, new
@@ -155,6 +160,10 @@ namespace Almenix.UpLoad信息上传
                         prac_psn_type = v.Key,
                     }
                 }), out object result, out string errMess);
+                if (!flag)
+                {
+                    _ysOk = false;
+                }
                 if (flag)
                 {
                     var model = AlmenixPublic.ObjectToModel<I5102Model>(flag, result);
@@ -209,7 +218,7 @@ namespace Almenix.UpLoad信息上传
         private void B获取医执人员_Click(object sender, EventArgs e)
         {
             DataRefreshYs();
-            ("数据获取成功！").Message(1);
+            if (_ysOk) ("数据获取成功！").Message(1);
         }
 
         /// <summary>
@@ -220,7 +229,7 @@ namespace Almenix.UpLoad信息上传
         private void B刷新科室数据_Click(object sender, EventArgs e)
         {
             DataRefreshKs();
-            ("数据获取成功！").Message(1);
+            if (_ksOk) ("数据获取成功！").Message(1);
         }
 
         private void B新增科室_Click(object sender, EventArgs e)
