@@ -504,8 +504,8 @@ namespace Almenix.UpLoad信息上传
                     diag_dept_name = dr["XX_CYKB"].ToStrTrim(),//诊疗科室名称
                     bed_no = dr["xx_rybs"].ToStrTrim(),//住院病床号
                     bed_ward = dr["xx_cwh"].ToStrTrim(),//住院病床病区
-                    criemgn_type_cd = dr2["ZDMC"].ToStrTrim(),
-                    criemgn_type_name = dr2["ZDDM"].ToStrTrim(),
+                    criemgn_type_cd = dr2["ZDDM"].ToStrTrim(),
+                    criemgn_type_name = dr2["ZDMC"].ToStrTrim(),
                     cur_ward_wtbh_cond = dr2["BQBHQK"].ToStrTrim(),
                     tcvt_cs = dr2["QJCS"].ToStrTrim(),
                     oprn_oprt_cd = dr2["SSJCZBM"].ToStrTrim(),//手术及操作编码
