@@ -81,8 +81,8 @@ namespace Almenix.UpLoad进销存上传
 
         private void B开始上传_Click(object sender, EventArgs e)
         {
-            // Counts and uploads every queried row, not only the rows the status filter shows, so
-            // rows already marked REID=1 are sent again.
+            // Counts every queried row, not only the rows the status filter shows; rows already
+            // marked REID=1 are skipped in the loop.
             if (_dtMain.Rows.Count == 0)
             {
                 SkqMess.Message("当前无上传记录！");
@@ -96,14 +96,22 @@ namespace Almenix.UpLoad进销存上传
             var value =(decimal) _dtMain.Rows.Count;
             var i = 0;
 
-            // Only the last row's result survives the loop, so the final message reports the last
-            // row alone.
-            var zChuanOk = false;
+            // Any failed row makes the final message report failure.
+            var zChuanOk = true;
             foreach (DataRow row in _dtMain.Rows)
             {
-                zChuanOk = JxcSpkc(row);
+                if (row["REID"] != DBNull.Value && Convert.ToInt32(row["REID"]) == 1)
+                {
+                    i++;
+                    pb.PtValue((int) (i / value * 100));
+                    continue;
+                }
 
-                if (zChuanOk)
+                var rowOk = JxcSpkc(row);
+                if (!rowOk)
+                    zChuanOk = false;
+
+                if (rowOk)
                 {
                     // The flag is written to the database and to the in-memory row, so the grid
                     // shows the new status without another query.
