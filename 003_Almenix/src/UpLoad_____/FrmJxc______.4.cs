@@ -91,6 +91,7 @@ namespace Almenix.UpLoad进销存上传
             decimal lj = _dtMain.Rows.Count;
             int i = 0;
             bool b = false;
+            bool allOk = true;
             foreach (DataRow rowMain in _dtMain.Rows)
             {
                 // REID 1 marks a record as already uploaded; such records are never sent again.
@@ -119,11 +120,15 @@ namespace Almenix.UpLoad进销存上传
                     _runsql.ExecuteNonQuery(string.Format("Update YP_CKMAIN set REID=1 where id={0}", rowMain["ID"]));
                     rowMain["REID"] = 1;
                 }
+                else
+                {
+                    allOk = false;
+                }
                 i++;
                 myProgressBar.PtValue((int)(i / lj * 100));
             }
             myProgressBar.PtValue(100);
-            SkqMess.Message(b ? "上传完成！" : "上传失败！");
+            SkqMess.Message(allOk ? "上传完成！" : "上传失败！");
             _bsMain.EndEdit();
         }
 
