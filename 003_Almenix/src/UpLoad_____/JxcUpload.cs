@@ -60,12 +60,14 @@ namespace Almenix.UpLoad进销存上传
             int iCount = 0;
             // The empty gj_jz table is a local cache for this single call, so a return never
             // reuses visit rows looked up by an earlier upload.
-            XsThUpLoador(true, ref dtGjjz, drYffymxjl, ref DwryModelYs, ref ys, ref DwryModelFyy, ref fyy, ref iCount);
-            // yp_upload1 is cleared whatever the upload returned, so a failed return is not
-            // retried through this flag.
-            drYffymxjl["yp_upload1"] = false;
-            _runSql._iFreeSql.Ado.ExecuteNonQuery(
-                string.Format("update yp_yffymxjl set yp_upload1=0 where id={0}", drYffymxjl["ID"].ToInt()));
+            // yp_upload1 is cleared only when the return upload succeeds, so a failed return
+            // leaves the row marked as uploaded.
+            if (XsThUpLoador(true, ref dtGjjz, drYffymxjl, ref DwryModelYs, ref ys, ref DwryModelFyy, ref fyy, ref iCount))
+            {
+                drYffymxjl["yp_upload1"] = false;
+                _runSql._iFreeSql.Ado.ExecuteNonQuery(
+                    string.Format("update yp_yffymxjl set yp_upload1=0 where id={0}", drYffymxjl["ID"].ToInt()));
+            }
         }
         /// <summary>
         /// Builds one selinfo record and uploads it as 3506 when isTh is true, otherwise as 3505.
@@ -152,16 +154,16 @@ namespace Almenix.UpLoad进销存上传
             // (hi_feesetl_type 1). Anything else marks it as out of region (2).
             var fixmedins_code = IybPublic._bdqsjgdm;
 
-            // The person lookup is repeated only when the cached model is missing or its name
-            // differs from the name last used. Consecutive rows for the same person therefore cost
+            // The person lookup is repeated only when the cached model is missing or the row's
+            // name differs from the name last used. Consecutive rows for the same person therefore cost
             // a single lookup.
-            if (dwryModelYs == null || ys != dwryModelYs.xm)
+            if (dwryModelYs == null || ys != drMx["CF_YS"].ToStrTrim())
             {
                 ys = drMx["CF_YS"].ToStrTrim();
                 dwryModelYs = IybPublic.GetYsbm("", ys);
             }
 
-            if (dwryModelFyy == null || fyy != dwryModelFyy.xm)
+            if (dwryModelFyy == null || fyy != drMx["FYR"].ToStrTrim())
             {
                 fyy = drMx["FYR"].ToStrTrim();
                 dwryModelFyy = IybPublic.GetYsbm("", fyy);
@@ -481,8 +483,8 @@ namespace Almenix.UpLoad进销存上传
             for (int i = 0; i < dtCfq.Rows.Count; i++)
             {
                 DataRow dr = dtCfq.Rows[i];
-                // id is renumbered from 1 in item order. The caller uses it as the feedetl_sn to
-                // write, so reordering the items in cf_cfqx changes the numbers assigned.
+                // id is renumbered from 1 in item order. It becomes the feedetl_sn when the item
+                // has none, so reordering the items in cf_cfqx changes the numbers assigned.
                 dr["id"] = i + 1;
                 if (string.IsNullOrEmpty(dr["feedetl_sn"].ToStrTrim()))
                 {
@@ -520,7 +522,7 @@ namespace Almenix.UpLoad进销存上传
                     // quantity.
                     if (dria.Length == 1)
                     {
-                        UpFeedetlSn(dria[0], drMx, dr["id"].ToStrTrim());
+                        UpFeedetlSn(dria[0], drMx, dr["feedetl_sn"].ToStrTrim());
                     }
                     else if (dria.Length > 1)
                     {
@@ -530,7 +532,7 @@ namespace Almenix.UpLoad进销存上传
                             DataRow drYffymxjl = dria[j];
                             if (drYffymxjl["fysl"].ToDecimal() == dr["xy_xdwl"].ToDecimal())
                             {
-                                UpFeedetlSn(drYffymxjl, drMx, dr["id"].ToStrTrim());
+                                UpFeedetlSn(drYffymxjl, drMx, dr["feedetl_sn"].ToStrTrim());
                                 b = true;
                                 break;
                             }
@@ -549,7 +551,7 @@ namespace Almenix.UpLoad进销存上传
                                 DataRow drYffymxjl = dria[j];
                                 if (string.IsNullOrEmpty(drYffymxjl["feedetl_sn"].ToStrTrim()))
                                 {
-                                    UpFeedetlSn(drYffymxjl, drMx, dr["id"].ToStrTrim());
+                                    UpFeedetlSn(drYffymxjl, drMx, dr["feedetl_sn"].ToStrTrim());
                                 }
                             }
                         }
