@@ -358,8 +358,8 @@ namespace Almenix.Yb医保结算清单
             {
                 DataTable dsBdy = _runSql.GetDataTableSql($"SELECT * FROM tb_blfzxx1 WHERE xx_zyh='{drv["IPT_OTP_NO"].ToStrTrim().Replace("'", "''")}'", "tb_blfzxx1");
                 // When the settlement row has no trt_type, inpatient rows fall back to zllb from
-                // the first TB_BLFZXX1 row, which must exist.
-                MyYbPublic.SetComboValue(Ttrt_type, string.IsNullOrWhiteSpace(drv["trt_type"].ToStrTrim()) ? dsBdy.Rows[0]["zllb"].ToStrTrim() : drv["trt_type"].ToStrTrim());
+                // the first TB_BLFZXX1 row, or to an empty value when there is no such row.
+                MyYbPublic.SetComboValue(Ttrt_type, string.IsNullOrWhiteSpace(drv["trt_type"].ToStrTrim()) ? (dsBdy.Rows.Count > 0 ? dsBdy.Rows[0]["zllb"].ToStrTrim() : "") : drv["trt_type"].ToStrTrim());
             }
             else
             {
@@ -617,7 +617,7 @@ namespace Almenix.Yb医保结算清单
             }
             else if (fl == 2)
             {
-                return dt.ToString("yyyy年MM月dd日hh时");
+                return dt.ToString("yyyy年MM月dd日HH时");
             }
             return dt.ToString("yyyy-MM-dd");
         }
