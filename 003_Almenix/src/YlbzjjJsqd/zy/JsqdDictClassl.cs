@@ -81,7 +81,7 @@ namespace Almenix.YlbzjjJsqd.zy
             }
 
             // An empty input also reaches this point. It would only match an alias list that holds
-            // an empty element, such as "职员|", which makes empty map to 17 under 职业.
+            // an empty element.
             if (string.IsNullOrEmpty(ret_value))
                 ret_value = DefaultValue;
             // If even the default is empty, the raw input is returned so the caller still has
@@ -160,7 +160,7 @@ namespace Almenix.YlbzjjJsqd.zy
                 new JsqdDictModel("民族", "56", "基诺族|基诺", false),
                 new JsqdDictModel("职业", "11", "国家公务员|公务员", false),
                 new JsqdDictModel("职业", "13", "专业技术人员|技术人员", false),
-                new JsqdDictModel("职业", "17", "职员|", false),
+                new JsqdDictModel("职业", "17", "职员", false),
                 new JsqdDictModel("职业", "21", "企业管理人员|管理人员", false),
                 new JsqdDictModel("职业", "24", "工人", false),
                 new JsqdDictModel("职业", "27", "农民", false),
