@@ -21,9 +21,10 @@ namespace Ipublic.Iclass
               //判断要代压缩的文件是否存在
             if (!File.Exists(sFileToZip))
             {
-                // Execution does not stop here, so opening the missing file below will throw
-                // FileNotFoundException.
+                // Execution stops here; no archive is created for a missing file.
                 SkqMess.Message("没有找到待压缩文件：" + sFileToZip);
+                zipFileName = null;
+                return;
             }
 
             //压缩文件名
