@@ -22,7 +22,7 @@ namespace Ipublic.Iclass
                 // the stored line values.
                 drCf["xy_se"] = SkqConvert.ToDecimal2(drCf["xy_se"]);
             }
-            drGrid["ZZFY"] = dtCfq.Compute("sum(xy_se)", "");
+            drGrid["ZZFY"] = dtCfq.Rows.Count == 0 ? (object)0m : dtCfq.Compute("sum(xy_se)", "");
             // zy_yyje is ZZFY plus fzfy, for example 120.50 + 30.00 = 150.50. Both are then saved
             // to zy_fzxxb by zy_zyh.
             drGrid["zy_yyje"] = SkqConvert.ToDecimal(drGrid["ZZFY"]) + SkqConvert.ToDecimal(drGrid["fzfy"]);
