@@ -31,7 +31,7 @@ namespace Ipublic.Iclass
             // Both amounts go straight into the SQL text, and CF_GRJF is worked out by the
             // database as GZZFY minus fhbzje. With dZfy=1200 and dBsje=900, GZZFY=1200,
             // fhbzje=cf_ybjz=900 and CF_GRJF=300.
-            string sql = string.Format("update zy_fzxxb set GZZFY={1},fhbzje={2},cf_ybjz={2},BZ='{3}',CF_GRJF={1}-{2} where zy_zyh='{0}'", EscapeSql(Zyh), dZfy, dBsje, EscapeSql(bz));
+            string sql = string.Format("update zy_fzxxb set GZZFY={1},fhbzje={2},cf_ybjz={2},BZ='{3}',CF_GRJF={1}-({2}) where zy_zyh='{0}'", EscapeSql(Zyh), dZfy, dBsje, EscapeSql(bz));
             _runsqlcommon.ExecuteNonQuery(sql);
         }
 
