@@ -28,9 +28,9 @@ namespace Ipublic.Iclass
         {
             if (string.IsNullOrEmpty(encoding))
             {
-                // Without an encoding, the declaration gets UTF8.EncodingName, the display name of
-                // the encoding, not a web name such as "utf-8".
-                encoding = System.Text.Encoding.UTF8.EncodingName;
+                // Without an encoding, the declaration gets UTF8.WebName, the web name of
+                // the encoding, such as "utf-8".
+                encoding = System.Text.Encoding.UTF8.WebName;
             }
             XmlDocument xmldoc = new XmlDocument();
             //创建xml声明
@@ -214,8 +214,9 @@ namespace Ipublic.Iclass
             xmldoc.XmlResolver = null;
             xmldoc.LoadXml(xmlDoc);
             outNodes = xmldoc.SelectSingleNode(nodeName);
-            // Throws when the path matches no node, because outNodes is then null. A missing
-            // attribute gives "".
+            // A path that matches no node, or a missing attribute, gives "".
+            if (outNodes == null)
+                return outValue;
             foreach (XmlAttribute xa in outNodes.Attributes)
             {
                 if (xa.Name == nodeAttributeName)
@@ -445,12 +446,15 @@ namespace Ipublic.Iclass
             XmlNodeList nodes = xmldoc.SelectNodes("//XmlUtil/rs:data/z:row", nm);
             if (nodes != null && nodes.Count > 0)
             {
-                XmlNode nodeFind1 = nodes[0];
-                // Columns come only from the first z:row. An attribute that any later row lacks
-                // throws a NullReferenceException in the loop below.
-                for (int i = 0; i < nodeFind1.Attributes.Count; i++)
+                foreach (XmlNode nodeFind1 in nodes)
                 {
-                    dt.Columns.Add(nodeFind1.Attributes[i].Name.Trim(), typeof(string));
+                    // Columns come from every z:row. A row that lacks an attribute leaves DBNull
+                    // in that column.
+                    for (int i = 0; i < nodeFind1.Attributes.Count; i++)
+                    {
+                        if (!dt.Columns.Contains(nodeFind1.Attributes[i].Name.Trim()))
+                            dt.Columns.Add(nodeFind1.Attributes[i].Name.Trim(), typeof(string));
+                    }
                 }
                 foreach (XmlNode node in nodes)
                 {
@@ -458,7 +462,9 @@ namespace Ipublic.Iclass
                     foreach (DataColumn col in dt.Columns)
                     {
                         string colName = col.ColumnName;
-                        dr[colName] = node.Attributes[colName].InnerText;
+                        XmlAttribute xaCol = node.Attributes[colName];
+                        if (xaCol != null)
+                            dr[colName] = xaCol.InnerText;
                     }
                     dt.Rows.Add(dr);
                 }
