@@ -213,6 +213,7 @@ namespace Ipublic.Izy
                     ryrow["zy_zyh"], ryrow["XX_XM"], ryrow["prm_akc190"])))
                 {
                     ryrow = null;
+                    Tag = null;
                     return;
                 }
             }
@@ -260,9 +261,10 @@ namespace Ipublic.Izy
                     ryrow = null;
                 }
 
-                // Choosing Cancel here returns before Tag is assigned.
+                // Choosing Cancel here clears Tag, so the derived handler cancels nothing.
                 if (!SkqMess.MessageOKCancel("真的要取消入院登记吗?"))
                 {
+                    Tag = null;
                     return;
                 }
             }
