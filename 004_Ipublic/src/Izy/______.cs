@@ -91,7 +91,7 @@ namespace Ipublic.Izy
             // Tag carries the result: null means nothing to upload or the user cancelled,
             // otherwise it holds the charge table.
             Tag = null;
-            if (_dtZyCfq.Rows.Count == 0)
+            if (_dtZyCfq == null || _dtZyCfq.Rows.Count == 0)
             {
                 SkqMess.Message("当前没有明细单据上报！");
                 return;
@@ -116,7 +116,7 @@ namespace Ipublic.Izy
         protected virtual void BtestSc_Click(object sender, EventArgs e)
         {
             Tag = null;
-            if (_dtZyCfq.Rows.Count == 0)
+            if (_dtZyCfq == null || _dtZyCfq.Rows.Count == 0)
             {
                 SkqMess.Message("当前没有明细单据上报！");
                 return;
