@@ -415,6 +415,10 @@ namespace WeldeDor.EldeRex
                 {
                     DataTable dtOut = _xmlclass.GetXmlToDt(icall_m.astr_jysc_xml, "output/sqldata/row");
                     dt.Rows.Clear();
+                    if (dtOut == null)
+                    {
+                        return;
+                    }
                     foreach (DataRow dr in dtOut.Rows)
                     {
                         DataRow drNew = dt.NewRow();
@@ -818,6 +822,10 @@ namespace WeldeDor.EldeRex
                 i = GetMxScb(ref dtSc, hsMxCfq, dtCfq, drGrid, countSc, i);
                 //住院明细上传
                 DataTable dtOut = GetYb31(hssr, dtSc, dtCfq.Compute("sum(XY_SE)", "").SkqToDecimal(), ref drGrid);
+                if (dtOut == null)
+                {
+                    errorCount += dtSc.Rows.Count;
+                }
                 if (dtOut != null && dtOut.Rows.Count > 0)
                 {
                     foreach (DataRow drOut in dtOut.Rows)
