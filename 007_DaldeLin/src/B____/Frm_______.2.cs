@@ -295,7 +295,7 @@ namespace DaldeLin.B护理记录
                         System.Data.DataRow dr = drds.Length == 0 ? _dtTwd2.NewRow() : drds[0];
                         if (drds.Length == 0)
                         {
-                            dr["ID"] = dt2.Rows[0]["ID"];
+                            dr["ID"] = drd[0]["ID"];
                             _dtTwd2.Rows.Add(dr);
                         }
                         TextToDrTw2(ref dr, str);
