@@ -101,7 +101,8 @@ namespace DaldeLin.Frm
         {
             DialogResult = DialogResult.OK;
             Clipboard.Clear();
-            Clipboard.SetText(myTextStrAll1.Text);
+            if (!string.IsNullOrEmpty(myTextStrAll1.Text))
+                Clipboard.SetText(myTextStrAll1.Text);
         }
 
         private void ButON_Click(object sender, EventArgs e)
