@@ -13,6 +13,7 @@ namespace DaldeLin.FrmBagl
         private readonly RunSqlCommon _runsqlcommon = new RunSqlCommon();
         private DataRow _drMain;
         private readonly string _strAe;
+        private string _strCxZyh;
 
         public Frm档案复印Edit(DataRow drMain, string strAe)
         {
@@ -77,7 +78,7 @@ namespace DaldeLin.FrmBagl
         {
             // The name box is read-only and is filled only by the lookup or by loading an edited
             // row, so an empty name means no inpatient number has been found yet.
-            if (string.IsNullOrEmpty(T姓名.Text.Trim()))
+            if (string.IsNullOrEmpty(T姓名.Text.Trim()) || (_strAe == "A" && T住院号.Text.Trim() != _strCxZyh))
             {
                 SkqMess.Message("请录入住院号查询后继续！");
                 T住院号.Focus();
@@ -138,6 +139,7 @@ namespace DaldeLin.FrmBagl
             }
             // Only the first matching row is used.
             T姓名.Text = dt.Rows[0]["xx_xm"].ToStr();
+            _strCxZyh = xx_zyh;
             T复印人.Focus();
         }
         #endregion
