@@ -15,6 +15,7 @@ namespace DaldeLin.FrmBagl
         private DataRow _drMain;
         private readonly RunSqlCommon _runsqlcommon = new RunSqlCommon();
         private readonly string _strAe;
+        private string _lookedUpZyh;
 
         /// <summary>
         /// 初始化
@@ -84,7 +85,7 @@ namespace DaldeLin.FrmBagl
         {
             // The patient name box is read-only and is filled only by a lookup, so an empty name
             // means no lookup has succeeded.
-            if (string.IsNullOrEmpty(T患者姓名.Text.Trim()))
+            if (string.IsNullOrEmpty(T患者姓名.Text.Trim()) || (_strAe == "A" && T住院号.Text.Trim() != _lookedUpZyh))
             {
                 "请录入住院号查询后继续！".Message();
                 T住院号.Focus();
@@ -146,6 +147,7 @@ namespace DaldeLin.FrmBagl
                 return;
             }
             T患者姓名.Text = dt.Rows[0]["xx_xm"].ToStr();
+            _lookedUpZyh = zyh;
             T借阅人.Focus();
         }        
         #endregion
