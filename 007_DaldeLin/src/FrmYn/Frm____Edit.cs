@@ -79,6 +79,7 @@ namespace DaldeLin.FrmYn
             // _drMx and _isAdd are both passed by ref and may be replaced here. The combo lists
             // are filled first, so that TextValue can show stored values against loaded items.
             YnClass.GetBlDataRow(_zyh, _drYnDict, ref _drMx, ref _isAdd);            //获得新行数据存储到数据行，同时返回是否是添加状态
+            this.T单据号.Text = _drMx["DJH"].ToStrTrim();
             if (_isAdd)
             {
                 this.Text += @"--新增";
