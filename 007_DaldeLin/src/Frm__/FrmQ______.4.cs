@@ -128,11 +128,14 @@ namespace DaldeLin.Frm查询
                         break;
                 }
 
-                // Any grade other than 乙, blank included, is counted in BAZL_J.
+                // Any grade other than 乙 and 丙, blank included, is counted in BAZL_J.
                 switch (tableRow["XX_BAZL"].ToStrTrim())
                 {
                     case "乙":
                         tableRow1["BAZL_Y"] = tableRow1["BAZL_Y"].ToInt() + 1;
+                        break;
+                    case "丙":
+                        tableRow1["BAZL_B"] = tableRow1["BAZL_B"].ToInt() + 1;
                         break;
                     default:
                         tableRow1["BAZL_J"] = tableRow1["BAZL_J"].ToInt() + 1;
@@ -350,9 +353,9 @@ namespace DaldeLin.Frm查询
                     tmpRow["CYZPJZYR"] = (tmpRow["CYZZZCRS"].ToDecimal() / cyrs).ToDecimal2();
                 }
 
-                // Taken from the pickers including time of day, with 1 added so a single-day range
-                // divides by 1.
-                decimal zts = myDateTime101.dateTimePicker2.Value.Subtract(myDateTime101.dateTimePicker1.Value).Days + 1;
+                // Uses the inclusive day count computed above from the ordered dates, so a
+                // single-day range divides by 1.
+                decimal zts = ts;
                 tmpRow["PJMRZYRS"] = (tmpRow["SJZYZCRS"].ToDecimal() / zts).ToDecimal2(); //平均每日住院人数    
             }
             GridRef();
