@@ -134,7 +134,7 @@ namespace DaldeLin.Frm查询
                 BaClass.AddBz(ref r, row["XX_ZYH"].ToStr());
                 this._dtBakMx.Rows.Add(row.ItemArray);
                 string strCyzdbm = string.Empty;
-                if (DaldeLin.Class.BaClass.ReplStr_(row["ZYMJZZDBM"].ToStr()) == "-")
+                if (DaldeLin.Class.BaClass.ReplStr_(row["ZYMJZZDBM"].ToStr()) != "-")
                 {
                     strCyzdbm = row["ZYMJZZDBM"].ToStr();
                 }
