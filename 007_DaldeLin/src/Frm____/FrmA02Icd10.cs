@@ -51,7 +51,7 @@ namespace DaldeLin.Frm病历管理
             {
                 _fiels = new[] { "AAE013", "AKA120", "AKA121", "AKA020" };
                 // Key column handed to the Excel import.
-                _keyFielName = "YKE121";
+                _keyFielName = "AKA121";
                 _addWhereParas =new List<AddWhereParaModel>{
                     new AddWhereParaModel("AAE013", "", null, QueryModeEnum.Like),
                     new AddWhereParaModel("AKA120", "", null, QueryModeEnum.Like),
