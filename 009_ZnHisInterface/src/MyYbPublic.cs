@@ -290,7 +290,7 @@ namespace ZnHisInterface
 				else
 				{
 					// 相似比较
-					if (mcValue2.Equals(mcValue1) || mcValue3.Contains(mcValue1) || mcValue1.Contains(mcValue3))
+					if (mcValue1.Length > 0 && (mcValue2.Equals(mcValue1) || mcValue3.Length > 0 && (mcValue3.Contains(mcValue1) || mcValue1.Contains(mcValue3))))
 					{
 						mc = SkqConvert.ToStrTrim(dr["AAA103"]);
 						bm = SkqConvert.ToStrTrim(dr["AAA102"]);
@@ -517,6 +517,7 @@ namespace ZnHisInterface
 
 		public static void SetYbHisCombo(string lb, ComboBox combo, string[] replStrs = null)
 		{
+			combo.DataSource = null;
 			combo.Items.Clear();
 
 			// 医保信息
@@ -719,7 +720,7 @@ namespace ZnHisInterface
 				PropertyDescriptor prop = props[i];
 				// One column per public property of T, typed to the property. A null or empty list
 				// gives an empty table with that schema.
-				tb.Columns.Add(prop.Name, prop.PropertyType);
+				tb.Columns.Add(prop.Name, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);
 			}
 			object[] values = new object[props.Count];
 			if (list != null && list.Count > 0)
