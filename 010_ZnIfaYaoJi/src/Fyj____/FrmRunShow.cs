@@ -75,7 +75,7 @@ namespace ZnIfaYaoJi.Fyj成都宇享
             DataRow[] drs = _dtBak.Select("选择=true");
             foreach (DataRow dr in drs)
             {
-                if (string.IsNullOrWhiteSpace(dr["名称"].ToStrTrim()))
+                if (string.IsNullOrWhiteSpace(dr["名称"].ToStrTrim()) || dr.IsNull("转换后"))
                 {
                     continue;
                 }
