@@ -299,6 +299,7 @@ namespace ZnybInhBeiLiu.MyClass
                     string error = string.Empty;
                     int result = webservice.mz_post_fymx(this._jgdm, bcid, xmbm, xm, gg, dw, jx, fym, dj, zjl, je, ypmc, ref error);
                     dr["errinfo"] = error.Trim();
+                    IsTrue(error);
                 }
 
             }
