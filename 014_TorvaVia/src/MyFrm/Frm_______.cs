@@ -124,8 +124,8 @@ namespace ZnybInhChongQing.MyFrm
                 return;
             }
             // A row flagged deleted counts twice and a live row once. For example, 5 false rows
-            // and 2 true rows give 5 + 2×2 = 9. Rows whose ISDELETE is null match neither filter.
-            var jysl = _dtQuery.Select("isdelete=false").Length;
+            // and 2 true rows give 5 + 2×2 = 9. Rows whose ISDELETE is null count as live rows.
+            var jysl = _dtQuery.Select("isdelete is null or isdelete=false").Length;
             jysl += _dtQuery.Select("isdelete=true").Length * 2;
             var entity = new I3201InputModel
             {
