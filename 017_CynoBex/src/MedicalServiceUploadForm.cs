@@ -177,6 +177,7 @@ namespace ZnybIybIxdaFen
             decimal zh;
             zh = 0;
             int dtscRowsCount = dtsc.Rows.Count;
+            int failed = 0;
             // There must be a summary row for this category. Categories whose names contain 作废 or
             // 明细 get no row at Load, so bws[0] would throw for them.
             DataRow[] bws = _dtzb.Select(String.Format("LB='{0}'", (int)ilbenum));
@@ -187,15 +188,16 @@ namespace ZnybIybIxdaFen
                 {
                     m.scMethod(dr);
                 }
-                catch
+                catch (Exception)
                 {
+                    failed++;
                 }
                 zh++;
                 // zh is decimal so the ratio is not cut to zero by integer division. For example,
                 // 3 of 8 rows gives 37. An empty table never enters the loop.
                 x.PtValue((int)(zh / dtscRowsCount * 100));
             }
-            bws[0]["状态"] = "OK！";
+            bws[0]["状态"] = failed == 0 ? "OK！" : String.Format("失败{0}条", failed);
             x.PtValue(100);
         }
 
