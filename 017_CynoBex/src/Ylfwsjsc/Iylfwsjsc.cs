@@ -399,9 +399,20 @@ namespace ZnybIybIxdaFen.Ylfwsjsc
             // code is odd and its cancel sits right after it, so 27 to 30, which have no cancel
             // entry, give a code with no match in _modellb.
             Run(  (IlbEnum) (DataConversion.GetValueInt(dr["LB"]) +1), model, dr["HISID"], dr["HISDJH"], dr["YBID"], out string outstr);
-            // The success message shows whether or not Run reached the server or got code "200"
-            // back.
-            ZnGeneral.JbMess("作废成功!");
+            // The success message shows only when the server reply carries code "200".
+            ModelRrn mdl = null;
+            try
+            {
+                mdl = string.IsNullOrEmpty(outstr) ? null : Json.ToModel<ModelRrn>(outstr);
+            }
+            catch (Exception)
+            {
+                mdl = null;
+            }
+            if (mdl != null && mdl.code == "200")
+            {
+                ZnGeneral.JbMess("作废成功!");
+            }
         }
 
         #region
@@ -1219,8 +1230,8 @@ namespace ZnybIybIxdaFen.Ylfwsjsc
                         cf_xm = drcfmx["CF_XM"],
                         yljgxmbm = dr["XMBM"],
                         yljgxmmc = dr["XY_YM"],
-                        dj = dr["XY_ZJL"],
-                        sl = dr["XY_SJ"],
+                        dj = dr["XY_SJ"],
+                        sl = dr["XY_ZJL"],
                         dw = dr["XY_DW"],
                         je = dr["XY_SE"],
                         zxksbm = ksbm,
@@ -1271,8 +1282,8 @@ namespace ZnybIybIxdaFen.Ylfwsjsc
                         hisid = dr["ID"],
                         yljgxmbm = dr["XMBM"],
                         yljgxmmc = dr["XY_YM"],
-                        dj = dr["XY_ZJL"],
-                        sl = dr["XY_SJ"],
+                        dj = dr["XY_SJ"],
+                        sl = dr["XY_ZJL"],
                         je = dr["XY_SE"],
                         tjjgbz = "0",
                         kyxx = "Z"
