@@ -505,8 +505,8 @@ namespace ZnybIybGuangXi.MyClass {
             // query.
             ZnGeneral.StringToDataTable(drBack["CF_CFQX"], dtCfje, true);
 
-            // Age is calendar-year difference only. Born 1960-12-31 and prescribed 2020-01-01
-            // gives 60, even though the patient is still 59. Sex maps "男" to 1 and anything else,
+            // Age is whole years reached by the prescription date. Born 1960-12-31 and prescribed
+            // 2020-01-01 gives 59. Sex maps "男" to 1 and anything else,
             // blank included, to 2.
             var ee1 = new PrescriptionRecord<
                 string, string, string, string, object, object, string, object, string, string,
@@ -533,7 +533,7 @@ namespace ZnybIybGuangXi.MyClass {
                 drBack["CF_XM"], //Semp.姓名7
                  DataConversion.GetValueString(drBack["CF_XB"]) == "男" ? "1" : "2",//Semp.性别8
                 ZnGeneral.GetDateTimeToString(drBack["CF_CSRQ"], 10), //Semp.出生日期9
-                DataConversion.GetValueDateTime(drBack["CF_CFRQ"]).Year - DataConversion.GetValueDateTime(drBack["CF_CSRQ"]).Year, //Semp.年龄10
+                GetAge(DataConversion.GetValueDateTime(drBack["CF_CSRQ"]), DataConversion.GetValueDateTime(drBack["CF_CFRQ"])), //Semp.年龄10
                 "中国", //Semp.国籍11
                 "", //Semp.不足周岁年龄12
                 drBack["CF_MC"],//Semp.民族编码13
@@ -772,6 +772,14 @@ namespace ZnybIybGuangXi.MyClass {
         /// </summary>
         private static string EscapeSql(string value) {
             return value == null ? null : value.Replace("'", "''");
+        }
+
+        private static int GetAge(DateTime birth, DateTime at) {
+            int age = at.Year - birth.Year;
+            if (at.Month < birth.Month || (at.Month == birth.Month && at.Day < birth.Day)) {
+                age--;
+            }
+            return age;
         }
 
 
