@@ -439,9 +439,9 @@ namespace ZnybIybGuangXi.MyClass
                     if (_hisClas.Run("U0011", null, drMldzxx, out strOutPut))
                     {
                         var drOut = _xmlClass.GetXmlToDr(strOutPut, "output");
-                        // The upload is marked failed, and the loop stops, only when the reply has
-                        // a systime column but an empty aaz279 serial. Batches already sent remain
-                        // on the server.
+                        // Besides a failed call, the upload is marked failed, and the loop stops, when
+                        // the reply has a systime column but an empty aaz279 serial. Batches already
+                        // sent remain on the server.
                         if (drOut != null && drOut.Table.Columns.Contains("systime"))
                         {
                             //返回流水号
@@ -451,6 +451,11 @@ namespace ZnybIybGuangXi.MyClass
                                 break;
                             }
                         }
+                    }
+                    else
+                    {
+                        bl = false;
+                        break;
                     }
                     drMldzxx.Rows.Clear();
                 }
@@ -1264,7 +1269,10 @@ namespace ZnybIybGuangXi.MyClass
         public bool UploadInpatientDetails(DataRow drGrid,DataTable dtcfqmxBak)
         {
             //删除明细
-            DeleteInpatientDetails(drGrid);
+            if (!DeleteInpatientDetails(drGrid))
+            {
+                return false;
+            }
             bool bl = true;
             Dictionary<string, string> dict = new Dictionary<string, string>
             {
@@ -1704,7 +1712,10 @@ namespace ZnybIybGuangXi.MyClass
                                 // ZyPrintJsdj and by SettleAccountPayment.
                                 if (valStr == "结算编号" || valStr == "执行社会保险办法" || valStr == "医疗类别")
                                 {
-                                    drJsMain[valStr] = drJsMain[valStr] + dtJsMx.Rows[0][valStr].ToString() + "|";
+                                    foreach (DataRow drMx in dtJsMx.Rows)
+                                    {
+                                        drJsMain[valStr] = drJsMain[valStr] + drMx[valStr].ToString() + "|";
+                                    }
                                 }
                                 else
                                 {
@@ -1741,11 +1752,11 @@ namespace ZnybIybGuangXi.MyClass
                 {
                     { "PRM_AAC001",DataConversion.GetValueString(drRw["人员ID"])},
                     { "PRM_AKC190",DataConversion.GetValueString(drRw["就诊编号"])},
-                    { "PRM_YKA103",DataConversion.GetValueString(drRw["结算编号"])},
-                    { "PRM_AKA130",DataConversion.GetValueString(drRw["医疗类别"])},
+                    { "PRM_YKA103",DataConversion.GetValueString(drJsMain["结算编号"])},
+                    { "PRM_AKA130",DataConversion.GetValueString(drJsMain["医疗类别"])},
                     { "PRM_HISBH",DataConversion.GetValueString(drRw["证件号码"])},
                     { "PRM_AAC003",DataConversion.GetValueString(drRw["姓名"])},
-                    { "PRM_YKB065",DataConversion.GetValueString(drRw["执行社会保险办法"])}
+                    { "PRM_YKB065",DataConversion.GetValueString(drJsMain["执行社会保险办法"])}
                 };
                 if (mz == "m")
                 {
