@@ -188,7 +188,7 @@ namespace ZnybIybSydeLiaSheng.MyClass
                 foreach (var keyValuePair in dict)
                 {
                     if (iCount > 0) sb.Append("&");
-                    sb.AppendFormat("{0}={1}", keyValuePair.Key, keyValuePair.Value);
+                    sb.AppendFormat("{0}={1}", keyValuePair.Key, WebUtility.UrlEncode(keyValuePair.Value));
                     iCount++;
                 }
                 logMess.AppendLine("【参数】：" + sb);
