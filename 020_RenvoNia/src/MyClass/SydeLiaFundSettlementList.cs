@@ -214,7 +214,7 @@ namespace ZnybIybSydeLiaSheng.MyClass
                 psn_name = GjybylbzjjjsqdNew.GetValue(drGZ_YBMAIN["PRM_AAC003"], "-"), //姓名
                 gend = MyYbPublic.GetYbDictBm("性别", drGZ_YBMAIN["PRM_AAC004"].SkqToStrTrim(), "男"), //性别
                 brdy = drGZ_YBMAIN["PRM_AAC006"].SkqToDateString(), //出生日期
-                age = (System.DateTime.Now.Year - (drGZ_YBMAIN["PRM_AAC006"].SkqToDateTime()).Year).SkqToInt().SkqToStrTrim(),
+                age = (drGZ_YBMAIN["PRM_AAC006"].SkqToDateTime() is var b ? System.DateTime.Today.Year - b.Year - (b.Date.AddYears(System.DateTime.Today.Year - b.Year) > System.DateTime.Today ? 1 : 0) : 0).SkqToInt().SkqToStrTrim(),
                 patn_cert_type = "01", //人员证件类型
                 certno = GjybylbzjjjsqdNew.GetValue(drGZ_YBMAIN["PRM_AAC002"], "-"), //证件号
                 hi_type = (GjybylbzjjjsqdNew.GetValue(drGZ_YBMAIN["ykb065"], "-")).Split('.')[0], //险种类型
