@@ -244,8 +244,8 @@ namespace ZnybIybTorraLia.MyClass
             dictMain.Add("MSGNO", msgno);
             dictMain.Add("MSGID", _msgid);
             dictMain.Add("GRANTID", _grantid);
-            // OPERID is filled from AKB020, not from _czyid.
-            dictMain.Add("OPERID", _aab020);
+            // OPERID is filled from _czyid.
+            dictMain.Add("OPERID", _czyid);
             dictMain.Add("OPERNAME", _czyxm);
 
             dictMain.Add("BATNO", "");
