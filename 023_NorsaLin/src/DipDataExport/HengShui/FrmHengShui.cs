@@ -132,11 +132,11 @@ namespace ZnybIybHebeisheng.DipDataExport.HengShui
                 for (int i = 12; i < 22; i++)
                 {
                     
-                    // Columns xx_cy12 to xx_cy21 fill suffixes 1 to 10 (i - 11). GetValue removes
-                    // tabs before the split, so a tab-packed value does not survive it.
-                    string[] bb = GetValue(dr["xx_cy" + i], "-").Split('\t');
+                    // Columns xx_cy12 to xx_cy21 fill suffixes 1 to 10 (i - 11). The raw value is
+                    // split on tabs so the packed parts survive.
+                    string[] bb = SkqConvert.ToStr(dr["xx_cy" + i]).Split('\t');
                     // xx_cy12增加里III型口吃1\t\n入院情况1 11
-                    if (bb.Length>2 && string.IsNullOrEmpty(bb[0]) && string.IsNullOrEmpty(bb[1]))
+                    if (bb.Length>2 && !string.IsNullOrEmpty(bb[0]) && !string.IsNullOrEmpty(bb[1]))
                     {
                         drTemp["JBDM" + (i - 11)] = bb[1];
                         drTemp["QTZD" + (i - 11)] = bb[0];
