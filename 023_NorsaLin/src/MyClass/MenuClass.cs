@@ -8,6 +8,10 @@ namespace ZnybIybHebeisheng.MyClass
         /// </summary>
         private readonly static HisClass _hisClass = new HisClass();
 
+        static MenuClass()
+        {
+        }
+
         public static void Init()
         {
 
