@@ -140,6 +140,7 @@ namespace ZnybIybLiaoNingSheng.MyClass
                 if (result != 0)
                 {
                     SkqMess.Message(SkqConvert.ToStr(pOutData));
+                    return false;
                 }
 
                 return true;
