@@ -7,6 +7,9 @@ namespace ZnybIybLiaoNingSheng.MyClass
         /// MenuClass is first used.
         /// </summary>
         private static readonly HisClass _hisClass = new HisClass();
+        static MenuClass()
+        {
+        }
         public static void Init()
         {
            
