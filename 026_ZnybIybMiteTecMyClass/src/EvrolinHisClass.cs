@@ -74,8 +74,15 @@ namespace ZnybIybMiteTec.MyClass
             );
             if (EvrolinInterfacClass.Call(ref model))
             {
-                EvrolinInterfacClass.Confirm(model.astr_jylsh, model.astr_jyyzm, "");
-                ZnGeneral.JbMess("密码修改成功!");
+                if (EvrolinInterfacClass.Confirm(model.astr_jylsh, model.astr_jyyzm, ""))
+                {
+                    ZnGeneral.JbMess("密码修改成功!");
+                }
+                else
+                {
+                    EvrolinInterfacClass.Cancel(model.astr_jylsh, "");
+                    ZnGeneral.JbMess("密码修改不成功，请重试!");
+                }
             }
         }
         #endregion
@@ -588,6 +595,13 @@ namespace ZnybIybMiteTec.MyClass
             if (EvrolinInterfacClass.Call(ref model))
             {
                 DataRow drRun = _yhXml.GetXmlToDr(model.astr_jysc_xml);
+                if (strJybh != "22" && !EvrolinInterfacClass.Confirm(model.astr_jylsh, model.astr_jyyzm, drRun["akc190"].ToString()))
+                {
+                    EvrolinInterfacClass.Cancel(model.astr_jylsh, drRun["akc190"].ToString());
+                    ZnGeneral.JbMess("住院办理失败!");
+                    return null;
+                }
+
                 // One local record per inpatient number: an existing row is edited, otherwise a
                 // new row is added.
                 DataTable dt = MyDataConnection.MySql.GetDataTable("*", "YH_PZHMAIN",
@@ -614,23 +628,16 @@ namespace ZnybIybMiteTec.MyClass
                     SqlText(drMain["XX_ZYH"]), SqlText(dr["aac002"]), SqlText(dr["aac003"])));
 
                 // Change (22) returns without Confirm, while admission (21) must be confirmed and
-                // is cancelled if confirmation fails. The local YH_PZHMAIN row and tb_blfzxx1 are
-                // already written before that check, so a cancelled admission still leaves them
-                // updated.
+                // is cancelled if confirmation fails. That check runs before the local YH_PZHMAIN
+                // row and tb_blfzxx1 are written.
                 if (strJybh == "22")
                 {
                     ZnGeneral.JbMess("住院修改办理成功!");
                     return drRun;
                 }
 
-                if (EvrolinInterfacClass.Confirm(model.astr_jylsh, model.astr_jyyzm, drRun["akc190"].ToString()))
-                {
-                    ZnGeneral.JbMess("住院办理成功!");
-                    return drRun;
-                }
-
-                EvrolinInterfacClass.Cancel(model.astr_jylsh, drRun["akc190"].ToString());
-                ZnGeneral.JbMess("住院办理失败!");
+                ZnGeneral.JbMess("住院办理成功!");
+                return drRun;
             }
 
             return null;
@@ -694,16 +701,16 @@ namespace ZnybIybMiteTec.MyClass
             if (EvrolinInterfacClass.Call(ref model))
             {
                 DataRow drRun = _yhXml.GetXmlToDr(model.astr_jysc_xml);
-                // The local admission row is deleted and the grid fields cleared before Confirm,
-                // so a failed Confirm still leaves them cleared.
-                _runsqlcommon.RunDataDel("YH_PZHMAIN", string.Format("YKC201='{0}'", SqlText(dr["ZY_ZYH"])));
-                dr["akc190"] = "";
-                dr["aac001"] = "";
-                dr["ykc201"] = "";
-                dr["aae140"] = "";
-                dr["akc021"] = "";
+                // The local admission row is deleted and the grid fields cleared only after
+                // Confirm succeeds.
                 if (EvrolinInterfacClass.Confirm(model.astr_jylsh, model.astr_jyyzm, drRun["akc190"].ToString()))
                 {
+                    _runsqlcommon.RunDataDel("YH_PZHMAIN", string.Format("YKC201='{0}'", SqlText(dr["ZY_ZYH"])));
+                    dr["akc190"] = "";
+                    dr["aac001"] = "";
+                    dr["ykc201"] = "";
+                    dr["aae140"] = "";
+                    dr["akc021"] = "";
                     ZnGeneral.JbMess("住院办理回退成功!");
                 }
                 else
@@ -1166,10 +1173,16 @@ namespace ZnybIybMiteTec.MyClass
                 DataRow drRun = _yhXml.GetXmlToDr(model.astr_jysc_xml);
                 if (drRun != null)
                 {
-                    // Outpatient settlement is stored before Confirm, and Confirm's result is not
-                    // checked here.
+                    // Outpatient settlement is stored only after Confirm succeeds; otherwise the
+                    // transaction is cancelled.
+                    if (!EvrolinInterfacClass.Confirm(model.astr_jylsh, model.astr_jyyzm, ""))
+                    {
+                        EvrolinInterfacClass.Cancel(model.astr_jylsh, "");
+                        ZnGeneral.JbMess("补偿结算不成功，请重试!");
+                        return 0;
+                    }
+
                     UpYbJs("M", drRun);
-                    EvrolinInterfacClass.Confirm(model.astr_jylsh, model.astr_jyyzm, "");
                     decimal dGrzfy = ZnGeneral.GetValueDecimal(drRun["yka100"]) -
                                      ZnGeneral.GetValueDecimal(drRun["yka137"]);
                     // Fills every MyTextBox in the group whose Name equals a reply column.
@@ -1220,15 +1233,19 @@ namespace ZnybIybMiteTec.MyClass
             EvrolinCallModel model = new EvrolinCallModel("12", hsKz, hsSr);
             if (EvrolinInterfacClass.Call(ref model))
             {
-                // Success is reported even when Confirm fails; the local settlement record is
-                // removed only when it succeeds.
+                // Success is reported and the local settlement record removed only when Confirm
+                // succeeds; otherwise the transaction is cancelled.
                 if (EvrolinInterfacClass.Confirm(model.astr_jylsh, model.astr_jyyzm, ""))
                 {
                     CancelJs("M", akc190);
+                    bResult = true;
+                    ZnGeneral.JbMess("取消结算成功！");
                 }
-
-                bResult = true;
-                ZnGeneral.JbMess("取消结算成功！");
+                else
+                {
+                    EvrolinInterfacClass.Cancel(model.astr_jylsh, "");
+                    ZnGeneral.JbMess("取消结算不成功，请重试!");
+                }
             }
 
             return bResult;
