@@ -272,7 +272,11 @@ namespace ZnybIybShanDongSheng.MyClass
             catch
             {
                 SdsInvokeMember("DisconnectObject", null);
-                init();
+                yhObject = null;
+                if (serviceName != "init")
+                {
+                    init();
+                }
                 return false;
             }
             finally
@@ -567,11 +571,17 @@ namespace ZnybIybShanDongSheng.MyClass
                     return;
                 }
                 // "where 1=2" returns no rows and only fetches the table schema, so the new rows
-                // can be bulk-inserted. Existing rows are not compared, so a repeated download
-                // inserts again.
+                // can be bulk-inserted. Codes already in the table are skipped, so a repeated
+                // download adds only new entries.
                 DataTable dtGz_Ybicd10 = _runSql.GetDataTableSql("select * from GZ_YBICD10 where 1=2", "GZ_YBICD10");
+                DataTable dtOld = _runSql.GetDataTableSql("select YKE120 from GZ_YBICD10", "GZ_YBICD10");
+                HashSet<string> codes = new HashSet<string>(dtOld.Rows.Cast<DataRow>().Select(r => SkqConvert.ToStrTrim(r["YKE120"])));
                 foreach (DataRow dr in dt.Rows)
                 {
+                    if (!codes.Add(SkqConvert.ToStrTrim(dr["jbbm"])))
+                    {
+                        continue;
+                    }
                     DataRow drGz_Ybicd10 = dtGz_Ybicd10.NewRow();
                     // The download file must have jbbm, jbmc and py columns. A missing column
                     // throws, which is reported by the catch below.
@@ -645,8 +655,11 @@ namespace ZnybIybShanDongSheng.MyClass
                 
                 DataTable dtPost = _runSql.GetDataTableSql("select * from GZ_YBXM where 1=2", "GZ_YBXM");
                 // A temporary primary key on YKA002 lets Rows.Find skip duplicate item codes
-                // within this file. Only the first occurrence is kept.
+                // within this file. Only the first occurrence is kept; codes of this category
+                // already in the table are skipped too, so a repeated import adds only new items.
                 dtPost.PrimaryKey = new DataColumn[] { dtPost.Columns["YKA002"] };
+                DataTable dtOld = _runSql.GetDataTableSql("select YKA002 from GZ_YBXM where YKA001=@lb", "GZ_YBXM", new Dictionary<string, object> { { "lb", lb } });
+                HashSet<string> codes = new HashSet<string>(dtOld.Rows.Cast<DataRow>().Select(r => SkqConvert.ToStrTrim(r["YKA002"])));
                 foreach (DataRow dr in dt.Rows)
                 {
                     // Rows with no item code or no item name are skipped.
@@ -654,7 +667,7 @@ namespace ZnybIybShanDongSheng.MyClass
                     {
                         continue;
                     }
-                    if (dtPost.Rows.Find(SkqConvert.ToStrTrim(dr["yyxmbm"])) != null)
+                    if (dtPost.Rows.Find(SkqConvert.ToStrTrim(dr["yyxmbm"])) != null || codes.Contains(SkqConvert.ToStrTrim(dr["yyxmbm"])))
                     {
                         continue;
                     }
