@@ -310,7 +310,7 @@ namespace ZnybIybShanXiSheng.MyClass
                 {
                     prescriptionNo = GetValue(drcfq, "cf_cfh") + "_" + GetValue(drcfq, "id"),
                     itemNo = GetValue(drcfq, "xmbm"),
-                    itemName = GetValue(drcfq, "xmbm"),
+                    itemName = GetValue(drcfq, "xy_ym"),
                     itemSpec = GetValue(drcfq, "xy_ym"),
                     itemType = GetItemtype(GetValue(drcfq, "xmbm"), out DataRow draddpay),
                     medicalDosageForm = GetValue(drcfq, "xy_fym"),
@@ -473,10 +473,10 @@ namespace ZnybIybShanXiSheng.MyClass
                 regionNo = dr["xx_zy"],
                 regionName = dr["xx_mc"],
                 inRegDate = dr["xx_ryrq"],
-                deptNo = dr["xx_rykb"],
-                deptName = IybPublic.GetKsbm(SkqConvert.ToStr(dr["xx_rykb"])),
-                discountDeptNo = dr["xx_cykb"],
-                discountDeptName = IybPublic.GetKsbm(SkqConvert.ToStr(dr["xx_cykb"])),
+                deptNo = IybPublic.GetKsbm(SkqConvert.ToStr(dr["xx_rykb"])),
+                deptName = dr["xx_rykb"],
+                discountDeptNo = IybPublic.GetKsbm(SkqConvert.ToStr(dr["xx_cykb"])),
+                discountDeptName = dr["xx_cykb"],
                 createDate = SkqConvert.ToDateTimeString(DateTime.Now),
                 createTime = GetValue(drzyy, "zy_rq"),
                 dscDate = pat.Length > 1 ? pat[1] : pat[0],
@@ -532,13 +532,13 @@ namespace ZnybIybShanXiSheng.MyClass
                     specification = drcfq["ypmc"],
                     chargeRatio = "",
                     approvalNumber = "",
-                    manufacturer = drcfq["xy_gg"],
+                    manufacturer = drcfq["yp_scdw"],
                     dosage = "0",
                     memo = "",
                     dosageUnit = "",
                     usage = "",
                     unit = drcfq["xy_dw"],
-                    unitPrice = drcfq["yp_scdw"],
+                    unitPrice = drcfq["xy_sj"],
                     amount = drcfq["xy_zjl"],
                     totalAmount = drcfq["xy_se"],
                     retailPrice = drcfq["xy_sj"],
@@ -609,9 +609,7 @@ namespace ZnybIybShanXiSheng.MyClass
                         operateTime = itemArr[1] + " 10:00:00",
                         endTime = itemArr[1] + " 12:00:00",
                     };
-                    // With this extra increment, only columns xx_ss01, 03, 05 and 07 are read, and
-                    // opLevel takes the values 1, 3, 5 and 7.
-                    i++;
+                    // Columns xx_ss01 through xx_ss08 are read, and opLevel takes the column number.
                     var node2 = _xmlClass.NewXmlNode(ref operations, "operation");
                     _xmlClass.NewXmlNodeAttribute(ref node2, operation);
                 }
