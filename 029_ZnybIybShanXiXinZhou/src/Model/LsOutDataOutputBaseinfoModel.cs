@@ -10,6 +10,10 @@ namespace ZnybIybShanXiXinZhou.Model
         /// </summary>
         public string PersonNo { get; set; }
         /// <summary>
+        /// 人员编号
+        /// </summary>
+        public string psn_no { get { return PersonNo; } set { PersonNo = value; } }
+        /// <summary>
         /// 人员证件类型
         /// </summary>
         public string psn_cert_type { get; set; }
