@@ -322,8 +322,11 @@ namespace ZnybIDrareTo.MyClass
             string strReturn;
             // The operator is always sent fifth, between the bill number and the family member's
             // personal number.
-            XtInterfacClass.Irun(strGgh, strGrbh + "|" + strMzZyh + "|" + strYllb + "|" + strDjh + "|" + _strJbr + "|" +
-                    strJtcyGrbh, strCard, out strReturn);
+            if (!XtInterfacClass.Irun(strGgh, strGrbh + "|" + strMzZyh + "|" + strYllb + "|" + strDjh + "|" + _strJbr + "|" +
+                    strJtcyGrbh, strCard, out strReturn))
+            {
+                return null;
+            }
             //定义返回结果字段
             const string strbjg = "医疗费用总额|符合基本医疗保险费用金额|符合基本医疗保险外自费金额|特检自付金额|特检统筹支付金额|特治自付金额|特治统筹支付金额|个人帐户支付金额|统筹支付金额|现金支付金额|公务员补助支出金额|结算后IC卡余额|帐户应支付|进入大病部分|大病支付金额|超过大病封顶线|本年历次大病支付累计|备注";
             return SetHashtable(strbjg, strReturn);
@@ -429,7 +432,10 @@ namespace ZnybIDrareTo.MyClass
             string strReturn;
             // The decimal amounts are joined using the current culture's number format. Field
             // order must match what the service expects, and the operator sits fifth.
-            XtInterfacClass.Irun(strGgh, strGrbh + "|" + strMzZyh + "|" + strYllb + "|" + strDjh + "|" + _strJbr + "|" + strZffs + "|" + strZhzfje + "|" + strJtcyGrbh + "|" + strHisylfze, strCard, out strReturn);
+            if (!XtInterfacClass.Irun(strGgh, strGrbh + "|" + strMzZyh + "|" + strYllb + "|" + strDjh + "|" + _strJbr + "|" + strZffs + "|" + strZhzfje + "|" + strJtcyGrbh + "|" + strHisylfze, strCard, out strReturn))
+            {
+                return null;
+            }
             //定义返回结果字段
             const string strbjg = "医疗费总额|医保外自费金额|乙类自费金额|贫困人口起付线报销|贫困人口基本医疗提高|特治自付金额|特治统筹支付金额|起付标准自付金额|分段自付金额|超过统筹封顶线个人自付金额|历次符合基本医疗保险累计金额|符合基本医疗保险费用金额|预留字段|进入统筹费用金额|帐户支付金额|统筹支付金额|现金支付金额|公务员补助支出金额|结算后IC卡余额|起付线标准|帐户应支付|本年住院次数|进入大病部分|大病支付金额|超过大病封顶线|本年历次大病支付累计|备注|医院负担金额|贫困人口大病报销|贫困人口大病提高一段报销|贫困人口大病提高四段报销|贫困人口民政救助|备注1|备注2|备注3|备注4|备注5";
             return SetHashtable(strbjg, strReturn);
@@ -467,7 +473,10 @@ namespace ZnybIDrareTo.MyClass
         private static Hashtable MzZyht(String strGnh, string strGrbh, string strMzZyh, string strDjh, string strCard)
         {
             string strReturn;
-            XtInterfacClass.Irun(strGnh, strGrbh + "|" + strMzZyh + "|" + strDjh + "|" + _strJbr, strCard, out strReturn);
+            if (!XtInterfacClass.Irun(strGnh, strGrbh + "|" + strMzZyh + "|" + strDjh + "|" + _strJbr, strCard, out strReturn))
+            {
+                return null;
+            }
             //定义返回结果字段
             const string strbjg = "医疗费用总额|现金支付金额|结算后IC卡余额";
             return SetHashtable(strbjg, strReturn);
