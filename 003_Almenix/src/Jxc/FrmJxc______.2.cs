@@ -118,10 +118,11 @@ namespace Almenix.Jxc
 
             var isSuccess = false;
             var allSuccess = true;
-            // Every row loaded into _dtMain goes to the delegate, whatever the combo filter shows
-            // and whatever its REID already is.
+            // Every row loaded into _dtMain goes to the delegate, whatever the combo filter shows,
+            // except rows already flagged REID=1.
             foreach (DataRow dr in _dtMain.Rows)
             {
+                if (ZnGeneral.GetValueInt(dr["REID"]) == 1) continue;
                 isSuccess = _runMethod(dr);
                 allSuccess &= isSuccess;
 
