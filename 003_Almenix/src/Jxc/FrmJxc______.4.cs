@@ -106,6 +106,7 @@ namespace Almenix.Jxc
                 var r = 0;
 
                 bool result = false;
+                bool failed = false;
                 foreach (DataRow dr in _dtMain.Rows)
                 {
                     // Records already marked as uploaded are skipped, and they do not advance the
@@ -132,6 +133,8 @@ namespace Almenix.Jxc
                         _runsql.RunMysql($@"Update YP_CKMAIN set REID=1 where id={dr["ID"]}");
                         dr["REID"] = 1;
                     }
+                    else
+                        failed = true;
                     r++;
                     // sum counts every loaded row, including skipped ones. For example, with 4
                     // rows of which 2 are sent, the bar shows 25 and then 50, and the final step
@@ -141,8 +144,8 @@ namespace Almenix.Jxc
                 }
 
                 myProgressBar.PtValue(100);
-                // This message reflects only the result left by the last record processed.
-                ZnGeneral.JbMess(result ? "上传完成！": "上传失败！");
+                // Reports failure if any processed record failed.
+                ZnGeneral.JbMess(failed ? "上传失败！" : "上传完成！");
                 _bsMain.EndEdit();
                 #endregion
             }
