@@ -185,6 +185,30 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void IssueUploadReportsFailureWhenAnEarlierRecordFails()
+        {
+            _runSql.ExecuteNonQuery("delete from yp_ypxxb where yp_xmbm='LYM01'");
+            _runSql.ExecuteNonQuery("insert into yp_ypxxb (yp_xmbm, yp_mc, yp_gg, yp_dwx, yp_dwz, YP_YPBM, YP_OTC, yp_lx) values ('LYM01', '布洛芬片', '0.1g*24', '片', '盒', 'XLYM001', '否', '西药')");
+            ZnHisInterface.MyYbPublic._dtYpxxb = null;
+            _runSql.ExecuteNonQuery("delete from yp_ckmain where cz_rkdh in ('CKMIX1', 'CKMIX2')");
+            _runSql.ExecuteNonQuery("delete from yp_ckschedule where cz_rkdh in ('CKMIX1', 'CKMIX2')");
+            // The newest record goes first: its drug is unknown, so it fails; the older one goes up.
+            _runSql.ExecuteNonQuery("insert into yp_ckmain (cz_rkdh, cz_ckrq, cz_rkfs, cz_lyks, CZ_CKMC, CZ_JE, CZ_ZDR, CZ_JSR) values ('CKMIX2', '2031-03-01 09:00:00', '科室领用', '内科', '西药房', 10, '张三', '李四')");
+            _runSql.ExecuteNonQuery("insert into yp_ckmain (cz_rkdh, cz_ckrq, cz_rkfs, cz_lyks, CZ_CKMC, CZ_JE, CZ_ZDR, CZ_JSR) values ('CKMIX1', '2031-03-01 10:00:00', '科室领用', '内科', '西药房', 10, '张三', '李四')");
+            _runSql.ExecuteNonQuery("insert into yp_ckschedule (cz_rkdh, YP_XMBM, CP_MC, YP_DWX, CP_JJ, CP_XDWSL, CP_CKSL, RKDH) values ('CKMIX2', 'LYM01', '布洛芬片', '盒', 5, 2, 2, 'RKM02'), ('CKMIX1', 'NOSUCH01', '无此药', '盒', 5, 2, 2, 'RKM01')");
+            using (var frm = new Almenix.UpLoad进销存上传.FrmJxc商品领用信息())
+            {
+                AnswerOk(() => frm.Show());
+                ((ZnCommon.MyControl.MyDateTime10)Field(frm, "myDateTime101")).Value = "2031-03-01～2031-03-01";
+                AnswerOk(() => Click(frm, "B获取数据_Click"));
+                Assert.Equal("上传失败！", AnswerOk(() => Click(frm, "B开始上传_Click")).Last());
+            }
+            DataTable reid = _runSql.GetDataTableSql("select cz_rkdh, REID from yp_ckmain where cz_rkdh in ('CKMIX1', 'CKMIX2') order by cz_rkdh", "yp_ckmain");
+            Assert.Equal(DBNull.Value, reid.Rows[0]["REID"]);
+            Assert.Equal(1, Convert.ToInt32(reid.Rows[1]["REID"]));
+        }
+
+        [Fact]
         public void CardReaderGivesTheCardOnItOrSaysThereIsNone()
         {
             string lib = Path.Combine(Path.GetDirectoryName(typeof(Almenix.My医保卡.SSCardDriverClass).Assembly.Location), "libSSCardDriver.so");
