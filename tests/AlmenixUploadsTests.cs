@@ -209,6 +209,30 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void SaleUploadSendsEachRowsOwnDoctorAndPharmacist()
+        {
+            _runSql.ExecuteNonQuery("delete from yp_ypxxb where yp_xmbm='XSM01'");
+            _runSql.ExecuteNonQuery("insert into yp_ypxxb (yp_xmbm, yp_mc, yp_gg, yp_dwx, yp_dwz, yp_xszx, YP_YPBM, YP_OTC, yp_lx) values ('XSM01', '布洛芬片', '0.1g*24', '片', '盒', 24, 'XXSM001', '是', '西药')");
+            ZnHisInterface.MyYbPublic._dtYpxxb = null;
+            var rows = new DataTable("yp_yffymxjl");
+            foreach (string c in new[] { "ID", "feedetl_sn", "YPZSM", "yp_lx", "CF_YS", "FYR", "CF_ZYH", "cf_cfh", "CF_XM", "YP_XMBM", "YP_MC", "yp_ypbm", "YP_GG", "YP_DWX", "RKDH",
+                "YP_PH", "YP_SCQ", "YP_YXQ", "XY_SJ", "FYSL", "ADD中单位数量", "FYSJ", "hwm", "GLMXID", "dqkc" })
+                rows.Columns.Add(c);
+            rows.Rows.Add("-1", "XSM-1", "", "西药", "李明", "王芳", "", "CFXSM01", "甲", "XSM01", "布洛芬片", "XXSM001", "0.1g*24", "片", "RKXSM", "PH1", "", "", "5", "1", "1", "2026-11-20 10:00:00", "", "1", "9");
+            rows.Rows.Add("-2", "XSM-2", "", "西药", "张医生", "赵刚", "", "CFXSM02", "乙", "XSM01", "布洛芬片", "XXSM001", "0.1g*24", "片", "RKXSM", "PH1", "", "", "5", "1", "1", "2026-11-20 10:05:00", "", "1", "9");
+            DataTable gjjz = ZnCommon.ZnClass.MySql.GetTableEmpty("gj_jz");
+            ZnHisInterface.Models.DwryModel ys = null, fyy = null;
+            string ysName = "", fyyName = "";
+            int count = 0;
+            foreach (DataRow row in rows.Rows)
+                Assert.True(Almenix.UpLoad进销存上传.JxcUpload.XsThUpLoador(false, ref gjjz, row, ref ys, ref ysName, ref fyy, ref fyyName, ref count));
+
+            var goods = (Dictionary<string, List<JObject>>)typeof(InsuranceCentre.Centre).GetField("_goods", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_centre.Centre);
+            var sent = goods["3505"].Where(g => ((string)g["rxno"] ?? "").StartsWith("CFXSM")).ToList();
+            Assert.Equal(new[] { "李明|王芳", "张医生|赵刚" }, sent.Skip(sent.Count - 2).Select(g => (string)g["prsc_dr_name"] + "|" + (string)g["phar_name"]));
+        }
+
+        [Fact]
         public void CardReaderGivesTheCardOnItOrSaysThereIsNone()
         {
             string lib = Path.Combine(Path.GetDirectoryName(typeof(Almenix.My医保卡.SSCardDriverClass).Assembly.Location), "libSSCardDriver.so");
