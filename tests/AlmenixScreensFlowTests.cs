@@ -118,6 +118,30 @@ namespace ZnHis.Tests
             screen.Dispose();
         }
 
+        // 费用上传 opened for a stay that has no fee lines yet stores a total of 0 (the empty sum is no value).
+        [Fact]
+        public void FeeUpload_OfStayWithoutFees_StoresZeroTotal()
+        {
+            _runSql.ExecuteNonQuery("delete from zy_cfq where glid in (select ID from zy_fzxxb where zy_zyh='Z0008')");
+            _runSql.ExecuteNonQuery("delete from zy_fzxxb where zy_zyh='Z0008'");
+            _runSql.ExecuteNonQuery("delete from tb_blfzxx1 where XX_ZYH='Z0008'");
+            _runSql.ExecuteNonQuery("insert into zy_fzxxb (zy_zyh, XX_YLZH, ZY_YYJE, GZZFY, ybbs) values ('Z0008', 'P61010000008', 55, 55, 0)");
+            _runSql.ExecuteNonQuery("insert into tb_blfzxx1 (XX_ZYH, XX_XM, XX_SFZ, XX_RYKB) values ('Z0008', '周八', '610102198008080038', '内科')");
+            var upload = new Frm业务2_住院费用上传(Inpatient("Z0008"));
+            try
+            {
+                CloseDialogs(() => Invoke(upload, "B刷新_Click"));
+                DataRow fz = _runSql.GetDataTableSql("select ZY_YYJE, GZZFY from zy_fzxxb where zy_zyh='Z0008'", "zy_fzxxb").Rows[0];
+                Assert.Equal(new[] { 0m, 0m }, new[] { Convert.ToDecimal(fz["ZY_YYJE"]), Convert.ToDecimal(fz["GZZFY"]) });
+            }
+            finally
+            {
+                upload.Dispose();
+                _runSql.ExecuteNonQuery("delete from tb_blfzxx1 where XX_ZYH='Z0008'");
+                _runSql.ExecuteNonQuery("delete from zy_fzxxb where zy_zyh='Z0008'");
+            }
+        }
+
         [Fact]
         public void Reconciliation_TotalsPerGroupAndCentreAnswer()
         {
