@@ -142,6 +142,32 @@ namespace ZnHis.Tests
             }
         }
 
+        // 河北省 明细对账 (3211/3212): a settlement only the centre has and one only the HIS has come back in two
+        // difference files, and both are listed.
+        [Fact]
+        public void HebeiDetailReconciliation_ListsEveryDifferenceFile()
+        {
+            InterfaceMethod._runDownFile = AlmenixPublic.RunDownFile;
+            SettledVisit("130302198101010015", "CJHB01", 20m);
+            var dtQuery = new DataTable();
+            foreach (string c in new[] { "psn_no", "medins_setl_id", "medfee_sumamt", "fund_pay_sumamt", "acct_pay", "refd_setl_flag", "medins_setl_id_cancel" })
+                dtQuery.Columns.Add(c);
+            dtQuery.Rows.Add("PHB9", "HISONLY9", "15", "10", "0", "0", "");
+            DataTable dtDzmx = null;
+            try
+            {
+                CloseDialogs(() => YbFyJsOrDzClass.B对明细账_河北省(dtQuery, DateTime.Today, DateTime.Today, out dtDzmx));
+                var kinds = dtDzmx.Rows.Cast<DataRow>().Select(r => r["差异类型"].ToString()).ToList();
+                Assert.Contains("中心有his无", kinds);
+                Assert.Equal("中心无his有", dtDzmx.Select("医药机构结算ID='HISONLY9'").Single()["差异类型"]);
+            }
+            finally
+            {
+                _runSql.ExecuteNonQuery("delete from GJ_JS where ipt_otp_no='CJHB01'");
+                _runSql.ExecuteNonQuery("delete from GJ_JZ where ipt_otp_no='CJHB01'");
+            }
+        }
+
         [Fact]
         public void Reconciliation_TotalsPerGroupAndCentreAnswer()
         {
