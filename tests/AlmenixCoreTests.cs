@@ -181,5 +181,22 @@ namespace ZnHis.Tests
             Assert.Equal("2", dt.Rows[0]["refd_setl_flag"]);
             Assert.Equal(-26m, Convert.ToDecimal(dt.Rows[1]["medfee_sumamt"]));
         }
+
+        // Two discharged stays queried together (HQMS export, 3101): each carries its own settlement.
+        [Fact]
+        public void SettlementJoin_GivesEachStayItsOwnSettlement()
+        {
+            _runSql.ExecuteNonQuery("delete from GJ_JS where ipt_otp_no='ZE009001'");
+            _runSql.ExecuteNonQuery("insert into GJ_JS (mzd, ipt_otp_no, mdtrt_id, setl_id, refd_setl_flag, medfee_sumamt) values ('z', 'ZE009001', 'MD009001', 'ST009001', '0', 300)");
+            try
+            {
+                DataTable dt = YbSqlPublic.GetDtGjJs("a.xx_zyh in ('ZH023001','ZE009001')");
+                Assert.Equal(new[] { 300m, 1000m }, dt.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["medfee_sumamt"])).OrderBy(x => x).ToArray());
+            }
+            finally
+            {
+                _runSql.ExecuteNonQuery("delete from GJ_JS where ipt_otp_no='ZE009001'");
+            }
+        }
     }
 }
