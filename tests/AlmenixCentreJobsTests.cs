@@ -288,5 +288,33 @@ namespace ZnHis.Tests
             Assert.Equal(new[] { "41", "A03", "内科", "李明" }, new[] { qd.setlinfo.age, qd.setlinfo.dscg_caty, qd.setlinfo.dscg_dept_name, qd.setlinfo.chfpdr_name });
             Assert.Equal("桃城区", MyYbPublic.GetSyDictMcByXzqh("131102", false));
         }
+
+        // A settlement saved from the centre's reply keeps each fund line's type name (GJ_JSJJFXXX).
+        [Fact]
+        public void SettlementSave_KeepsTheFundTypeName()
+        {
+            var js = SettledVisit("210302198909090019", "CJFUND", 20m);
+            try
+            {
+                DataRow fx = _runSql.GetDataTableSql("select * from GJ_JSJJFXXX where setl_id='" + js.setlinfo.setl_id + "'", "t").Rows.Cast<DataRow>().Single();
+                Assert.Equal("职工基本医疗保险统筹基金", fx["fund_pay_type_name"]);
+            }
+            finally
+            {
+                _runSql.ExecuteNonQuery("delete from GJ_JSJJFXXX where ipt_otp_no='CJFUND'");
+                _runSql.ExecuteNonQuery("delete from GJ_JS where ipt_otp_no='CJFUND'");
+                _runSql.ExecuteNonQuery("delete from GJ_JZ where ipt_otp_no='CJFUND'");
+            }
+        }
+
+        // 结算清单 of a stay whose case front page was never saved: the user is told to save it, nothing is built.
+        [Fact]
+        public void SettlementList_WithoutFrontPageAsksForIt()
+        {
+            bool built = true;
+            var texts = CloseDialogs(() => built = GjybylbzjjjsqdNew.GetJsqdZyBlfzxx("ZNOPAGE1", new Almenix.Yb医保结算清单.model.SetlinfoModel(), null, out _, out _));
+            Assert.False(built);
+            Assert.Contains("请编辑病案首页保存后继续！", Assert.Single(texts));
+        }
     }
 }
