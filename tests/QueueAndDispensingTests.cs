@@ -146,6 +146,21 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void DoseConversionKeepsTheDoseOfADrugTheMachineDoesNotKnow()
+        {
+            DataTable dt = Prescription();
+            dt.Rows.Add(0, "Z009", "黄芪", 10m, false);
+            var list = new List<FaYaoJiPeldaRiaDataModel> { new FaYaoJiPeldaRiaDataModel { drugCode = "Z001", drugDosage = 15m } };
+            using (var frm = new FrmRunShow(list, ref dt))
+            {
+                frm.Show();
+                Tool(frm, "B确定转换").PerformClick();
+            }
+            Assert.Equal(10m, dt.Rows[0]["xy_djl"]);
+            Assert.False((bool)dt.Rows[0]["xy_xd"]);
+        }
+
+        [Fact]
         public void DoseConversionCancelLeavesTheTable()
         {
             DataTable dt = Prescription();
