@@ -157,5 +157,30 @@ namespace ZnHis.Tests
             Assert.Equal("X02", back.Rows[1]["yka002"].ToString());
             Assert.Equal("3", back.Rows[1]["yka077"].ToString());
         }
+
+        [Fact]
+        public void CancellingTheAdmissionCancelConfirmationHandsNoRowOn()
+        {
+            using (var frm = new Ipublic.Izy.Frm_public住院医保结算管理系统())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                DataTable dt = new DataTable();
+                foreach (string c in new[] { "zy_zyh", "XX_XM", "prm_akc190", "prm_yka103" }) dt.Columns.Add(c);
+                dt.Rows.Add("Z1", "张三", "JZ1", "");
+                var bs = (System.Windows.Forms.BindingSource)frm.GetType().GetField("_bsZyxx", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(frm);
+                bs.DataSource = dt;
+                // The user answers Cancel to "真的要取消入院登记吗?".
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
+                        f.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                };
+                timer.Start();
+                frm.GetType().GetMethod("B取消入院办理_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Null(frm.Tag);
+            }
+        }
+        }
     }
 }
