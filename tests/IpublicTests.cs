@@ -181,6 +181,25 @@ namespace ZnHis.Tests
                 Assert.Null(frm.Tag);
             }
         }
+
+        [Fact]
+        public void RowsetFileLoadsRowsThatOmitANullField()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            try
+            {
+                System.IO.File.WriteAllText(file, "<XmlUtil xmlns:rs='urn:schemas-microsoft-com:rowset' xmlns:z='#RowsetSchema'><rs:data>"
+                    + "<z:row BM='01' MC='甲'/><z:row BM='02'/><z:row BM='03' MC='丙' PY='b'/></rs:data></XmlUtil>");
+                DataTable dt = new XmlClass().GetXmlToDt(file);
+                Assert.Equal(3, dt.Rows.Count);
+                Assert.Equal("02", dt.Rows[1]["BM"].ToString());
+                Assert.Equal("丙", dt.Rows[2]["MC"].ToString());
+                Assert.Equal("b", dt.Rows[2]["PY"].ToString());
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
         }
     }
 }
