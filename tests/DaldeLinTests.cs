@@ -176,6 +176,51 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void LendingRecordIsRefusedWhenTheNumberIsChangedAfterItsLookup()
+        {
+            Sql.ExecuteNonQuery("DELETE FROM tb_bajyjlb WHERE xx_zyh='D0001'");
+            using (var lending = new Frm病案借阅())
+            {
+                Answer(lending.Show);
+                var edit = new Frm档案借阅Edit(Field<DataTable>(lending, "_dt复印").NewRow(), "A");
+                edit.Show();
+                Field<Control>(edit, "T住院号").Text = "D0003";
+                Click(edit, "B查询_Click");
+                Field<Control>(edit, "T住院号").Text = "D0001";
+                Field<Control>(edit, "T借阅人").Text = "医务科";
+                Field<Control>(edit, "T借阅原由").Text = "质控抽查";
+                Answer(() => Click(edit, "B保存_Click"));
+            }
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tb_bajyjlb WHERE xx_zyh='D0001'")));
+        }
+
+        [Fact]
+        public void IndicatorReportCountsThirdGradeRecordsOverDatesPickedInReverse()
+        {
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            Sql.ExecuteNonQuery($"INSERT INTO tb_blfzxx1 (XX_ZYH, XX_RYKB, XX_CYKB, XX_RYRQ, XX_CYRQ, YBBS) VALUES ('ZB01', '质控病区', '质控病区', '{today} 08:00:00', '{today} 09:00:00', 1)");
+            Sql.ExecuteNonQuery("INSERT INTO tb_blfzxx2 (UPID, XX_BAZL) VALUES ('ZB01', '丙')");
+            try
+            {
+                using (var report = new FrmQ指标完成情况())
+                {
+                    Answer(report.Show);
+                    var dates = Field<ZnCommon.MyControl.MyDateTime10>(report, "myDateTime101");
+                    dates.dateTimePicker1.Value = DateTime.Today;
+                    dates.dateTimePicker2.Value = DateTime.Today.AddDays(-1);
+                    Answer(() => Click(report, "B开始统计_Click"));
+                    DataRow row = Field<DataTable>(report, "_dtMain").Rows.Cast<DataRow>().Single(r => r["KS"] as string == "质控病区");
+                    Assert.Equal(new[] { 0m, 1m }, new[] { "BAZL_J", "BAZL_B" }.Select(c => row[c] == DBNull.Value ? 0m : Convert.ToDecimal(row[c])));
+                }
+            }
+            finally
+            {
+                Sql.ExecuteNonQuery("DELETE FROM tb_blfzxx1 WHERE XX_ZYH='ZB01'");
+                Sql.ExecuteNonQuery("DELETE FROM tb_blfzxx2 WHERE UPID='ZB01'");
+            }
+        }
+
+        [Fact]
         public void DailyReportCountsBedsAndPatientsPerWardWithItsTotals()
         {
             string today = DateTime.Today.ToString("yyyy-MM-dd");
@@ -238,6 +283,27 @@ namespace ZnHis.Tests
             next["RQ"] = "2026-12-19";
             dt1.Rows.Add(next);
             Assert.Equal(2, chart.WeekCount);
+        }
+
+        [Fact]
+        public void TemperatureChartDaySavedAgainKeepsEachReadingInItsOwnRow()
+        {
+            Sql.ExecuteNonQuery("DELETE FROM HL_TWD1 WHERE ZYH='D0002' AND RQ='2026-12-13'");
+            Sql.ExecuteNonQuery("DELETE FROM HL_TWD2 WHERE ZYH='D0002' AND RQ='2026-12-13'");
+            string[] info = { "刘芳", "34", "女", "2026-12-11", "内科一病区", "02", "D0002", "D0002" };
+            // The second save finds the day's rows in the database but not in the editor's tables.
+            foreach (var (axillary, pulse) in new[] { ("37.0", "80"), ("38.5", "96") })
+                using (var edit = new Frm护理体温单编辑(MySql.GetDataTable("*", "HL_TWD1", "1=2"), MySql.GetDataTable("*", "HL_TWD2", "1=2"), info))
+                {
+                    Answer(edit.Show);
+                    Field<DateTimePicker>(edit, "T日期").Value = new DateTime(2026, 12, 13);
+                    Field<Control>(edit, "T腋表1").Text = axillary;
+                    Field<Control>(edit, "T脉搏1").Text = pulse;
+                    Answer(() => Click(edit, "B保存_Click"));
+                }
+            Assert.Equal("38.5", Scalar("SELECT SJ1 FROM HL_TWD2 WHERE ZYH='D0002' AND RQ='2026-12-13' AND MC='腋表'"));
+            Assert.Equal("96", Scalar("SELECT SJ1 FROM HL_TWD2 WHERE ZYH='D0002' AND RQ='2026-12-13' AND MC='脉搏'"));
+            Assert.Equal(9, Convert.ToInt32(Scalar("SELECT COUNT(DISTINCT MC) FROM HL_TWD2 WHERE ZYH='D0002' AND RQ='2026-12-13'")));
         }
 
         [Fact]
