@@ -16,6 +16,10 @@ namespace ZnybInhChongQing.MyClass
     {
         private static readonly HisClass _hisClass = new HisClass();
 
+        static MenuClass()
+        {
+        }
+
         //生成菜单
         public static void Init()
         {
