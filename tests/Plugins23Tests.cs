@@ -224,11 +224,17 @@ namespace ZnHis.Tests
         }
 
         // 023 (河北衡水): the DIP case export maps the front pages of the inpatients settled in the period (seed: 冯衡)
-        // to the province's columns; KC24 lists their settlements.
+        // to the province's columns, with the discharge diagnoses (name\tcode\tcondition); KC24 lists their settlements.
         [Fact]
         public void HengShuiDipExportOfTheSettledInpatients()
         {
-            System.Data.DataRow row = RunDip("河北衡水", "toolStripButton1").Rows.Cast<System.Data.DataRow>().Single(r => (string)r["AKC190"] == "ZH023001");
+            var runSql = new ZnDatabaseConnection.RunSqlCommon();
+            runSql.ExecuteNonQuery("UPDATE tb_blfzxx2 SET xx_cy12 = CONCAT('高血压', CHAR(9), 'I10.x00', CHAR(9), '1') WHERE UPID = 'ZH023001'");
+            System.Data.DataRow row;
+            try { row = RunDip("河北衡水", "toolStripButton1").Rows.Cast<System.Data.DataRow>().Single(r => (string)r["AKC190"] == "ZH023001"); }
+            finally { runSql.ExecuteNonQuery("UPDATE tb_blfzxx2 SET xx_cy12 = NULL WHERE UPID = 'ZH023001'"); }
+            Assert.Equal("高血压", row["QTZD1"]);
+            Assert.Equal("I10.x00", row["JBDM1"]);
             Assert.Equal("冯衡", row["XM"]);
             Assert.Equal("1", row["XB"]);
             Assert.Equal("46", row["NL"]);
