@@ -145,7 +145,7 @@ namespace ZnHis.Tests
             YbSetClass._ybSetModel = new YbSetModel { ShengShi = "辽宁省鞍山市", InterfaceType = YbTypeEnums.ybLiaoNingSheng, JsUrl = Centre, EcUrl = "" };
             InterfaceMethod._runBase = null;
             var his = new ZnybIybLiaoNingSheng.MyClass.HisClass();
-            Assert.Contains(Answering(() => InterfaceMethod._func_EditYbPass(), f => { f.Close(); return true; }), t => t.Contains("未检测到卡片"));
+            Assert.Contains(Answering(() => Assert.Equal(false, InterfaceMethod._func_EditYbPass()), f => { f.Close(); return true; }), t => t.Contains("未检测到卡片"));
 
             File.WriteAllText(Path.Combine(_dir, "HeaSecReadInfo.ini"), "certno=210302199001011236\npsn_name=周七\ninsuplc_admdvs=210300\n");
             I1101Model model = his.ReadShbzk1161("", "");
