@@ -11,6 +11,9 @@ namespace ZnybIybShanXiSheng.MyClass
     public class MenuClass
     {
         private static readonly HisClass _hisClass = new HisClass();
+        static MenuClass()
+        {
+        }
 
         /// <summary>
         /// Adds the DRG payment entry to the main toolbar.
