@@ -6,6 +6,9 @@ namespace ZnybIybShanXiXinZhou.MyClass
     public class MenuClass
     {
         private static readonly HisClass _hisClass = new HisClass();
+        static MenuClass()
+        {
+        }
 
         public static void Init()
         {
