@@ -98,6 +98,12 @@ namespace ZnHis.Tests
                 new Dictionary<string, object> { { "code", code } });
             Assert.Equal("测试病", dt.Rows[0]["YKE121"]);
             Assert.Equal("CSB", dt.Rows[0]["YKA260"]);
+
+            // A second download adds none of the codes already there.
+            shown = Answering(SdsInterfacClass.down_jbml);
+            Assert.Contains(shown, s => s.Contains("本次下载数据【0】条"));
+            Assert.Single(new RunSqlCommon().GetDataTableSql("select ID from GZ_YBICD10 where YKE120=@code", "t",
+                new Dictionary<string, object> { { "code", code } }).Rows);
         }
 
         /// <summary>
