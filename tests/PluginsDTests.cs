@@ -141,6 +141,9 @@ namespace ZnHis.Tests
             DataTable dt = runSql.GetDataTableSql("select GZZFY, cf_ybjz, CF_GRJF from zy_fzxxb where zy_zyh=@zyh", "t", p);
             Assert.Equal(1000m, Convert.ToDecimal(dt.Rows[0]["GZZFY"]));
             Assert.Equal(520m, Convert.ToDecimal(dt.Rows[0]["cf_ybjz"]));
+            // A settlement the centre refuses (already settled) gives nothing and leaves the amounts.
+            Answering(() => Assert.Null(MyHisClass.Zyjs1(grbh, zyh, "21", "D1", "1", 100m, "", 1000m, grbh)));
+            Assert.Equal(520m, Convert.ToDecimal(runSql.GetDataTableSql("select cf_ybjz from zy_fzxxb where zy_zyh=@zyh", "t", p).Rows[0][0]));
             shown = Answering(() => Assert.False(MyHisClass.Rydjht(grbh, zyh, grbh)));
             Assert.Contains(shown, s => s.Contains("已结算"));
 
@@ -149,6 +152,9 @@ namespace ZnHis.Tests
             Assert.Contains(shown, s => s.Contains("住院结算回退成功"));
             dt = runSql.GetDataTableSql("select cf_ybjz from zy_fzxxb where zy_zyh=@zyh", "t", p);
             Assert.Equal(0m, Convert.ToDecimal(dt.Rows[0]["cf_ybjz"]));
+            // A rollback the centre refuses (nothing settled) is not reported as done.
+            shown = Answering(() => Assert.Null(MyHisClass.Zyjsht(grbh, zyh, "D1", grbh)));
+            Assert.DoesNotContain(shown, s => s.Contains("住院结算回退成功"));
             Answering(() => Assert.True(MyHisClass.Rydjht(grbh, zyh, grbh)));
         }
 
@@ -168,7 +174,9 @@ namespace ZnHis.Tests
             System.Collections.Hashtable ht = MyHisClass.Mzjs1(grbh, mzh, "11", "D1", "", grbh);
             Assert.Equal("500.00", ht["医疗费用总额"]);
             Assert.Equal("120.00", ht["统筹支付金额"]);
+            Answering(() => Assert.Null(MyHisClass.Mzjs1(grbh, mzh, "11", "D1", "", grbh)));   // already settled
             Assert.Equal("380.00", MyHisClass.Mzjsht(grbh, mzh, "D1", grbh)["现金支付金额"]);
+            Answering(() => Assert.Null(MyHisClass.Mzjsht(grbh, mzh, "D1", grbh)));   // nothing left to roll back
         }
     }
 }
