@@ -9,7 +9,7 @@ INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES
   ('xzqh', '110000', '北京市', 'BJS'), ('xzqh', '140000', '山西省', 'SXS'), ('xzqh', '370000', '山东省', 'SDS');
 -- end ZnDatabaseConnection / start-up
 
--- 009_ZnHisInterface: insurance region, dictionaries, ICD-10, fee names, divisions
+-- ZnHisInterface: insurance region, dictionaries, ICD-10, fee names, divisions
 INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES
  ('GEND', '性别', '1', '男'), ('GEND', '性别', '2', '女'), ('GEND', '性别', '9', '未说明性别'),
  ('MED_CHRGITM_TYPE', '医疗收费项目类别', '01', '床位费'), ('MED_CHRGITM_TYPE', '医疗收费项目类别', '02', '诊察费'),
@@ -27,12 +27,12 @@ INSERT INTO cf_dictmain (ID, dicttype, dictname) VALUES (152, '科室', '科室�
 INSERT INTO cf_dictmx (dicttype, dictname, dictbm, DICTREAD, dictXh) VALUES ('科室', '科室字典', 'A03', '内科', 1), ('科室', '科室字典', 'A04', '外科', 2);
 INSERT INTO YY_DWRYB (US_BH, YY_XM, YY_DH, SFZH, ZSBM, yy_zc, yy_ks, YSZYZH) VALUES
  ('0101', '李明', '13800000001', '610102198001010011', 'D610100000101', '主治医师', '内科', '110610100000101');
--- end 009_ZnHisInterface
--- 003_Almenix part 1 (issue 10): the region, Almenix's own (山西省忻州市, plug-in 029, whose HisClass registers
+-- end ZnHisInterface
+-- Almenix part 1 (issue 10): the region, Almenix's own (山西省忻州市, plug-in 029, whose HisClass registers
 -- the transaction delegates the main window's downloads and queries use).
 UPDATE sy_set SET STRVALUE1 = '山西省忻州市' WHERE ITEMNAME = '医保设置';
 INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES ('xzqh', '140902', '忻府区', 'XFQ');
--- end 003_Almenix part 1
+-- end Almenix part 1
 
 
 -- ZnCommon part 1 (issue 5): a few character codes (the department dictionary 152 is seeded above).
@@ -46,11 +46,11 @@ INSERT INTO SY_GRIDSET (TABLENAME, FIELDNAME, CAPTION, WIDTH, ISSHOW, XH) VALUES
   ('QT_GDZC', 'SL', '数量', 60, 1, 10);
 INSERT INTO QT_GDZCLB (BM, MC) VALUES ('01', '医疗设备'), ('02', '办公设备');
 -- end ZnCommon part 2
--- 004_Ipublic (issue 14): one FZ_DICTDM category (HIS names → insurance code; several HIS names split by |).
+-- Ipublic (issue 14): one FZ_DICTDM category (HIS names → insurance code; several HIS names split by |).
 INSERT INTO FZ_DICTDM (LBBM, LBMC, ZDZ, ZDHY, MRZ, HISBM) VALUES ('AAC004', '性别', '1', '男', 0, '男|男性'), ('AAC004', '性别', '2', '女', 0, '女|女性'), ('AAC004', '性别', '9', '未说明', 1, '未知');
--- end 004_Ipublic
+-- end Ipublic
 
--- 006_ZnCpzzjGlxt (issue 15): kiosk settings, two card holders, today's schedule, two unpaid bills.
+-- ZnCpzzjGlxt (issue 15): kiosk settings, two card holders, today's schedule, two unpaid bills.
 INSERT INTO sy_set (ITEMNAME, STRVALUE1, MEMOVALUE1, MEMOVALUE2) VALUES ('自助机设置', '不收费', '', '');
 INSERT INTO CF_HYXX (CF_HYH, CF_SFZ, HY_XM, HY_XB, HY_CSRQ, HY_LXDH, HY_TXDZ, PY, WB, HY_JF) VALUES
  ('K0001', '140102198501010012', '张三', '男', '1985-01-01', '13900000001', '太原市迎泽区', 'ZS', 'XD', 0),
@@ -60,8 +60,8 @@ INSERT INTO YY_YSPB (PB_RQ, YY_KS, YY_XM, GHF) VALUES
 INSERT INTO CF_CFMXBX (CF_CFH, CF_HYH, CF_XM, CF_XB, CF_NL, CF_KS, CF_YS, CF_CFRQ, CF_BDYS, cf_fk) VALUES
  (9001, 'K0001', '张三', '男', '41岁', '内科', '李明', NOW(), 36.50, 0),
  (9002, 'K0001', '张三', '男', '41岁', '内科', '李明', NOW(), 12.00, 0);
--- end 006_ZnCpzzjGlxt
--- 001_ZnYsbhq (issue 17): two categories with their items
+-- end ZnCpzzjGlxt
+-- ZnYsbhq (issue 17): two categories with their items
 INSERT INTO YS_LBZB (XH, BM, MC, PY) VALUES (1, '01', '网站账号', 'WZZH'), (2, '02', '银行卡', 'YHK');
 INSERT INTO YS_LBMX (BM, XH, LRBM, MC, PY) VALUES
   ('01', 1, '0101', '网址', 'WZ'), ('01', 2, '0102', '用户名', 'YHM'), ('01', 3, '0103', '密码', 'MM'),
@@ -72,7 +72,7 @@ INSERT INTO YS_MX (YSBM, LRBM, YSLR) VALUES
   ('5f0c9a3e2b7d4c1e8a6f0b2d4e6c8a01', '0101', 'PtF7Ivwd+TZaAfO6FOkpi3x/VaquWv5P'),
   ('5f0c9a3e2b7d4c1e8a6f0b2d4e6c8a01', '0102', 'VvTm1l1xku4='),
   ('5f0c9a3e2b7d4c1e8a6f0b2d4e6c8a01', '0103', 'TUh0xr8Wg18=');
--- end 001_ZnYsbhq
+-- end ZnYsbhq
 
 -- MelmeTia (011): a doctor who logs in, the navigation menus and their rights
 INSERT INTO sy_user (BM, MC, PASS, QX) VALUES
@@ -88,7 +88,7 @@ INSERT INTO sy_menu (ID, MC, FRM, CS) VALUES
   (151, '住院管理', '', ''), (153, '费用记帐', '', ''), (459, '医嘱管理', '', ''), (462, '执行医嘱', '', ''),
   (127, '住院病历', 'DaldeLin.FrmBl.FrmBlMain, DaldeLin', 'R'), (154, '出院结算', '', '');
 -- end MelmeTia
--- 008_ZnFzpdjhXt (issue 16): two outpatient doctors with rooms, today's registrations, the display's settings row.
+-- ZnFzpdjhXt (issue 16): two outpatient doctors with rooms, today's registrations, the display's settings row.
 UPDATE YY_DWRYB SET MZYS = 1, YY_ZS = '1诊室' WHERE US_BH = '0101';
 INSERT INTO YY_DWRYB (US_BH, YY_XM, yy_zc, yy_ks, MZYS, YY_ZS) VALUES ('0102', '王芳', '主治医师', '外科', 1, '2诊室');
 INSERT INTO YY_GHB (GH_DJH, GH_KH, GH_XM, GH_XB, GH_NL, GH_CSRQ, GH_GHRQ, GH_GHKB, GH_GHJS, GH_GHF, xh, qdxh, GH_JZZT) VALUES
@@ -97,7 +97,7 @@ INSERT INTO YY_GHB (GH_DJH, GH_KH, GH_XM, GH_XB, GH_NL, GH_CSRQ, GH_GHRQ, GH_GHK
  ('GH0003', 'K0003', '孙强', '男', '60岁', '1965-09-20', NOW(), '外科', '王芳', 10, 1, 1, 0),
  ('GH0004', 'K0004', '周敏', '女', '28岁', '1997-07-07', NOW() - INTERVAL 1 DAY, '内科', '李明', 10, 3, 3, 0);
 INSERT INTO sy_set (ITEMNAME, STRVALUE1, MEMOVALUE1) VALUES ('智能分诊排队叫号设置', '', '');
--- end 008_ZnFzpdjhXt
+-- end ZnFzpdjhXt
 -- 007 DaldeLin (issue 13): inpatients with their front pages (two in hospital, one discharged and filed),
 -- inpatient doctors, fees, record templates and kinds, a nursing-chart day, dictionaries, beds.
 UPDATE YY_DWRYB SET ZYYS = 1 WHERE US_BH = '0101';
@@ -241,7 +241,7 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_
 -- 017's outpatient detail upload sends the dosage form as the centre's code (HisClass.GetYbdmbm: GZ_YBDMB AKA070).
 INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES ('AKA070', '剂型编码', '01', '胶囊'), ('AKA070', '剂型编码', '99', '其他');
 -- end plug17
--- plug18 (018_WelsaRo): payment type 广西医保 -> ybGuangXi, an insured inpatient
+-- plug18 (ZnybIybGuangXi): payment type 广西医保 -> ybGuangXi, an insured inpatient
 -- discharged in HIS with two fee lines, an item mapped to the stand-in's catalogue, and a chronic-disease expert.
 INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('广西医保', 'ybGuangXi');
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('GX018001', 'GX018001', '05', '广西医保', 800, '李明', 0, NOW() - INTERVAL 1 DAY);
@@ -288,7 +288,7 @@ INSERT INTO GZ_YBMAIN (ZY_ZYH, MZ, JS, isdelete, PRM_AAC001, PRM_AAC002, PRM_AAC
  ('MZ140001', 'm', 1, 0, 'CQ500001', '500101198505050011', '陈渝', '男', 'JZ140001', 'JS140001', '310', '11', '500103', NOW(), 120, 70, 30, 20),
  ('MZ140002', 'm', 1, 1, 'CQ500002', '500101199006060022', '何川', '女', 'JZ140002', 'JS140002', '310', '11', '500103', NOW(), 80, 50, 10, 20);
 -- end plug14
--- plug18b (018_WelsaRo): a discharged and settled 广西 insured inpatient with a complete case front page, a check
+-- plug18b (ZnybIybGuangXi): a discharged and settled 广西 insured inpatient with a complete case front page, a check
 -- result and a discharge record, for the 广西DRGs case-record report (FrmDdgs).
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('GX018002', 'GX0002', '08', '广西医保', 320, '李明', 0, NOW() - INTERVAL 2 DAY);
 INSERT INTO GZ_YBMAIN (ZY_ZYH, MZ, JS, PRM_AAC001, PRM_AAC002, PRM_AAC003, PRM_AAC004, PRM_AKC190, PRM_YKA103, PRM_YKB065) VALUES
