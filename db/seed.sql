@@ -1,6 +1,6 @@
 -- Seed rows for the tries and tests (loaded by db/start.sh after schema.sql)
 
--- ZnDatabaseConnection / start-up (issue 4)
+-- ZnDatabaseConnection / start-up
 INSERT INTO sy_user (BM, MC, PASS) VALUES ('admin', '系统管理员', '');
 INSERT INTO sy_set (ITEMNAME, STRVALUE1) VALUES
   ('软件重复运行', '能'), ('使用门诊叫号系统', '不使用'), ('主界面显示导航', '是'), ('自助机是否打印单据', '否'),
@@ -28,29 +28,28 @@ INSERT INTO cf_dictmx (dicttype, dictname, dictbm, DICTREAD, dictXh) VALUES ('�
 INSERT INTO YY_DWRYB (US_BH, YY_XM, YY_DH, SFZH, ZSBM, yy_zc, yy_ks, YSZYZH) VALUES
  ('0101', '李明', '13800000001', '610102198001010011', 'D610100000101', '主治医师', '内科', '110610100000101');
 -- end ZnHisInterface
--- Almenix part 1 (issue 10): the region, Almenix's own (山西省忻州市, plug-in 029, whose HisClass registers
+-- Almenix: the region, Almenix's own (山西省忻州市, plug-in 029, whose HisClass registers
 -- the transaction delegates the main window's downloads and queries use).
 UPDATE sy_set SET STRVALUE1 = '山西省忻州市' WHERE ITEMNAME = '医保设置';
 INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES ('xzqh', '140902', '忻府区', 'XFQ');
--- end Almenix part 1
+-- end Almenix
 
 
--- ZnCommon part 1 (issue 5): a few character codes (the department dictionary 152 is seeded above).
+-- ZnCommon: a few character codes (the department dictionary 152 is seeded above).
 INSERT INTO SY_PYWB (HZ, PY, WB) VALUES ('张', 'zhang', 'xta'), ('三', 'san', 'dggg');
--- end ZnCommon part 1
--- ZnCommon part 2 (issue 6): the fixed-asset grid's columns, and the asset categories.
+-- ZnCommon: the fixed-asset grid's columns, and the asset categories.
 INSERT INTO SY_GRIDSET (TABLENAME, FIELDNAME, CAPTION, WIDTH, ISSHOW, XH) VALUES
   ('QT_GDZC', 'BM', '资产编码', 90, 1, 1), ('QT_GDZC', 'MC', '资产名称', 160, 1, 2), ('QT_GDZC', 'LB', '类别', 90, 1, 3),
   ('QT_GDZC', 'XHGG', '型号规格', 100, 1, 4), ('QT_GDZC', 'CFWZ', '存放位置', 90, 1, 5), ('QT_GDZC', 'SYKS', '使用科室', 90, 1, 6),
   ('QT_GDZC', 'RZRQ', '入帐日期', 90, 1, 7), ('QT_GDZC', 'ZCYZ', '资产原值', 90, 1, 8), ('QT_GDZC', 'SYQK', '使用情况', 70, 1, 9),
   ('QT_GDZC', 'SL', '数量', 60, 1, 10);
 INSERT INTO QT_GDZCLB (BM, MC) VALUES ('01', '医疗设备'), ('02', '办公设备');
--- end ZnCommon part 2
--- Ipublic (issue 14): one FZ_DICTDM category (HIS names → insurance code; several HIS names split by |).
+-- end ZnCommon
+-- Ipublic: one FZ_DICTDM category (HIS names → insurance code; several HIS names split by |).
 INSERT INTO FZ_DICTDM (LBBM, LBMC, ZDZ, ZDHY, MRZ, HISBM) VALUES ('AAC004', '性别', '1', '男', 0, '男|男性'), ('AAC004', '性别', '2', '女', 0, '女|女性'), ('AAC004', '性别', '9', '未说明', 1, '未知');
 -- end Ipublic
 
--- ZnCpzzjGlxt (issue 15): kiosk settings, two card holders, today's schedule, two unpaid bills.
+-- ZnCpzzjGlxt: kiosk settings, two card holders, today's schedule, two unpaid bills.
 INSERT INTO sy_set (ITEMNAME, STRVALUE1, MEMOVALUE1, MEMOVALUE2) VALUES ('自助机设置', '不收费', '', '');
 INSERT INTO CF_HYXX (CF_HYH, CF_SFZ, HY_XM, HY_XB, HY_CSRQ, HY_LXDH, HY_TXDZ, PY, WB, HY_JF) VALUES
  ('K0001', '140102198501010012', '张三', '男', '1985-01-01', '13900000001', '太原市迎泽区', 'ZS', 'XD', 0),
@@ -61,7 +60,7 @@ INSERT INTO CF_CFMXBX (CF_CFH, CF_HYH, CF_XM, CF_XB, CF_NL, CF_KS, CF_YS, CF_CFR
  (9001, 'K0001', '张三', '男', '41岁', '内科', '李明', NOW(), 36.50, 0),
  (9002, 'K0001', '张三', '男', '41岁', '内科', '李明', NOW(), 12.00, 0);
 -- end ZnCpzzjGlxt
--- ZnYsbhq (issue 17): two categories with their items
+-- ZnYsbhq: two categories with their items
 INSERT INTO YS_LBZB (XH, BM, MC, PY) VALUES (1, '01', '网站账号', 'WZZH'), (2, '02', '银行卡', 'YHK');
 INSERT INTO YS_LBMX (BM, XH, LRBM, MC, PY) VALUES
   ('01', 1, '0101', '网址', 'WZ'), ('01', 2, '0102', '用户名', 'YHM'), ('01', 3, '0103', '密码', 'MM'),
@@ -88,7 +87,7 @@ INSERT INTO sy_menu (ID, MC, FRM, CS) VALUES
   (151, '住院管理', '', ''), (153, '费用记帐', '', ''), (459, '医嘱管理', '', ''), (462, '执行医嘱', '', ''),
   (127, '住院病历', 'DaldeLin.FrmBl.FrmBlMain, DaldeLin', 'R'), (154, '出院结算', '', '');
 -- end MelmeTia
--- ZnFzpdjhXt (issue 16): two outpatient doctors with rooms, today's registrations, the display's settings row.
+-- ZnFzpdjhXt: two outpatient doctors with rooms, today's registrations, the display's settings row.
 UPDATE YY_DWRYB SET MZYS = 1, YY_ZS = '1诊室' WHERE US_BH = '0101';
 INSERT INTO YY_DWRYB (US_BH, YY_XM, yy_zc, yy_ks, MZYS, YY_ZS) VALUES ('0102', '王芳', '主治医师', '外科', 1, '2诊室');
 INSERT INTO YY_GHB (GH_DJH, GH_KH, GH_XM, GH_XB, GH_NL, GH_CSRQ, GH_GHRQ, GH_GHKB, GH_GHJS, GH_GHF, xh, qdxh, GH_JZZT) VALUES
@@ -98,7 +97,7 @@ INSERT INTO YY_GHB (GH_DJH, GH_KH, GH_XM, GH_XB, GH_NL, GH_CSRQ, GH_GHRQ, GH_GHK
  ('GH0004', 'K0004', '周敏', '女', '28岁', '1997-07-07', NOW() - INTERVAL 1 DAY, '内科', '李明', 10, 3, 3, 0);
 INSERT INTO sy_set (ITEMNAME, STRVALUE1, MEMOVALUE1) VALUES ('智能分诊排队叫号设置', '', '');
 -- end ZnFzpdjhXt
--- 007 DaldeLin (issue 13): inpatients with their front pages (two in hospital, one discharged and filed),
+-- 007 DaldeLin: inpatients with their front pages (two in hospital, one discharged and filed),
 -- inpatient doctors, fees, record templates and kinds, a nursing-chart day, dictionaries, beds.
 UPDATE YY_DWRYB SET ZYYS = 1 WHERE US_BH = '0101';
 INSERT INTO YY_DWRYB (US_BH, YY_XM, yy_zc, yy_ks, ZYYS) VALUES ('1001', '张医生', '主治医师', '内科', 1), ('0201', '赵刚', '主任医师', '外科', 1);
@@ -141,7 +140,7 @@ INSERT INTO ZY_CWSET (ZY_BS, ZY_CWH) VALUES ('内科', '01'), ('内科', '02'), 
 INSERT INTO sy_set (ITEMNAME, STRVALUE1) VALUES ('操作员可以修改住院病历', '是'), ('操作员可以删除住院病历', '是');
 INSERT INTO sy_set (ITEMNAME, STRVALUE1, NUMVALUE1, NUMVALUE2) VALUES ('系统主界面设置', '传统经典界面', NULL, NULL), ('中西医处方窗口大小', '', 1000, 700);
 -- end 007 DaldeLin
--- 003 Almenix part 2 (issue 11): insurance codes the admission, filing and discharge dialogs offer; one inpatient
+-- 003 Almenix: insurance codes the admission, filing and discharge dialogs offer; one inpatient
 -- (admission diagnosis in tb_blfzxx1, discharge diagnosis in tb_blfzxx2) for the inpatient settlement screen.
 INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES
  ('INSUTYPE', '险种类型', '310', '职工基本医疗保险'), ('INSUTYPE', '险种类型', '390', '城乡居民基本医疗保险'),
@@ -155,9 +154,9 @@ INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_NL, XX_CWH, ZY_YYJE, CF_FKFS, ZZYS, yb
 INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_XDH, XX_RYRQ, XX_RYKB, XX_RYZD, XX_MJZZD, YBBS) VALUES
  ('Z0001', '张三', '男', '610102198001010011', '13800000002', NOW() - INTERVAL 3 DAY, '内科', 'J06.900', '急性上呼吸道感染', 0);
 INSERT INTO tb_blfzxx2 (UPID, xx_cy11) VALUES ('Z0001', '急性上呼吸道感染\tJ06.900\t1');
--- end 003 Almenix part 2
+-- end 003 Almenix
 
--- plug-ins 012-021 (issues 18, 19): an inpatient paying by Anhui NCMS (012) with two fee lines, a drug to match.
+-- plug-ins 012-021: an inpatient paying by Anhui NCMS (012) with two fee lines, a drug to match.
 INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('安徽农合', 'FenvoTra');
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('ZA012001', 'NH340001', '12', '安徽农合', 1300, '李明', 0);
 INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_LXRDH) VALUES
@@ -175,7 +174,7 @@ INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD,
   ('ZB019001', '韦一', '女', '450102198202020022', '2026-12-05 10:00:00', '外科', '阑尾炎', '急性阑尾炎');
 -- end plug-ins 012-021
 
--- plug-ins 020-021 (issue 19): an inpatient paying by Guizhou insurance (020) for admission through the vendor COM
+-- plug-ins 020-021: an inpatient paying by Guizhou insurance (020) for admission through the vendor COM
 -- object, and one already settled there, whose settlement list goes to the DIP platform.
 INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('贵州医保', 'ybSydeLia');
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs) VALUES ('ZG020001', 'YB520001', '05', '贵州医保', 1200, '李明', 0);
@@ -205,7 +204,7 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_
 INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_YPBM) VALUES
   ('YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', '86900001000001'), ('ZL024002', '血常规', '次', '次', '250101001');
 -- end plug-ins 022-030
--- plug23: an inpatient of the Hebei plug-in (023) settled through the national client, for the DIP exports
+-- An inpatient of the Hebei plug-in (023) settled through the national client, for the DIP exports
 -- (front page tb_blfzxx1/2/3, settlement GJ_JS, uploaded fee row gj_fymxZy); its insured area 131102 (对账及月结 names it).
 INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_CSRQ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_CYKB, XX_ZYTS, XX_RYZD, XX_MJZZD, XX_BAH, XX_ZYCS, XX_ZY, XX_LXRXM, XX_LXRGX) VALUES
   ('ZH023001', '冯衡', '男', '131102198001011237', '1980-01-01', '2026-11-20 08:30:00', '2026-11-25 10:00:00', '内科', '内科', '5', 'J18.900', '肺炎', 'BA023001', 1, '工人', '冯妻', '配偶');
@@ -217,9 +216,8 @@ INSERT INTO GJ_JS (mzd, ipt_otp_no, mdtrt_id, setl_id, psn_no, psn_name, certno,
 INSERT INTO gj_fymxZy (mdtrt_id, FEEDETL_SN, hilist_code, medins_list_codg, medins_list_name, fee_ocur_time, MED_CHRGITM_TYPE, CHRGITM_LV, PRIC, CNT, DET_ITEM_FEE_SUMAMT) VALUES
   ('MD023001', 'FY023001', 'XJ01CAA040A001010100001', 'YP023001', '阿莫西林胶囊', '2026-11-21 10:00:00', '09', '01', 12.50, 4, 50.00);
 INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES ('xzqh', '131102', '桃城区', 'TCQ');
--- end plug23
 
--- plug17 (issue 19): an inpatient of 020 (Guizhou) with two fee lines whose items carry insurance codes, for admission,
+-- An inpatient of 020 (Guizhou) with two fee lines whose items carry insurance codes, for admission,
 -- fee upload, discharge (discharged in the HIS), settlement, reconciliation and its cancellation against the vendor COM object's stand-in.
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('ZG020003', 'YB520003', '06', '贵州医保', 518, '李明', 0, '2026-12-12 09:00:00');
 INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_CYRQ, XX_RYKB, XX_RYZD, XX_MJZZD, QZZD_MC, QZZD_DM) VALUES
@@ -240,8 +238,7 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_
   SELECT ID, 'ZL024002', '血常规', '次', 18, 1, 18, '2026-12-08 09:00:00', '诊疗' FROM zy_fzxxb WHERE zy_zyh = 'ZB019002';
 -- 017's outpatient detail upload sends the dosage form as the centre's code (HisClass.GetYbdmbm: GZ_YBDMB AKA070).
 INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES ('AKA070', '剂型编码', '01', '胶囊'), ('AKA070', '剂型编码', '99', '其他');
--- end plug17
--- plug18 (ZnybIybGuangXi): payment type 广西医保 -> ybGuangXi, an insured inpatient
+-- ZnybIybGuangXi: payment type 广西医保 -> ybGuangXi, an insured inpatient
 -- discharged in HIS with two fee lines, an item mapped to the stand-in's catalogue, and a chronic-disease expert.
 INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('广西医保', 'ybGuangXi');
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('GX018001', 'GX018001', '05', '广西医保', 800, '李明', 0, NOW() - INTERVAL 1 DAY);
@@ -256,9 +253,9 @@ INSERT INTO zy_cfq (glid, CF_CFH, XMBM, XY_YM, XY_GG, XY_SJ, XY_ZJL, XY_SE, ZY_Z
 INSERT INTO GZ_YBXM (YKA001, YKA002, YKA003, YKA389, AKA070) VALUES ('1', 'X-A01AA-Z001', '阿莫西林胶囊', 'AMXLJN', '盒');
 INSERT INTO GX_MZMXBZJ (XM, ZJHM, XB, CSRQ, LXDH, KSMC, ZYFX, BZBM, BZMC) VALUES
   ('黄专', '450103197001010011', '1', '1970-01-01', '07710000001', '内科', '心血管', 'I10.x00', '高血压');
--- end plug18
+-- end ZnybIybGuangXi
 
--- plug13 (013 ZnybInhBeiLiu): an inpatient paying by BeiLiu NCMS (insured 梁农 of stubs/BeiLiuService.txt) with two fee lines, a drug to match.
+-- 013 ZnybInhBeiLiu: an inpatient paying by BeiLiu NCMS (insured 梁农 of stubs/BeiLiuService.txt) with two fee lines, a drug to match.
 INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('北流农合', 'nhBeiLiu');
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('ZB013001', 'BL450981001', '8', '北流农合', 1400, '黄医生', 0, '2026-12-08 10:00:00');
 INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_LXRDH, XX_CYRQ, QZZD_MC) VALUES
@@ -268,7 +265,7 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZX
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
   SELECT ID, 'ZL013001', '床位费', '日', '日', 100, 8, 800, '2026-12-02 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZB013001';
 INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx) VALUES ('YP013001', '头孢呋辛酯片', '0.25g*12', '盒'), ('ZL013001', '床位费', '日', '日');
--- plug13 (015 ZnybInhSydeLia): an inpatient paying by Guizhou NCMS (insured 吴农 of stubs/SydeLiaService.txt) with two fee lines.
+-- 015 ZnybInhSydeLia: an inpatient paying by Guizhou NCMS (insured 吴农 of stubs/SydeLiaService.txt) with two fee lines.
 INSERT INTO CF_FKFSSET (MC, YBJK) VALUES ('贵州农合', 'nhSydeLia');
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('ZG015001', 'BK5201001', '5', '贵州农合', 1200, '王医生', 0, '2026-12-09 10:00:00');
 INSERT INTO tb_blfzxx1 (XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_RYKB, XX_RYZD, XX_LXRDH, XX_CYRQ, QZZD_MC) VALUES
@@ -278,8 +275,7 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZX
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ)
   SELECT ID, 'ZL015001', '床位费', '日', '日', 80, 10, 800, '2026-12-03 08:00:00' FROM zy_fzxxb WHERE zy_zyh = 'ZG015001';
 INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, YP_YPBM) VALUES ('YP015001', '阿莫西林胶囊', '0.25g*24', '盒', 'QH0002'), ('ZL015001', '床位费', '日', '日', 'QH1001');
--- end plug13
--- plug14 (014 ZnybInhChongQing, issue 18): the certificate types the person dialog lists, the clearing types the
+-- 014 ZnybInhChongQing: the certificate types the person dialog lists, the clearing types the
 -- old-insurance reconciliation offers, and two old-insurance outpatient settlements of 重庆 (one voided) to reconcile.
 INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES
  ('PSN_CERT_TYPE', '人员证件类型', '01', '居民身份证(户口簿)'), ('CLR_TYPE', '清算类别', '11', '门诊'), ('CLR_TYPE', '清算类别', '21', '住院');
@@ -287,8 +283,8 @@ INSERT INTO GZ_YBMAIN (ZY_ZYH, MZ, JS, isdelete, PRM_AAC001, PRM_AAC002, PRM_AAC
   PRM_YKA316, PRM_YKB037, PRM_AAE036, PRM_YKA055, PRM_YKA248, PRM_YKA065, YKA063) VALUES
  ('MZ140001', 'm', 1, 0, 'CQ500001', '500101198505050011', '陈渝', '男', 'JZ140001', 'JS140001', '310', '11', '500103', NOW(), 120, 70, 30, 20),
  ('MZ140002', 'm', 1, 1, 'CQ500002', '500101199006060022', '何川', '女', 'JZ140002', 'JS140002', '310', '11', '500103', NOW(), 80, 50, 10, 20);
--- end plug14
--- plug18b (ZnybIybGuangXi): a discharged and settled 广西 insured inpatient with a complete case front page, a check
+-- end 014 ZnybInhChongQing
+-- ZnybIybGuangXi: a discharged and settled 广西 insured inpatient with a complete case front page, a check
 -- result and a discharge record, for the 广西DRGs case-record report (FrmDdgs).
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ) VALUES ('GX018002', 'GX0002', '08', '广西医保', 320, '李明', 0, NOW() - INTERVAL 2 DAY);
 INSERT INTO GZ_YBMAIN (ZY_ZYH, MZ, JS, PRM_AAC001, PRM_AAC002, PRM_AAC003, PRM_AAC004, PRM_AKC190, PRM_YKA103, PRM_YKB065) VALUES
@@ -310,14 +306,13 @@ INSERT INTO zy_cfq (glid, CF_CFH, XMBM, XY_YM, XY_FYM, XY_SJ, XY_ZJL, XY_SE, ZY_
   SELECT ID, 'ZY202612120004', 'JC018001', '胸部X线', '检查费', 120, 1, 120, NOW() - INTERVAL 6 DAY FROM zy_fzxxb WHERE zy_zyh = 'GX018002';
 INSERT INTO CF_JCMZB (CF_CFH, CF_KS, JCXMBM, JCXM, CF_YS, BGRQ, JCJG) VALUES ('GX018002', '内科', 'JC018001', '胸部X线', '李明', NOW() - INTERVAL 6 DAY, '右下肺斑片影');
 INSERT INTO YN_RCYJL (ZYH, CR_RYQK, CR_ZLGCMS, CR_CYQK, CR_CYYZ) VALUES ('GX018002', '3', '抗感染治疗', '2', '注意休息，一周后复诊');
--- end plug18b
--- issue 31: 020's DIP上传 of ZG020003 reads its front page's 民族, 职业, 与患者关系 and 入院途径 through the insurance
+-- end ZnybIybGuangXi
+-- 020's DIP上传 of ZG020003 reads its front page's 民族, 职业, 与患者关系 and 入院途径 through the insurance
 -- dictionary (MyYbPublic.GetYbDictBm), which asks to quit the program for a name it does not hold.
 INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES
  ('NATY', '民族', '01', '汉族'), ('PROF', '职业', '17', '职员'), ('PATN_RLTS', '与患者关系', '1', '配偶'), ('ADM_WAY', '入院途径', '2', '门诊');
 UPDATE tb_blfzxx1 SET XX_MC = '汉族', XX_ZY = '职员', XX_LXRGX = '配偶', XX_RYTJ = '门诊' WHERE XX_ZYH = 'ZG020003';
--- end issue 31
--- issue 32: an insured outpatient visit of today (017 福建省) with its record, a drug line, its settlement and the
+-- An insured outpatient visit of today (017 福建省) with its record, a drug line, its settlement and the
 -- personal record, for 医疗服务行为上传.
 INSERT INTO CF_CFMXBX (CF_CFH, GHID, CF_XM, CF_XB, CF_NL, CF_CSRQ, CF_SFZ, CF_BAH, CF_KS, CF_YS, CF_CFRQ, CF_FKFS, cf_lx, CF_CBZD, FBRQ, CF_TS, cf_fk) VALUES
  ('FJ017002', 1, '林闽', '男', '46岁', '1980-01-01', '350102198001010011', 'BA017002', '内科', '李明', NOW(), '医保', '西', 'J18.900|肺炎', NOW(), '3', 1);
@@ -328,12 +323,10 @@ INSERT INTO GZ_YBMAIN (ZY_ZYH, MZ, JS, PRM_AAC001, PRM_AAC002, PRM_AAC003, PRM_A
  ('FJ017002', 'm', 1, 'A35010001', '350102198001010011', '林闽', 'MZ017002', 'JS017002', 50, 0, 50, 0);
 INSERT INTO CF_CFMAIN (CF_BAH, CF_DAKH, CF_XM, CF_XB, CF_CSRQ, CF_TZ, CF_MC, CF_SFZ, CF_DH, CF_DZ, FZSJ) VALUES
  ('BA017002', 'DA017002', '林闽', '男', '1980-01-01', '65', '汉族', '350102198001010011', '13900000017', '福州市鼓楼区', NOW());
--- end issue 32
--- issue 31: a drug of the HIS catalogue with its approval number, which 016's 更新药品项目信息 copies into VW_YP_TABLE.
+-- A drug of the HIS catalogue with its approval number, which 016's 更新药品项目信息 copies into VW_YP_TABLE.
 INSERT INTO YP_YPXXB (yp_xmbm, yp_mc, yp_gg, yp_dwx, yp_dwz, YP_JX, YP_SCDW, YP_PZWH, yp_sjx, yp_fym, dirtype, YP_SY) VALUES
  ('YP016001', '阿莫西林胶囊', '0.25g*24', '盒', '盒', '胶囊', '西安制药厂', '国药准字H20003263', 25, '西药费', '药品', 1);
--- end issue 31
--- issue 27: an Almenix inpatient, discharged in the HIS, with two fee lines whose items are mapped (YP_YPXXB.YP_YPBM,
+-- An Almenix inpatient, discharged in the HIS, with two fee lines whose items are mapped (YP_YPXXB.YP_YPBM,
 -- seeded above) to the insurance catalogue GZ_YBXM, for the inpatient settlement chain (region 河北省邢台市, see README); its insured area 610902.
 -- Each line's quantity also in small units (xy_xdwl, which 异地 费用上传 prices); the front page's age, discharge department and doctor (结算清单).
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_NL, XX_CWH, ZY_YYJE, CF_FKFS, ZZYS, XX_CYRQ, ybbs) VALUES
@@ -347,12 +340,10 @@ INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, xy_xdwl, XY_
   SELECT ID, 'ZL024002', '血常规', '次', '次', 18, 1, 1, 18, NOW() - INTERVAL 3 DAY, '诊疗' FROM zy_fzxxb WHERE zy_zyh = 'Z0003';
 INSERT INTO GZ_YBXM (YKA001, YKA002, YKA003, AKA070) VALUES ('西药中成药', '86900001000001', '阿莫西林胶囊', '胶囊'), ('医疗服务项目', '250101001', '血常规', '');
 INSERT INTO sy_dict (LB, BM, MC, ZJM) VALUES ('xzqh', '610902', '汉滨区', 'HBQ');
--- end issue 27
--- issue 30: the outpatient settlement list (4101) codes the patient's nation (seeded above), occupation, relation to the contact and treatment kind
+-- The outpatient settlement list (4101) codes the patient's nation (seeded above), occupation, relation to the contact and treatment kind
 INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES ('PRFS', '职业', '90', '其他'), ('PATN_RLTS', '与患者关系', '01', '本人'),
   ('TRT_TYPE', '治疗类别', '1', '西医');
--- end issue 30
--- issue 37.1/37.2: the insurance dictionary types 结算清单's side panel lists (医保支付方式, 特殊人员类型, 住院医疗类型, 输血品种),
+-- The insurance dictionary types 结算清单's side panel lists (医保支付方式, 特殊人员类型, 住院医疗类型, 输血品种),
 -- its 住院上传's 入院途径 (default 其他) and 014's 2102 (医疗类别 41) read; Z0003's case front page back sheet (离院方式), which
 -- 住院上传 needs with its diagnoses, and (above) its discharge date, which the list and DRG分组结果查询 read.
 INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES
@@ -362,8 +353,7 @@ INSERT INTO GZ_YBDMB (AAA100, AAA101, AAA102, AAA103) VALUES
  ('BLD_CAT_CODE', '输血品种', '1', '红细胞'), ('BLD_CAT_CODE', '输血品种', '2', '血小板'), ('BLD_CAT_CODE', '输血品种', '3', '血浆'), ('BLD_CAT_CODE', '输血品种', '4', '全血'),
  ('ADM_WAY', '入院途径', '9', '其他'), ('MED_TYPE', '医疗类别', '41', '定点药店购药');
 INSERT INTO tb_blfzxx3 (UPID, xx_lrfs) VALUES ('Z0003', '1.医嘱离院');
--- end issue 37.1/37.2
--- issue 37.6-37.8: each seed inpatient's front page carries its key upid as its stay's number (the key its
+-- Each seed inpatient's front page carries its key upid as its stay's number (the key its
 -- tb_blfzxx2/3 rows, YN records and 体温单 readings are kept under); and a discharged inpatient whose case is filed
 -- (YBBS 1) and not yet sent (UPLOAD 0), with its stay, front page and a fee line, for 009's EMR upload (电子病历上传).
 UPDATE tb_blfzxx1 SET upid = XX_ZYH WHERE XX_ZYH IN ('Z0001', 'ZA012001', 'ZB019001', 'ZB019002', 'ZG020001', 'ZG020002',
@@ -378,8 +368,7 @@ INSERT INTO tb_blfzxx2 (upid, xx_cy11, xx_kzr, xx_zyys) VALUES ('ZE009001', '肺
 INSERT INTO tb_blfzxx3 (upid) VALUES ('ZE009001');
 INSERT INTO zy_cfq (glid, XMBM, XY_YM, XY_GG, XY_DW, XY_SJ, XY_ZJL, XY_SE, ZY_ZXSJ, XY_FYM)
   SELECT ID, 'YP024001', '阿莫西林胶囊', '0.25g*24粒', '盒', 25, 5, 125, '2026-12-06 08:00:00', '西药费' FROM zy_fzxxb WHERE zy_zyh = 'ZE009001';
--- end issue 37.6-37.8
--- issue 45 (019 ybBelsaNex): an inpatient settled through the vendor COM object, as 住院结算管理's chain leaves it
+-- 019 (ybBelsaNex): an inpatient settled through the vendor COM object, as 住院结算管理's chain leaves it
 -- (the stay's amounts and its GZ_YBMAIN settlement), for HIS住院结算查询.
 INSERT INTO zy_fzxxb (zy_zyh, XX_YLZH, XX_CWH, CF_FKFS, ZY_YYJE, ZZYS, ybbs, XX_CYRQ, GZZFY, fhbzje, cf_ybjz, CF_GRJF) VALUES
  ('ZB019003', 'YB450004', '05', '一站式医保', 518, '李明', 0, '2026-12-13 10:00:00', 518, 130.80, 130.80, 387.20);
@@ -387,4 +376,3 @@ INSERT INTO tb_blfzxx1 (upid, XX_ZYH, XX_XM, XX_XB, XX_SFZ, XX_RYRQ, XX_CYRQ, XX
  ('ZB019003', 'ZB019003', '韦四', '女', '450102198404040044', '2026-12-08 10:00:00', '2026-12-13 10:00:00', '内科', '肺炎', '肺炎');
 INSERT INTO GZ_YBMAIN (ZY_ZYH, MZ, JS, PRM_AAC001, PRM_AKA130, PRM_AKC190, PRM_YKA103, PRM_AAE036, PRM_YKA055, PRM_YKA065, PRM_YKA248) VALUES
  ('ZB019003', 'z', 1, 'YB450004', '21', 'ZB019003', '41202612131000000001', '2026-12-13 10:00:00', 518, 0, 130.80);
--- end issue 45 (019)
