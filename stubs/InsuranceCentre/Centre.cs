@@ -300,7 +300,7 @@ namespace InsuranceCentre
                 case "3508": case "3509": case "3510": case "3511": case "3512": case "3513":
                     output = GoodsQuery(code, req, data);
                     return null;
-                // almself: self-pay patients (4201/4201A fee lines, 4202 stay and diagnoses, 4203 upload complete) and filings (2501-2506)
+                // self-pay patients (4201/4201A fee lines, 4202 stay and diagnoses, 4203 upload complete) and filings (2501-2506)
                 case "4201": case "4202": case "4203":
                     return OwnpayPatient(code, input, data, out output);
                 case "2501": case "2502": case "2503": case "2504": case "2505": case "2506":
@@ -933,7 +933,7 @@ namespace InsuranceCentre
         }
         #endregion
 
-        #region almself: self-pay patients (42xx), filings (25xx)
+        #region self-pay patients (42xx), filings (25xx)
         private readonly Dictionary<string, JObject> _ownpayStays = new Dictionary<string, JObject>();
         private readonly Dictionary<string, Dictionary<string, JObject>> _ownpayFees = new Dictionary<string, Dictionary<string, JObject>>();
         private readonly Dictionary<string, JObject> _filings = new Dictionary<string, JObject>();

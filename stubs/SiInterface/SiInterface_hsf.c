@@ -1,5 +1,5 @@
 /*
- * (plug14) Stand-in for SiInterface_hsf.dll, the Chongqing national-platform client library that plug-in
+ * Stand-in for SiInterface_hsf.dll, the Chongqing national-platform client library that plug-in
  * ZnybInhChongQing (014) calls (vendor native code that cannot be had here). Built as libSiInterface_hsf.so into
  * the output folder, where Mono finds it for [DllImport("SiInterface_hsf.dll")]. It is no insurer: it hands each
  * request on to the insurance centre, as the real library does, and the insurance-centre stand-in
