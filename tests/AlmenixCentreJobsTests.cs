@@ -19,7 +19,7 @@ using ZnHisInterface;
 namespace ZnHis.Tests
 {
     /// <summary>
-    /// The centre's answers as the Almenix screens that ask read them (issue 30): person queries after
+    /// The centre's answers as the Almenix screens that ask read them: person queries after
     /// filings and settlements, detail reconciliation, departments, settlement lists and their DRG groups.
     /// </summary>
     public partial class AlmenixScreensTests
@@ -113,7 +113,7 @@ namespace ZnHis.Tests
             screen.Dispose();
         }
 
-        // 医保服务个人查询 (issue 45): a stay admitted (2401) and discharged (2402) lists in 就诊信息 (5201, of the medical type
+        // 医保服务个人查询: a stay admitted (2401) and discharged (2402) lists in 就诊信息 (5201, of the medical type
         // chosen) with the person's coded fields named, and in 诊断 (5202) with its admission and discharge diagnoses.
         [Fact]
         public void ServiceQueries_ListTheStayAndItsDiagnosesWithNames()
@@ -273,7 +273,7 @@ namespace ZnHis.Tests
             }
         }
 
-        // The seed's Z0003 (issue 42): 异地 费用上传 prices its lines by their small-unit quantity (118.00 into
+        // The seed's Z0003: 异地 费用上传 prices its lines by their small-unit quantity (118.00 into
         // zy_fzxxb), its settlement list reads age, discharge department and doctor from the front page; and
         // 对账及月结 names ST023001's insured area.
         [Fact]

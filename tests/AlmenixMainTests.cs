@@ -20,7 +20,7 @@ using ZnHisInterface.YbSeting;
 namespace ZnHis.Tests
 {
     /// <summary>
-    /// Almenix's main window FrmIGjMain (issue 10) and the 省飞检 data collection (issue 12), against the
+    /// Almenix's main window FrmIGjMain and the 省飞检 data collection, against the
     /// insurance-centre stand-in started in this process and the local MariaDB.
     /// </summary>
     /// <remarks>Part of AlmenixScreensTests: the same stand-in and registrations.</remarks>

@@ -19,7 +19,7 @@ using ZnDatabaseConnection;
 namespace ZnHis.Tests
 {
     /// <summary>
-    /// Almenix settlement screens (issue 11) against the insurance-centre stand-in, started in this
+    /// Almenix settlement screens against the insurance-centre stand-in, started in this
     /// process on a free port: inpatient admission and discharge, item code matching, reconciliation.
     /// </summary>
     [Collection("Almenix")]

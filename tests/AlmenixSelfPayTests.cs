@@ -13,7 +13,7 @@ using ZnHisInterface.YbSeting;
 namespace ZnHis.Tests
 {
     /// <summary>
-    /// 自费病人上传 (issue 12) through its screen against the insurance-centre stand-in: the 济南 prescription lines
+    /// 自费病人上传 through its screen against the insurance-centre stand-in: the 济南 prescription lines
     /// (4201) and a discharged self-pay stay (4201A, 4202, 4203).
     /// </summary>
     public partial class AlmenixScreensTests

@@ -24,7 +24,7 @@ using ZnDatabaseConnection;
 namespace ZnHis.Tests
 {
     /// <summary>
-    /// Almenix part 3: the e-voucher terminal (through the NationECCode.dll stand-in) and the signed,
+    /// Almenix: the e-voucher terminal (through the NationECCode.dll stand-in) and the signed,
     /// encrypted envelope of the provincial e-prescription client.
     /// </summary>
     [Collection("Almenix")]

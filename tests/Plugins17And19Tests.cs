@@ -12,8 +12,8 @@ using ZnHisInterface.YbSeting;
 namespace ZnHis.Tests
 {
     /// <summary>
-    /// 017 (福建省) as 009 calls its region's plug-in (issue 29): the insured person and the outpatient settlement;
-    /// 019's settlement query (issue 45).
+    /// 017 (福建省) as 009 calls its region's plug-in: the insured person and the outpatient settlement;
+    /// 019's settlement query.
     /// Part of PluginsCTests: its 017 jobs share ZnIgdjm.ini and the stand-ins' files (WithFujian).
     /// </summary>
     public partial class PluginsCTests

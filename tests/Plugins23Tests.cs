@@ -26,7 +26,7 @@ namespace ZnHis.Tests
     public class Plugins23Tests : IDisposable
     {
         private static readonly string Centre = StartCentre();
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "plug23-" + Guid.NewGuid().ToString("N"));
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "hebei-liaoning-standin-files-" + Guid.NewGuid().ToString("N"));
         private readonly Dictionary<FieldInfo, object> _kept = typeof(InterfaceMethod).GetFields(BindingFlags.Static | BindingFlags.Public)
             .Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
         private readonly string _jsUrl = AlmenixPublic._jsUrl;

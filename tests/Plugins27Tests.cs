@@ -22,7 +22,7 @@ using ZnybIybShanDongSheng.MyClass;
 namespace ZnHis.Tests
 {
     /// <summary>
-    /// plug27 (issue 21): plug-ins 028 (ZnybIybShanXiSheng) and 029 (ZnybIybShanXiXinZhou) loaded as the program
+    /// Plug-ins 028 (ZnybIybShanXiSheng) and 029 (ZnybIybShanXiXinZhou) loaded as the program
     /// loads them and run against the stand-ins of their hosts (stubs/ReadCard, stubs/InsuranceCentre,
     /// stubs/YinHai, stubs/JxcService, stubs/ZhiShen).
     /// </summary>
@@ -33,7 +33,7 @@ namespace ZnHis.Tests
         private static readonly string JxcUrl = Start(url => { Jxc = new JxcService.JxcServer(url); Jxc.Start(); });
         private static readonly string ZhiShenUrl = Start(url => new ZhiShen.ZhiShenServer(url).Start());
         private static readonly string[] Plugins = { "ZnybIybShanDongSheng.dll", "ZnybIybShanXiSheng.dll", "ZnybIybShanXiXinZhou.dll" };
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "plug27-" + Guid.NewGuid().ToString("N"));
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "shanxi-standin-files-" + Guid.NewGuid().ToString("N"));
         private readonly RunSqlCommon _runSql = new RunSqlCommon();
         // What a test wrote into the shared database, removed afterwards so other tests' lists stay as seeded.
         private readonly Dictionary<string, object> _written = new Dictionary<string, object> { { "zyh", "" }, { "cfh", "" }, { "icd", "" } };

@@ -15,7 +15,7 @@ using ZnybInterface.MainClass;
 namespace ZnHis.Tests
 {
     /// <summary>
-    /// Insurance plug-ins 012-021 (issues 18, 19) on the local MariaDB: each plug-in loaded by the main window's
+    /// Insurance plug-ins 012-021 on the local MariaDB: each plug-in loaded by the main window's
     /// mechanism (ZnybI&lt;InterfaceType&gt;.dll of the output folder, MenuClass.InZy/Add), and its jobs through its
     /// own classes against its host's stand-in.
     /// </summary>

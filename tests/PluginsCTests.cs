@@ -18,7 +18,7 @@ using ZnybIybSydeLiaSheng.MyFrm;
 namespace ZnHis.Tests
 {
     /// <summary>
-    /// Insurance plug-in 020 (Guizhou, ZnybIybSydeLiaSheng, issue 19) on the local MariaDB: loaded by the main window's
+    /// Insurance plug-in 020 (Guizhou, ZnybIybSydeLiaSheng) on the local MariaDB: loaded by the main window's
     /// mechanism, its jobs through its own classes against the vendor COM object's stand-in and the DIP platform's.
     /// </summary>
     public partial class PluginsCTests : IDisposable
@@ -159,7 +159,7 @@ namespace ZnHis.Tests
             });
         }
     
-        #region plug17: 020's jobs against the vendor COM object's stand-in (stubs/YhInterface)
+        #region 020's jobs against the vendor COM object's stand-in (stubs/YhInterface)
 
         /// <summary>The stay as 住院结算管理 (frm) lists it (its grid row), read the way the form reads it.</summary>
         private static DataRow StayRow(Ipublic.Izy.Frm_public住院医保结算管理系统 frm, string zyh)
@@ -277,7 +277,7 @@ namespace ZnHis.Tests
         public void SydeLiaShengIcdDownloadReplacesTheTable()
         {
             WeldeDor.EldeRex.YhInterfac._yhType = typeof(YhInterface.YhInterfaceObject);
-            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "yh_plug17");
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "yhinterface_icd");
             System.IO.Directory.CreateDirectory(dir);
             Environment.SetEnvironmentVariable("YHINTERFACE_DIR", dir);
             DataTable kept = _runSql.GetDataTableSql("SELECT * FROM GZ_YBICD10", "GZ_YBICD10");
@@ -313,7 +313,7 @@ namespace ZnHis.Tests
             string url = FreeUrl();
             var server = new OneStopService.OneStopServer(url);
             server.Start();
-            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "onestop_plug17");
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "onestop_units");
             System.IO.Directory.CreateDirectory(dir);
             System.IO.File.WriteAllLines(System.IO.Path.Combine(dir, "OneStopUnits.txt"), new[] { "520100001|毕节演示医院|520500|毕节市" });
             Environment.SetEnvironmentVariable("ONESTOP_DIR", dir);
@@ -373,7 +373,7 @@ namespace ZnHis.Tests
             }
             string ini = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZnIgdjm.ini");
             byte[] kept = System.IO.File.Exists(ini) ? System.IO.File.ReadAllBytes(ini) : null;
-            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fjybjk_plug17");
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fjybjk_standin_files");
             System.IO.Directory.CreateDirectory(dir);
             System.IO.File.WriteAllLines(ini, new[] { "addr1=127.0.0.1", "port1=7001", "servletEntry1=/fjyb", "sysCode1=HIS", "usr1=fz001", "pwd1=123",
                 "isylfwsjsc=1", "ylfwsjscUrl=" + uploadUrl, "username=fzyy", "password=456" });
@@ -579,7 +579,7 @@ namespace ZnHis.Tests
         public void BelsaNexPersonIsReadFromTheCard()
         {
             WeldeDor.EldeRex.YhInterfac._yhType = typeof(YhInterface.YhInterfaceObject);
-            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "yhcard_plug17");
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "yhinterface_card");
             System.IO.Directory.CreateDirectory(dir);
             string card = System.IO.Path.Combine(dir, "YhInterfaceCard.ini");
             Environment.SetEnvironmentVariable("YHINTERFACE_DIR", dir);

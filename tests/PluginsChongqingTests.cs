@@ -213,7 +213,7 @@ namespace ZnHis.Tests
         {
             DataTable icd = _runSql.GetDataTableSql("select * from GZ_YBICD10", "GZ_YBICD10");
             DataTable xm = _runSql.GetDataTableSql("select * from GZ_YBXM", "GZ_YBXM");
-            string dir = Path.Combine(Path.GetTempPath(), "plug14-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "chongqing-catalogue-files-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             try
             {

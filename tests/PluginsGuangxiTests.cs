@@ -23,7 +23,7 @@ using znproc.MyClass;
 namespace ZnHis.Tests
 {
     /// <summary>
-    /// Insurance plug-in 018 (Guangxi, ZnybIybGuangXi, issue 19) on the local MariaDB: loaded by the main window's
+    /// Insurance plug-in 018 (Guangxi, ZnybIybGuangXi) on the local MariaDB: loaded by the main window's
     /// mechanism, its jobs through its own classes against the insurer's stand-in (stubs/GuangxiCentre).
     /// </summary>
     public class PluginsGuangxiTests : IDisposable

@@ -8,7 +8,7 @@ using static ZnDatabaseConnection.Model.SkqEnum;
 
 namespace ZnHis.Tests
 {
-    /// <summary>ZnCommon part 1: the helpers every part calls (local MariaDB from db/start.sh).</summary>
+    /// <summary>ZnCommon: the helpers every part calls (local MariaDB from db/start.sh).</summary>
     public class ZnCommonTests
     {
         [Fact]

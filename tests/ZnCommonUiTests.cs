@@ -19,7 +19,7 @@ using ZnDatabaseConnection.Model;
 
 namespace ZnHis.Tests
 {
-    /// <summary>ZnCommon part 2: the dialogs other parts open, the print dialogs and the control rules (Xvfb, local MariaDB).</summary>
+    /// <summary>ZnCommon: the dialogs other parts open, the print dialogs and the control rules (Xvfb, local MariaDB).</summary>
     public class ZnCommonUiTests
     {
         private static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
