@@ -100,7 +100,7 @@ namespace ZnHis.Tests
                 new Dictionary<string, string> { { "bm", "140000" } });
             Assert.Equal("山西省", dt.Rows[0]["MC"]);
 
-            runSql._iFreeSql.Ado.ExecuteNonQuery("update sy_set set strvalue2=@sn where itemname=@name", new { sn = (object)"S1", name = "护理开始时间" });
+            runSql._iFreeSql.Ado.ExecuteNonQuery("update sy_set set strvalue2=@sn where itemname=@name", new { sn = "S1", name = "护理开始时间" });
             Assert.Equal("S1", runSql._iFreeSql.Ado.ExecuteScalar("SELECT TOP 1 strvalue2 FROM sy_set WHERE itemname=@name",
                 new Dictionary<string, object> { { "name", "护理开始时间" } }));
         }
