@@ -147,7 +147,7 @@ namespace ZnHis.Tests
         [Fact]
         public void LendingRecordIsSavedAndPrintedOnItsSlip()
         {
-            Sql.ExecuteNonQuery("DELETE FROM tb_bajyjlb WHERE xx_zyh='D0003'");
+            Sql.ExecuteNonQuery("DELETE FROM tb_bajyjlb WHERE xx_zyh IN ('D0003','D0001')");
             using (var lending = new Frm病案借阅())
             {
                 Answer(lending.Show);
@@ -158,6 +158,11 @@ namespace ZnHis.Tests
                 Assert.Equal("陈强", Field<Control>(edit, "T患者姓名").Text);
                 Field<Control>(edit, "T借阅人").Text = "医务科";
                 Field<Control>(edit, "T借阅原由").Text = "质控抽查";
+                // A number changed after its lookup is not saved with the looked-up patient's name.
+                Field<Control>(edit, "T住院号").Text = "D0001";
+                Answer(() => Click(edit, "B保存_Click"));
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tb_bajyjlb WHERE xx_zyh='D0001'")));
+                Field<Control>(edit, "T住院号").Text = "D0003";
                 Answer(() => Click(edit, "B保存_Click"));
                 Assert.Equal("医务科", Scalar("SELECT jy_jyr FROM tb_bajyjlb WHERE xx_zyh='D0003'"));
 
@@ -173,25 +178,6 @@ namespace ZnHis.Tests
                 Assert.Equal("医务科", ((DataRowView)bs.Current)["jy_jyr"]);
                 Assert.Equal("质控抽查", ((DataRowView)bs.Current)["jy_yy"]);
             }
-        }
-
-        [Fact]
-        public void LendingRecordIsRefusedWhenTheNumberIsChangedAfterItsLookup()
-        {
-            Sql.ExecuteNonQuery("DELETE FROM tb_bajyjlb WHERE xx_zyh='D0001'");
-            using (var lending = new Frm病案借阅())
-            {
-                Answer(lending.Show);
-                var edit = new Frm档案借阅Edit(Field<DataTable>(lending, "_dt复印").NewRow(), "A");
-                edit.Show();
-                Field<Control>(edit, "T住院号").Text = "D0003";
-                Click(edit, "B查询_Click");
-                Field<Control>(edit, "T住院号").Text = "D0001";
-                Field<Control>(edit, "T借阅人").Text = "医务科";
-                Field<Control>(edit, "T借阅原由").Text = "质控抽查";
-                Answer(() => Click(edit, "B保存_Click"));
-            }
-            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tb_bajyjlb WHERE xx_zyh='D0001'")));
         }
 
         [Fact]
