@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Almenix
 {
     /// <summary>
-    /// Layout shared by the small entry dialogs of part 3 (即时结算申请, 医保审核, 科室编辑, 电子处方撤销,
+    /// Layout shared by the small entry dialogs (即时结算申请, 医保审核, 科室编辑, 电子处方撤销,
     /// DRG退出申请, 商品信息删除): labelled fields in two columns, and a button bar whose last button
     /// cancels.
     /// </summary>
