@@ -132,7 +132,7 @@ namespace Almenix.My即时结算
 
             I2804AModel outModel = AlmenixPublic.ObjectToModel<I2804AModel>(true, strReturn);
             // Returning here leaves the grid and the pager showing the previous result.
-            if (outModel.data.Count == 0) { ((string)"当前无明细记录!").Message(); return; }
+            if (outModel.data.Count == 0) { "当前无明细记录!".Message(); return; }
 
             //加入表头
             Dictionary<string, string> dict = new Dictionary<string, string>
@@ -325,7 +325,7 @@ namespace Almenix.My即时结算
             string        id = dr?["clr_appy_evt_id"].ToStrTrim();
             if (dr == null || string.IsNullOrWhiteSpace(id))
             {
-                ((string)"请单击按钮“申请查询”，选择记录后继续!").Message(); return;
+                "请单击按钮“申请查询”，选择记录后继续!".Message(); return;
             }
 
             // Revocation is keyed only by the clearing application event ID of the selected row.
@@ -348,7 +348,7 @@ namespace Almenix.My即时结算
         private void B结算模式查询_Click(object sender, EventArgs e)
         {
             // Unlike the list query, the mode query cannot run without a month.
-            if (!dateTimePicker1.Checked) { ((string)"请勾选清算年月!").Message(); return; }
+            if (!dateTimePicker1.Checked) { "请勾选清算年月!".Message(); return; }
 
             var inModel = new { clr_ym = dateTimePicker1.Value.ToString("yyyyMM") };
             //调用接口，查询数据
@@ -358,7 +358,7 @@ namespace Almenix.My即时结算
                                                  out object strReturn, out string strErr)) { return; }
 
             I2803AModel outModel = AlmenixPublic.ObjectToModel<I2803AModel>(true, strReturn);
-            if (outModel.data.Count == 0) { ((string)"当前无明细记录!").Message(); return; }
+            if (outModel.data.Count == 0) { "当前无明细记录!".Message(); return; }
 
             // The result is shown in a modal window that is disposed once it closes.
             FrmShowModel frm = new FrmShowModel("费用明细", outModel.data, false);
