@@ -130,7 +130,7 @@ namespace Almenix.Jxc
                 // The divisor counts every row, but skipped rows never advance pts. With 4 rows,
                 // one of them already uploaded, the bar peaks at 3/4*100 = 75. Decimal keeps 1/4
                 // from truncating to 0.
-                my.PtValue((int)((decimal)pts / pt * 100));
+                my.PtValue((int)(pts / pt * 100));
             }
             // Forces the bar to 100 because skipped rows keep it short of that.
             my.PtValue(100);

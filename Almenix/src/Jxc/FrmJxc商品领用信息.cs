@@ -139,7 +139,7 @@ namespace Almenix.Jxc
                     // sum counts every loaded row, including skipped ones. For example, with 4
                     // rows of which 2 are sent, the bar shows 25 and then 50, and the final step
                     // sets it to 100.
-                    myProgressBar.PtValue((int)((decimal)r / sum * 100));
+                    myProgressBar.PtValue((int)(r / sum * 100));
                     
                 }
 

@@ -277,7 +277,7 @@ namespace Almenix.UpLoad信息上传
                         break;
                     }
 
-                    barCost.PtValue((int)((decimal)err / totalCost * 100));
+                    barCost.PtValue((int)(err / totalCost * 100));
                 }
 
                 // Forces the bar to completion even when the loop ended early.
