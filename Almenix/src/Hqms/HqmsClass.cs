@@ -446,7 +446,7 @@ namespace Almenix.Hqms
             mpb.PtValue(10);
 
             decimal i = 0;
-            decimal tmp1 = dtZy.Rows.Count;
+            decimal rowCount = dtZy.Rows.Count;
             foreach (DataRow dr in dtZy.Rows)
             {
                 var xx_zyh = dr["xx_zyh"].ToStr();
@@ -804,7 +804,7 @@ namespace Almenix.Hqms
                 // With n rows, row k sets the bar to (k / n) * 85 + 10. The bar ends at 95 after
                 // the last row. When there are no rows the loop does not run, so there is no
                 // division by zero.
-                mpb.PtValue((int)(i / tmp1 * 85 + 10));
+                mpb.PtValue((int)(i / rowCount * 85 + 10));
             }
         }
 
@@ -827,7 +827,7 @@ namespace Almenix.Hqms
             var dt = _runSql._iFreeSql.Ado.ExecuteDataTable(sql);
             mpb.PtValue(10);
             decimal i = 0;
-            decimal tmp1 = dt.Rows.Count;
+            decimal rowCount = dt.Rows.Count;
             Random r = new Random(); //开始时间和结束时间都随机
             foreach (DataRow dr in dt.Rows)
             {
@@ -993,7 +993,7 @@ namespace Almenix.Hqms
                 dtHqms.Rows.Add(dr1);
 
                 i++;
-                mpb.PtValue((int)(i / tmp1 * 85 + 10));
+                mpb.PtValue((int)(i / rowCount * 85 + 10));
             }
         }
 

@@ -105,7 +105,7 @@ namespace Almenix.Jxc
 
             var myProgressBar = new MyProgressBar();
             // Decimal avoids integer division: 1 of 3 gives 1/3*100 = 33.33, shown as 33.
-            decimal b = _dtMain.Rows.Count;
+            decimal rowCount = _dtMain.Rows.Count;
             var i = 0;
             var r = false;
             var failed = false;
@@ -137,7 +137,7 @@ namespace Almenix.Jxc
                     dr["REID"] = 1;
                 }
                 i++;
-                myProgressBar.PtValue((int)(i / b * 100));
+                myProgressBar.PtValue((int)(i / rowCount * 100));
             }
             // Skipped, already uploaded rows never advance i, so the bar is forced to 100 here.
             myProgressBar.PtValue(100);

@@ -130,12 +130,12 @@ namespace Almenix.UpLoad进销存上传
             MyProgressBar progressBar = new MyProgressBar("数据上传中...");
             //返回记录数
             var j = 0;
-            // Cast to decimal so i / c is not integer division: with 8 rows, i = 3 gives 3 / 8 *
+            // Cast to decimal so i / rowCount is not integer division: with 8 rows, i = 3 gives 3 / 8 *
             // 100 = 37.5, shown as 37, instead of 0.
-            var c = (decimal)_dtMx.Rows.Count;
+            var rowCount = (decimal)_dtMx.Rows.Count;
 
             //循环上传数据
-            for (var i = 0; i < c; i++)
+            for (var i = 0; i < rowCount; i++)
             {
                 var dtr = _dtMx.Rows[i];
                 // Rows already flagged are skipped, so running under the "全部" filter never resends
@@ -188,9 +188,9 @@ namespace Almenix.UpLoad进销存上传
                 // counts only the rows uploaded before the failure.
                 if (b == false) break;
                 //进度条
-                progressBar.PtValue((int)(i / c * 100));
+                progressBar.PtValue((int)(i / rowCount * 100));
             }
-            // The loop's last report is at most (c - 1) / c * 100, so the bar is set to 100 here.
+            // The loop's last report is at most (rowCount - 1) / rowCount * 100, so the bar is set to 100 here.
             progressBar.PtValue(100);
             SkqMess.Message($"本次上传记录: {j} 条");
             // Reloads with the current filter, so under "未上传" the newly uploaded rows drop out.

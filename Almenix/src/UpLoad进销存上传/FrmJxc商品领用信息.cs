@@ -88,7 +88,7 @@ namespace Almenix.UpLoad进销存上传
                 return;
             }
             var myProgressBar = new MyProgressBar();
-            decimal lj = _dtMain.Rows.Count;
+            decimal rowCount = _dtMain.Rows.Count;
             int i = 0;
             bool b = false;
             bool allOk = true;
@@ -125,7 +125,7 @@ namespace Almenix.UpLoad进销存上传
                     allOk = false;
                 }
                 i++;
-                myProgressBar.PtValue((int)(i / lj * 100));
+                myProgressBar.PtValue((int)(i / rowCount * 100));
             }
             myProgressBar.PtValue(100);
             SkqMess.Message(allOk ? "上传完成！" : "上传失败！");
