@@ -235,8 +235,7 @@ namespace Almenix
             // The array order follows DayOfWeek, where Sunday is 0. For example, Monday gives 1,
             // which gives 星期一.
             string[] ss = new[] { "星期日", "星期一", "星期二", "星期三", "星期四", "星期五", "星期六" };
-            string result = ss[Convert.ToInt32(DateTime.Now.DayOfWeek)];
-            return result;
+            return ss[Convert.ToInt32(DateTime.Now.DayOfWeek)];
         }
 
         private void FrmIGjMain_Shown(object sender, EventArgs e)

@@ -446,8 +446,7 @@ namespace Almenix.UpLoad进销存上传
             }
 
             string strSql = string.Format("select * from cf_cfmxbx where {0} order by id", strWhere);
-            DataTable dt = _runSql._iFreeSql.Ado.ExecuteDataTable(strSql);
-            return dt;
+            return _runSql._iFreeSql.Ado.ExecuteDataTable(strSql);
         }
         /// <summary>
         /// When the serial number changes on a row that was already uploaded, the old sale is

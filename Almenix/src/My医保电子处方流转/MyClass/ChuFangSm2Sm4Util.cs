@@ -154,8 +154,7 @@ namespace Almenix.My医保电子处方流转.MyClass
             // use the same one.
             byte[] userIdBytes = Encoding.UTF8.GetBytes(appSecret);
             byte[] privateKeyByte = Org.BouncyCastle.Utilities.Encoders.Base64.Decode(privateKey);
-            var sign = Org.BouncyCastle.Utilities.Encoders.Base64.ToBase64String(Sm2Sm4EasyGmUtils.SignSm3WithSm2(srcData, userIdBytes, privateKeyByte));
-            return sign;
+            return Org.BouncyCastle.Utilities.Encoders.Base64.ToBase64String(Sm2Sm4EasyGmUtils.SignSm3WithSm2(srcData, userIdBytes, privateKeyByte));
         }
         /// <summary>
         /// SM2 验签
@@ -166,8 +165,7 @@ namespace Almenix.My医保电子处方流转.MyClass
             byte[] userIdBytes = Encoding.UTF8.GetBytes(appSecret);
             byte[] publicKeyByte = Org.BouncyCastle.Utilities.Encoders.Base64.Decode(publicKey);
             byte[] signByte = Org.BouncyCastle.Utilities.Encoders.Base64.Decode(sign);
-            var res = Sm2Sm4EasyGmUtils.VerifySm3WithSm2(srcData, userIdBytes, signByte, publicKeyByte);
-            return res;
+            return Sm2Sm4EasyGmUtils.VerifySm3WithSm2(srcData, userIdBytes, signByte, publicKeyByte);
         }
     }
 }

@@ -86,8 +86,7 @@ namespace Almenix.YlbzjjJsqd.zy
                 ret_value = DefaultValue;
             // If even the default is empty, the raw input is returned so the caller still has
             // something to upload.
-            string info = string.IsNullOrEmpty(ret_value) ? _lr : ret_value;
-            return info;
+            return string.IsNullOrEmpty(ret_value) ? _lr : ret_value;
         }
 
         /// <summary>
