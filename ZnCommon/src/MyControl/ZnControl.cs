@@ -1,4 +1,4 @@
-// The namespace ZnControl that FrmTool, FrmCommon and 007 import; none of its classes is called,
+// The namespace ZnControl that FrmTool, FrmCommon and DaldeLin import; none of its classes is called,
 // so it holds this one empty class (as ZnCommon.PublicClass does).
 
 namespace ZnControl

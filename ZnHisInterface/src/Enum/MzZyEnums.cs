@@ -13,7 +13,7 @@ namespace ZnHisInterface.Enum
 
         yd,
 
-        // Used by the national-insurance client (003) under two names each.
+        // Used by the national-insurance client (Almenix) under two names each.
         门诊,
 
         住院,

@@ -8,7 +8,8 @@ namespace ZnHisInterface.Enum
     public enum SigntypeEnums
     {
         RFID, FACE_SETL, PRCSSC, SM3, MOCK,
-        // Used by the national-insurance client (003) and the plug-ins (023, 027, 029).
+        // Used by the national-insurance client (Almenix) and the plug-ins (ZnybIybHebeisheng,
+        // ZnybIybShanDongSheng, ZnybIybShanXiXinZhou).
         CanBeRelaced, SM2, SM_BIO, 签名, 天津CA, 社保卡, 医保电子凭证
     }
 }

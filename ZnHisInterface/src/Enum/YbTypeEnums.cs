@@ -67,8 +67,8 @@ namespace ZnHisInterface.Enum
         /// </summary>
         ybLiaoNingSheng,
 
-        // Interfaces named by the national-insurance client (003), the medical records (007)
-        // and the plug-ins (020); their DLL names come from these names as well.
+        // Interfaces named by the national-insurance client (Almenix), the medical records (DaldeLin)
+        // and the plug-ins (ZnybIybSydeLiaSheng); their DLL names come from these names as well.
         陕西省医保接口,
         广州,
         唐山新界面,
@@ -193,27 +193,23 @@ namespace ZnHisInterface.Enum
         佛山市南海区,
         智审,
         贵州,
-        // plug-ins 012-021: the names their own code uses for their regions (namespace ZnybI<member>)
+        // The names the plug-ins' own code uses for their regions (namespace ZnybI<member>)
         FenvoTra,
         nhBeiLiu,
         nhSydeLia,
         ybIxdaFen,
         ybGuangXi,
         ybBelsaNex,
-        // end plug-ins 012-021
-        // plug-ins 026-030
         DrareTo,
-        // end plug-ins 026-030
 
-        // plug-ins 022-030: the names the plug-ins' own code uses for their regions
+        // The names the plug-ins' own code uses for their regions
         /// <summary>
-        /// 河南省漯河市（024，FkfssetClass("ybHenanLuohe")）
+        /// 河南省漯河市（FkfssetClass("ybHenanLuohe")）
         /// </summary>
         ybHenanLuohe,
         /// <summary>
-        /// 022 的地区（FkfssetClass("ybTorraLia")）
+        /// ybTorraLia 的地区（FkfssetClass("ybTorraLia")）
         /// </summary>
         ybTorraLia,
-        // end plug-ins 022-030
     }
 }

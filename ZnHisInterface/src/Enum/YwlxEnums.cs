@@ -35,8 +35,8 @@ namespace ZnHisInterface.Enum
         /// </summary>
         SbZy,
 
-        // Settlement-sheet and transaction kinds used by the national-insurance client (003)
-        // and the Shaanxi plug-in (028).
+        // Settlement-sheet and transaction kinds used by the national-insurance client (Almenix)
+        // and the Shaanxi plug-in (ZnybIybShanXiSheng).
         FY_GH,
         FY_MZ,
         FY_YD,

@@ -226,7 +226,7 @@ namespace ZnHisInterface.YbSeting
                        InterfaceType=YbTypeEnums.nhChongQing,
                     ShengShi = "重庆市",
                 },
-                // plug-ins 012-021: regions of the older plug-ins (they read their addresses from ZnIgdjm.ini)
+                // Regions of the older plug-ins (they read their addresses from ZnIgdjm.ini)
                 new YbSetModel { InterfaceType = YbTypeEnums.FenvoTra, ShengShi = "安徽省" },
                 new YbSetModel { InterfaceType = YbTypeEnums.nhBeiLiu, ShengShi = "广西北流市" },
                 new YbSetModel { InterfaceType = YbTypeEnums.nhSydeLia, ShengShi = "贵州省新农合" },
@@ -234,11 +234,8 @@ namespace ZnHisInterface.YbSeting
                 new YbSetModel { InterfaceType = YbTypeEnums.ybIxdaFen, ShengShi = "福建省" },
                 new YbSetModel { InterfaceType = YbTypeEnums.ybGuangXi, ShengShi = "广西壮族自治区" },
                 new YbSetModel { InterfaceType = YbTypeEnums.ybBelsaNex, ShengShi = "ybBelsaNex" },
-                // end plug-ins 012-021
-                // plug-ins 022-030
                 new YbSetModel { InterfaceType = YbTypeEnums.ybHenanLuohe, ShengShi = "河南省漯河市" },
                 new YbSetModel { InterfaceType = YbTypeEnums.ybTorraLia, ShengShi = "ybTorraLia" },
-                // end plug-ins 022-030
             };
         #endregion
 
