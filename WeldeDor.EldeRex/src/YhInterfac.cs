@@ -231,8 +231,8 @@ namespace WeldeDor.EldeRex
                 ZnLoadingClass.Stop();              //关闭“与医保通信中”窗口
 
                 //取得返回值
-                yhScall.astr_jylsh = (string)SkqConvert.ToStrTrim(o[2]);
-                yhScall.astr_jyyzm = (string)SkqConvert.ToStrTrim(o[3]);
+                yhScall.astr_jylsh = SkqConvert.ToStrTrim(o[2]);
+                yhScall.astr_jyyzm = SkqConvert.ToStrTrim(o[3]);
                 yhScall.astr_jysc_xml = SkqConvert.ToStrTrim(o[4]);
                 yhScall.aint_appcode = SkqConvert.ToInt(o[5]);
                 yhScall.astr_appmsg = SkqConvert.ToStrTrim(o[6]);

@@ -33,7 +33,7 @@ namespace ZnHisInterface.MyPage {
                         TpageNnum.Maximum = decimal.One;
                     } else {
                         label2.Text = string.Format("　共 {0} 条记录（共 {1} 页）", pageModel.recordCounts, pageModel.pages);
-                        TpageNnum.Maximum = (decimal)pageModel.pages;
+                        TpageNnum.Maximum = pageModel.pages;
                     }
                 }
             }
