@@ -704,8 +704,7 @@ namespace ZnHisInterface
 			{
 				if (SkqConvert.ToStrTrim(item.AddressFamily) == "InterNetwork")
 				{
-					string IPAddress_ = SkqConvert.ToStrTrim(item);
-					return IPAddress_;
+					return SkqConvert.ToStrTrim(item);
 				}
 			}
 			return "0.0.0.0";

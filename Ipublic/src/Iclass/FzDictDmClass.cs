@@ -32,8 +32,7 @@ namespace Ipublic.Iclass
 
         private static DataTable GetTable()
         {
-            DataTable dt = MySql.GetDataTable("FZ_DICTDM");
-            return dt;
+            return MySql.GetDataTable("FZ_DICTDM");
         }
 
 

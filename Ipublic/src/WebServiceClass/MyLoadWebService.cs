@@ -38,8 +38,7 @@ namespace Ipublic.WebServiceClass
         {
             // An empty dllName makes the helper compile in memory and return whatever the called
             // method returns.
-            object obj = WebServiceUtil.InvokeWebService(url, methodname, args, "");
-            return obj;
+            return WebServiceUtil.InvokeWebService(url, methodname, args, "");
         }
     }
 }

@@ -269,7 +269,7 @@ namespace ZnCpzzjGlxt.MyFrm
                 drCfmxb["cf_hybs"] = false;
                 drCfmxb["cf_hyy"] = "";
 
-                var aa = _cfgl.HyJf(drCfmxb["CF_HYH"].ToStr(), drCfmxb["CF_BDYS"].ToDecimal());
+                _cfgl.HyJf(drCfmxb["CF_HYH"].ToStr(), drCfmxb["CF_BDYS"].ToDecimal());
 
                 _runsqlcommon.RunDataEdit(drCfmxb);
             }
