@@ -448,10 +448,10 @@ namespace WeldeDor.EldeRex
                 var icall = EldeRex.YhInterfac.Icall(ref icall_m);
                 if (icall)
                 {
-                    string sss = _xmlclass.QueryXmlNode(icall_m.astr_jysc_xml, "/output/sqldata");
-                    if (!string.IsNullOrEmpty(sss))
+                    string sqldata = _xmlclass.QueryXmlNode(icall_m.astr_jysc_xml, "/output/sqldata");
+                    if (!string.IsNullOrEmpty(sqldata))
                     {
-                        _xmlclass.StringsToDataTable(sss.Split(rowbs), strFiels, null, ref dt, colbs);
+                        _xmlclass.StringsToDataTable(sqldata.Split(rowbs), strFiels, null, ref dt, colbs);
                     }
                 }
             }

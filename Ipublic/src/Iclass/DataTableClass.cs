@@ -40,22 +40,22 @@ namespace Ipublic.Iclass
 
                 // A data line with more tab fields than the header has will throw on the column
                 // index. A shorter line leaves the remaining cells empty.
-                string[] jjj = strarr[i].Split('\t');
+                string[] fields = strarr[i].Split('\t');
                 if (i == 0)
                 {
-                    for (int j = 0; j < jjj.Length; j++)
+                    for (int j = 0; j < fields.Length; j++)
                     {
                         // A duplicate or repeated empty header name makes Columns.Add throw.
-                        dt.Columns.Add(jjj[j].Trim(), typeof(string));
+                        dt.Columns.Add(fields[j].Trim(), typeof(string));
                     }
                 }
                 else
                 {
                     //创建行，并赋值
                     DataRow dr = dt.NewRow();
-                    for (int jj = 0; jj < jjj.Length; jj++)
+                    for (int jj = 0; jj < fields.Length; jj++)
                     {
-                        dr[jj] = jjj[jj].Trim();
+                        dr[jj] = fields[jj].Trim();
                     }
                     dt.Rows.Add(dr);
                 }

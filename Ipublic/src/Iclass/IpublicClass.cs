@@ -147,11 +147,11 @@ namespace Ipublic.Iclass
         }
         private static void CheckFyMess(decimal dMx,decimal dYy,bool isYd,string lb)
         {
-            decimal ddd = Math.Abs(dMx - dYy);
+            decimal diff = Math.Abs(dMx - dYy);
             // Any nonzero gap, even 0.01, is reported. For example, billed 100.00 against details
             // 99.70 shows a difference of 0.30.
-            if (ddd == 0) return;
-            string str = string.Format(lb+"金额:{0}　明细金额:{1}　相差{2}", dYy, dMx, ddd);
+            if (diff == 0) return;
+            string str = string.Format(lb+"金额:{0}　明细金额:{1}　相差{2}", dYy, dMx, diff);
             if (isYd)
             {
                str+= "\r\n异地结算差几角属正常现象！\r\n若要相符，将所有项目的单价设置为2位小数！";

@@ -27,15 +27,15 @@ namespace ZnHisInterface.YbSeting
         //确定
         private void B确定_Click(object sender, EventArgs e)
         {
-            string ss = C省市.Text.ToStrTrim();
-            if (string.IsNullOrEmpty(ss))
+            string shengShi = C省市.Text.ToStrTrim();
+            if (string.IsNullOrEmpty(shengShi))
             {
                 SkqMess.Message("请选择医保所在省市!");
                 return;
             }
-            if (!YbSetClass.GetYbSet(ss)) return;
+            if (!YbSetClass.GetYbSet(shengShi)) return;
 
-            var parms = new Dictionary<string, string> { { "name", "医保设置" }, { "value", ss } };
+            var parms = new Dictionary<string, string> { { "name", "医保设置" }, { "value", shengShi } };
             if (_runSql._iFreeSql.Ado.ExecuteNonQuery("update sy_set set strvalue1=@value where itemname=@name", parms) == 0)
             {
                 _runSql._iFreeSql.Ado.ExecuteNonQuery("insert into sy_set (itemname,strvalue1) values (@name,@value)", parms);
