@@ -91,17 +91,17 @@ namespace DaldeLin.Frm查询
                     decimal ii = dtKsLb.Rows.Count;
                     for (int i = 0; i < ii; i++)
                     {
-                        var ddd = dtKsLb.Rows[i];
+                        var ksRow = dtKsLb.Rows[i];
                         DataRow row = _dtMain.NewRow();
                         row["RBRQ"] = d._rq;
-                        row["KS"] = ddd["yy_ks"];
-                        var dr = dt开放床数.Select(string.Format("ks='{0}'", ddd["yy_ks"]));
+                        row["KS"] = ksRow["yy_ks"];
+                        var dr = dt开放床数.Select(string.Format("ks='{0}'", ksRow["yy_ks"]));
                         if (dr.Length > 0)
                         {
                             row["KFCS"] = dr[0]["NUM"];//开放床数
                             row["BRJC"] = 0;//病人加床
                         }
-                        dr = dt入院.Select(string.Format("ks='{0}'", ddd["yy_ks"]));
+                        dr = dt入院.Select(string.Format("ks='{0}'", ksRow["yy_ks"]));
                         if (dr.Length > 0)
                         {
                             row["CWZYS"] = dr[0]["NUM"];//床位占用数
@@ -116,7 +116,7 @@ namespace DaldeLin.Frm查询
                         row["GGBCRS"] = 0;//公共病床
                         // Copies CWZYS, so it must come after the occupancy lookup.
                         row["ZYZDT_XRS"] = row["CWZYS"];//中医住院床日数
-                        dr = dt转入.Select(string.Format("ks='{0}'", ddd["yy_ks"]));
+                        dr = dt转入.Select(string.Format("ks='{0}'", ksRow["yy_ks"]));
                         if (dr.Length > 0)
                         {
                             row["ZYZDT_RYS"] = dr[0]["NUM"];//入院人数
@@ -124,12 +124,12 @@ namespace DaldeLin.Frm查询
                         // Transfers in are counted under the current ward (XX_CYKB) and transfers
                         // out under XX_ZKKB. Both use the same filter, so a blank XX_ZKKB or one
                         // equal to XX_CYKB is not counted.
-                        dr = dt转科人数2.Select(string.Format("ks='{0}'", ddd["yy_ks"]));
+                        dr = dt转科人数2.Select(string.Format("ks='{0}'", ksRow["yy_ks"]));
                         if (dr.Length > 0)
                         {
                             row["ZYZDT_ZRS"] = SkqConvert.ToInt(row["ZYZDT_ZRS"]) + SkqConvert.ToInt(dr[0]["NUM"]);//转入数
                         }
-                        dr = dt转科人数.Select(string.Format("ks='{0}'", ddd["yy_ks"]));
+                        dr = dt转科人数.Select(string.Format("ks='{0}'", ksRow["yy_ks"]));
                         if (dr.Length > 0)
                         {
                             row["ZYZDT_ZCS"] = SkqConvert.ToInt(row["ZYZDT_ZCS"]) + SkqConvert.ToInt(dr[0]["NUM"]);//转出数
@@ -137,7 +137,7 @@ namespace DaldeLin.Frm查询
                         // Rows are grouped by ward and outcome. The count goes to its outcome
                         // column, or to CYRS_QT for any other outcome, and is also added to the
                         // discharge total.
-                        dr = dt某.Select(string.Format("ks='{0}'", ddd["yy_ks"]));
+                        dr = dt某.Select(string.Format("ks='{0}'", ksRow["yy_ks"]));
                         foreach (DataRow drCy in dr)
                         {
                             switch (SkqConvert.ToStrTrim(drCy["XX_XPH"]))
@@ -181,7 +181,7 @@ namespace DaldeLin.Frm查询
                         strPar.Add(dt危急, "WZRC");
                         foreach (var item in strPar)
                         {
-                            dr = item.Key.Select(string.Format("ks='{0}'", ddd["yy_ks"]));
+                            dr = item.Key.Select(string.Format("ks='{0}'", ksRow["yy_ks"]));
                             if (dr.Length > 0)
                             {
                                 row[item.Value] = dr[0]["NUM"];

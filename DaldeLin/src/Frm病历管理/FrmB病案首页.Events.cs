@@ -186,14 +186,14 @@ namespace DaldeLin.Frm病历管理
 		/// </summary>
 		private void T住院天数_Validated(object sender, EventArgs e)
 		{
-			int dd = 0;
-			bool b = int.TryParse(T住院天数.Text.Trim(), out dd);
+			int days = 0;
+			bool b = int.TryParse(T住院天数.Text.Trim(), out days);
 			if (!b) {
 				SkqMess.Message("住院天数应为整数!");
-				dd = ZnGeneral.GetZyTs(T入院时间.Text, T出院时间.Text);
+				days = ZnGeneral.GetZyTs(T入院时间.Text, T出院时间.Text);
 			}
-			if (dd > 0) {
-				T住院天数.Text = SkqConvert.ToStr(dd);
+			if (days > 0) {
+				T住院天数.Text = SkqConvert.ToStr(days);
 			}
 		}
 		private void B费用关联编辑_Click(object sender, EventArgs e)
