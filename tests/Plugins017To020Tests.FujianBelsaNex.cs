@@ -14,9 +14,9 @@ namespace ZnHis.Tests
     /// <summary>
     /// 017 (福建省) as 009 calls its region's plug-in: the insured person and the outpatient settlement;
     /// 019's settlement query.
-    /// Part of PluginsCTests: its 017 jobs share ZnIgdjm.ini and the stand-ins' files (WithFujian).
+    /// Part of Plugins017To020Tests: its 017 jobs share ZnIgdjm.ini and the stand-ins' files (WithFujian).
     /// </summary>
-    public partial class PluginsCTests
+    public partial class Plugins017To020Tests
     {
         [Fact]
         public void IxdaFenIsCalledAs009CallsTheRegionsPlugIn()

@@ -19,13 +19,13 @@ namespace ZnHis.Tests
     /// mechanism (ZnybI&lt;InterfaceType&gt;.dll of the output folder, MenuClass.InZy/Add), and its jobs through its
     /// own classes against its host's stand-in.
     /// </summary>
-    public class PluginsATests : IDisposable
+    public class Plugins012To021Tests : IDisposable
     {
         private readonly RunSqlCommon _runSql = new RunSqlCommon();
         private readonly List<string> _messages = new List<string>();
         private readonly Func<string, MessageBoxButtons, DialogResult> _messageBoxShow = ZnGeneral.MessageBoxShow;
 
-        public PluginsATests()
+        public Plugins012To021Tests()
         {
             // JbMess answers yes and keeps the text, as a user reading it would.
             ZnGeneral.MessageBoxShow = (text, buttons) => { _messages.Add(text); return buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK; };

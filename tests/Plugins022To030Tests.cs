@@ -21,11 +21,11 @@ namespace ZnHis.Tests
     /// Insurance plug-ins 022-030 through their own classes against the stand-ins of their outside hosts
     /// (stubs/ReadCard, stubs/HeaSecReadInfo, stubs/YinHai, stubs/JxcService).
     /// </summary>
-    public class PluginsBTests : IDisposable
+    public class Plugins022To030Tests : IDisposable
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "plugB-" + Guid.NewGuid().ToString("N"));
 
-        public PluginsBTests()
+        public Plugins022To030Tests()
         {
             Directory.CreateDirectory(_dir);
             IybPublic._yyBm = "H14090200001";

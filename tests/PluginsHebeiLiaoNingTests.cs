@@ -23,7 +23,7 @@ namespace ZnHis.Tests
     /// Almenix collection and put the delegates back afterwards.
     /// </summary>
     [Collection("Almenix")]
-    public class Plugins23Tests : IDisposable
+    public class PluginsHebeiLiaoNingTests : IDisposable
     {
         private static readonly string Centre = StartCentre();
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "hebei-liaoning-standin-files-" + Guid.NewGuid().ToString("N"));
@@ -42,7 +42,7 @@ namespace ZnHis.Tests
             return "http://127.0.0.1:" + port + "/fsi/api/callService";
         }
 
-        public Plugins23Tests()
+        public PluginsHebeiLiaoNingTests()
         {
             Directory.CreateDirectory(_dir);
             AlmenixPublic._jsUrl = Centre;

@@ -21,7 +21,7 @@ namespace ZnHis.Tests
     /// Insurance plug-in 020 (Guizhou, ZnybIybSydeLiaSheng) on the local MariaDB: loaded by the main window's
     /// mechanism, its jobs through its own classes against the vendor COM object's stand-in and the DIP platform's.
     /// </summary>
-    public partial class PluginsCTests : IDisposable
+    public partial class Plugins017To020Tests : IDisposable
     {
         private readonly RunSqlCommon _runSql = new RunSqlCommon();
 

@@ -16,11 +16,11 @@ namespace ZnHis.Tests
     /// Insurance plug-ins 026, 027 and 030 through their own classes against the stand-ins of their
     /// outside hosts (stubs/Sei3).
     /// </summary>
-    public class PluginsDTests : IDisposable
+    public class PluginsShanDongDrareToTests : IDisposable
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "plugD-" + Guid.NewGuid().ToString("N"));
 
-        public PluginsDTests()
+        public PluginsShanDongDrareToTests()
         {
             Directory.CreateDirectory(_dir);
             Environment.SetEnvironmentVariable("SEI3_DIR", _dir);

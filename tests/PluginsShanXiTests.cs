@@ -26,7 +26,7 @@ namespace ZnHis.Tests
     /// loads them and run against the stand-ins of their hosts (stubs/ReadCard, stubs/InsuranceCentre,
     /// stubs/YinHai, stubs/JxcService, stubs/ZhiShen).
     /// </summary>
-    public class Plugins27Tests : IDisposable
+    public class PluginsShanXiTests : IDisposable
     {
         private static readonly string CentreUrl = Start(url => new CentreServer(url).Start()) + "fsi/api/callService";
         private static JxcService.JxcServer Jxc;
@@ -50,7 +50,7 @@ namespace ZnHis.Tests
             return url;
         }
 
-        public Plugins27Tests()
+        public PluginsShanXiTests()
         {
             Directory.CreateDirectory(_dir);
             // The program loads the plug-in from Application.StartupPath, the test host's folder here.
