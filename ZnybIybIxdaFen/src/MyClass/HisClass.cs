@@ -35,7 +35,7 @@ namespace ZnybIybIxdaFen.MyClass
         }
 
         /// <summary>
-        /// 009 (MzZyClass.Grxx) creates the class with no arguments: the centre connection 1.
+        /// ZnHisInterface (MzZyClass.Grxx) creates the class with no arguments: the centre connection 1.
         /// </summary>
         public HisClass() : this(1)
         {
@@ -326,7 +326,7 @@ namespace ZnybIybIxdaFen.MyClass
         }
 
         /// <summary>
-        /// 联网个人信息查询 as 009 (MzZyClass.Grxx) calls it: the person of the card in the reader.
+        /// 联网个人信息查询 as ZnHisInterface (MzZyClass.Grxx) calls it: the person of the card in the reader.
         /// </summary>
         public ZnHisInterface.SfClass.GrxxModel QueryGrxx()
         {

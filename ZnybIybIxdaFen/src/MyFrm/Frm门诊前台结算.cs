@@ -8,7 +8,7 @@ using ZnybIybIxdaFen.MyClass;
 namespace ZnybIybIxdaFen.MyFrm
 {
     /// <summary>
-    /// 门诊前台结算（HisClass 无 Imzjs，收费时 009 MzZyClass.Mzsf 打开）：读卡，录入医疗类别和诊断（编码|名称），
+    /// 门诊前台结算（HisClass 无 Imzjs，收费时 ZnHisInterface 的 MzZyClass.Mzsf 打开）：读卡，录入医疗类别和诊断（编码|名称），
     /// 经 HisClass.Ybjs 门诊登记、明细上传、结算。关闭后收费读医保支付金额 _decYbjz（统筹 bkc102 加个人账户 bkc040）。
     /// </summary>
     public class Frm门诊前台结算 : Form
