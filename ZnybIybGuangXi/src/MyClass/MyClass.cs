@@ -1283,7 +1283,7 @@ namespace ZnybIybGuangXi.MyClass
             string klskdm = ZnHisInterface.IybPublic.GetKsbm(ksmc); //科室
             var arry = MyPublic.GetYsbm(ksmc, DataConversion.GetValueString(drGrid["XX_MZYS"]));
             // One XML request is sent per distinct CF_CFH. The detail rows of that prescription
-            // are then gathered into qwe, so each request carries only its own rows and its own
+            // are then gathered into dtCfmx, so each request carries only its own rows and its own
             // total.
             DataTable dtT = dtcfqmxBak.DefaultView.ToTable(true, "CF_CFH");
             MyProgressBar pb = new MyProgressBar();
@@ -1304,10 +1304,10 @@ namespace ZnybIybGuangXi.MyClass
                 string aae011 = aaz217.Substring(2, 4) + "-" + aaz217.Substring(6, 2) + "-" + aaz217.Substring(8, 2) +
                                 " 00:00:00"; //经办日期
                 DataRow[] drmx = dtcfqmxBak.Select(string.Format("CF_CFH='{0}'", aaz217));
-                DataTable qwe = dtcfqmxBak.Clone();
+                DataTable dtCfmx = dtcfqmxBak.Clone();
                 foreach (DataRow dr1 in drmx)
                 {
-                    qwe.Rows.Add(dr1.ItemArray);
+                    dtCfmx.Rows.Add(dr1.ItemArray);
                 }
                 var dic = new Dictionary<string, string>
                 {
@@ -1324,7 +1324,7 @@ namespace ZnybIybGuangXi.MyClass
                     {"ake007", aae011},
                     {"yka341", aae011},
                     {"aae013", ""},
-                    {"yka395",ZnGeneral.GetDecimalRound2(qwe.Compute("sum(XY_SE)", "")).ToString()}
+                    {"yka395",ZnGeneral.GetDecimalRound2(dtCfmx.Compute("sum(XY_SE)", "")).ToString()}
                 };
                 _xmlClass.NewXmlNode(ref djxxrow, dic);
                 DataTable dtRows = new DataTable();
@@ -1361,7 +1361,7 @@ namespace ZnybIybGuangXi.MyClass
                 dtRows.Columns.Add("aka072");//特殊病标志
                 dtRows.Columns.Add("akc229");//次数
                 dtRows.Columns.Add("yke202");//特项目标志
-                foreach (DataRow drrt in qwe.Rows)
+                foreach (DataRow drrt in dtCfmx.Rows)
                 {
                     var ybbmms = DataConversion.GetValueString(drrt["YPMC"]).Trim();
                     DataRow drybxm = null;
