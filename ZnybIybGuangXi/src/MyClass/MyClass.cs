@@ -593,8 +593,7 @@ namespace ZnybIybGuangXi.MyClass
                 ksxx.Rows.Add(dr);
             }
             string strOutPut;
-            bool bl = _hisClas.Run("U0005", null, ksxx, out strOutPut);
-            return bl;
+            return _hisClas.Run("U0005", null, ksxx, out strOutPut);
         }
 
         public bool UploadDoctors()
@@ -661,8 +660,7 @@ namespace ZnybIybGuangXi.MyClass
                 ysxx.Rows.Add(dr);
             }
             string strOutPut;
-            bool bl = _hisClas.Run("U0006", null, ysxx, out strOutPut);
-            return bl;
+            return _hisClas.Run("U0006", null, ysxx, out strOutPut);
         }
 
         /// <summary>
@@ -678,8 +676,7 @@ namespace ZnybIybGuangXi.MyClass
                 { "aae031", ZnGeneral.GetDateTimeToString(ZnGeneral.GetServerTime(), 19) }
             };
             string strOutPut;
-            bool bl = _hisClas.Run("U0023", null, dic, out strOutPut);
-            return bl;
+            return _hisClas.Run("U0023", null, dic, out strOutPut);
         }
 
         public bool RevokeDepartments(DataTable dtSr)
@@ -709,8 +706,7 @@ namespace ZnybIybGuangXi.MyClass
                 { "aae031", ZnGeneral.GetDateTimeToString(ZnGeneral.GetServerTime(), 19) }
             };
             string strOutPut;
-            bool bl = _hisClas.Run("U0024", new Dictionary<string, string>(), dic, out strOutPut);
-            return bl;
+            return _hisClas.Run("U0024", new Dictionary<string, string>(), dic, out strOutPut);
         }
 
         public bool RevokeDoctors(DataTable dtSr)
