@@ -644,8 +644,7 @@ namespace ZnybIybSydeLiaSheng.MyClass
                 setlInfo.hsorg,
                 "", "", ""
             );
-            var  data = SkqJson.ToJson(zZyModel);
-            return data;
+            return SkqJson.ToJson(zZyModel);
         }
         /// <summary>
         /// Returns the diag_name of the xh-th diagnosis, counting from zero, among those with
