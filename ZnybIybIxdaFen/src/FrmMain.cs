@@ -16,8 +16,8 @@ namespace ZnybIybIxdaFen
     public class FrmMain : DockContent
     {
         private readonly RunSqlCommon _runsqlcommon = new RunSqlCommon();
-        private readonly DateTimePicker _dtp1 = new DateTimePicker { Width = 110, Format = DateTimePickerFormat.Short };
-        private readonly DateTimePicker _dtp2 = new DateTimePicker { Width = 110, Format = DateTimePickerFormat.Short };
+        private readonly DateTimePicker _dtpStart = new DateTimePicker { Width = 110, Format = DateTimePickerFormat.Short };
+        private readonly DateTimePicker _dtpEnd = new DateTimePicker { Width = 110, Format = DateTimePickerFormat.Short };
         private readonly TextBox _txtYllb = new TextBox { Width = 90, Text = "11.普通门诊" };
         private readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
         private readonly Label _lblHz = new Label { Dock = DockStyle.Bottom, Height = 40 };
@@ -28,8 +28,8 @@ namespace ZnybIybIxdaFen
             Text = "医保结算管理";
             ToolStrip tool = new ToolStrip();
             tool.Items.Add(new ToolStripLabel("日期："));
-            tool.Items.Add(new ToolStripControlHost(_dtp1));
-            tool.Items.Add(new ToolStripControlHost(_dtp2));
+            tool.Items.Add(new ToolStripControlHost(_dtpStart));
+            tool.Items.Add(new ToolStripControlHost(_dtpEnd));
             tool.Items.Add(new ToolStripLabel("医疗类别："));
             tool.Items.Add(new ToolStripControlHost(_txtYllb));
             tool.Items.Add("对账", null, (s, e) => Query());
@@ -48,7 +48,7 @@ namespace ZnybIybIxdaFen
         {
             _dtmx = _runsqlcommon.GetDataTableSql("SELECT * FROM GZ_YBMAIN WHERE 1=2", "GZ_YBMAIN");
             foreach (DataColumn c in _dtmx.Columns) c.AllowDBNull = true;
-            var dict = new HisClass(1).QueryDz(_dtp1.Value.Date, _dtp2.Value.Date, _txtYllb.Text.Trim(), ref _dtmx);
+            var dict = new HisClass(1).QueryDz(_dtpStart.Value.Date, _dtpEnd.Value.Date, _txtYllb.Text.Trim(), ref _dtmx);
             _grid.DataSource = _dtmx;
             _lblHz.Text = dict == null ? "" : string.Format("中心结算笔数：{0}  医疗费总额：{1}  统筹支付：{2}  个人账户：{3}", dict["akb065"], dict["akb067"], dict["akb081"], dict["akb066"]);
         }

@@ -12,8 +12,8 @@ namespace ZnybInhSydeLia.MyFrm
     {
         private readonly string _mz;
         private readonly ComboBox _cmbLb = new ComboBox { Width = 90, DropDownStyle = ComboBoxStyle.DropDownList };
-        private readonly DateTimePicker _dtp1 = new DateTimePicker { Width = 110, Format = DateTimePickerFormat.Short };
-        private readonly DateTimePicker _dtp2 = new DateTimePicker { Width = 110, Format = DateTimePickerFormat.Short };
+        private readonly DateTimePicker _dtpStart = new DateTimePicker { Width = 110, Format = DateTimePickerFormat.Short };
+        private readonly DateTimePicker _dtpEnd = new DateTimePicker { Width = 110, Format = DateTimePickerFormat.Short };
         private readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
 
         public Frm获取门诊汇总补偿信息(string mz)
@@ -23,8 +23,8 @@ namespace ZnybInhSydeLia.MyFrm
             ToolStrip tool = new ToolStrip();
             tool.Items.Add(new ToolStripControlHost(_cmbLb));
             tool.Items.Add(new ToolStripLabel("结算日期"));
-            tool.Items.Add(new ToolStripControlHost(_dtp1));
-            tool.Items.Add(new ToolStripControlHost(_dtp2));
+            tool.Items.Add(new ToolStripControlHost(_dtpStart));
+            tool.Items.Add(new ToolStripControlHost(_dtpEnd));
             tool.Items.Add("查询", null, (s, e) => Query());
             tool.Items.Add("退出", null, (s, e) => Close());
             Controls.Add(_grid);
@@ -35,8 +35,8 @@ namespace ZnybInhSydeLia.MyFrm
 
         public void Query()
         {
-            string start = _dtp1.Value.ToString("yyyy-MM-dd");
-            string end = _dtp2.Value.ToString("yyyy-MM-dd");
+            string start = _dtpStart.Value.ToString("yyyy-MM-dd");
+            string end = _dtpEnd.Value.ToString("yyyy-MM-dd");
             _grid.DataSource = _mz == "Z" ? GzXnhClass.settleRedeemInquiry(start, end, _cmbLb.Text) : GzXnhClass.settleClinicRedeemInquiry(start, end, _cmbLb.Text);
         }
     }
