@@ -1420,8 +1420,8 @@ namespace ZnybIybGuangXi.MyClass
                 {
                     // Only a non-empty row list counts as success for a prescription. An empty
                     // reply ends the upload as failed.
-                    var dr1 = _xmlClass.GetXmlToDt(strOut, "output//rows//row"); //医保出参
-                    if (dr1 != null && dr1.Rows.Count > 0)
+                    var dtOut = _xmlClass.GetXmlToDt(strOut, "output//rows//row"); //医保出参
+                    if (dtOut != null && dtOut.Rows.Count > 0)
                     {
                     }
                     else
