@@ -334,46 +334,46 @@ namespace ZnybIybGuangXi.MyClass
         public bool UploadCatalogMapping(DataTable dtYpxxb, string ybTable, string ybfiel)
         {
             bool bl = true;
-            DataTable drMldzxx = new DataTable();
-            drMldzxx.Columns.Add("ake005");//医疗机构项目编码*
-            drMldzxx.Columns.Add("ake006");//医疗机构项目名称 *
-            drMldzxx.Columns.Add("yae374"); //医疗机构项目内涵
-            drMldzxx.Columns.Add("ake001");//社保三大目录统一编码*
-            drMldzxx.Columns.Add("ake002");//社保三大目录名称*
-            drMldzxx.Columns.Add("ake003");//三大目录类别*
+            DataTable dtMldzxx = new DataTable();
+            dtMldzxx.Columns.Add("ake005");//医疗机构项目编码*
+            dtMldzxx.Columns.Add("ake006");//医疗机构项目名称 *
+            dtMldzxx.Columns.Add("yae374"); //医疗机构项目内涵
+            dtMldzxx.Columns.Add("ake001");//社保三大目录统一编码*
+            dtMldzxx.Columns.Add("ake002");//社保三大目录名称*
+            dtMldzxx.Columns.Add("ake003");//三大目录类别*
             //药品属性
-            drMldzxx.Columns.Add("ykf012");//医院价格
-            drMldzxx.Columns.Add("aka061");//通用中文名称
-            drMldzxx.Columns.Add("aka062");//英文化学名
-            drMldzxx.Columns.Add("aka067");//单复方标志
+            dtMldzxx.Columns.Add("ykf012");//医院价格
+            dtMldzxx.Columns.Add("aka061");//通用中文名称
+            dtMldzxx.Columns.Add("aka062");//英文化学名
+            dtMldzxx.Columns.Add("aka067");//单复方标志
             
-            drMldzxx.Columns.Add("aka064");//药品剂量单位
-            drMldzxx.Columns.Add("yke058");//处方药标志
+            dtMldzxx.Columns.Add("aka064");//药品剂量单位
+            dtMldzxx.Columns.Add("yke058");//处方药标志
             
-            drMldzxx.Columns.Add("yke059");//每次用量
-            drMldzxx.Columns.Add("yke061");//使用频次
-            drMldzxx.Columns.Add("yke062");//用法备注
+            dtMldzxx.Columns.Add("yke059");//每次用量
+            dtMldzxx.Columns.Add("yke061");//使用频次
+            dtMldzxx.Columns.Add("yke062");//用法备注
             //药品限制信息
-            drMldzxx.Columns.Add("aka052");//限定天数
-            drMldzxx.Columns.Add("yke006");//使用单位
-            drMldzxx.Columns.Add("yke005");//除外内容
-            drMldzxx.Columns.Add("yke002");//价格
+            dtMldzxx.Columns.Add("aka052");//限定天数
+            dtMldzxx.Columns.Add("yke006");//使用单位
+            dtMldzxx.Columns.Add("yke005");//除外内容
+            dtMldzxx.Columns.Add("yke002");//价格
             //非药品属性信息
-            drMldzxx.Columns.Add("aka074");//项目规格
-            drMldzxx.Columns.Add("aae013");//备注
-            drMldzxx.Columns.Add("yke113");//产地
-            drMldzxx.Columns.Add("yke114");//包装规格
-            drMldzxx.Columns.Add("yke115");//药品规格
-            drMldzxx.Columns.Add("aka098");//药品生产厂家
+            dtMldzxx.Columns.Add("aka074");//项目规格
+            dtMldzxx.Columns.Add("aae013");//备注
+            dtMldzxx.Columns.Add("yke113");//产地
+            dtMldzxx.Columns.Add("yke114");//包装规格
+            dtMldzxx.Columns.Add("yke115");//药品规格
+            dtMldzxx.Columns.Add("aka098");//药品生产厂家
             //货品匹配信息
-            drMldzxx.Columns.Add("ake114");//项目物价编码
-            drMldzxx.Columns.Add("aka088");//国家药品编码本位码
-            drMldzxx.Columns.Add("yke116");//国药准字
-            drMldzxx.Columns.Add("yke117");//商品条形码
-            drMldzxx.Columns.Add("aka089");//电子监管码
-            drMldzxx.Columns.Add("aka040");//监管机构
+            dtMldzxx.Columns.Add("ake114");//项目物价编码
+            dtMldzxx.Columns.Add("aka088");//国家药品编码本位码
+            dtMldzxx.Columns.Add("yke116");//国药准字
+            dtMldzxx.Columns.Add("yke117");//商品条形码
+            dtMldzxx.Columns.Add("aka089");//电子监管码
+            dtMldzxx.Columns.Add("aka040");//监管机构
 
-            drMldzxx.Columns.Add("aka070");//计价单位 
+            dtMldzxx.Columns.Add("aka070");//计价单位 
             MyProgressBar pb = new MyProgressBar("正在上传，请稍候...");
             decimal fenz = 200;
             decimal fenm = dtYpxxb.Rows.Count;
@@ -393,7 +393,7 @@ namespace ZnybIybGuangXi.MyClass
                 else
                 {
                     DataRow drHis = dthis.Rows[0];
-                    DataRow drMl = drMldzxx.NewRow();
+                    DataRow drMl = dtMldzxx.NewRow();
 
                     drMl["ake005"] = DataConversion.GetValueString(drypxx["YP_XMBM"]).Trim();
                     drMl["ake006"] = DataConversion.GetValueString(drypxx["YP_MC"]).Trim();
@@ -427,7 +427,7 @@ namespace ZnybIybGuangXi.MyClass
                     drMl["aka089"] = DataConversion.GetValueString(drHis["YKA007"]);//电子监管码
                     drMl["aka040"] = "";
                     drMl["aka070"] = DataConversion.GetValueString(drHis["AKA070"]);//计价单位
-                    drMldzxx.Rows.Add(drMl);
+                    dtMldzxx.Rows.Add(drMl);
                 }
 
                 // Rows are sent in batches of 200, plus a final short batch. For example, 450
@@ -436,7 +436,7 @@ namespace ZnybIybGuangXi.MyClass
                 if ((index + 1) % fenz == 0 || index + 1 == fenm)
                 {
                     string strOutPut;
-                    if (_hisClas.Run("U0011", null, drMldzxx, out strOutPut))
+                    if (_hisClas.Run("U0011", null, dtMldzxx, out strOutPut))
                     {
                         var drOut = _xmlClass.GetXmlToDr(strOutPut, "output");
                         // Besides a failed call, the upload is marked failed, and the loop stops, when
@@ -457,7 +457,7 @@ namespace ZnybIybGuangXi.MyClass
                         bl = false;
                         break;
                     }
-                    drMldzxx.Rows.Clear();
+                    dtMldzxx.Rows.Clear();
                 }
                 // fenm is decimal, so index / fenm is a fraction and not integer division. For
                 // example, index 99 of 200 gives 49 percent.
@@ -1074,8 +1074,8 @@ namespace ZnybIybGuangXi.MyClass
             // On success the result is only shown in a grid. Nothing is returned to the caller.
             if (_hisClas.Run("Q0009", dictjysr: dictjysj, cs: dictCs, strOut: out strOut))
             {
-                DataTable drfyy = _xmlClass.GetXmlToDt(strOut, "output//sqldata//row");
-                ZnGeneral.GridShow(drfyy, "", "");
+                DataTable dtFyy = _xmlClass.GetXmlToDt(strOut, "output//sqldata//row");
+                ZnGeneral.GridShow(dtFyy, "", "");
             }
             else
             {
