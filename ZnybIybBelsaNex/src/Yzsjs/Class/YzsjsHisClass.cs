@@ -245,17 +245,17 @@ namespace ZnybIybBelsaNex.Yzsjs.Class
 	    */
         public bool HisOneStopInter(StopModelR modelR)
         {
-            StringBuilder logmesss = new StringBuilder();
+            StringBuilder logmess = new StringBuilder();
             try
             {
                 string jsonStr = JsonHelper.ObjectToJson(modelR);
-                logmesss.AppendLine(string.Format("【结算增改输入】：\r\n{0}", jsonStr));
+                logmess.AppendLine(string.Format("【结算增改输入】：\r\n{0}", jsonStr));
                 Ipublic.WebServiceClass.WebServiceUtil.SetCertificatePolicy();
                 // The reply is trimmed before comparison, so whitespace around "1" still counts as
                 // success.
                 string result= DataConversion.GetValueString(_webserver.OneStopInter(jsonStr)).Trim();
                 // The caption says 查询 although this logs the reply to the submit call.
-                logmesss.AppendLine(string.Format("【结算查询输出】：\r\n{0}", result));
+                logmess.AppendLine(string.Format("【结算查询输出】：\r\n{0}", result));
                 // An empty reply is reported as its own case and returns false.
                 if (string.IsNullOrEmpty(result))
                 {
@@ -287,7 +287,7 @@ namespace ZnybIybBelsaNex.Yzsjs.Class
             finally
             {
                 // As in the other calls, the log is written even when the call throws.
-                ZnHisInterface.MyYbPublic.LogWrite(logmesss.ToString());
+                ZnHisInterface.MyYbPublic.LogWrite(logmess.ToString());
             }
         }
     }
