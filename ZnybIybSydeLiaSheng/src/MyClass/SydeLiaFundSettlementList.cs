@@ -190,11 +190,11 @@ namespace ZnybIybSydeLiaSheng.MyClass
             // uses the completed model.
             GjybylbzjjjsqdNew.GetJsqdZyJbXX(ref setlinfoModel);
             var zyh = drGZ_YBMAIN["zy_zyh"].SkqToStrTrim();
-            var a = GjybylbzjjjsqdNew.GetJsqdZyBlfzxx(zyh, setlinfoModel, GetPayinfoList(drGZ_YBMAIN), out jsqdModel, out drBlfzxx1);
-            // Diagnosis codes are translated after the model is built, whatever a returns, so
+            var ok = GjybylbzjjjsqdNew.GetJsqdZyBlfzxx(zyh, setlinfoModel, GetPayinfoList(drGZ_YBMAIN), out jsqdModel, out drBlfzxx1);
+            // Diagnosis codes are translated after the model is built, whether or not it succeeded, so
             // jsqdModel may be set even when false is returned.
             ReplYbdm(ref jsqdModel);
-            return a;
+            return ok;
         }
 
         public static JsqdModel BuildOutpatientSettlementModel(DataRow drGZ_YBMAIN)
