@@ -1038,13 +1038,13 @@ namespace ZnybIybIxdaFen.MyClass
             byte[] bytErrMsg = new byte[1024];
             // A return value of 0 means success for ykt_opendevice and for SSSE_GetYKTCardno. When
             // the card number is read, the method returns without calling ykt_closedevice.
-            int a = InterfacClass.ykt_opendevice(12, 9, 2, bytCom, bytWarnMsg, bytErrMsg);
-            if (a == 0)
+            int ret = InterfacClass.ykt_opendevice(12, 9, 2, bytCom, bytWarnMsg, bytErrMsg);
+            if (ret == 0)
             {
                 byte[] bytCardType = new byte[1024];
                 byte[] bytCardno = new byte[1024];
-                a = InterfacClass.SSSE_GetYKTCardno(bytCom, bytCardType, bytCardno, bytWarnMsg, bytErrMsg);
-                if (a == 0)
+                ret = InterfacClass.SSSE_GetYKTCardno(bytCom, bytCardType, bytCardno, bytWarnMsg, bytErrMsg);
+                if (ret == 0)
                 {
                     return new string[] { IpublicClass.ByteToString(bytCardno), "" };
                 }
