@@ -86,9 +86,9 @@ namespace ZnybInhShanXiSheng.MyFrm
         {
             // Element 0 goes to the code field and element 1 to the name. The read-only code field
             // is filled only here.
-            var strr = IcdClass.GetIcd10("");
-            T疾病名称.TextBoxText = strr[1];
-            T疾病代码.Text = strr[0];
+            var icd = IcdClass.GetIcd10("");
+            T疾病名称.TextBoxText = icd[1];
+            T疾病代码.Text = icd[0];
 
         }
         #endregion
