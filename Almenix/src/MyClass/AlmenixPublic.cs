@@ -756,7 +756,7 @@ namespace Almenix.MyClass
                 infno = inModel.infno,
                 insuplc_admdvs = inModel.insuplc_admdvs,
                 sign_no = inModel.sign_no,
-                input = inModel.infno == "2102" ? inModel.input : new g<object>(inModel.input),
+                input = inModel.infno == "2102" ? inModel.input : new { data = inModel.input },
                 signtype = inModel.signtype,
                 password = inModel.password
             };

@@ -136,7 +136,7 @@ namespace Almenix.MyClass
                             // it sends memo as exp_content, together with the trace list.
                             if (YbSetClass._ybSetModel.InterfaceType == YbTypeEnums.北京医保)
                             {
-                                string memo = SkqJson.ToJson(new dx<string>(ZnGeneral.GetXszx(dr["yp_xszx"]).ToString()));
+                                string memo = SkqJson.ToJson(new { xszx = ZnGeneral.GetXszx(dr["yp_xszx"]).ToString() });
                                 if (isMz)
                                 {
                                     itemModel.memo = memo;
@@ -156,7 +156,7 @@ namespace Almenix.MyClass
                             {
                                 // The remaining types, including 享通云微医保 and 贵州医保3001, get the
                                 // trace list serialized into exp_content.
-                                itemModel.exp_content = SkqJson.ToJson(new dz<List<IDictionary<string, object>>>(ypzsmInfo));
+                                itemModel.exp_content = SkqJson.ToJson(new { drug_trac_info = ypzsmInfo });
                             }
                         }
                     }

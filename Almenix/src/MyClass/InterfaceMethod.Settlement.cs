@@ -64,7 +64,7 @@ namespace Almenix.MyClass
         /// <summary>
         /// Settles an outpatient visit. The settle path (isjs) goes through _runJs with the
         /// authentication callback and passes inData unwrapped. The pre-settle path wraps it in
-        /// g&lt;&gt; for _runBase. A false return leaves jsModel null.
+        /// {data} for _runBase. A false return leaves jsModel null.
         /// </summary>
         public static bool Mzjs(bool isjs, InputMzjsModel inData, string insuplc_admdvs, RyxxModel ryxxModel, out I2304Model jsModel, out string msgid)
         {
@@ -78,7 +78,7 @@ namespace Almenix.MyClass
             }
             else
             {
-                jgJs = _runBase(new RunInModel(GetJsA("2206"), insuplc_admdvs, _sign_no, new g<InputMzjsModel>(inData), ryxxModel), out jssJs, out msgid);
+                jgJs = _runBase(new RunInModel(GetJsA("2206"), insuplc_admdvs, _sign_no, new { data = inData }, ryxxModel), out jssJs, out msgid);
             }
 
             // The out value is assigned before the early returns, so callers always get null on
@@ -223,9 +223,9 @@ namespace Almenix.MyClass
 
             insuplc_admdvs = dr["insuplc_admdvs"].SkqConvert().ToStr();
             // The parameter order is mdtrt_id, setl_id, psn_no, certificate.
-            ea<string, string, string, object> inData = new ea<string, string, string, object>(dr["mdtrt_id"].SkqConvert().ToStr(), dr["setl_id"].SkqConvert().ToStr(), dr["psn_no"].SkqConvert().ToStr(), psn_cert_info);
+            var inData = new { mdtrt_id = dr["mdtrt_id"].SkqConvert().ToStr(), setl_id = dr["setl_id"].SkqConvert().ToStr(), psn_no = dr["psn_no"].SkqConvert().ToStr(), exp_content = psn_cert_info };
 
-            bool jg = _runBase(new RunInModel(infno, insuplc_admdvs, _sign_no, new g<ea<string, string, string, object>>(inData)), out object json,
+            bool jg = _runBase(new RunInModel(infno, insuplc_admdvs, _sign_no, new { data = inData }), out object json,
                 out string dt);
 
             if (!jg)
@@ -244,16 +244,16 @@ namespace Almenix.MyClass
             if (dr["mzd"].SkqConvert().ToStr() == "m")//门诊取消后解锁2205，门诊转住院则不解锁
             {
                 // "0000" is the fixed first field of the unlock request.
-                var inDataUnlockPerson = new eb<string, string, string>(
-                "0000",
-                dr["mdtrt_id"].SkqConvert().ToStr(),
-                dr["psn_no"].SkqConvert().ToStr());
-                _runBase(new RunInModel("2205", insuplc_admdvs, _sign_no, new g<eb<string, string, string>>(inDataUnlockPerson)), out object jsonUnlockPerson, out dt);
+                var inDataUnlockPerson = new {
+                chrg_bchno = "0000",
+                mdtrt_id = dr["mdtrt_id"].SkqConvert().ToStr(),
+                psn_no = dr["psn_no"].SkqConvert().ToStr() };
+                _runBase(new RunInModel("2205", insuplc_admdvs, _sign_no, new { data = inDataUnlockPerson }), out object jsonUnlockPerson, out dt);
                 // Prescription locks are released only when the row holds an ipt_otp_no.
                 if (!dr["ipt_otp_no"].SkqConvert().ToStrTrim().SkqIsNullOrWhiteSpace())//门诊取消后解锁处方
                 {
-                    dv<string, string, string, object> inDateUnlockCfid = new dv<string, string, string, object>(dr["mdtrt_id"].SkqConvert().ToStr(), dr["psn_no"].SkqConvert().ToStr(), dr["ipt_otp_no"].SkqConvert().ToStr(), psn_cert_info);
-                    _runBase(new RunInModel("2202", insuplc_admdvs, _sign_no, new g<dv<string, string, string, object>>(inDateUnlockCfid)), out object jsonUnlockCfid, out dt);
+                    var inDateUnlockCfid = new { mdtrt_id = dr["mdtrt_id"].SkqConvert().ToStr(), psn_no = dr["psn_no"].SkqConvert().ToStr(), ipt_otp_no = dr["ipt_otp_no"].SkqConvert().ToStr(), exp_content = psn_cert_info };
+                    _runBase(new RunInModel("2202", insuplc_admdvs, _sign_no, new { data = inDateUnlockCfid }), out object jsonUnlockCfid, out dt);
                 }
             }
             return true;
@@ -265,9 +265,9 @@ namespace Almenix.MyClass
         /// </summary>
         public static bool I2601(string psn_no, string omsgid, string oinfno)
         {
-            ec<string, string, string> inData =
-                new ec<string, string, string>(psn_no, omsgid, oinfno);
-            return _runBase(new RunInModel("2601", "", _sign_no, new g<ec<string, string, string>>(inData)),
+            var inData =
+                new { psn_no, omsgid, oinfno };
+            return _runBase(new RunInModel("2601", "", _sign_no, new { data = inData }),
                 out _,
                 out _);
         }
@@ -294,8 +294,8 @@ namespace Almenix.MyClass
         }
         public static bool I2404(string mdtrt_id, string psn_no, string insuplc_admdvs)
         {
-            ed<string, string> inData = new ed<string, string>(mdtrt_id, psn_no);
-            return _runBase(new RunInModel("2404", insuplc_admdvs, _sign_no, new g<ed<string, string>>(inData)),
+            var inData = new { mdtrt_id, psn_no };
+            return _runBase(new RunInModel("2404", insuplc_admdvs, _sign_no, new { data = inData }),
                 out _, out _);
         }
         public static bool I2402(object inData, string insuplc_admdvs)
@@ -304,17 +304,17 @@ namespace Almenix.MyClass
         }
         public static bool I2405(string mdtrt_id, string psn_no, string insuplc_admdvs)
         {
-            ed<string, string> inData = new ed<string, string>(mdtrt_id, psn_no);
-            return _runBase(new RunInModel("2405", insuplc_admdvs, _sign_no, new g<ed<string, string>>(inData)),
+            var inData = new { mdtrt_id, psn_no };
+            return _runBase(new RunInModel("2405", insuplc_admdvs, _sign_no, new { data = inData }),
                 out _, out _);
         }
         /// <summary>
-        /// Unlike its neighbours, this call wraps the input in be&lt;object&gt; rather than
-        /// g&lt;&gt;. Returns null on failure.
+        /// Unlike its neighbours, this call sends the input under feedetail rather than
+        /// data. Returns null on failure.
         /// </summary>
         public static List<I2301ResultModel> I2301(object inData, string insuplc_admdvs)
         {
-            bool state = _runBase(new RunInModel("2301", insuplc_admdvs, _sign_no, new be<object>(inData)),
+            bool state = _runBase(new RunInModel("2301", insuplc_admdvs, _sign_no, new { feedetail = inData }),
                 out object json,
                 out _);
             var model = AlmenixPublic.ObjectToModel<I2301Model>(state, json);
@@ -324,10 +324,10 @@ namespace Almenix.MyClass
         public static bool I2302(string mdtrt_id, string psn_no, string insuplc_admdvs)
         {
             // "0000" is the fixed first field, followed by mdtrt_id and psn_no.
-            ee<string, string, string> inData = new ee<string, string, string>("0000", mdtrt_id, psn_no);
+            var inData = new { feedetl_sn = "0000", mdtrt_id, psn_no };
             return
                 _runBase(
-                    new RunInModel("2302", insuplc_admdvs, _sign_no, new g<ee<string, string, string>>(inData)),
+                    new RunInModel("2302", insuplc_admdvs, _sign_no, new { data = inData }),
                     out _, out _);
         }
 
@@ -345,7 +345,7 @@ namespace Almenix.MyClass
             }
             else
             {
-                jgJs = _runBase(new RunInModel(infno, insuplc_admdvs, _sign_no, new g<InputZyjsModel>(inData)), out jssJs, out msgid);
+                jgJs = _runBase(new RunInModel(infno, insuplc_admdvs, _sign_no, new { data = inData }), out jssJs, out msgid);
             }
             
             jsModel = null;
@@ -368,9 +368,9 @@ namespace Almenix.MyClass
         public static bool I2305(string infno, string mdtrt_id, string setl_id, string psn_no,
             string insuplc_admdvs, out I2305Model model2305)
         {
-            ef<string, string, string> inData = new ef<string, string, string>(mdtrt_id, setl_id, psn_no);
+            var inData = new { mdtrt_id, setl_id, psn_no };
             bool state;
-            state = _runBase(new RunInModel(infno, insuplc_admdvs, _sign_no, new g<ef<string, string, string>>(inData)),
+            state = _runBase(new RunInModel(infno, insuplc_admdvs, _sign_no, new { data = inData }),
                 out object jsoN,
                 out string msg);
 
@@ -400,7 +400,7 @@ namespace Almenix.MyClass
         public static bool I3201(I3201InputModel inData)
         {
             bool state;
-            state = _runBase(new RunInModel("3201", "", _sign_no, new g<I3201InputModel>(inData)), out object json,
+            state = _runBase(new RunInModel("3201", "", _sign_no, new { data = inData }), out object json,
                 out _);
             if (!state)
             {
@@ -488,11 +488,11 @@ namespace Almenix.MyClass
         public static List<I5201MdtrtinfoModel> I5201(string begntime, string endtime, string med_type,
             string psn_no, string mdtrt_id)
         {
-            eg<string, string, string, string, string> inData =
-                new eg<string, string, string, string, string>(psn_no, begntime, endtime, med_type, mdtrt_id);
+            var inData =
+                new { psn_no, begntime, endtime, med_type, mdtrt_id };
 
             bool state;
-            state = _runBase(new RunInModel("5201", "", _sign_no, new g<eg<string, string, string, string, string>>(inData)),
+            state = _runBase(new RunInModel("5201", "", _sign_no, new { data = inData }),
                 out object json,
                 out _);
             I5201Model model5201 = AlmenixPublic.ObjectToModel<I5201Model>(state, json);
@@ -501,32 +501,32 @@ namespace Almenix.MyClass
         public static List<I5202DiseinfoModel> I5202(string psn_no,
             string mdtrt_id)
         {
-            ed<string, string> inData =
-                new ed<string, string>(mdtrt_id, psn_no);
+            var inData =
+                new { mdtrt_id, psn_no };
 
             bool state;
-            state = _runBase(new RunInModel("5202", "", _sign_no, new g<ed<string, string>>(inData)),
+            state = _runBase(new RunInModel("5202", "", _sign_no, new { data = inData }),
                 out object json, out _);
             I5202Model model5202 = AlmenixPublic.ObjectToModel<I5202Model>(state, json);
             return model5202?.diseinfo;
         }
 
         /// <summary>
-        /// The arguments go into eh in the order psn_no, setl_id, mdtrt_id, which differs from this
+        /// The request fields go in the order psn_no, setl_id, mdtrt_id, which differs from this
         /// method's own parameter order.
         /// </summary>
         public static bool I5203(string psn_no, string mdtrt_id, string setl_id,
             string insuplc_admdvs, out I5203Model model)
         {
-            eh<string, string, string> inData =
-                new eh<string, string, string>(psn_no, setl_id, mdtrt_id);
+            var inData =
+                new { psn_no, setl_id, mdtrt_id };
             model = null;
             bool state;
             // 主题测试 queries 5272 instead of 5203. It keeps only the first settlement and gives an
             // empty detail list.
             if (YbSetClass._ybSetModel.InterfaceType == YbTypeEnums.主题测试)
             {
-                state = _runBase(new RunInModel("5272", insuplc_admdvs, _sign_no, new g<eh<string, string, string>>(inData)), out object json5272, out _);
+                state = _runBase(new RunInModel("5272", insuplc_admdvs, _sign_no, new { data = inData }), out object json5272, out _);
                 I5272Model model5272 = AlmenixPublic.ObjectToModel<I5272Model>(state, json5272);
                 if (model5272 != null && model5272.setlinfo?.Count > 0)
                 {
@@ -540,7 +540,7 @@ namespace Almenix.MyClass
             }
             else
             {
-                state = _runBase(new RunInModel("5203", insuplc_admdvs, _sign_no, new g<eh<string, string, string>>(inData)), out object json5203, out _);
+                state = _runBase(new RunInModel("5203", insuplc_admdvs, _sign_no, new { data = inData }), out object json5203, out _);
                 model = AlmenixPublic.ObjectToModel<I5203Model>(state, json5203);
 
             }
@@ -561,11 +561,11 @@ namespace Almenix.MyClass
             string insuplc_admdvs, out List<I5204Model> list)
 
         {
-            eh<string, string, string> inData =
-                new eh<string, string, string>(psn_no, setl_id, mdtrt_id);
+            var inData =
+                new { psn_no, setl_id, mdtrt_id };
 
             bool state;
-            state = _runBase(new RunInModel("5204", insuplc_admdvs, _sign_no, new g<eh<string, string, string>>(inData)),
+            state = _runBase(new RunInModel("5204", insuplc_admdvs, _sign_no, new { data = inData }),
                 out object json,
                 out _);
 
@@ -699,11 +699,11 @@ namespace Almenix.MyClass
         // 5205.住院自负支付目录
         public static List<I5205FeedetailModel> I5205(string psn_no, string begntime, string endtime)
         {
-            ei<string, string, string> inData =
-                new ei<string, string, string>(psn_no, begntime, endtime);
+            var inData =
+                new { psn_no, begntime, endtime };
 
             bool state;
-            state = _runBase(new RunInModel("5205", "", _sign_no, new g<ei<string, string, string>>(inData)),
+            state = _runBase(new RunInModel("5205", "", _sign_no, new { data = inData }),
                 out object json,
                 out _);
             I5205Model model = AlmenixPublic.ObjectToModel<I5205Model>(state, json);
@@ -713,10 +713,10 @@ namespace Almenix.MyClass
         // 5206.实时结算达封锁线提醒
         public static List<I5206CuminfoModel> I5206(string psn_no, string cum_ym)
         {
-            ej<string, string> inData =
-                new ej<string, string>(psn_no, cum_ym);
+            var inData =
+                new { psn_no, cum_ym };
             bool state;
-            state = _runBase(new RunInModel("5206", "", _sign_no, new g<ej<string, string>>(inData)),
+            state = _runBase(new RunInModel("5206", "", _sign_no, new { data = inData }),
                 out object json,
                 out _);
 
@@ -727,9 +727,9 @@ namespace Almenix.MyClass
         // 5301.医保基金对个人账户支出内容查询（统筹支付、基层统筹基金支付、公务员、城乡居民等定点医药机构可用）
         public static List<I5301FeedetailModel> I5301(string psn_no, string insuplc_admdvs)
         {
-            ek<string> inData = new ek<string>(psn_no);
+            var inData = new { psn_no };
             bool state;
-            state = _runBase(new RunInModel("5301", insuplc_admdvs, _sign_no, new g<ek<string>>(inData)), out object json,
+            state = _runBase(new RunInModel("5301", insuplc_admdvs, _sign_no, new { data = inData }), out object json,
                 out _);
             I5301Model model = AlmenixPublic.ObjectToModel<I5301Model>(state, json);
             return model?.feedetail;
@@ -740,9 +740,9 @@ namespace Almenix.MyClass
         {
             // Only the part before the first '.' is sent, so "1.xxx" becomes "1". A value without
             // a dot is sent whole.
-            el<string, string> inData = new el<string, string>(psn_no, biz_appy_type.Split('.')[0]);
+            var inData = new { psn_no, biz_appy_type = biz_appy_type.Split('.')[0] };
             bool state;
-            state = _runBase(new RunInModel("5302", insuplc_admdvs, _sign_no, new g<el<string, string>>(inData)),
+            state = _runBase(new RunInModel("5302", insuplc_admdvs, _sign_no, new { data = inData }),
                 out object json,
                 out _);
             I5302Model model = AlmenixPublic.ObjectToModel<I5302Model>(state, json);
@@ -752,7 +752,7 @@ namespace Almenix.MyClass
         public static List<I5303DataModel> I5303(object inData, string insuplc_admdvs)
         {
             bool state;
-            state = _runBase(new RunInModel("5303", insuplc_admdvs, _sign_no, new g<object>(inData)), out object json,
+            state = _runBase(new RunInModel("5303", insuplc_admdvs, _sign_no, new { data = inData }), out object json,
                 out _);
             I5303Model model = AlmenixPublic.ObjectToModel<I5303Model>(state, json);
             return model?.data;
@@ -761,9 +761,9 @@ namespace Almenix.MyClass
         // 5304.发生转诊备案的定点医药机构查询
         public static List<I5304RefmedinModel> I5304(string psn_no, string begntime, string endtime, string insuplc_admdvs)
         {
-            ei<string, string, string> inData = new ei<string, string, string>(psn_no, begntime, endtime);
+            var inData = new { psn_no, begntime, endtime };
             bool state;
-            state = _runBase(new RunInModel("5304", insuplc_admdvs, _sign_no, new g<ei<string, string, string>>(inData)),
+            state = _runBase(new RunInModel("5304", insuplc_admdvs, _sign_no, new { data = inData }),
                 out object json, out _);
             I5304Model model = AlmenixPublic.ObjectToModel<I5304Model>(state, json);
             return model?.refmedin;
