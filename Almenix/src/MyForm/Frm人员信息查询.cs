@@ -710,8 +710,8 @@ namespace Almenix.MyForm
             // This lookup uses its own person-number box rather than the queried person, so it
             // runs without a prior query. Page (1 to 9999) and row count (20 to 9999) are sent as
             // text.
-            fc<string, string, string, string, string> inData = new fc<string, string, string, string, string>(textBox1.Text.Trim(), myDateTime101.dateTimePicker1.Text,
-                myDateTime101.dateTimePicker2.Text, N当前页数.Text, N数据量.Text);
+            var inData = new { psn_no = textBox1.Text.Trim(), begntime = myDateTime101.dateTimePicker1.Text,
+                endtime = myDateTime101.dateTimePicker2.Text, page_num = N当前页数.Text, page_size = N数据量.Text };
 
             var psnfixmedin = InterfaceMethod.I5303(inData, "");
             if (psnfixmedin == null || psnfixmedin.Count == 0)

@@ -51,7 +51,7 @@ namespace Almenix.MyFrm备案
                 fixmedins_name = t定点机构名称.Text.Trim(),
                 memo = t备注.Text.Trim(),
             };
-            bool ok = InterfaceMethod._runBase(new RunInModel("2505", _insuplc_admdvs, InterfaceMethod._sign_no, new g<object>(data)), out object json, out _);
+            bool ok = InterfaceMethod._runBase(new RunInModel("2505", _insuplc_admdvs, InterfaceMethod._sign_no, new { data }), out object json, out _);
             string sn = AlmenixPublic.ObjectToModel<I2501Model>(ok, json)?.result?.trt_dcla_detl_sn.ToStrTrim();
             if (GuoJiaMzZyClass.RybaLocaSave("人员定点备案", _psn_no, _psn_name, _insuplc_admdvs, sn))
             {

@@ -46,7 +46,7 @@ namespace Almenix.MyFrm备案
                 return;
             }
             var data = new { psn_no = t人员编号.Text.Trim(), trt_dcla_detl_sn = t待遇申报流水号.Text.Trim(), memo = t撤销原因.Text.Trim() };
-            if (InterfaceMethod._runBase(new RunInModel(_infno[_lb], t参保区划.Text.Trim(), InterfaceMethod._sign_no, new g<object>(data)), out _, out _))
+            if (InterfaceMethod._runBase(new RunInModel(_infno[_lb], t参保区划.Text.Trim(), InterfaceMethod._sign_no, new { data }), out _, out _))
             {
                 SkqMess.Message($"{_lb}撤销成功！");
                 DialogResult = DialogResult.OK;

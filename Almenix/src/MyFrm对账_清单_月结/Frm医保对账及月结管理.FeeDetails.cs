@@ -102,12 +102,12 @@ namespace Almenix.MyFrm对账_清单_月结
             myC1FlexGrid8.C1GridQueryCs();
             // The code before the dot is sent for the coded fields. Page number and size come
             // last.
-            var model = new cl<string, string, string, string, string, string, string, string, string, string, int, int>(
-                T人员编号.Text.Trim(), T结算ID.Text.Trim(), T就诊ID.Text.Trim(), T医疗类别1.Text.Split('.')[0],
-                myDateTime102.dateTimePicker1.Text, myDateTime102.dateTimePicker2.Text,
-                myDateTime103.dateTimePicker1.Text, myDateTime103.dateTimePicker2.Text,
-                comboBox4.Text.Split('.')[0], T险种类型1.Text.Split('.')[0], pageNnum, pageSize);
-            var ok = InterfaceMethod._runBase.Invoke(new RunInModel("5203A", "", InterfaceMethod._sign_no, new g<cl<string, string, string, string, string, string, string, string, string, string, int, int>>(model), null),
+            var model = new {
+                psn_no = T人员编号.Text.Trim(), setl_id = T结算ID.Text.Trim(), mdtrt_id = T就诊ID.Text.Trim(), med_type = T医疗类别1.Text.Split('.')[0],
+                begntime = myDateTime102.dateTimePicker1.Text, endtime = myDateTime102.dateTimePicker2.Text,
+                setl_begntime = myDateTime103.dateTimePicker1.Text, setl_endtime = myDateTime103.dateTimePicker2.Text,
+                refd_setl_flag = comboBox4.Text.Split('.')[0], insutype = T险种类型1.Text.Split('.')[0], page_num = pageNnum, page_size = pageSize };
+            var ok = InterfaceMethod._runBase.Invoke(new RunInModel("5203A", "", InterfaceMethod._sign_no, new { data = model }, null),
                 out var returnData, out var msg);
             var json = AlmenixPublic.ObjectToModel<I5203AModel>(ok, returnData);
             // An empty result stops here, before the grid is bound and before the pager model is

@@ -173,8 +173,8 @@ namespace Almenix.MyFrm对账_清单_月结
             {
                 // Queries by hospital code and settlement month in "yyyyMM" form, for example
                 // March 2024 becomes "202403".
-                var input = new cb<string, string>(IybPublic._yyBm, myDateTimePicker1.Value.ToString("yyyyMM"));
-                var ok = InterfaceMethod.Irun("5296", new g<cb<string, string>>(input), out object id);
+                var input = new { fixmedins_code = IybPublic._yyBm, setl_ym = myDateTimePicker1.Value.ToString("yyyyMM") };
+                var ok = InterfaceMethod.Irun("5296", new { data = input }, out object id);
                 var hs = AlmenixPublic.ObjectToModel<IfyjsqdGzOutList>(ok, id);
                 // The remote rows replace the local list in the same grid. Every renamed column
                 // must exist in the result, or the rename throws on null.
@@ -343,16 +343,16 @@ namespace Almenix.MyFrm对账_清单_月结
                         var items = new[]
                         {
 
-                        new  cc<decimal,decimal,string,string,string,string,string>(
-                        ToDecimal2(drfz["基金支付总额"]),
-                                ToDecimal2(drfz["个人账户支付金额"]),
-                                ToStrTrim(drfz["清算经办机构"]).Split('.')[0],
-                                ToStrTrim(drfz["开始时间"]),
-                                ToStrTrim(drfz["结束时间"]),
-                                ToStrTrim(drfz["险种类型"]).Split('.')[0],
-                                    ToStrTrim(drfz["清算类别"]).Split('.')[0]),
+                        new {
+                        fund_appy_sumamt = ToDecimal2(drfz["基金支付总额"]),
+                                acct_pay = ToDecimal2(drfz["个人账户支付金额"]),
+                                clr_optins = ToStrTrim(drfz["清算经办机构"]).Split('.')[0],
+                                begndate = ToStrTrim(drfz["开始时间"]),
+                                enddate = ToStrTrim(drfz["结束时间"]),
+                                insutype = ToStrTrim(drfz["险种类型"]).Split('.')[0],
+                                    clr_type = ToStrTrim(drfz["清算类别"]).Split('.')[0] },
                         };
-                        var hs = InterfaceMethod.Irun("3202a", new cd<cc<decimal, decimal, string, string, string, string, string>[]>(items), out object cj);
+                        var hs = InterfaceMethod.Irun("3202a", new { data = items }, out object cj);
                         if (!hs) failCount++;
 
                          // A local row is saved only when the remote call succeeds. Failed groups
@@ -451,10 +451,10 @@ namespace Almenix.MyFrm对账_清单_月结
             else if (global::ZnHisInterface.YbSeting.YbSetClass._ybSetModel.InterfaceType == YbTypeEnums.陕西延安_新医保)
             {
                 // Applies for the whole calendar month chosen in the picker.
-                var input = new ce<string, string>(ZnGeneral.GetMonthBeginTimeStr(myDateTimePicker2.Value),
-                    ZnGeneral.GetMonthEndTimeStr(myDateTimePicker2.Value));
+                var input = new { begndate = ZnGeneral.GetMonthBeginTimeStr(myDateTimePicker2.Value),
+                    enddate = ZnGeneral.GetMonthEndTimeStr(myDateTimePicker2.Value) };
                 var hs = InterfaceMethod._runBase.Invoke(new RunInModel("2701_A", "", InterfaceMethod._sign_no,
-                    new g<ce<string, string>>(input), null), out object cj, out string res);
+                    new { data = input }, null), out object cj, out string res);
                 var id = AlmenixPublic.ObjectToModel<I2701aModel>(hs, cj);
                 // The remote result must also carry a clearing event id, because that id is stored
                 // as yj_lsh and later used to cancel and to print.
@@ -585,16 +585,16 @@ namespace Almenix.MyFrm对账_清单_月结
                 // application time. Other rows are cancelled by their serial number and period.
                 if (ToStrTrim(drv["QY"]) == "本地")
                 {
-                    var items = new[] { new cf<string, object, object, string, string>(
+                    var items = new[] { new {
                         
-                        ToStrTrim(drv["setl_optins"]).Split('.')[0],
-                         drv["BEGNDATE"],
-                        drv["ENDDATE"],
-                        ToStrTrim(drv["insutype"]).Split('.')[0],
-                        ToStrTrim(drv["clr_type"]).Split('.')[0])
+                        clr_optins = ToStrTrim(drv["setl_optins"]).Split('.')[0],
+                         begndate = drv["BEGNDATE"],
+                        enddate = drv["ENDDATE"],
+                        insutype = ToStrTrim(drv["insutype"]).Split('.')[0],
+                        clr_type = ToStrTrim(drv["clr_type"]).Split('.')[0] }
                     };
 
-                    hs = InterfaceMethod.Irun("3204a", new cd<cf<string, object, object, string, string>[]>(items), out object cj);
+                    hs = InterfaceMethod.Irun("3204a", new { data = items }, out object cj);
 
                 }
                 else
@@ -614,9 +614,9 @@ namespace Almenix.MyFrm对账_清单_月结
 
             else if (global::ZnHisInterface.YbSeting.YbSetClass._ybSetModel.InterfaceType == YbTypeEnums.陕西延安_新医保)
             {
-                var input = new r<object>(drv["yj_lsh"]);
+                var input = new { clr_appy_evt_id = drv["yj_lsh"] };
                 hs = InterfaceMethod._runBase.Invoke(new RunInModel("2702_A", "", InterfaceMethod._sign_no,
-                    new g<r<object>>(input), null), out object cj, out string res);
+                    new { data = input }, null), out object cj, out string res);
             }
             #endregion
 
@@ -670,8 +670,8 @@ namespace Almenix.MyFrm对账_清单_月结
                 // The PDF is written to a fixed file in the program folder, so each print replaces
                 // the one before.
                 var path = Application.StartupPath + "\\prtjsd.pdf";
-                var input = new r<object>(drv["YJ_LSH"]);
-                InterfaceMethod.PrintJsd("5604_A", new g<r<object>>(input), path, "");
+                var input = new { clr_appy_evt_id = drv["YJ_LSH"] };
+                InterfaceMethod.PrintJsd("5604_A", new { data = input }, path, "");
                 return;
             }
             else
@@ -708,15 +708,15 @@ namespace Almenix.MyFrm对账_清单_月结
 
                 // Filters use the code before '.' from the combo boxes. The page number and size
                 // come from the caller.
-                var input = new cg<string, string, string, string, int, int, string>(
-                    ToStr(C清算类别.Text).Split('.')[0],
-                    ToStr(C清算方式.Text).Split('.')[0],
+                var input = new {
+                    clr_type = ToStr(C清算类别.Text).Split('.')[0],
+                    clr_way = ToStr(C清算方式.Text).Split('.')[0],
 
-                    ZnGeneral.GetMonthBeginTimeStr(myDateTimePicker2.Value),
-                    ZnGeneral.GetMonthEndTimeStr(myDateTimePicker2.Value), pageNnum, pageSize, comboBox3.Text.Trim());
+                    begndate = ZnGeneral.GetMonthBeginTimeStr(myDateTimePicker2.Value),
+                    enddate = ZnGeneral.GetMonthEndTimeStr(myDateTimePicker2.Value), page_num = pageNnum, page_size = pageSize, clr_optins = comboBox3.Text.Trim() };
 
                 var hs = InterfaceMethod._runBase.Invoke(new RunInModel("2704_A", "", InterfaceMethod._sign_no,
-                    new g<cg<string, string, string, string, int, int, string>>(input), null), out object yputxml, out string res);
+                    new { data = input }, null), out object yputxml, out string res);
                 if (!hs)
                     return;
 

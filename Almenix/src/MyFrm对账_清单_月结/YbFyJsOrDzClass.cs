@@ -433,8 +433,8 @@ namespace Almenix.MyFrm对账_清单_月结
                 return;
             }
 
-            g<cm<string, string, string>> p3211 = new g<cm<string, string, string>>(
-                new cm<string, string, string>(model9101.file_qury_no, SkqConvert.ToDateString(time0), SkqConvert.ToDateString(time1)));
+            var p3211 = new { data =
+                new { file_qury_no = model9101.file_qury_no, stmt_begndate = SkqConvert.ToDateString(time0), stmt_enddate = SkqConvert.ToDateString(time1) } };
             object obj;
             bool isOK = InterfaceMethod.Irun("3211", p3211, out obj);
 
@@ -455,7 +455,7 @@ namespace Almenix.MyFrm对账_清单_月结
             while (true)
             {
                 System.Threading.Thread.Sleep(2000);
-                g<cn<string>> p3212 = new g<cn<string>>(new cn<string>(model3211.task_key));
+                var p3212 = new { data = new { task_key = model3211.task_key } };
                 isOK = InterfaceMethod.Irun("3212", p3212, out obj);
                 I3212Model model3212 = AlmenixPublic.ObjectToModel<I3212Model>(isOK, obj);
                 if (model3212 == null || string.IsNullOrWhiteSpace(model3212.task_status))
@@ -718,14 +718,14 @@ namespace Almenix.MyFrm对账_清单_月结
 
                 // Sends the office code, the file query number, the date range, the group's totals
                 // and the category code in this order.
-                co<string, string, string, string, object, object, object, object, string> argDz
-                    = new co<string, string, string, string, object, object, object, object, string>(
-                        SkqConvert.ToStrTrim(dr["清算经办机构"]).Split('.')[0], model9101.file_qury_no,
-                        SkqConvert.ToDateString(time0), SkqConvert.ToDateString(time1),
-                        dr["医疗费总额"], dr["基金支付总额"], dr["现金支付金额"], dr["结算笔数"],
-                        SkqConvert.ToStrTrim(dr["清算类别"]).Split('.')[0]);
+                var argDz
+                    = new {
+                        setl_optins = SkqConvert.ToStrTrim(dr["清算经办机构"]).Split('.')[0], file_qury_no = model9101.file_qury_no,
+                        stmt_begndate = SkqConvert.ToDateString(time0), stmt_enddate = SkqConvert.ToDateString(time1),
+                        medfee_sumamt = dr["医疗费总额"], fund_pay_sumamt = dr["基金支付总额"], cash_payamt = dr["现金支付金额"], fixmedins_setl_cnt = dr["结算笔数"],
+                        clr_type = SkqConvert.ToStrTrim(dr["清算类别"]).Split('.')[0] };
 
-                DataTable dtDzmxbak = InterfaceMethod.I3202(new g<co<string, string, string, string, object, object, object, object, string>>(argDz));
+                DataTable dtDzmxbak = InterfaceMethod.I3202(new { data = argDz });
                 // Stops on the first group with no reply. Results already gathered from earlier
                 // groups stay in dtDzmx.
                 if (dtDzmxbak == null || dtDzmxbak.Rows.Count == 0)
