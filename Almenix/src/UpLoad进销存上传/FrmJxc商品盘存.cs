@@ -183,7 +183,7 @@ namespace Almenix.UpLoad进销存上传
                     medlist.list_type = lx.Split('.')[0];
                 }
                 GjJxcClass.GetYpzsm(ref medlist, false, SkqConvert.ToStrTrim(dtr["YPZSM"]), out List<IDictionary<string, object>> zsmList);
-                bool b = GjJxcClass.UpLoad("3501", new ct<object>(medlist), "yp_pdschedule", dtr["ID"], dtr["YP_MC"], "yp_upload1", ref j);
+                bool b = GjJxcClass.UpLoad("3501", new { invinfo = medlist }, "yp_pdschedule", dtr["ID"], dtr["YP_MC"], "yp_upload1", ref j);
                 // The first failed upload stops the whole batch. Later rows stay unflagged, and j
                 // counts only the rows uploaded before the failure.
                 if (b == false) break;

@@ -157,7 +157,7 @@ namespace Almenix.UpLoad进销存上传
                 trdn_flag = GjJxcClass.GetCl(drMx["YP_XMBM"].ToStrTrim(), drMx["YP_DWX"].ToStrTrim()),
                 prod_stoin_id = drMx["YP_XMBM"].ToStr(),
             };
-            InterfaceMethod._runUpload("3502", "", new ct<I3502Model>(spcgth));
+            InterfaceMethod._runUpload("3502", "", new { invinfo = spcgth });
             var ypcks = new InteData3570Model(
                 drMx["ID"],
                 drMx["YP_XMBM"],
@@ -171,7 +171,7 @@ namespace Almenix.UpLoad进销存上传
                 drMx["CP_CKSL"]
                 );
             // Whether a line succeeds rests on the 3570 call alone.
-            return InterfaceMethod._runUpload("3570", "", new cv<InteData3570Model>(ypcks));
+            return InterfaceMethod._runUpload("3570", "", new { issueinfo = ypcks });
         }
         private void T帮助_Click(object sender, EventArgs e)
         {
