@@ -126,6 +126,9 @@ namespace ZnybIybShanDongSheng.MyClass
     public class MenuClass
     {
         static readonly HisClass _hisClass = new HisClass();
+        static MenuClass()
+        {
+        }
         public static void Init()
         {
             // Nothing is added when the main form does not exist yet.
