@@ -267,10 +267,6 @@ namespace ZnybIybSydeLiaSheng.MyClass
                 SkqMess.Message("我的手机号错误, 应该是1390*******");
                 return;
             }
-            // The GZ_YBXM table is cleared before the Excel file is checked for. If the file is
-            // missing, the table is left empty.
-            _runsqlcommon.RunDataDel("GZ_YBXM", null);
-
             var progressBar = new MyProgressBar();
             progressBar.PtValue(1);
             string fileName = Application.StartupPath + @"\三大目录.xlsx";
@@ -279,6 +275,8 @@ namespace ZnybIybSydeLiaSheng.MyClass
                 SkqMess.Message("不存在三大目录文件：" + fileName);
                 return;
             }
+            // The GZ_YBXM table is cleared only once the Excel file is found.
+            _runsqlcommon.RunDataDel("GZ_YBXM", null);
 
             progressBar.PtValue(5);
             DataTable dtExcel = SkqExcelNpoiClass.ExcelToDataTable(fileName, "", "YKA002");
