@@ -166,7 +166,7 @@ namespace ZnybIybTorraLia.Dzbl
                                                        {
                                                            {"MSGNO",msgno},
                                                            {"AKB020",InterfacClass._aab020},
-                                                           {"OPERID",InterfacClass._aab020},
+                                                           {"OPERID",InterfacClass._czyid},
                                                            {"OPERNAME",InterfacClass._czyxm},
                                                            {"PERIODNO",msgno=="9100"?"":_periodno},
                                                            {"MSGID",InterfacClass._msgid},
