@@ -242,6 +242,9 @@ namespace ZnHis.Tests
             Assert.Empty(_messages);
             Assert.Contains("\"diagnosisCode2\":\"I10.x00\"", sr);
             Assert.Contains("\"dischargeOrder\":\"注意休息，一周后复诊\"", sr);
+            // The attached record with the fee totals and the operation list go out too.
+            Assert.Contains("\"totalAmount\":320.0000", sr);
+            Assert.Contains("\"operationName\":\"纤维支气管镜检查\"", sr);
             Closing(() => reported = MedicalRecordUploader.RunZG5002("GX018002", out sr, out reply));
             Assert.True(reported);
             Assert.Contains("<reported>1</reported>", reply);

@@ -5,24 +5,6 @@ using ZnDatabaseConnection.Json;
 
 namespace ZnybIybGuangXi.MyClass
 {
-    /// <summary>ZG5001 的报文：病案首页（Medical）与出院情况（LeaveHospital）</summary>
-    public class DischargeRecordPayload<T1, T2> : PositionalRow
-    {
-        public DischargeRecordPayload(T1 Medical, T2 LeaveHospital)
-            : base(Medical, LeaveHospital)
-        {
-        }
-    }
-
-    /// <summary>ZG5001 的报文（有检查记录时）：病案首页、检查记录（ListCheck）与出院情况</summary>
-    public class DischargeRecordListPayload<T1, T2, T3> : PositionalRow
-    {
-        public DischargeRecordListPayload(T1 Medical, T2 ListCheck, T3 LeaveHospital)
-            : base(Medical, ListCheck, LeaveHospital)
-        {
-        }
-    }
-
     /// <summary>ZG5002/ZG5003 的报文：住院号与机构编码</summary>
     public class InpatientQueryPayload<T1, T2> : PositionalRow
     {

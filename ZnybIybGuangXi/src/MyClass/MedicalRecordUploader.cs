@@ -388,8 +388,7 @@ namespace ZnybIybGuangXi.MyClass {
 
             //检查信息ListCheck
             object[] ListCheck = null;
-            // ListCheck stays null with zero check rows. That null selects the shorter payload
-            // form below.
+            // ListCheck stays null with zero check rows, and the record then goes out without it.
             if (dtJszd.Rows.Count > 0) {
                 ListCheck = new object[dtJszd.Rows.Count];
                 for (int i = 0; i < dtJszd.Rows.Count; i++) {
@@ -458,35 +457,9 @@ namespace ZnybIybGuangXi.MyClass {
             // as null.
             data.Add("LeaveHospital", LeaveHospital);
 
-            // The payload shape depends on whether any check rows exist. With none, the record
-            // goes out with only the discharge block; otherwise the check list rides between them.
-            // The dictionary 'data' is filled along the way but never sent, so adding to it
-            // changes nothing on the wire.
-            if (ListCheck == null) {
-                var inp1 = new DischargeRecordPayload<ClinicalRecordRow<
-                    string, string, string, string, string, string, string, string, string, string,
-                    string, string, string, string, string, string, string, string, string, string,
-                    string, string, string, string, int, int, string, string, string, string,
-                    string, string, string, string, string, string, string, string, string, string,
-                    string, string, string, string, string, string, string, string, string, string,
-                    string, string, string, string, string, string, string, string, string, string,
-                    string, string, string, string, string, string, string, string, string, string,
-                    string, string, string, string, string, string, string, string, string, string,
-                    string, string, string, string, string, string, string, string>, object>(o1, LeaveHospital);
-                return RunBajk("ZG5001", inp1, out sr, out astr_jysc_xml);
-            } else {
-                var inp1 = new DischargeRecordListPayload<ClinicalRecordRow<
-                    string, string, string, string, string, string, string, string, string, string,
-                    string, string, string, string, string, string, string, string, string, string,
-                    string, string, string, string, int, int, string, string, string, string,
-                    string, string, string, string, string, string, string, string, string, string,
-                    string, string, string, string, string, string, string, string, string, string,
-                    string, string, string, string, string, string, string, string, string, string,
-                    string, string, string, string, string, string, string, string, string, string,
-                    string, string, string, string, string, string, string, string, string, string,
-                    string, string, string, string, string, string, string, string>, object[], object>(o1, ListCheck, LeaveHospital);
-                return RunBajk("ZG5001", inp1, out sr, out astr_jysc_xml);
-            }
+            // The record goes out as the dictionary data: Medical, MedicalAttach, ListCheck and
+            // ListOperation when there are any, and LeaveHospital.
+            return RunBajk("ZG5001", data, out sr, out astr_jysc_xml);
         }
 
         /// <summary>
