@@ -207,7 +207,7 @@ namespace Almenix.MyClass
                 iptOtpNo = SkqConvert.ToStrTrim(drGjDzcf["iptOtpNo"]),
                 admNo = "",
                 rxType = SkqConvert.ToStrTrim(drGjDzcf["rxTypeCode"]).Split(new char[] { '.' })[0],
-                insutype = SkqConvert.ToStrTrim(drGjDzcf["mdtrtTime"]),
+                insutype = SkqConvert.ToStrTrim(drGjDzcf["insutype"]).Split(new char[] { '.' })[0],
                 rxDrugCnt = SkqConvert.ToStrTrim(drGjDzcf["rxDrugCnt"]),
 
                 medcWay = ChufangDict.GetCfDictBm("途径", SkqConvert.ToStrTrim(drGjDzcf["rxUsedWay"]), "1"),
