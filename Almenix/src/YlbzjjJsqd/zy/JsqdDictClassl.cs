@@ -68,7 +68,7 @@ namespace Almenix.YlbzjjJsqd.zy
                         ret_value = item.value;
                         // The first matching entry wins, so list order decides between entries
                         // that share an alias. For example 孙子 is listed under both 40 and 41, and
-                        // 40 is returned; 其他 under 入院途径 gives 3 before 9.
+                        // 40 is returned.
                         break;
                     }
 
@@ -256,7 +256,7 @@ namespace Almenix.YlbzjjJsqd.zy
                 new JsqdDictModel("与患者关系", "99", "非亲属", false),
                 new JsqdDictModel("入院途径", "1", "急诊", false),
                 new JsqdDictModel("入院途径", "2", "门诊", true),
-                new JsqdDictModel("入院途径", "3", "其他医疗机构转入|其他", false),
+                new JsqdDictModel("入院途径", "3", "其他医疗机构转入", false),
                 new JsqdDictModel("入院途径", "9", "其他", false),
                 new JsqdDictModel("科室", "A01", "预防保健科|预防科|保健科", false),
                 new JsqdDictModel("科室", "A02", "全科医疗科|全科", false),
