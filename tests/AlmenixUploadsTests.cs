@@ -89,6 +89,14 @@ namespace ZnHis.Tests
             Assert.Equal(new[] { "西药", "中成药", "西药", "中成药" }, dt.Rows.Cast<DataRow>().Select(r => r["LIST_TYPE"].ToString()));
             Assert.Equal("", dt.Rows[0]["INDICATIONS"].ToString());
             Assert.Equal("适应症2", dt.Rows[1]["INDICATIONS"].ToString());
+            // A download whose page fails keeps the stored catalogue.
+            InterfaceMethod._runBase = (RunInModel m, out object o, out string err) => { o = null; err = ""; return false; };
+            using (var frm = new Frm双通道药品下载())
+            {
+                frm.Show();
+                Assert.Equal("第1页下载失败,下载已停止", AnswerOk(() => Click(frm, "B下载数据_Click")).Last());
+            }
+            Assert.Equal(4, _runSql.GetDataTableSql("select * from GJ_STDYPXX", "GJ_STDYPXX").Rows.Count);
         }
 
         private static object Field(object owner, string name) =>

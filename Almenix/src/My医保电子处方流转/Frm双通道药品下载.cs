@@ -114,25 +114,20 @@ namespace Almenix.My医保电子处方流转
                 return;
             }
 
-            // Every row of the table is deleted before the first request. If a later call fails or
-            // the loop stops early, the table keeps only the pages written so far.
-            _runSql.RunDataDel(_strTable);
+            // The table is replaced only after the last page has come back. If a call fails or a
+            // reply cannot be read, the stored catalogue stays as it was.
             int a选中页 = 1;
             // This starts at 1 so that page 1 is always requested, since that request is what
             // returns the real record count.
             int a总页数 = 1;
-            // An empty table with the target table's schema serves as the row template for every
-            // page.
+            // An empty table with the target table's schema collects the rows of every page.
             DataTable dt = MySql.GetTableEmpty(_strTable);
             while (a选中页 <= a总页数)
             {
-                // The same DataTable is reused for every page. Clearing it stops the rows of
-                // earlier pages from being inserted again by RunDataAddAll.
-                dt.Rows.Clear();
                 //双通道药品目录库查询(1350)
                 var d = new { ZXBS = IybPublic._yyBm, CURRING = a选中页, pageSize = 100 };
                 // When the call fails (the call shows its error; strError is only the message id),
-                // the download stops. The pages written so far stay in the table.
+                // the download stops and nothing is written.
                 if (InterfaceMethod._runBase(new RunInModel("1350", "", InterfaceMethod._sign_no, new { METHOD = d }), out object obj, out string strError))
                 {
                     I1350Model m1 = AlmenixPublic.ObjectToModel<I1350Model>(true, obj);
@@ -250,9 +245,6 @@ namespace Almenix.My医保电子处方流转
                                     dt.Rows.Add(dr);
                                 }
                             }
-                            // Each page is written in one batch after all of its entries are
-                            // mapped. A page with no entries writes nothing.
-                            _runSql.RunDataAddAll(dt);
                         }
                     }
                 }
@@ -262,6 +254,13 @@ namespace Almenix.My医保电子处方流转
                     break;
                 }
                 a选中页++;
+            }
+            // Only a download that went past its last page replaces the table, in one batch; a
+            // stop leaves a选中页 within a总页数.
+            if (a选中页 > a总页数)
+            {
+                _runSql.RunDataDel(_strTable);
+                _runSql.RunDataAddAll(dt);
             }
             // The Load handler is run again to rebuild the grid's columns and paging input, so the
             // grid shows the newly written table.
