@@ -54,8 +54,8 @@ namespace ZnHis.Tests
             InterfaceMethod._verall = "0000";
         }
 
-        /// <summary>Runs the action, answering OK to each dialog it opens; returns the dialogs' messages.</summary>
-        private static List<string> AnswerOk(Action action)
+        /// <summary>Runs the action, answering OK (or the given answer) to each dialog it opens; returns the dialogs' messages.</summary>
+        private static List<string> AnswerOk(Action action, DialogResult answer = DialogResult.OK)
         {
             var answered = new List<string>();
             using (var timer = new Timer { Interval = 100 })
@@ -67,7 +67,7 @@ namespace ZnHis.Tests
                         // Mono's message box keeps its text in a private field.
                         answered.Add(string.Join("|", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                             .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form) as string).Where(v => !string.IsNullOrEmpty(v))));
-                        form.DialogResult = DialogResult.OK;
+                        form.DialogResult = answer;
                     }
                 };
                 timer.Start();
@@ -238,6 +238,32 @@ namespace ZnHis.Tests
             var goods = (Dictionary<string, List<JObject>>)typeof(InsuranceCentre.Centre).GetField("_goods", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_centre.Centre);
             var sent = goods["3505"].Where(g => ((string)g["rxno"] ?? "").StartsWith("CFXSM")).ToList();
             Assert.Equal(new[] { "李明|王芳", "张医生|赵刚" }, sent.Skip(sent.Count - 2).Select(g => (string)g["prsc_dr_name"] + "|" + (string)g["phar_name"]));
+        }
+
+        [Fact]
+        public void InpatientUploadSendsTheFrontPagesOccupation()
+        {
+            _runSql.ExecuteNonQuery("delete from tb_blfzxx1 where XX_ZYH='ZYSC01'");
+            _runSql.ExecuteNonQuery("insert into tb_blfzxx1 (XX_ZYH, XX_XM, XX_MC, XX_ZY, YBBS, XX_CYRQ) values ('ZYSC01', '赵六', '汉族', '职员', 1, now())");
+            object sent = null;
+            InterfaceMethod._runBase = (RunInModel m, out object o, out string err) =>
+            {
+                if (m.infno == "4401") sent = m.input;
+                return AlmenixPublic.Run(m, out o, out err);
+            };
+            using (var frm = new Almenix.UpLoad信息上传.Frm住院业务上传())
+            {
+                frm.Show();
+                var bs = (BindingSource)Field(frm, "_bs");
+                AnswerOk(() =>
+                {
+                    Click(frm, "B刷新_Click");
+                    bs.Position = bs.Find("XX_ZYH", "ZYSC01");
+                    Click(frm, "B开始上传_Click");
+                }, DialogResult.Cancel);
+            }
+            // The occupation is coded from its own column (职业 职员 = 17).
+            Assert.Equal("17", (string)JObject.FromObject(sent)["basy"]["zylbbmDdm"]);
         }
 
         [Fact]

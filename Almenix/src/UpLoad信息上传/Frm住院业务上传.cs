@@ -321,7 +321,7 @@ namespace Almenix.UpLoad信息上传
                     minz = SkqConvert.ToStr(dr["XX_MC"]),//	民族
                     mzmc = MyYbPublic.GetYbDictBm("民族", SkqConvert.ToStrTrim(dr["XX_MC"]), "汉族", true),//	民族代码
                     sfzh = SkqConvert.ToStr(dr["xx_sfz"]),//	公民身份证号码
-                    zylbbmDdm = MyYbPublic.GetYbDictBm("职业", SkqConvert.ToStrTrim(dr["XX_MC"]), "其他", true),//	职业类别代码
+                    zylbbmDdm = MyYbPublic.GetYbDictBm("职业", SkqConvert.ToStrTrim(dr["XX_ZY"]), "其他", true),//	职业类别代码
                     hyzkbmDdm = MyYbPublic.GetYbDictBm("婚姻状况", SkqConvert.ToStrTrim(dr["xx_hyzk"]), "90", true),//	婚姻状况代码
                     xyb = SkqConvert.ToStr(dr["xx_xyb"]),
                     xzzdzDdm = (SkqConvert.ToStr(dr["XZZ_Sheng"]) + dr["XZZ_Shi"] + dr["XZZ_Xian"] + dr["xx_xzz"]),//	现住址地址
