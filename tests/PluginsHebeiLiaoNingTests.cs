@@ -224,15 +224,21 @@ namespace ZnHis.Tests
         }
 
         // 023 (河北衡水): the DIP case export maps the front pages of the inpatients settled in the period (seed: 冯衡)
-        // to the province's columns, with the discharge diagnoses (name\tcode\tcondition); KC24 lists their settlements.
+        // to the province's columns, with the discharge diagnoses (name\tcode\tcondition) and each operation's incision
+        // class and healing grade (Ⅱ/乙) as codes; KC24 lists their settlements.
         [Fact]
         public void HengShuiDipExportOfTheSettledInpatients()
         {
             var runSql = new ZnDatabaseConnection.RunSqlCommon();
             runSql.ExecuteNonQuery("UPDATE tb_blfzxx2 SET xx_cy12 = CONCAT('高血压', CHAR(9), 'I10.x00', CHAR(9), '1') WHERE UPID = 'ZH023001'");
+            runSql.ExecuteNonQuery("UPDATE tb_blfzxx3 SET xx_ss01 = REPLACE(xx_ss01, 'Ⅰ/甲', 'Ⅱ/乙') WHERE UPID = 'ZH023001'");
             System.Data.DataRow row;
             try { row = RunDip("河北衡水", "toolStripButton1").Rows.Cast<System.Data.DataRow>().Single(r => (string)r["AKC190"] == "ZH023001"); }
-            finally { runSql.ExecuteNonQuery("UPDATE tb_blfzxx2 SET xx_cy12 = NULL WHERE UPID = 'ZH023001'"); }
+            finally
+            {
+                runSql.ExecuteNonQuery("UPDATE tb_blfzxx2 SET xx_cy12 = NULL WHERE UPID = 'ZH023001'");
+                runSql.ExecuteNonQuery("UPDATE tb_blfzxx3 SET xx_ss01 = REPLACE(xx_ss01, 'Ⅱ/乙', 'Ⅰ/甲') WHERE UPID = 'ZH023001'");
+            }
             Assert.Equal("高血压", row["QTZD1"]);
             Assert.Equal("I10.x00", row["JBDM1"]);
             Assert.Equal("冯衡", row["XM"]);
@@ -241,6 +247,8 @@ namespace ZnHis.Tests
             Assert.Equal("BA023001", row["BAH"]);
             Assert.Equal("支气管镜检查", row["SSJCZMC1"]);
             Assert.Equal("赵麻醉", row["MZYS1"]);
+            Assert.Equal("2", row["QKDJ1"]);
+            Assert.Equal("2", row["QKYHLB1"]);
             Assert.Equal("1000.00", row["ZFY"]);
             Assert.Equal("1", row["GX"]);
 

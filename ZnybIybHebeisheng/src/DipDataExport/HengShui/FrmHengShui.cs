@@ -201,14 +201,16 @@ namespace ZnybIybHebeisheng.DipDataExport.HengShui
                         drTemp["SZ" + i] = ssjc[4];
                         drTemp["YZ" + i] = ssjc[5];
                         drTemp["EZ" + i] = ssjc[6];
-                        // Full-width slashes become ASCII and spaces are dropped, so "A／ B" and
-                        // "A/B" both split into two parts. Only a two-part value sets the incision
-                        // columns, and it always sets them to "1".
+                        // Full-width slashes become ASCII and spaces are dropped, so "Ⅰ／ 甲" and
+                        // "Ⅰ/甲" both split into two parts. Only a two-part value sets the incision
+                        // columns: the class as its code (0, Ⅰ, Ⅱ, Ⅲ as 0 to 3), the healing grade
+                        // as its code (甲, 乙, 丙 as 1 to 3, 其他 as 9); any other part is written as it is.
                         string[] qk = ssjc[7].Replace("／", "/").Replace(" ", "").Split('/');
                         if (qk.Length == 2)
                         {
-                            drTemp["QKDJ" + i] = "1";
-                            drTemp["QKYHLB" + i] = "1";
+                            int qkdj = Array.IndexOf(new[] { "0", "Ⅰ", "Ⅱ", "Ⅲ" }, qk[0]), qkyh = Array.IndexOf(new[] { "甲", "乙", "丙" }, qk[1]) + 1;
+                            drTemp["QKDJ" + i] = qkdj < 0 ? qk[0] : qkdj.ToString();
+                            drTemp["QKYHLB" + i] = qkyh > 0 ? qkyh.ToString() : qk[1] == "其他" ? "9" : qk[1];
                         }
                         drTemp["MZFS" + i] = "9";
                         drTemp["MZYS" + i] = ssjc[9];
