@@ -83,9 +83,12 @@ namespace ZnHis.Tests
         }
 
         [Fact]
-        public void MappingScreenOpensOnTheCategoryItIsGiven()
+        public void MappingScreenOpensOnTheCategoryItIsGivenAndSavesItsEdits()
         {
+            var run = new ZnDatabaseConnection.RunSqlCommon();
+            Func<DataRow> saved = () => run.GetDataTableSql("select MRZ from FZ_DICTDM where LBMC='性别' and ZDZ='1'", "FZ_DICTDM").Rows[0];
             using (var frm = new Ipublic.Ifrm.FrmFzDictDmBrow("性别"))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
                 frm.Show();
                 System.Windows.Forms.Application.DoEvents();
@@ -94,6 +97,26 @@ namespace ZnHis.Tests
                 var mx = (System.Windows.Forms.BindingSource)typeof(Ipublic.Ifrm.FrmFzDictDmBrow).GetField("_bsMx", flags).GetValue(frm);
                 Assert.Equal("性别", ((DataRowView)zb.Current)["LBMC"]);
                 Assert.Equal(new[] { "1", "2", "9" }, mx.List.Cast<DataRowView>().Select(r => r["ZDZ"].ToString()).OrderBy(z => z).ToArray());
+
+                // The user answers Cancel to "真的要删除吗?" and closes each message; a default value ticked next is still saved.
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
+                        f.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                };
+                timer.Start();
+                try
+                {
+                    mx.Position = mx.Find("ZDZ", "1");
+                    typeof(Ipublic.Ifrm.FrmFzDictDmBrow).GetMethod("B删除_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    var grid = (ZnCommon.MyControl.MyC1FlexGrid)typeof(Ipublic.Ifrm.FrmFzDictDmBrow).GetField("gridMx", flags).GetValue(frm);
+                    grid[mx.Position + grid.Rows.Fixed, "MRZ"] = true;
+                    Assert.True(Convert.ToBoolean(saved()["MRZ"]));
+                }
+                finally
+                {
+                    run.ExecuteNonQuery("update FZ_DICTDM set MRZ=0 where LBMC='性别' and ZDZ='1'");
+                }
             }
         }
 

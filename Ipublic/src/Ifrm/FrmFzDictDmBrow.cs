@@ -263,8 +263,8 @@ namespace Ipublic.Ifrm
                 frmFzDictDmEdit.ShowDialog();
                 frmFzDictDmEdit.Dispose();
                 _bsMx.EndEdit();
-                _dataUp2 = 1;
             }
+            _dataUp2 = 1;
         }
 
         private void B删除_Click(object sender, EventArgs e)
@@ -278,8 +278,8 @@ namespace Ipublic.Ifrm
                 // table without a reload.
                 _dtMx.Rows.Remove(bsSelDr);
                 _bsMx.EndEdit();
-                _dataUp2 = 1;
             }
+            _dataUp2 = 1;
         }
 
         protected override void Dispose(bool disposing)
