@@ -86,7 +86,7 @@ namespace ZnHis.Tests
         public void MappingScreenOpensOnTheCategoryItIsGivenAndSavesItsEdits()
         {
             var run = new ZnDatabaseConnection.RunSqlCommon();
-            Func<DataRow> saved = () => run.GetDataTableSql("select MRZ from FZ_DICTDM where LBMC='性别' and ZDZ='1'", "FZ_DICTDM").Rows[0];
+            Func<DataRow> saved = () => run.GetDataTableSql("select MRZ, HISBM from FZ_DICTDM where LBMC='性别' and ZDZ='1'", "FZ_DICTDM").Rows[0];
             using (var frm = new Ipublic.Ifrm.FrmFzDictDmBrow("性别"))
             using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
@@ -112,10 +112,19 @@ namespace ZnHis.Tests
                     var grid = (ZnCommon.MyControl.MyC1FlexGrid)typeof(Ipublic.Ifrm.FrmFzDictDmBrow).GetField("gridMx", flags).GetValue(frm);
                     grid[mx.Position + grid.Rows.Fixed, "MRZ"] = true;
                     Assert.True(Convert.ToBoolean(saved()["MRZ"]));
+
+                    // The edit form saves a row whose value and meaning stay, whatever edit mode it is given.
+                    using (var edit = new Ipublic.Ifrm.FrmFzDictDmEdit(((DataRowView)mx.Current).Row, "M"))
+                    {
+                        edit.Show();
+                        ((System.Windows.Forms.Control)typeof(Ipublic.Ifrm.FrmFzDictDmEdit).GetField("THIS对应名称", flags).GetValue(edit)).Text = "男|男性|M";
+                        typeof(Ipublic.Ifrm.FrmFzDictDmEdit).GetMethod("ButSave_Click", flags).Invoke(edit, new object[] { null, EventArgs.Empty });
+                    }
+                    Assert.Equal("男|男性|M", saved()["HISBM"]);
                 }
                 finally
                 {
-                    run.ExecuteNonQuery("update FZ_DICTDM set MRZ=0 where LBMC='性别' and ZDZ='1'");
+                    run.ExecuteNonQuery("update FZ_DICTDM set MRZ=0, HISBM='男|男性' where LBMC='性别' and ZDZ='1'");
                 }
             }
         }

@@ -155,9 +155,9 @@ namespace Ipublic.Ifrm
             //检查数据库中同一类别下字典值、字典含义不能重复
             string strWhere = string.Format("((LBMC='{0}' AND ZDZ='{1}') OR (LBMC='{0}' AND ZDHY='{2}'))",
                 T类别名称.Text.Trim().Replace("'", "''"), T字典值.Text.Trim().Replace("'", "''"), T字典含义.Text.Trim().Replace("'", "''"));
-            // Only "E" excludes the row's own ID, so saving unchanged values is not reported as
+            // Editing excludes the row's own ID, so saving unchanged values is not reported as
             // its own duplicate.
-            if (_strAe=="E")
+            if (_strAe!="A")
             {
                 strWhere = strWhere + string.Format(" AND ID<>{0}", _drZb["ID"]);
             }
