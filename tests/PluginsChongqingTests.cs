@@ -207,7 +207,8 @@ namespace ZnHis.Tests
         }
 
         // 本地三大目录下载 (FrmYpxmDown): 导出 writes the catalogues as XML, 更新Xml reads each back into its
-        // table, the drugs and the treatments side by side in GZ_YBXM.
+        // table, the drugs and the treatments side by side in GZ_YBXM; a spreadsheet that lacks a header
+        // leaves its table as it was.
         [Fact]
         public void Chongqing_CatalogueFilesReadBackIntoTheirTables()
         {
@@ -230,6 +231,16 @@ namespace ZnHis.Tests
                 Assert.Equal("J18.900", _runSql.GetDataTableSql("select YKE120 from GZ_YBICD10", "GZ_YBICD10").Rows.Cast<DataRow>().Single()[0]);
                 Assert.Equal(new[] { "药品 XCQ0001", "诊疗 ZCQ0001" }, _runSql.GetDataTableSql("select YKD110, YKA002 from GZ_YBXM order by YKD110", "GZ_YBXM")
                     .Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).ToArray());
+
+                // 上传Excel with a disease sheet that lacks a header: refused, and the disease table keeps its rows.
+                var book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+                book.CreateSheet("病种").CreateRow(0).CreateCell(0).SetCellValue("病种编码");
+                string xlsx = Path.Combine(dir, "病种目录.xlsx");
+                using (var stream = File.Create(xlsx)) book.Write(stream);
+                foreach (string file in new[] { "_fileBz", "_fileYp", "_fileZl" })
+                    typeof(FrmYpxmDown).GetField(file, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, xlsx);
+                Assert.Contains(Answering(() => Invoke(form, "B更新EXCEL_Click_1"), f => false), t => t.Contains("不包含标题：病种名称"));
+                Assert.Equal("J18.900", _runSql.GetDataTableSql("select YKE120 from GZ_YBICD10", "GZ_YBICD10").Rows.Cast<DataRow>().Single()[0]);
                 form.Dispose();
             }
             finally

@@ -133,7 +133,6 @@ namespace ZnybInhChongQing.MyFrm
         {
             try
             {
-                _runsql.RunDataDel("GZ_YBICD10", null);
                 toolStripProgressBar1.ProgressBar.Value += 10;
                 var dtOld = _runsql.GetDataTableSql("select * from GZ_YBICD10 where 1=2", "GZ_YBICD10");
                 var dtExcel = SkqExcel.SkqExcelNpoiClass.ExcelToDataTable(_fileBz, "", ""); 
@@ -142,6 +141,7 @@ namespace ZnybInhChongQing.MyFrm
                 {
                     return false;
                 }
+                _runsql.RunDataDel("GZ_YBICD10", null);
                 toolStripProgressBar1.ProgressBar.Value += 10;
                 var n = 0;
                 foreach (DataRow dr in dtExcel.Rows)
@@ -188,7 +188,6 @@ namespace ZnybInhChongQing.MyFrm
         {
             try
             {
-                _runsql.RunDataDel("GZ_YBXM", @"YKD110 is null or YKD110='' or YKD110='药品'");
                 toolStripProgressBar1.ProgressBar.Value += 10;
                 var dtOld = _runsql.GetDataTableSql("select * from GZ_YBXM where 1=2", "GZ_YBXM");
                 var dtExcel = SkqExcel.SkqExcelNpoiClass.ExcelToDataTable(_fileYp, "", ""); 
@@ -197,6 +196,7 @@ namespace ZnybInhChongQing.MyFrm
                 {
                     return false;
                 }
+                _runsql.RunDataDel("GZ_YBXM", @"YKD110 is null or YKD110='' or YKD110='药品'");
                 toolStripProgressBar1.ProgressBar.Value += 10;
                 var n = 0;
                 foreach (DataRow dr in dtExcel.Rows)
@@ -252,7 +252,6 @@ namespace ZnybInhChongQing.MyFrm
         {
             try
             {
-                _runsql.RunDataDel("GZ_YBXM", @"YKD110 is null or YKD110='' or  YKD110='诊疗'");
                 toolStripProgressBar1.ProgressBar.Value += 10;
                 var dtOld = _runsql.GetDataTableSql("select * from GZ_YBXM where 1=2", "GZ_YBXM");
                 var dtExcel = SkqExcel.SkqExcelNpoiClass.ExcelToDataTable(_fileZl, "", ""); 
@@ -261,6 +260,7 @@ namespace ZnybInhChongQing.MyFrm
                 {
                     return false;
                 }
+                _runsql.RunDataDel("GZ_YBXM", @"YKD110 is null or YKD110='' or  YKD110='诊疗'");
                 toolStripProgressBar1.ProgressBar.Value += 10;
                 var n = 0;
                 foreach (DataRow dr in dtExcel.Rows)
