@@ -293,6 +293,23 @@ namespace ZnHis.Tests
             });
         }
 
+        // A file download through 014's hook (as PrintJsd sends a print) saves the centre's answer at the
+        // path given.
+        [Fact]
+        public void Chongqing_DownloadSavesTheAnswerAtTheGivenPath()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "chongqing-download-" + Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                Chongqing(() => Assert.True(InterfaceMethod._runDownFile("5604_A", "", new { data = new { clr_appy_evt_id = "1" } }, file, "")));
+                Assert.Contains("5604_A", File.ReadAllText(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         // A centre that cannot be reached: the library answers infcode -1, InterfacClass shows the
         // message and the job reports failure.
         [Fact]

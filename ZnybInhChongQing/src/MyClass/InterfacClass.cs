@@ -2,6 +2,7 @@ using Almenix.Model;
 using SkqExtensions;
 using SkqExtensions.SkqControl.ZnLoading;
 using System;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 using ZnHisInterface;
@@ -115,7 +116,12 @@ namespace ZnybInhChongQing.MyClass
         {
             RunInModel inData = new RunInModel(infno, insuplc_admdvs, sign_no, input, null);
 
-            return Run(inData, out _, out _);
+            if (!Run(inData, out object outData, out _))
+            {
+                return false;
+            }
+            File.WriteAllText(filePath, outData.ToStr());
+            return true;
         }
 
         public static bool Run(RunInModel inModel, out object outData, out string msgid)
