@@ -115,16 +115,16 @@ namespace ZnHisInterface.UpDataBaseClass
                     // Earlier copies of the prescription are removed from every target table
                     // before it is inserted again. A re-run of a row whose UPLOAD flag is still 0
                     // therefore replaces the rows instead of duplicating them. EMR0300 is matched
-                    // on HR000000105, EMR9911 on HR000099902, and the rest on HR000099903.
+                    // on HR000000105, EMR9913 and EMR9900 on HR000099903, the rest on HR000099902.
                     DelData("EMR0300", "HR000000105", strZyh);
                     DelData("EMR9911", "HR000099902", strZyh);
                     DelData("EMR9913", "HR000099903", strZyh);
                     DelData("EMR9900", "HR000099903", strZyh);
-                    DelData("EMR050101", "HR000099903", strZyh);
-                    DelData("EMR050102", "HR000099903", strZyh);
-                    DelData("EMR050104", "HR000099903", strZyh);
-                    DelData("EMR050109", "HR000099903", strZyh);
-                    DelData("EMR9902", "HR000099903", strZyh);
+                    DelData("EMR050101", "HR000099902", strZyh);
+                    DelData("EMR050102", "HR000099902", strZyh);
+                    DelData("EMR050104", "HR000099902", strZyh);
+                    DelData("EMR050109", "HR000099902", strZyh);
+                    DelData("EMR9902", "HR000099902", strZyh);
                 }
 
                 // dtCfq and dtFym are passed in by reference and refilled for every prescription.
