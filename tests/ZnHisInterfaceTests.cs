@@ -280,7 +280,7 @@ namespace ZnHis.Tests
             fym.Columns.Add("FY_JE", typeof(decimal));
             _runSql.ExecuteNonQuery("insert into CF_CFMXBX (CF_CFH,cf_lx,UPLOAD,CF_XM,CF_XB,CF_CFRQ,CF_HJ,CF_CFQX,CF_FYB) values " +
                 "('EMRT01','西',0,'赵六','男','2026-12-01 09:30:00',35.5,'西药\tX001\t阿莫西林胶囊\t0.25g*24\t盒\t1\t25.5\t25.5\t口服\t1\t\t','药品费\t西药费\t25.5\r\n诊察费\t诊察费\t10')");
-            _runSql.ExecuteNonQuery("insert into YN_ZDB (DJH,ZDMC) values ('EMRT01','上呼吸道感染')");
+            _runSql.ExecuteNonQuery("insert into YN_ZDB (DJH,ZDMC) values ('EMRT01','上呼吸道感染'),('ZE009001','肺炎')");
             var emr = new RunSqlCommon(host, "zhis_emr", "zhis", "zhis");
             try
             {
@@ -297,15 +297,17 @@ namespace ZnHis.Tests
                 // The seed's discharged inpatient whose case is filed goes up (front page, orders, fees) and is marked sent.
                 Assert.Equal("孙梅", emr.GetDataTableSql("select * from EMR1200 where HR000099904='ZE009001'", "EMR1200").Rows.Cast<DataRow>().Single()["HR0201002"]);
                 Assert.Equal(1, Convert.ToInt32(_runSql.GetDataTableSql("select UPLOAD from tb_blfzxx1 where XX_ZYH='ZE009001'", "tb_blfzxx1").Rows[0]["UPLOAD"]));
-                // Sent again (UPLOAD back to 0), a prescription replaces its rows.
+                // Sent again (UPLOAD back to 0), a prescription or a stay replaces its rows.
                 _runSql.ExecuteNonQuery("update CF_CFMXBX set UPLOAD=0 where CF_CFH='EMRT01'");
+                _runSql.ExecuteNonQuery("update tb_blfzxx1 set UPLOAD=0 where XX_ZYH='ZE009001'");
                 UpSqlClassMain.DataSqlUpLoad(cfq, fym);
                 Assert.Single(emr.GetDataTableSql("select * from EMR9902 where HR000099902='EMRT01'", "EMR9902").Rows);
+                Assert.Single(emr.GetDataTableSql("select * from EMR9902 where HR000099902='ZE009001'", "EMR9902").Rows);
             }
             finally
             {
                 _runSql.ExecuteNonQuery("delete from CF_CFMXBX where CF_CFH='EMRT01'");
-                _runSql.ExecuteNonQuery("delete from YN_ZDB where DJH='EMRT01'");
+                _runSql.ExecuteNonQuery("delete from YN_ZDB where DJH in ('EMRT01','ZE009001')");
                 emr.ExecuteNonQuery("delete from EMR9902 where HR000099902='EMRT01'");
                 foreach (string t in new[] { "EMR0300", "EMR9900", "EMR9913" }) emr.ExecuteNonQuery("delete from " + t + " where HR000099903='EMRT01'");
                 emr.ExecuteNonQuery("delete from EMR9911 where HR000099902='EMRT01'");

@@ -643,11 +643,11 @@ namespace ZnHisInterface.UpDataBaseClass
                     DelData("EMR9914", "HR000099904", strZyh);
                     DelData("EMR9912", "HR000099904", strZyh);
                     DelData("EMR9912", "HR000099904", strZyh);
-                    DelData("EMR050101", "HR000099904", strZyh);
-                    DelData("EMR050102", "HR000099904", strZyh);
-                    DelData("EMR050104", "HR000099904", strZyh);
-                    DelData("EMR050109", "HR000099904", strZyh);
-                    DelData("EMR9902", "HR000099904", strZyh);
+                    DelData("EMR050101", "HR000099902", strZyh);
+                    DelData("EMR050102", "HR000099902", strZyh);
+                    DelData("EMR050104", "HR000099902", strZyh);
+                    DelData("EMR050109", "HR000099902", strZyh);
+                    DelData("EMR9902", "HR000099902", strZyh);
                     DelData("EMR060104", "HR000099904", strZyh);
                 }
 
