@@ -303,6 +303,7 @@ namespace ZnHis.Tests
                 UpSqlClassMain.DataSqlUpLoad(cfq, fym);
                 Assert.Single(emr.GetDataTableSql("select * from EMR9902 where HR000099902='EMRT01'", "EMR9902").Rows);
                 Assert.Single(emr.GetDataTableSql("select * from EMR9902 where HR000099902='ZE009001'", "EMR9902").Rows);
+                Assert.Single(emr.GetDataTableSql("select * from EMR9904 where HR000099904='ZE009001'", "EMR9904").Rows);
             }
             finally
             {

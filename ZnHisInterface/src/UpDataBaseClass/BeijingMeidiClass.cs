@@ -642,7 +642,7 @@ namespace ZnHisInterface.UpDataBaseClass
                     DelData("EMR9911", "HR000099902", strZyh);
                     DelData("EMR9914", "HR000099904", strZyh);
                     DelData("EMR9912", "HR000099904", strZyh);
-                    DelData("EMR9912", "HR000099904", strZyh);
+                    DelData("EMR9904", "HR000099904", strZyh);
                     DelData("EMR050101", "HR000099902", strZyh);
                     DelData("EMR050102", "HR000099902", strZyh);
                     DelData("EMR050104", "HR000099902", strZyh);
