@@ -106,6 +106,25 @@ namespace ZnHis.Tests
                 new Dictionary<string, object> { { "code", code } }).Rows);
         }
 
+        // 027 (录入医院单个收费项目): add_yyxm_info_all sends the drug row's price, specification, pack size,
+        // maker, unit and dosage form and the matched catalogue's category through sei3.
+        [Fact]
+        public void ShanDongItemRegistrationSendsTheDrugRow()
+        {
+            var runSql = new RunSqlCommon();
+            DataRow drYp = runSql.GetDataTableSql("select * from YP_YPXXB where 1=2", "YP_YPXXB").Rows.Add();
+            drYp["yp_xmbm"] = "SD027002"; drYp["yp_mc"] = "阿莫西林胶囊"; drYp["yp_gg"] = "0.25g*24"; drYp["yp_dwx"] = "盒";
+            drYp["yp_sjx"] = 12.5m; drYp["yp_xszx"] = 24; drYp["YP_SCDW"] = "鲁南制药"; drYp["yp_jx"] = "胶囊"; drYp["YP_OTC"] = "是";
+            DataRow drYb = runSql.GetDataTableSql("select * from GZ_YBXM where 1=2", "GZ_YBXM").Rows.Add();
+            drYb["YKA001"] = "药品";
+            Answering(() => SdsInterfacClass.add_yyxm_info_all(drYp, drYb));
+            var sent = (Dictionary<string, string>)SdsInterfacClass._yhObject.GetType()
+                .GetField("_in", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(SdsInterfacClass._yhObject);
+            Assert.Equal("SD027002", sent["yyxmbm"]);
+            Assert.Equal("12.5", sent["dj"]);
+            Assert.Equal("0.25g*24|24|药品|鲁南制药|盒|胶囊|1", string.Join("|", sent["zxgg"], sent["bhsl"], sent["mllb"], sent["scqy"], sent["dw"], sent["jxmc"], sent["cfybz"]));
+        }
+
         /// <summary>
         /// Mono looks for a native library beside the assembly that imports it, which the test host may
         /// have copied elsewhere: the stand-in is put there too.

@@ -775,35 +775,35 @@ namespace ZnybIybShanDongSheng.MyClass
               //0:非医院制剂
               //1:医院院内制剂
               //2：医院经批准的试剂
-              new SeiInParaModel("ypbz",SkqConvert.ToStrTrim(drYp[""])),
+              new SeiInParaModel("ypbz",""),
               //单价
-              new SeiInParaModel("dj",SkqConvert.ToStrTrim(drYp[""])),
+              new SeiInParaModel("dj",SkqConvert.ToStrTrim(drYp["yp_sjx"])),
               //规格
-              new SeiInParaModel("zxgg",SkqConvert.ToStrTrim(drYp[""])),
-              new SeiInParaModel("bhsl",SkqConvert.ToStrTrim(drYp[""])),
+              new SeiInParaModel("zxgg",SkqConvert.ToStrTrim(drYp["yp_gg"])),
+              new SeiInParaModel("bhsl",SkqConvert.ToStrTrim(drYp["yp_xszx"])),
               //目录类别    
-              new SeiInParaModel("mllb",SkqConvert.ToStrTrim(drYp[""])),
+              new SeiInParaModel("mllb",SkqConvert.ToStrTrim(drYb["YKA001"])),
               //适应症
-              new SeiInParaModel("syz",SkqConvert.ToStrTrim(drYp[""])),
+              new SeiInParaModel("syz",""),
               //剂量
-              new SeiInParaModel("jj",SkqConvert.ToStrTrim(drYp[""])),
+              new SeiInParaModel("jj",""),
               //生产企业
-              new SeiInParaModel("scqy",SkqConvert.ToStrTrim(drYp[""])),
-              new SeiInParaModel("zdgg",SkqConvert.ToStrTrim(drYp[""])),
+              new SeiInParaModel("scqy",SkqConvert.ToStrTrim(drYp["yp_scdw"])),
+              new SeiInParaModel("zdgg",""),
               //商品名
-              new SeiInParaModel("spm",SkqConvert.ToStrTrim(drYp[""])),
+              new SeiInParaModel("spm",""),
               //单位
-              new SeiInParaModel("dw",SkqConvert.ToStrTrim(drYp[""])),
-              new SeiInParaModel("gmpbz",SkqConvert.ToStrTrim(drYp[""])),
-              new SeiInParaModel("cfybz",SkqConvert.ToStrTrim(drYp[""])),
+              new SeiInParaModel("dw",SkqConvert.ToStrTrim(drYp["yp_dwx"])),
+              new SeiInParaModel("gmpbz",""),
+              new SeiInParaModel("cfybz",SkqConvert.ToStrTrim(drYp["yp_otc"])=="是"?"1":"0"),
               //医疗收费项目类别
               new SeiInParaModel("mzjsxmbh",SkqConvert.ToStrTrim(drYp["yp_ypbm"])),
               new SeiInParaModel("zyjsxmbh",SkqConvert.ToStrTrim(drYp["yp_ypbm"])),
 
               //剂型名称
-              new SeiInParaModel("jxmc",SkqConvert.ToStrTrim(drYp[""])),
+              new SeiInParaModel("jxmc",SkqConvert.ToStrTrim(drYp["yp_jx"])),
               //库存量
-              new SeiInParaModel("kcl",SkqConvert.ToStrTrim(drYp[""]))
+              new SeiInParaModel("kcl","")
           };
             Dictionary<string, string> outtParas = null;
             return Run("add_yyxm_info_all", inParas, ref outtParas);
