@@ -336,6 +336,30 @@ namespace ZnHis.Tests
         }
 
         [Fact]
+        public void DocumentNameWithAFolderPartIsRefusedBeforeItsRowIsAdded()
+        {
+            string sys = System.IO.Path.Combine(Application.StartupPath, "prt_sys"), template = System.IO.Path.Combine(sys, "prt_sysnew.doc");
+            bool had = System.IO.Directory.Exists(sys), hadTemplate = System.IO.File.Exists(template);
+            System.IO.Directory.CreateDirectory(sys);
+            if (!hadTemplate) System.IO.File.WriteAllText(template, "");
+            try
+            {
+                using (var dict = new DaldeLin.Frm.FrmWsDict(new[] { "新增", "", "护理文书", "" }))
+                {
+                    Answer(dict.Show);
+                    Field<TextBox>(dict, "txtName").Text = "入院/出院记录";
+                    Answer(() => Click(dict, "butOk_Click"));
+                }
+                Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM tb_prtmain WHERE dictname='入院/出院记录'")));
+            }
+            finally
+            {
+                if (!hadTemplate) System.IO.File.Delete(template);
+                if (!had) System.IO.Directory.Delete(sys, true);
+            }
+        }
+
+        [Fact]
         public void BarthelScoreAddsTheChosenItemsAndIsSaved()
         {
             Sql.ExecuteNonQuery("DELETE FROM YN_BARTHEL WHERE ZYH='D0001'");

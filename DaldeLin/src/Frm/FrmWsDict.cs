@@ -53,6 +53,10 @@ namespace DaldeLin.Frm
             {
                 SkqMess.Message("文书类型或文书名称不能为空！");
             }
+            else if (txtName.Text.Trim().IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || txtName.Text.Contains(@"\"))
+            {
+                SkqMess.Message("文书名称不能含有文件名不允许的字符！");
+            }
             else
             {
                 if (_sarray[0] == "新增")
