@@ -29,6 +29,7 @@ namespace ZnHis.Tests
         {
             YbSetClass._ybSetModel = null;
             WeldeDor.EldeRex.YhInterfac._yhType = null;
+            ConfirmRefused.Refuse = false;
         }
 
         /// <summary>
@@ -160,6 +161,26 @@ namespace ZnHis.Tests
         }
     
         #region 020's jobs against the vendor COM object's stand-in (stubs/YhInterface)
+
+        /// <summary>The component's stand-in, whose confirmations (yh_interface_confirm) fail while Refuse is set.</summary>
+        public class ConfirmRefused : YhInterface.YhInterfaceObject
+        {
+            public static bool Refuse;
+
+            public new void yh_interface_confirm(string astr_jylsh, string astr_jyyzm, ref int aint_appcode, ref string astr_appmsg)
+            {
+                if (Refuse) { aint_appcode = -1; astr_appmsg = "确认失败"; }
+                else base.yh_interface_confirm(astr_jylsh, astr_jyyzm, ref aint_appcode, ref astr_appmsg);
+            }
+        }
+
+        /// <summary>A new ConfirmRefused in place of the component.</summary>
+        private static void UseConfirmRefused()
+        {
+            WeldeDor.EldeRex.YhInterfac._yhType = typeof(ConfirmRefused);
+            WeldeDor.EldeRex.YhInterfac._yhObject = null;
+            WeldeDor.EldeRex.YhInterfac._inited = false;
+        }
 
         /// <summary>The stay as 住院结算管理 (frm) lists it (its grid row), read the way the form reads it.</summary>
         private static DataRow StayRow(Ipublic.Izy.Frm_public住院医保结算管理系统 frm, string zyh)
@@ -573,6 +594,21 @@ namespace ZnHis.Tests
             }
             Assert.Equal(0m, Convert.ToDecimal(_runSql.ExecuteScalar("SELECT GZZFY FROM zy_fzxxb WHERE zy_zyh = 'ZB019002'")));
             list.Dispose();
+        }
+
+        [Fact]
+        public void EldeRexOutpatientSettlementCancelledAtConfirmationGivesNoRow()
+        {
+            // 门诊处方收费 (48) whose confirmation fails: cancelled, and no settlement row comes back.
+            UseConfirmRefused();
+            ConfirmRefused.Refuse = true;
+            var cfq = new DataTable();
+            cfq.Columns.Add("yka002");
+            cfq.Rows.Add("YP024001");
+            DataRow run = null;
+            Assert.Contains(Closing(() => run = new WeldeDor.EldeRex.HisInterfac().GetYb48("MZ019001", new System.Collections.Hashtable(),
+                new System.Collections.Hashtable { { "aac001", "YB450002" } }, cfq, out decimal _)), t => t.Contains("补偿结算不成功"));
+            Assert.Null(run);
         }
 
         [Fact]

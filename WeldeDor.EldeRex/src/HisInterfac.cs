@@ -987,6 +987,7 @@ namespace WeldeDor.EldeRex
             {
                 EldeRex.YhInterfac.Icancel(icall_m.astr_jylsh);
                 SkqMess.Message("补偿结算不成功，请重试!");
+                return null;
             }
             return drRun;
         }
