@@ -555,7 +555,7 @@ namespace ZnHis.Tests
         public void BelsaNexStayIsSettledAndCancelled()
         {
             YbSetClass._ybSetModel = new YbSetModel { ShengShi = "", InterfaceType = YbTypeEnums.ybBelsaNex };
-            WeldeDor.EldeRex.YhInterfac._yhType = typeof(YhInterface.YhInterfaceObject);
+            UseConfirmRefused();
             var list = new ZnybIybBelsaNex.MyFrm.Frm5_1住院医保结算管理();
             DataRow dr = StayRow(list, "ZB019002");
             var ry = new ZnybIybBelsaNex.MyFrm.Frm6_1入院办理(dr, "21");
@@ -576,8 +576,13 @@ namespace ZnHis.Tests
             // 出院办理 opens its dialog (25) with the HIS discharge date.
             Assert.Contains(Discharge(list, "ZB019002"), t => t.Contains("2026-12-12 10:00:00"));
 
-            // 结算 (41): 518.00, the fund pays 130.80.
+            // 结算 (41) whose confirmation fails: cancelled, and the dialog is not done.
             var js = new ZnybIybBelsaNex.MyFrm.Frm6_7住院费用结算(dr);
+            ConfirmRefused.Refuse = true;
+            Assert.Contains(Closing(js.Js), t => t.Contains("住院结算不成功"));
+            ConfirmRefused.Refuse = false;
+            Assert.NotEqual(DialogResult.OK, js.DialogResult);
+            // 结算 (41): 518.00, the fund pays 130.80.
             Closing(js.Js);
             Assert.Equal(DialogResult.OK, js.DialogResult);
             DataRow fz = _runSql.GetDataTableSql("SELECT GZZFY, fhbzje FROM zy_fzxxb WHERE zy_zyh = 'ZB019002'", "zy_fzxxb").Rows[0];

@@ -706,9 +706,8 @@ namespace WeldeDor.EldeRex
             Hashtable hsFiel, Hashtable hsValue, string ybName,
             out decimal dBxje, ref DataRow drGrid, string jybh = "41")
         {
-            // The same confirm-or-cancel pattern as admission. drOut is returned even when
-            // confirmation fails, so a non-null result does not by itself mean the settlement took
-            // effect.
+            // The same confirm-or-cancel pattern as admission. A settlement whose confirmation
+            // fails is cancelled and gives null, as a failed call does.
             DataRow drOut = null;
             dBxje = 0;
             XmlDocument xmlDoc = GetYhXmlDocument(hsValue);
@@ -742,7 +741,7 @@ namespace WeldeDor.EldeRex
                     }
                 }
             }
-            return drOut;
+            return null;
         }
 
 
