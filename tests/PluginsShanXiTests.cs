@@ -318,8 +318,9 @@ namespace ZnHis.Tests
 
         // 028: before an outpatient settlement (2207) is sent, the ID card it names is authenticated through
         // readcard.dll and the number the reader gives replaces the request's; without a name it is refused.
+        // A voucher without a name takes the holder's (1101).
         [Fact]
-        public void ShanXiShengSettlementAuthenticatesTheIdCardFirst()
+        public void ShanXiShengSettlementAuthenticatesTheCardFirst()
         {
             NativeBeside(typeof(ZnybIybShanXiSheng.MyClass.ShanXiShengCardInterface), "libreadcard.so");
             var his = new ZnybIybShanXiSheng.MyClass.HisClass();
@@ -333,6 +334,19 @@ namespace ZnHis.Tests
             List<string> shown = Answering(() => passed = his.VerifyYBPZPass(ref run));
             Assert.False(passed);
             Assert.Contains(shown, s => s.Contains("身份证号或姓名不能为空"));
+
+            Environment.SetEnvironmentVariable("READCARD_DIR", _dir);
+            File.WriteAllText(Path.Combine(_dir, "readcard.ini"), "certno=610902199001011234\n");
+            Assert.True(YbSetClass.GetYbSet("陕西省安康市"));
+            string log = Path.Combine(Application.StartupPath, "yb_log", DateTime.Now.ToString("yyyyMMdd") + ".txt");
+            long logged = File.Exists(log) ? new FileInfo(log).Length : 0;
+            run = new RunInModel("2207", "610900", "", new InputMzjsModel { mdtrt_cert_type = "01" });
+            Assert.True(his.VerifyYBPZPass(ref run));
+            using (var reader = new StreamReader(log))
+            {
+                reader.BaseStream.Seek(logged, SeekOrigin.Begin);
+                Assert.Contains("【电子凭证鉴权】：姓名：参保人1234", reader.ReadToEnd());
+            }
         }
 
         private void ZhiShenCatalogue()

@@ -161,7 +161,7 @@ namespace ZnybIybShanXiSheng.MyClass
                     {
                         return false;
                     }
-                    psn_name = i1101Model.cardecinfo.psn_name;
+                    psn_name = i1101Model.baseinfo?.psn_name;
                 }
                 if (string.IsNullOrWhiteSpace(mdtrt_cert_no))
                 {
