@@ -318,7 +318,7 @@ namespace ZnHis.Tests
 
         // 028: before an outpatient settlement (2207) is sent, the ID card it names is authenticated through
         // readcard.dll and the number the reader gives replaces the request's; without a name it is refused.
-        // A voucher without a name takes the holder's (1101).
+        // A voucher without a name and a social-security card without an insured area take the holder's (1101).
         [Fact]
         public void ShanXiShengSettlementAuthenticatesTheCardFirst()
         {
@@ -347,6 +347,10 @@ namespace ZnHis.Tests
                 reader.BaseStream.Seek(logged, SeekOrigin.Begin);
                 Assert.Contains("【电子凭证鉴权】：姓名：参保人1234", reader.ReadToEnd());
             }
+            run = new RunInModel("2207", "", "", new InputMzjsModel { mdtrt_cert_type = "03" });
+            shown = Answering(() => passed = his.VerifyYBPZPass(ref run));
+            Assert.True(passed, string.Join("; ", shown));
+            Assert.Equal("610902199001011234", ((InputMzjsModel)run.input).mdtrt_cert_no);
         }
 
         private void ZhiShenCatalogue()

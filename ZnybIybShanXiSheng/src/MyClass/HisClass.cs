@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using Almenix.Model;
 using Almenix.MyClass;
 using SkqExtensions;
@@ -199,7 +200,7 @@ namespace ZnybIybShanXiSheng.MyClass
 
                     // A missing insured area code is taken from a fresh card read, because card
                     // authentication needs it.
-                    insuplc_admdvs = i1101Model.cardecinfo.insuplc_admdvs;
+                    insuplc_admdvs = i1101Model.insuinfo?.FirstOrDefault()?.insuplc_admdvs;
                 }
                 var aaz307 = "0|0|0";
                 if (!ShanXiShengCardInterface.AuthenticationSbk(aaz307, insuplc_admdvs, out kc))
