@@ -386,6 +386,16 @@ namespace ZnHis.Tests
             Assert.Contains(shown, s => s.Contains("继续提交吗"));
         }
 
+        // 028 (目录比对, 智审): a code that the catalogue lacks is named to the user and nothing is sent.
+        [Fact]
+        public void ShanXiShengCatalogueComparisonOfAnUnknownCodeSendsNothing()
+        {
+            bool sent = true;
+            List<string> shown = Answering(() => sent = ZnybIybShanXiSheng.MyClass.InterfaceVerify.Mlbdtj("ZS028999", out _, out _));
+            Assert.False(sent);
+            Assert.Contains(shown, s => s.Contains("收费项目表中没有找到项目编码：ZS028999"));
+        }
+
         // 028 (住院事前审核, 智审): the stay, its diagnoses and orders go to the review service.
         [Fact]
         public void ShanXiShengInpatientReviewPasses()

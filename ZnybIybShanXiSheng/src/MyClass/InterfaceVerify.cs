@@ -661,8 +661,9 @@ namespace ZnybIybShanXiSheng.MyClass
 
             var parameter = _xmlClass.NewXmlNode(ref paraRoot, "PARAMETERS");
             _xmlClass.NewXmlNode(ref parameter, "catNo", "1");
-            // drYp is null when the code is not in the cache, and the indexers below then throw.
+            // drYp is null when the code is not in the cache: GetYpxxbDr has told the user, and nothing is sent.
             _xmlClass.NewXmlNode(ref parameter, "itemType", GetItemtype(xmbm, out DataRow drYp));
+            if (drYp == null) { paraXml = outXml = string.Empty; return false; }
             _xmlClass.NewXmlNode(ref parameter, "itemName", drYp["yp_mc"]);
             _xmlClass.NewXmlNode(ref parameter, "form", drYp["yp_jx"]);
 
